@@ -1,0 +1,93 @@
+using System;
+using System.Web;
+
+namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://203.0.113.10/soap/Atlas")]
+    public class LogradourosResponse
+    {
+
+        private int responseCodeField;
+
+        private string responseMessageField;
+
+        private Logradouro[] dadosField;
+
+        public int responseCode
+        {
+            get
+            {
+                return this.responseCodeField;
+            }
+            set
+            {
+                this.responseCodeField = value;
+            }
+        }
+
+        public string responseMessage
+        {
+            get
+            {
+                return this.responseMessageField;
+            }
+            set
+            {
+                this.responseMessageField = value;
+            }
+        }
+
+        public Logradouro[] dados
+        {
+            get
+            {
+                return this.dadosField;
+            }
+            set
+            {
+                this.dadosField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://203.0.113.10/soap/Atlas")]
+    public class Logradouro
+    {
+
+        private string codigoField;
+
+        private string nomeField;
+
+        public string codigo
+        {
+            get
+            {
+                return this.codigoField;
+            }
+            set
+            {
+                this.codigoField = value;
+            }
+        }
+
+        public string nome
+        {
+            get
+            {
+                return this.nomeField;
+            }
+            set
+            {
+                this.nomeField = value;
+            }
+        }
+    }
+}

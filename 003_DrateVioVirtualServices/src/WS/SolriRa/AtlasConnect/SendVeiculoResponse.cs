@@ -1,0 +1,42 @@
+using System;
+using System.Web;
+
+namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://203.0.113.10/soap/Atlas")]
+    public class SendVeiculoResponse
+    {
+
+        private int responseCodeField;
+
+        private string responseMessageField;
+
+        public int responseCode
+        {
+            get
+            {
+                return this.responseCodeField;
+            }
+            set
+            {
+                this.responseCodeField = value;
+            }
+        }
+
+        public string responseMessage
+        {
+            get
+            {
+                return this.responseMessageField;
+            }
+            set
+            {
+                this.responseMessageField = value;
+            }
+        }
+    }
+}
