@@ -247,7 +247,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                 // TagAssinar. NFe and NFCe use the Envelopada signature type and every other type
                 // uses Enveloped.
                 xmlRetorno = this.TransmitirDocumentoSEFAZ(pGrupo, pEmpresa, pUF, pNumeroLote,
-                    this.AssinarXML(xmlEnvio, (pTipoDocumento == TipoDocumento.EDocNFe || pTipoDocumento == TipoDocumento.EDocNFCe) ? TipoAssinatura.Envelopada : TipoAssinatura.Enveloped));
+                    this.AssinarXML(xmlEnvio, (pTipoDocumento == TipoDocumento.EDocNFe || pTipoDocumento == TipoDocumento.EDocNFCe) ? TipoAssinatura.Envelopada : TipoAssinatura.Envelopada));
 
                 // Verifica se o Xml de retorno está preenchido
                 if (xmlRetorno == null)
@@ -486,7 +486,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
         /// <param name="xmlAssinar">XML para assinar</param>
         /// <param name="pTipoAssinatura">TipoAssinatura</param>
         /// <returns>XmlDocument XML assinado</returns>
-        private XmlDocument AssinarXML(XmlDocument xmlAssinar, TipoAssinatura pTipoAssinatura = TipoAssinatura.Enveloped)
+        private XmlDocument AssinarXML(XmlDocument xmlAssinar, TipoAssinatura pTipoAssinatura = TipoAssinatura.Envelopada)
         {
             // The certificate is fetched again by serial for each signature, and the signing
             // helper is disposed once the signed document is returned.

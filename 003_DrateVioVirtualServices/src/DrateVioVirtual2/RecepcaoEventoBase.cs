@@ -499,7 +499,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             using (AssinaturaDigital assinadorXml = new AssinaturaDigital())
             {
                 var certficado = CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital);
-                return assinadorXml.AssinaDocumento(certficado, this.TagAssinar, xmlAssinar, TipoAssinatura.singDocURI);
+                return assinadorXml.AssinaDocumento(certficado, this.TagAssinar, xmlAssinar, TipoAssinatura.Envelopada);
             }
         }
 

@@ -170,8 +170,8 @@ namespace DrateVio.Virtual.Services.EFDReinf
             X509Certificate2 x509 = Util.CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital);
 
             // Signs the "Reinf" element, referencing the "id" attribute, using SHA-1.
-            xmlEnvio = new Util.AssinaturaDigital().AssinaDocumento(x509, "Reinf", xmlEnvio, Util.TipoAssinatura.Reinf, true, "id",
-                                                                    Util.TipoAlgoritmoAssinatura.sha1, false);
+            xmlEnvio = new Util.AssinaturaDigital().AssinaDocumento(x509, "Reinf", xmlEnvio, Util.TipoAssinatura.Envelopada, true, "id",
+                                                                    Util.TipoAlgoritmoAssinatura.Sha1, false);
 
 
             conexao.WriteLineLog("Fim AssinaEvento()", TipoMensagemLog.Sefaz);

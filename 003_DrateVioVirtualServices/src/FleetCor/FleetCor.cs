@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.FleetCor
 
                 // Request and response are saved before the error check, so failed queries also
                 // leave an XML trace.
-                Virtual.Util.Xml.SaveXml("ConsultarAbastecimentos", "", "ConsultarAbastecimentos", "FleetCor", Virtual.Util.Xml.Serializer(consultarUtilizacaoFrotaRequestType), Virtual.Util.Xml.Serializer(response));
+                Virtual.Util.Helpers.Xml.SaveXml("ConsultarAbastecimentos", "", "ConsultarAbastecimentos", "FleetCor", Virtual.Util.Helpers.Xml.Serializer(consultarUtilizacaoFrotaRequestType), Virtual.Util.Helpers.Xml.Serializer(response));
 
                 if (response.RetornoMensagem.Excecao != null)
                 {
@@ -88,7 +88,7 @@ namespace DrateVio.Virtual.Services.FleetCor
 
                         DetalharUtilizacaoFrotaResponseType detalharUtilizacaoFrotaResponseType = SemPararCombustivel.DetalharUtilizacaoFrota(detalharUtilizacaoFrotaRequestType);
 
-                        Virtual.Util.Xml.SaveXml("DetalharUtilizacaoFrota", "", "DetalharUtilizacaoFrota", "FleetCor", Virtual.Util.Xml.Serializer(detalharUtilizacaoFrotaRequestType), Virtual.Util.Xml.Serializer(detalharUtilizacaoFrotaResponseType));
+                        Virtual.Util.Helpers.Xml.SaveXml("DetalharUtilizacaoFrota", "", "DetalharUtilizacaoFrota", "FleetCor", Virtual.Util.Helpers.Xml.Serializer(detalharUtilizacaoFrotaRequestType), Virtual.Util.Helpers.Xml.Serializer(detalharUtilizacaoFrotaResponseType));
 
                         // A detail error is skipped silently and the loop goes on, so one bad
                         // operation does not stop the rest.

@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         private void SaveXml(string pContext, string pComplementoNome, XmlDocument pXmlEnvio, XmlDocument pXmlRetorno)
         {
             Util.FileSystemHelper fs = new FileSystemHelper();
-            fs.DirectoryStyle = Util.Enums.DirectoryStyle.PartnerVirtual;
+            fs.DirectoryStyle = Util.Enums.DirectoryStyle.Default;
             fs.ServiceName = "ValePedagio";
             fs.PartnerName = "EFrete";
             fs.PartnerServiceName = pContext.ToString();

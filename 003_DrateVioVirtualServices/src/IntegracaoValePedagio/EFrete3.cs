@@ -58,7 +58,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             var fsHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.Year_Month_Day,
+                DirectoryStyle = DirectoryStyle.YearMonthDay,
                 ServiceName = "ValePedagio",
                 PartnerName = "EFrete",
                 PartnerServiceName = pContext.ToString()
@@ -92,7 +92,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             using (var ws = new Services.WS.PEF.efrete3.logonservice.LogonService())
             {
-                ws.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                ws.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                 // Login uses its own endpoint, separate from the voucher service URL set in the
                 // constructor.
                 ws.Url = ContratoFrete.PegaUrlWebService(conexao, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Login);
@@ -243,7 +243,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     // 300000 ms is five minutes. Issuing, cancelling and fetching a receipt set
                     // this, while the two query calls keep the client default.
@@ -501,7 +501,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     wsValePedagioParceiro.Timeout = 300000;
 
@@ -633,7 +633,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -910,7 +910,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -1029,7 +1029,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     wsValePedagioParceiro.Timeout = 300000;
 

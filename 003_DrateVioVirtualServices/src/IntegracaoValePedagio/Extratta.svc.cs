@@ -45,7 +45,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             using (FileSystemHelper fileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.PartnerAndServiceName,
+                DirectoryStyle = DirectoryStyle.Default,
                 ServiceName = "ValePedagio",
                 PartnerName = "Extratta",
                 PartnerServiceName = pContext.ToString()

@@ -40,7 +40,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         private void SaveXml(string pContext, string pComplementoNome, XmlDocument pXmlEnvio, XmlDocument pXmlRetorno)
         {
             FileSystemHelper fsh = new FileSystemHelper();
-            fsh.DirectoryStyle = Util.Enums.DirectoryStyle.XmlSeparated;
+            fsh.DirectoryStyle = Util.Enums.DirectoryStyle.Default;
             fsh.ServiceName = "ValePedagio";
             fsh.PartnerName = "GPSPamcary";
             fsh.PartnerServiceName = pContext.ToString();

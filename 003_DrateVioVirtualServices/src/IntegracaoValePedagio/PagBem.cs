@@ -42,7 +42,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             FileSystemHelper fileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.PartnerServiceNameDate,
+                DirectoryStyle = DirectoryStyle.ByDay,
                 ServiceName = "ValePedagio",
                 PartnerName = "PagBem",
                 PartnerServiceName = pContext.ToString()

@@ -45,7 +45,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         private void SaveXml(string pContext, string pComplementoNome, System.Xml.XmlDocument pXmlEnvio, System.Xml.XmlDocument pXmlRetorno)
         {
             DrateVio.Virtual.Util.FileSystemHelper fsh = new DrateVio.Virtual.Util.FileSystemHelper();
-            fsh.DirectoryStyle = DirectoryStyle.Year_Month;
+            fsh.DirectoryStyle = DirectoryStyle.YearMonth;
 
             fsh.ServiceName = "ValePedagio";
             fsh.PartnerName = "SemPararEmpresas";

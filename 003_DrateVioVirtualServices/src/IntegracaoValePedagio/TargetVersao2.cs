@@ -1043,7 +1043,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             using (var fileSystemHelper = new FileSystemHelper())
             {
-                fileSystemHelper.DirectoryStyle = Enums.DirectoryStyle.PartnerServiceVersion;
+                fileSystemHelper.DirectoryStyle = Util.Enums.DirectoryStyle.Default;
                 fileSystemHelper.ServiceName = "ValePedagio";
                 fileSystemHelper.PartnerName = "Target";
                 fileSystemHelper.PartnerServiceName = pContext.ToString();

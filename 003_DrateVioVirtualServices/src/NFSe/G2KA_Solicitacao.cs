@@ -154,7 +154,7 @@ namespace DrateVio.Virtual.Services.NFSe
             try
             {
                 // Grava o Arquivo na Pasta Respectiva.
-                Util.Xml.SaveAtFileSystem(xml
+                Util.Helpers.Xml.SaveAtFileSystem(xml
                                         , Path.Combine(configuracao.DiretorioExportacao.SolicitacaoEmissao
                                         , $"envio-{pUnidade.ToString().LPad(2, '0')}{pDiferenciadorNumero.ToString().LPad(2, '0')}{pSerie.ToString().LPad(3, '0')}{pNumero.ToString().LPad(10, '0')}.xml"));
             }
@@ -344,7 +344,7 @@ namespace DrateVio.Virtual.Services.NFSe
             try
             {
                 // Grava o Arquivo na Pasta Respectiva.
-                Util.Xml.SaveAtFileSystem(xml, Path.Combine(configuracao.DiretorioExportacao.SolicitacaoCancelamento, $"canc-{pUnidade.ToString().LPad(2, '0')}{pDiferenciadorNumero.ToString().LPad(2, '0')}{pSerie.ToString().LPad(3, '0')}{pNumero.ToString().LPad(10, '0')}.xml"));
+                Util.Helpers.Xml.SaveAtFileSystem(xml, Path.Combine(configuracao.DiretorioExportacao.SolicitacaoCancelamento, $"canc-{pUnidade.ToString().LPad(2, '0')}{pDiferenciadorNumero.ToString().LPad(2, '0')}{pSerie.ToString().LPad(3, '0')}{pNumero.ToString().LPad(10, '0')}.xml"));
             }
             catch (System.Exception err)
             {

@@ -64,7 +64,7 @@ namespace DrateVio.Virtual.Services.NFSe
             try
             {
                 // Log write failures are swallowed so disk problems never stop the query.
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
             }
             catch (Exception)
             {
@@ -80,7 +80,7 @@ namespace DrateVio.Virtual.Services.NFSe
             }
             try
             {
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
             }
             catch (Exception)
             {
@@ -144,7 +144,7 @@ namespace DrateVio.Virtual.Services.NFSe
             invoiCy = this.GerarArquivoConsulta(pGrupo, pEmpresa, pFilial, pUnidade, pNumero, pNumero, pSerie, false, true);
             try
             {
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
             }
             catch (Exception)
             {
@@ -157,7 +157,7 @@ namespace DrateVio.Virtual.Services.NFSe
             }
             try
             {
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
             }
             catch (Exception)
             {
@@ -191,7 +191,7 @@ namespace DrateVio.Virtual.Services.NFSe
             invoiCy = this.GerarArquivoConsulta(pGrupo, pEmpresa, pFilial, pUnidade, pNumero, pNumero, pSerie, true, false);
             try
             {
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(invoiCy), Path.Combine(this.configuracao.DiretorioExportacao.SolicitacaoConsulta, $"env-{s}.xml"), true);
             }
             catch (Exception)
             {
@@ -204,7 +204,7 @@ namespace DrateVio.Virtual.Services.NFSe
             }
             try
             {
-                Util.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
+                Util.Helpers.Xml.SaveAtFileSystem(Configuracao.Serialize(retorno), Path.Combine(this.configuracao.DiretorioExportacao.RetornoConsulta, $"retCons-{s}.xml"), true);
             }
             catch (Exception)
             {

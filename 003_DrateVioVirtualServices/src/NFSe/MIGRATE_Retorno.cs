@@ -5,6 +5,7 @@ using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Types.NFSe;
 using DrateVio.Virtual.Types.NFSe.Enums;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

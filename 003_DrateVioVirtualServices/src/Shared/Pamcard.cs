@@ -641,7 +641,7 @@ namespace DrateVio.Virtual.Services.Shared
             //grava o xml de envio e/ou o xml de retorno, e/ou logs de acordo com as configurações para geração de arquivos
             var fshltre = new FileSystemHelper
                           {
-                              DirectoryStyle = Util.Enums.DirectoryStyle.AnoMes,
+                              DirectoryStyle = Util.Enums.DirectoryStyle.YearMonth,
                               ServiceName = pTipoIntegracao.ToString(),
                               PartnerName = "GPSPamcary",
                               PartnerServiceName = pContext.ToString()

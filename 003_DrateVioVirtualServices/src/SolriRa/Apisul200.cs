@@ -368,7 +368,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         {
             using (DrateVio.Virtual.Util.FileSystemHelper fs = new DrateVio.Virtual.Util.FileSystemHelper())
             {
-                fs.DirectoryStyle = Util.Enums.DirectoryStyle.OneDirectoryPerDayByService;
+                fs.DirectoryStyle = Util.Enums.DirectoryStyle.ByDay;
                 fs.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
                 fs.PartnerName = "APISUL";
                 fs.PartnerServiceName = pNomeServicoApisul;

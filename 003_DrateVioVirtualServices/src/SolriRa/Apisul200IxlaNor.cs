@@ -1682,7 +1682,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         private void SaveXml(string pNomeServico, string pComplementoNome, XmlDocument pXmlEnvio, XmlDocument pXmlRetorno)
         {
             DrateVio.Virtual.Util.FileSystemHelper Document = new Util.FileSystemHelper();
-            Document.DirectoryStyle = DirectoryStyle.Tenant;
+            Document.DirectoryStyle = DirectoryStyle.Default;
             Document.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
             Document.PartnerName = "APISUL";
             Document.PartnerServiceName = pNomeServico;
@@ -1695,7 +1695,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         private void SaveXml(string pNomeServico, string pComplementoNome, string pJsonEnvio, string pJsonRetorno)
         {
             DrateVio.Virtual.Util.FileSystemHelper Document = new Util.FileSystemHelper();
-            Document.DirectoryStyle = DirectoryStyle.Tenant;
+            Document.DirectoryStyle = DirectoryStyle.Default;
             Document.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
             Document.PartnerName = "APISUL";
             Document.PartnerServiceName = pNomeServico;

@@ -1419,7 +1419,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             FileSystemHelper fileSystemHelper = new FileSystemHelper();
             // Files are grouped by integration type, partner "ATLASCONNECT" and the service name
             // passed in. The complement becomes part of the file name.
-            fileSystemHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.WEB;
+            fileSystemHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.Default;
             fileSystemHelper.ServiceName = DrateVio.Virtual.Services.Shared.Enums.TipoIntegracao.SolriRa.ToString();
             fileSystemHelper.PartnerName = "ATLASCONNECT";
             fileSystemHelper.PartnerServiceName = pNomeServico;

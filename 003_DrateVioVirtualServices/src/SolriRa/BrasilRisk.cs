@@ -1655,7 +1655,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // name and operation.
             var fileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.Services,
+                DirectoryStyle = DirectoryStyle.Default,
                 ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString(),
                 PartnerName = "BRASILRISK",
                 PartnerServiceName = pNomeServico

@@ -597,7 +597,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // shipment sequence is passed as the name complement.
             FileSystemHelper lFileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.PorData,
+                DirectoryStyle = DirectoryStyle.ByDay,
                 ServiceName = TipoIntegracao.SolriRa.ToString(),
                 PartnerName = "INFOLOG",
                 PartnerServiceName = pNomeServico

@@ -1284,7 +1284,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Files are filed under the SolriRa integration and the MONISAT partner, with the
             // service name as the subfolder. The helper is disposed right after the single save.
             DrateVio.Virtual.Util.FileSystemHelper fsHelper = new DrateVio.Virtual.Util.FileSystemHelper();
-            fsHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.Operation;
+            fsHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.Default;
             fsHelper.ServiceName = DrateVio.Virtual.Services.Shared.Enums.TipoIntegracao.SolriRa.ToString();
             fsHelper.PartnerName = "MONISAT";
             fsHelper.PartnerServiceName = pNomeServico;

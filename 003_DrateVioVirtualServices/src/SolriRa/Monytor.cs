@@ -1434,7 +1434,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         {
             using (var oFileSystemHelper = new FileSystemHelper())
             {
-                oFileSystemHelper.DirectoryStyle = Util.Enums.DirectoryStyle.ServicePartnerServiceMonthBased;
+                oFileSystemHelper.DirectoryStyle = Util.Enums.DirectoryStyle.YearMonth;
                 oFileSystemHelper.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
                 oFileSystemHelper.PartnerName = "MONYTOR";
                 oFileSystemHelper.PartnerServiceName = pNomeServico;

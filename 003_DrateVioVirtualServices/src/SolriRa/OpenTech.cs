@@ -2002,7 +2002,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 // Files go into a folder tree by service, month and day, under the integration
                 // name and the OPENTECH partner, with one subfolder per web method.
-                obj.DirectoryStyle = Virtual.Util.Enums.DirectoryStyle.ServiceMonthDay;
+                obj.DirectoryStyle = Virtual.Util.Enums.DirectoryStyle.YearMonthDay;
                 
                 obj.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
                 obj.PartnerName = "OPENTECH";

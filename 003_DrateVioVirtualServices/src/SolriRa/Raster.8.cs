@@ -274,7 +274,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         {
             using (var fileSystemHelper = new DrateVio.Virtual.Util.FileSystemHelper())
             {
-                fileSystemHelper.DirectoryStyle = Util.Enums.DirectoryStyle.DirectoryByDate;
+                fileSystemHelper.DirectoryStyle = Util.Enums.DirectoryStyle.ByDay;
                 fileSystemHelper.ServiceName = DrateVio.Virtual.Services.Shared.Enums.TipoIntegracao.SolriRa.ToString();
                 fileSystemHelper.PartnerName = "RASTER";
                 fileSystemHelper.PartnerServiceName = pNomeServico;

@@ -2086,7 +2086,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         private void SaveXml(string pNomeServico, string pComplementoNome, string pXmlEnvio, string pXmlRetorno)
         {
             FileSystemHelper fileSystem = new FileSystemHelper();
-            fileSystem.DirectoryStyle = Util.Enums.DirectoryStyle.BaseDirectoryY_M_dL_HHmm;
+            fileSystem.DirectoryStyle = Util.Enums.DirectoryStyle.Directory_ymdhms;
             fileSystem.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
             fileSystem.PartnerName = "TRAFEGUS";
             fileSystem.PartnerServiceName = pNomeServico;

@@ -272,7 +272,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
                 var certificado = CertificadoDigital.GetCertificado(configuracao.SerialCertificadoDigital);
                 // The "evento" element is signed using its "Id" attribute as the reference, with
                 // SHA-1 as the signature algorithm.
-                return assinaDoc.AssinaDocumento(certificado, "evento", xmlAssinar, TipoAssinatura.CCe, true, "Id", TipoAlgoritmoAssinatura.Sha1, false);
+                return assinaDoc.AssinaDocumento(certificado, "evento", xmlAssinar, TipoAssinatura.Envelopada, true, "Id", TipoAlgoritmoAssinatura.Sha1, false);
             }
         }
 

@@ -808,7 +808,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       // Files are grouped by service, partner and web-service method. The PEF sequence completes
       // the file name.
       FileSystemHelper fsh = new FileSystemHelper();
-      fsh.DirectoryStyle = DirectoryStyle.Service;
+      fsh.DirectoryStyle = DirectoryStyle.Default;
       fsh.ServiceName = DrateVio.Virtual.Services.Shared.Enums.TipoIntegracao.PEF.ToString();
       fsh.PartnerName = "APISUL";
       fsh.PartnerServiceName = pMetodo.ToString();

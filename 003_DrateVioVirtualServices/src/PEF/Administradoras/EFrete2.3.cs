@@ -42,7 +42,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (String.IsNullOrEmpty(efretetoken))
 						client.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
-					client.Proxy = Helpers.Network.CreateWebProxy(proxy);
+					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
 					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
 					// Kept in the configuration because ProcessarRetornoAdicionarPagamento writes
 					// this URL into the stored request and response files.
@@ -282,8 +282,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			// certificate serial and URL were in use.
 			string[] itensEnvio = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
 
-			retornoAdm.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, itensEnvio);
-			retornoAdm.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, itensEnvio);
+			retornoAdm.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, itensEnvio);
+			retornoAdm.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, itensEnvio);
 			retornoAdm.TagRetorno = null;
 
 			return retornoAdm;
@@ -320,7 +320,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (String.IsNullOrEmpty(efretetoken))
 						client.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
-					client.Proxy = Helpers.Network.CreateWebProxy(proxy);
+					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
 					// The URL is looked up with the AdicionarPagamento operation even though this
 					// method calls AdicionarViagem.
 					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);

@@ -43,8 +43,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             retornoWSContratoFrete.Mensagens.Add(mensagemRetorno);
             retornoWSContratoFrete.NumeroProtocoloCancelamento = retorno.Protocolo;
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             // TagRetorno is cleared because this provider's answers are carried in the serialized
             // files, not in a tag.
             retornoWSContratoFrete.TagRetorno = null;
@@ -82,7 +82,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // methods), so the two ways of authenticating never apply together.
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     // The resolved URL is stored in Configuracao before the call, because the
                     // ProcessarRetorno methods write it into the header of the saved request and
@@ -170,8 +170,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             retornoWSContratoFrete.Mensagens.Add(mensagemRetorno);
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -205,7 +205,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
@@ -292,8 +292,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             retornoWSContratoFrete.NumeroProtocoloEncerramento = retorno.Protocolo;
             retornoWSContratoFrete.NumeroCIOT = retorno.CodigoIdentificacaoOperacao;
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -325,7 +325,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
@@ -428,8 +428,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSContratoFrete.NumeroProtocoloEncerramento = retorno.Protocolo;
 
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -461,7 +461,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;

@@ -46,7 +46,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 		{
 			using (FileSystemHelper efs = new FileSystemHelper())
 			{
-				efs.DirectoryStyle = DirectoryStyle.ByDayPartner;
+				efs.DirectoryStyle = DirectoryStyle.ByDay;
 				efs.ServiceName = "PEF";
 				efs.PartnerName = "EFrete";
 				efs.PartnerServiceName = pContext.ToString();

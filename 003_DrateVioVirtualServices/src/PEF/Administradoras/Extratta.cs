@@ -39,7 +39,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             using (FileSystemHelper save = new FileSystemHelper())
             {
 
-                save.DirectoryStyle = Util.Enums.DirectoryStyle.Context;
+                save.DirectoryStyle = Util.Enums.DirectoryStyle.Default;
                 save.ServiceName = "PEF";
                 save.PartnerName = "Extratta";
                 save.PartnerServiceName = pContext.ToString();

@@ -77,7 +77,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             FileSystemHelper pFileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.ddMMyyyy,
+                DirectoryStyle = DirectoryStyle.ByDay,
                 ServiceName = "PEF",
                 PartnerName = "PagBem",
                 PartnerServiceName = pContext.ToString()

@@ -159,7 +159,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 ManterVeiculoResponse retornoEmpresas = null;
                 using (Rodocred webservice = new Rodocred())
                 {
-                    webservice.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    webservice.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     webservice.Url = Configuracao.UrlWebService;
 
                     // Sets the protocol for the whole process, not just this call, and it must

@@ -33,7 +33,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         private void SaveXml(String pContext, String pComplementoNome, XmlDocument pXmlEnvio, XmlDocument pXmlRetorno)
         {
             FileSystemHelper fileHelper = new FileSystemHelper();
-            fileHelper.DirectoryStyle = DirectoryStyle.ServiceNameInPath;
+            fileHelper.DirectoryStyle = DirectoryStyle.Default;
             fileHelper.ServiceName = "PEF";
             fileHelper.PartnerName = "SemPararEmpresas";
             fileHelper.PartnerServiceName = pContext.ToString();

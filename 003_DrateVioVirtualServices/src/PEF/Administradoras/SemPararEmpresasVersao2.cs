@@ -45,7 +45,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             //Recuperar o retorno e a solicitação
             using (FileSystemHelper vFile = new FileSystemHelper())
             {
-                vFile.DirectoryStyle = DirectoryStyle.MonthDay;
+                vFile.DirectoryStyle = DirectoryStyle.YearMonthDay;
                 vFile.ServiceName = "PEF";
                 vFile.PartnerName = "SemPararEmpresas";
                 vFile.PartnerServiceName = pContext.ToString();

@@ -1272,7 +1272,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
         {
             using (FileSystemHelper f = new FileSystemHelper
             {
-                DirectoryStyle = DirectoryStyle.DataOpdYMD,
+                DirectoryStyle = DirectoryStyle.YearMonthDay,
                 ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString(),
                 PartnerName = plataformaGerenciadora.nomeGerenciadora,
                 PartnerServiceName = pNomeServico

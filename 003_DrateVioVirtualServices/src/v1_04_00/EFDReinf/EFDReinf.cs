@@ -632,7 +632,7 @@ namespace v1_04_00.EFDReinf
                     // batch still ends in situacaoFinalLote.
                     foreach(v1_04_00.RetornoLoteEventos.TArquivoReinf arquivo in retornoReinf.retornoLoteEventos.retornoEventos.evento)
                     {
-                        v1_04_00.RetornoTotalizadorEvento.Reinf reinf = DrateVio.Virtual.Util.Xml.Deserialize<v1_04_00.RetornoTotalizadorEvento.Reinf>(arquivo.Any.OuterXml);
+                        v1_04_00.RetornoTotalizadorEvento.Reinf reinf = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<v1_04_00.RetornoTotalizadorEvento.Reinf>(arquivo.Any.OuterXml);
 
                         Reinf_Declaracao_Evento eventoLocalizar = new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento(conexao).SelectByIdEvento(this.reinf_Declaracao.idreiNFdeclaRacao, reinf.evtTotal.infoRecEv.idEv);
 

@@ -297,7 +297,7 @@ namespace v2_01_02.EFDReinf
                             // final else.
                             if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtRet/v2_01_02"))
                             {
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                 var evento2 = (new BLL.Reinf.Reinf_Declaracao_Evento(conexao)).SelectByIdEventoReinf(pLotePendenteReinf.IdReinfDeclaracao, reinfRetorno.evtRet.infoRecEv.idEv);
 
@@ -315,7 +315,7 @@ namespace v2_01_02.EFDReinf
                             }
                             else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtTotal/v2_01_02"))
                             {
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtTotal.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtTotal.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                 var evento2 = (new BLL.Reinf.Reinf_Declaracao_Evento(conexao)).SelectByIdEventoReinf(pLotePendenteReinf.IdReinfDeclaracao, reinfRetorno.evtTotal.infoRecEv.idEv);
 
@@ -329,7 +329,7 @@ namespace v2_01_02.EFDReinf
                             }
                             else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtTotalContrib/v2_01_02"))
                             {
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorContribuinte.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorContribuinte.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                 // A contributor totalizer has no single event ID. Every document
                                 // of the lote is authorized, and its event is matched through
@@ -347,7 +347,7 @@ namespace v2_01_02.EFDReinf
                             }
                             else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtRetCons/v2_01_02"))
                             {
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtRetCons.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtRetCons.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                 // The same all-documents rule applies here, using nrRecArqBase
                                 // from evtRetCons as the receipt.
@@ -367,7 +367,7 @@ namespace v2_01_02.EFDReinf
 
                                 // Any unrecognized namespace is read as an event totalizer
                                 // (evtTotal). Its receipt comes from infoTotal, not infoRecEv.
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
                                 var evento2 = (new BLL.Reinf.Reinf_Declaracao_Evento(conexao)).SelectByIdEventoReinf(pLotePendenteReinf.IdReinfDeclaracao, reinfRetorno.evtTotal.infoRecEv.idEv);
 
                                 if (evento2.idEvento.Equals(reinfRetorno.evtTotal.infoRecEv.idEv))
@@ -430,7 +430,7 @@ namespace v2_01_02.EFDReinf
                             {
                                 if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtRet/v2_01_02"))
                                 {
-                                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                     // cdRetorno 0 means the event was accepted even though the
                                     // batch status was not 2.
@@ -462,7 +462,7 @@ namespace v2_01_02.EFDReinf
                                 }
                                 else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtTotal/v2_01_02"))
                                 {
-                                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtTotal.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.EvtTotal.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                     if (reinfRetorno.evtTotal.ideRecRetorno.ideStatus.cdRetorno == 0)
                                     {
@@ -487,7 +487,7 @@ namespace v2_01_02.EFDReinf
                                 }
                                 else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtTotalContrib/v2_01_02"))
                                 {
-                                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorContribuinte.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorContribuinte.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                     if (reinfRetorno.evtTotalContrib.ideRecRetorno.ideStatus.cdRetorno == 0)
                                     {
@@ -512,7 +512,7 @@ namespace v2_01_02.EFDReinf
                                 }
                                 else if (retornoEvento.retornoEvento.NamespaceURI.Equals(@"http://www.reinf.esocial.gov.br/schemas/evtRetCons/v2_01_02"))
                                 {
-                                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                     if (reinfRetorno.evtTotal.ideRecRetorno.ideStatus.cdRetorno == 0)
                                     {
@@ -537,7 +537,7 @@ namespace v2_01_02.EFDReinf
                                 }
                                 else
                                 {
-                                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento.Reinf>(retornoEvento.retornoEvento.OuterXml);
 
                                     if (reinfRetorno.evtTotal.ideRecRetorno.ideStatus.cdRetorno == 0)
                                     {
@@ -570,7 +570,7 @@ namespace v2_01_02.EFDReinf
                             // its occurrences are registered whatever the original namespace was.
                             if (!resultError.sucesso)
                             {
-                                var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
+                                var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet.Reinf>(retornoEvento.retornoEvento.OuterXml);
                                 if (reinfRetorno.evtRet.ideRecRetorno.ideStatus.regOcorrs != null)
                                 {
                                     foreach (var itemRegOcorrs in reinfRetorno.evtRet.ideRecRetorno.ideStatus.regOcorrs)
@@ -1033,7 +1033,7 @@ namespace v2_01_02.EFDReinf
                     // Each event return is deserialized as a complete lote return. Its own status,
                     // occurrences and protocol are read from that inner document, not from the
                     // outer batch.
-                    var reinfRetorno = DrateVio.Virtual.Util.Xml.Deserialize<RetornoLote.Reinf>(eventoRetorno.retornoEvento.OuterXml);
+                    var reinfRetorno = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<RetornoLote.Reinf>(eventoRetorno.retornoEvento.OuterXml);
                     
                     var reinfEvento = (new BLL.Reinf.Reinf_Declaracao_Evento(conexao)).SelectByIdEvento(reinf_Declaracao.idreiNFdeclaRacao, eventoRetorno.Id);
                     if (reinfEvento != null)

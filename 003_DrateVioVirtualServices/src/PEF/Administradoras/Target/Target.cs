@@ -228,7 +228,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target
         public static void SaveXml(string pContext, string pComplementoNome, System.Xml.XmlDocument pXmlEnvio, XmlDocument pXmlRetorno)
         {
             FileSystemHelper Arquivo = new FileSystemHelper();
-            Arquivo.DirectoryStyle = DirectoryStyle.Day;
+            Arquivo.DirectoryStyle = DirectoryStyle.ByDay;
             Arquivo.ServiceName = "PEF";
             Arquivo.PartnerName = "Target";
             Arquivo.PartnerServiceName = pContext.ToString();

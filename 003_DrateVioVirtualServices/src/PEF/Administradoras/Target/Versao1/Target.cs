@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Services.WS.PEF.TARGET2;

@@ -153,12 +153,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 // The XML is saved before the reply is checked, so failed replies are kept for
                 // inspection as well.
-                TargetVersao1.SaveXml("BuscarPagamentoAvulsoCartao", "", DrateVio.Virtual.Util.Xml.Serializer(buscaPagamentoAvulsoCartaoRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("BuscarPagamentoAvulsoCartao", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaPagamentoAvulsoCartaoRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(buscaPagamentoAvulsoCartaoRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaPagamentoAvulsoCartaoRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 
@@ -218,12 +218,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.BuscarParticipante(autenticacaoRequest, buscaParticipanteRequest);
 
-                TargetVersao1.SaveXml("BuscarParticipante", "", DrateVio.Virtual.Util.Xml.Serializer(buscaParticipanteRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("BuscarParticipante", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaParticipanteRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(buscaParticipanteRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaParticipanteRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 
@@ -304,12 +304,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.CadastrarAtualizarParticipante(autenticacaoRequest, participanteRequest);
 
-                TargetVersao1.SaveXml("CadastrarAtualizarParticipante", "", DrateVio.Virtual.Util.Xml.Serializer(participanteRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("CadastrarAtualizarParticipante", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(participanteRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(participanteRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(participanteRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 
@@ -366,10 +366,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.BuscarTerminaisCarregamentoAutorizados(autenticacaoRequest);
 
-                TargetVersao1.SaveXml("BuscarTerminaisCarregamentoAutorizados", "", null, DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("BuscarTerminaisCarregamentoAutorizados", "", null, DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
-                   null, DrateVio.Virtual.Util.Xml.Serializer(retorno), true
+                   null, DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno), true
                     );
 
                 return this.ProcessaBuscarTerminaisCarregamentoAutorizadosResponse(retorno);
@@ -430,12 +430,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.BuscarTransacoesFinanceiras(autenticacaoRequest, buscaTransacoesFinanceirasRequest);
 
-                TargetVersao1.SaveXml("BuscarTransacoesFinanceiras", "", DrateVio.Virtual.Util.Xml.Serializer(buscaTransacoesFinanceirasRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("BuscarTransacoesFinanceiras", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaTransacoesFinanceirasRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(buscaTransacoesFinanceirasRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaTransacoesFinanceirasRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 
@@ -527,12 +527,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.BuscarTransportador(autenticacaoRequest, buscaTransportadorRequest);
 
-                TargetVersao1.SaveXml("BuscarTransportador", "", DrateVio.Virtual.Util.Xml.Serializer(buscaTransportadorRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("BuscarTransportador", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaTransportadorRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(buscaTransportadorRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(buscaTransportadorRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 
@@ -614,12 +614,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 var retorno = target.CadastrarAtualizarTransportador(autenticacaoRequest, transportadorRequest);
 
-                TargetVersao1.SaveXml("CadastrarAtualizarTransportador", "", DrateVio.Virtual.Util.Xml.Serializer(transportadorRequest), DrateVio.Virtual.Util.Xml.Serializer(retorno));
+                TargetVersao1.SaveXml("CadastrarAtualizarTransportador", "", DrateVio.Virtual.Util.Helpers.Xml.Serializer(transportadorRequest), DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno));
 
                 DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Adiministradora.Target, TipoProcessamento.OperacaoGeral, null,
                    
-                    DrateVio.Virtual.Util.Xml.Serializer(transportadorRequest), 
-                    DrateVio.Virtual.Util.Xml.Serializer(retorno),
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(transportadorRequest), 
+                    DrateVio.Virtual.Util.Helpers.Xml.Serializer(retorno),
                     true
                     );
 

@@ -4,6 +4,7 @@ using DrateVio.Virtual.Types.PEF.Enums;
 using System;
 using System.Linq;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Services.PEF.Administradoras.Target;
 

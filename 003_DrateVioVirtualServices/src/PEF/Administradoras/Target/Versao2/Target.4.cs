@@ -6,6 +6,7 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.TARGET;
 using DrateVio.Virtual.Types.PEF.Target.Enum;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using System;
 using System.Data;
 using System.Linq;

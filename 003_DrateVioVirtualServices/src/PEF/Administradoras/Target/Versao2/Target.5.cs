@@ -10,6 +10,7 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.PelvivioNet;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 {

@@ -391,10 +391,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 CadastroAtualizacaoDadosQuitacaoResponse resultado = cliente.CadastrarAtualizarDadosQuitacaoOperacaoTransporte(request, dados);
 
                 //Salvar XML WS
-                TargetBase.SaveXml("CadastrarAtualizarDadosQuitacaoOperacaoTransporte", "", Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado));
+                TargetBase.SaveXml("CadastrarAtualizarDadosQuitacaoOperacaoTransporte", "", Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado));
 
                 //Gravar request e response no banco
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado), true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado), true);
 
                 //Processando retorno.
                 return this.ProcessaCadastrarAtualizarDadosQuitacaoOperacaoTransporteResponse(resultado);
@@ -446,10 +446,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 PagamentoParcelaIndividualResponse resultado = cliente.PagarParcelaIndividual(request, dados);
 
                 //Salvar XML WS
-                TargetBase.SaveXml("PagarParcelaIndividual", "", Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado));
+                TargetBase.SaveXml("PagarParcelaIndividual", "", Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado));
 
                 //Gravar request e response no banco
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.PagarParcelaIndividual, null, Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado), true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.PagarParcelaIndividual, null, Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado), true);
 
                 //Processando retorno.
                 return this.ProcessaPagarParcelaIndividualResponse(resultado);
@@ -499,10 +499,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 ParcelaAdicionalResponse resultado = cliente.RegistrarParcelaAdicional(request, dados);
 
                 //Salvar XML WS
-                TargetBase.SaveXml("RegistrarParcelaAdicional", "", Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado));
+                TargetBase.SaveXml("RegistrarParcelaAdicional", "", Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado));
 
                 //Gravar request e response no banco
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.RegistrarParcelaAdicional, null, Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado), true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.RegistrarParcelaAdicional, null, Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado), true);
 
                 //Processando retorno.
                 return this.ProcessaRegistrarParcelaAdicionalResponse(resultado);
@@ -554,10 +554,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 RetificacaoOperacaoTransporteResponse resultado = cliente.RetificarOperacaoTransporte(request, dados);
 
                 //Salvar XML WS
-                TargetBase.SaveXml("RetificarOperacaoTransporte", "", Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado));
+                TargetBase.SaveXml("RetificarOperacaoTransporte", "", Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado));
 
                 //Gravar request e response no banco
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado), true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado), true);
 
                 //Processando retorno.
                 return this.ProcessaRetificarOperacaoTransporteResponse(resultado);
@@ -607,10 +607,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 // same order as the other calls.
                 CalculoValorTabelaFreteResponse resultado = cliente.CalcularValorTabelaFrete(request, dados);
                 //Salvar XML WS
-                TargetBase.SaveXml("CalcularValorTabelaFrete", "", Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado));
+                TargetBase.SaveXml("CalcularValorTabelaFrete", "", Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado));
 
                 //Gravar request e response no banco
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Xml.Serializer(dados), Util.Xml.Serializer(resultado), true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Targer, Types.PEF.Enums.TipoProcessamento.Geracao, null, Util.Helpers.Xml.Serializer(dados), Util.Helpers.Xml.Serializer(resultado), true);
 
                 //Processando retorno.
                 return this.ProcessaCalcularValorTabelaFreteResponse(resultado);

@@ -5,6 +5,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using System;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2

@@ -3,6 +3,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 	using System;
 
 	using DrateVio.Virtual.Util;
+	using DrateVio.Virtual.Util.Helpers;
 	using DrateVio.Virtual.Types;
 	using DrateVio.Virtual.BLL;
 	using DrateVio.Virtual.DAL;
