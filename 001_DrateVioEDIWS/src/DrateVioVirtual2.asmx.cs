@@ -47,7 +47,7 @@ public class DrateVioVirtual2 : WebService
 		try
 		{
 			var msgDebug = string.Format("DrateVio.EDIWS.DrateVioVirtual2.{0} ({1})", nomeMetodo, string.Join(", ", parametros));
-			LogProvider.LogAtual.AddMensagem(msgDebug, TipoMensagemLog.DEBUG);
+			LogProvider.LogAtual.AddMensagem(msgDebug, TipoMensagemLog.Debug);
 		}
 		catch (Exception)
 		{

@@ -86,8 +86,8 @@ namespace DrateVio.Virtual.Services.DMSe
                 // log.
                 vRetornoWSDMSe.SituacaoLoteDmse = SituacaoLoteDmse.Rejeitado;
                 vRetornoWSDMSe.Mensagem = vEx.Message;
-                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Erro);
             }
             catch (Exception vEx)
             {
@@ -100,8 +100,8 @@ namespace DrateVio.Virtual.Services.DMSe
                 // rejected result instead of reaching the caller.
                 vRetornoWSDMSe.SituacaoLoteDmse = SituacaoLoteDmse.Rejeitado;
                 vRetornoWSDMSe.Mensagem = vEx.Message;
-                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Erro);
             }
 
             return vRetornoWSDMSe;
@@ -130,8 +130,8 @@ namespace DrateVio.Virtual.Services.DMSe
 
                 vRetornoWSDMSe.SituacaoLoteDmse = SituacaoLoteDmse.Rejeitado;
                 vRetornoWSDMSe.Mensagem = vEx.Message;
-                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Erro);
             }
 
             return vRetornoWSDMSe;
@@ -182,8 +182,8 @@ namespace DrateVio.Virtual.Services.DMSe
 
                 vRetornoWSDMSe.SituacaoLoteDmse = SituacaoLoteDmse.Rejeitado;
                 vRetornoWSDMSe.Mensagem = vEx.Message;
-                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Erro);
             }
 
             return vRetornoWSDMSe;
@@ -210,8 +210,8 @@ namespace DrateVio.Virtual.Services.DMSe
 
                 vRetornoWSDMSe.SituacaoLoteDmse = SituacaoLoteDmse.Rejeitado;
                 vRetornoWSDMSe.Mensagem = vEx.Message;
-                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(vEx.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(vEx.StackTrace, TipoMensagemLog.Erro);
             }
 
             return vRetornoWSDMSe;

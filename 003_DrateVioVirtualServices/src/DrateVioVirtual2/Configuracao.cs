@@ -354,7 +354,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                             // aborted and logged, and UrlWebService is left unset.
                             if (docContingenciaMenorData == null)
                             {
-                                this.conexao.WriteLineLog("Processo Abortado! Contingência SVC habilitada nos parametros do documento e não foi encontrada configurações em aberto.", OpenAccess.TipoMensagemLog.Error);
+                                this.conexao.WriteLineLog("Processo Abortado! Contingência SVC habilitada nos parametros do documento e não foi encontrada configurações em aberto.", OpenAccess.TipoMensagemLog.Erro);
                                 throw new Exception("Processo Abortado! Contingência SVC habilitada nos parametros do documento e não foi encontrada configurações em aberto.");
                             }
 
@@ -374,7 +374,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                             // URL for the current environment. Both cases abort the load.
                             if (string.IsNullOrEmpty(this.UrlWebService))
                             {
-                                this.conexao.WriteLineLog("Processo Abortado! Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Error);
+                                this.conexao.WriteLineLog("Processo Abortado! Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Erro);
                                 throw new Exception("Processo Abortado! Não foi possível obter, url do webservice de contingência SVC.");
                             }
                         }
@@ -387,12 +387,12 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
             }
             this.DiretorioSchema = Path.Combine(Ambiente.AppDirectory.FullName, "DrateVioVirtual2", vDiretorioEmissao, "Schema");
-            this.conexao.WriteLineLog(string.Format("Carrega Informações do Lote: {0} - Tipo documento: {1} - Ambiente: {2}", pNumeroLote, tipoDocumento, this.AmbienteEmissao), OpenAccess.TipoMensagemLog.Error);
+            this.conexao.WriteLineLog(string.Format("Carrega Informações do Lote: {0} - Tipo documento: {1} - Ambiente: {2}", pNumeroLote, tipoDocumento, this.AmbienteEmissao), OpenAccess.TipoMensagemLog.Erro);
             // This check runs after the URL has been chosen, so a production load inside DrateVio
             // fails even when every lookup succeeded.
             if (this.AmbienteEmissao == Types.Enums.Ambiente.Producao && Ambiente.RunInDrateVio())
             {
-                this.conexao.WriteLineLog("Emissão em ambiente de produção não é permitido na DrateVio. Utilize o ambiente de homologação.", OpenAccess.TipoMensagemLog.Error);
+                this.conexao.WriteLineLog("Emissão em ambiente de produção não é permitido na DrateVio. Utilize o ambiente de homologação.", OpenAccess.TipoMensagemLog.Erro);
                 throw new Exception("Emissão em ambiente de produção não é permitido na DrateVio. Utilize o ambiente de homologação.");
             }
 
@@ -571,7 +571,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                         if (string.IsNullOrEmpty(this.UrlWebService))
                         {
-                            this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Error);
+                            this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Erro);
                             throw new Exception("Não foi possível obter, url do webservice de contingência SVC.");
                         }
                     }
@@ -746,7 +746,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                     if (string.IsNullOrEmpty(this.UrlWebService))
                     {
-                        this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Error);
+                        this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Erro);
                         throw new Exception("Não foi possível obter, url do webservice de contingência SVC.");
                     }
                 }
@@ -772,7 +772,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                     if (string.IsNullOrEmpty(this.UrlWebService))
                     {
-                        this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Error);
+                        this.conexao.WriteLineLog("Não foi possível obter, url do webservice de contingência SVC.", TipoMensagemLog.Erro);
                         throw new Exception("Não foi possível obter, url do webservice de contingência SVC.");
                     }
                 }

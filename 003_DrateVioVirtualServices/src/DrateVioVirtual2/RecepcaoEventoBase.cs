@@ -281,7 +281,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             //Carregar as configurações
             try
             {
-                this.Conexao.WriteLineLog("Carregando as Configurações.", TipoMensagemLog.Informativo);
+                this.Conexao.WriteLineLog("Carregando as Configurações.", TipoMensagemLog.Informacao);
                 // The configuration must be loaded before generation, signing and transmission,
                 // because all three read this.Configuracao, including the certificate serial.
                 this.Configuracao.Carregar(args, this.ServicoEnvio);
@@ -297,7 +297,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             //Gerar o arquivo de envio
             try
             {
-                this.Conexao.WriteLineLog("Iniciando Geração do Arquivo Xml.", TipoMensagemLog.Informativo);
+                this.Conexao.WriteLineLog("Iniciando Geração do Arquivo Xml.", TipoMensagemLog.Informacao);
                 retornoGeracao = GerarArquivoEnvio(args);
                 if (retornoGeracao.ContemErros)
                 {
@@ -328,7 +328,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             //Transmitir o edi.
             try
             {
-                this.Conexao.WriteLineLog("Iniciando Transmissão do Arquivo Xml.", TipoMensagemLog.Informativo);
+                this.Conexao.WriteLineLog("Iniciando Transmissão do Arquivo Xml.", TipoMensagemLog.Informacao);
                 // Signing happens before transmission. The signed document is the one saved,
                 // stored and passed to ProcessarRetorno, since AssinarXML may change xmlEnvio in
                 // place or return it.
@@ -359,7 +359,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             //Processar o Retorno
             try
             {
-                this.Conexao.WriteLineLog("Iniciando Processamento do Retorno do Sefaz.", TipoMensagemLog.Informativo);
+                this.Conexao.WriteLineLog("Iniciando Processamento do Retorno do Sefaz.", TipoMensagemLog.Informacao);
 
                 ProcessarRetornoEventoSefazEventArgs eventArgs = new ProcessarRetornoEventoSefazEventArgs(xmlEnvio, xmlResposta, this.Configuracao) { RetornoProcessamento = retornoDrateVioVirtual2, Propriedades = args};
                 

@@ -66,7 +66,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                         //em nossa lista de retorno
                         if (item.Erro)
                         {
-                            base.Conexao.WriteLineLog(item.Mensagem, TipoMensagemLog.DEBUG);
+                            base.Conexao.WriteLineLog(item.Mensagem, TipoMensagemLog.Debug);
 
                             if (item.ID.HasValue)
                             {
@@ -87,7 +87,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                         {
                             string mensagem = "Processo Abortado! Não foi possível identificar o ID da fila de impressão.";
 
-                            base.Conexao.WriteLineLog(mensagem, TipoMensagemLog.DEBUG);
+                            base.Conexao.WriteLineLog(mensagem, TipoMensagemLog.Debug);
 
                             lRetorno.Add(new Retorno { erro = true, mensagem = mensagem, idproximoregistrofila = idproximoregistrofila, existeProximo = (idproximoregistrofila > 0), tempopadraoprocessamento = (item.TempoPadraoProcessamento.HasValue ? item.TempoPadraoProcessamento.Value : 60) });
                             continue;
@@ -99,7 +99,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                         {
                             string mensagem = "Processo Abortado! Campo \"DocumentosJson\" inválido.";
 
-                            base.Conexao.WriteLineLog(mensagem, TipoMensagemLog.DEBUG);
+                            base.Conexao.WriteLineLog(mensagem, TipoMensagemLog.Debug);
 
                             // ID is known to be present here because rows without one were already
                             // skipped above.
@@ -235,7 +235,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                                         " StackTrace: {2}", message, innerException, stackTrace
                                     );
 
-                                    base.Conexao.WriteLineLog(msg, TipoMensagemLog.DEBUG);
+                                    base.Conexao.WriteLineLog(msg, TipoMensagemLog.Debug);
                                     // This overload logs against the document itself rather than
                                     // against the queue row ID.
                                     bllFilaImpressaoDocumento.GravaLogImpressao(doc, msg);
@@ -267,7 +267,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                             " StackTrace: {2}", message, innerException, stackTrace
                         );
 
-                        base.Conexao.WriteLineLog(msg, TipoMensagemLog.DEBUG);
+                        base.Conexao.WriteLineLog(msg, TipoMensagemLog.Debug);
 
                         if (item.ID.HasValue)
                             bllFilaImpressaoDocumento.GravaLogImpressao(item.ID.Value, 0, item.Mensagem);
@@ -300,7 +300,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                     " StackTrace: {2}", message, innerException, stackTrace
                 );
 
-                base.Conexao.WriteLineLog(msg, TipoMensagemLog.DEBUG);
+                base.Conexao.WriteLineLog(msg, TipoMensagemLog.Debug);
 
                 // A failure outside the per-row handling adds one error entry without next-row or
                 // timing data; entries gathered before it are still returned.

@@ -31,7 +31,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         private List<Param> generateParameters(Int32 grupo, Int32 empresa, Int32 filial, Int32 unidade, Int32 diferenciadorNumero, Int32 serie, Int32 numeroSequenciaInicial, Int32 numeroSequenciaFinal, Int32 usuario)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} NumeroSequenciaInicial: {6} NumeroSequenciaFinal: {7} Usuario: {8}", grupo, empresa, filial, unidade, diferenciadorNumero, serie, numeroSequenciaInicial, numeroSequenciaFinal, usuario), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} NumeroSequenciaInicial: {6} NumeroSequenciaFinal: {7} Usuario: {8}", grupo, empresa, filial, unidade, diferenciadorNumero, serie, numeroSequenciaInicial, numeroSequenciaFinal, usuario), TipoMensagemLog.Debug);
             return new List<Param>() 
             {
                 new Param()
@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override void marcaComoImpresso(PelvivioConnection pConexao, DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} Numero: {6} ", pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} Numero: {6} ", pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial), TipoMensagemLog.Debug);
             // Marks only numeroInicial as printed, not the numeroInicial..numeroFinal range;
             // diferenciadorNumero and serie are read with .Value and throw if either is null.
             new BLL.ManifestoEletronico().marcaComoImpresso(pConexao, pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial);
@@ -94,7 +94,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override List<Param> geraParametros(DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Debug);
 
             // Passes both ends of the range so one report call can cover several numbers, e.g. 100
             // to 105 prints six documents.
@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         public override IList<DocumentoImpressao> listaNaoImpresso(PelvivioConnection pConexao, Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, DateTime pApartirDe)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Debug);
             // Converts the business-layer rows into DocumentoImpressao search objects, listing
             // only documents from pApartirDe onward.
             return new DocumentoImpressao().converte

@@ -29,7 +29,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         private List<Param> generateParameters(Int32 grupo, Int32 empresa, Int32 filial, Int32 unidade, String Cnpjcpfcodigoemissor, Int32 diferenciadorNumero, Int32 serie, Int32 numeroSequenciaInicial, Int32 numeroSequenciaFinal, Int32 usuario)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} NumeroSequenciaInicial: {6} NumeroSequenciaFinal: {7} Usuario: {8}", grupo, empresa, filial, unidade, diferenciadorNumero, serie, numeroSequenciaInicial, numeroSequenciaFinal, usuario), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} DiferenciadorNumero: {4} Serie: {5} NumeroSequenciaInicial: {6} NumeroSequenciaFinal: {7} Usuario: {8}", grupo, empresa, filial, unidade, diferenciadorNumero, serie, numeroSequenciaInicial, numeroSequenciaFinal, usuario), TipoMensagemLog.Debug);
             return new List<Param>() 
             {
                 new Param()
@@ -85,7 +85,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override void marcaComoImpresso(PelvivioConnection pConexao, DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} CnpjCpdCodigo: {4} DiferenciadorNumero: {5} Serie: {6} Numero: {7} ", pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.cnpjCpfCodigo, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} CnpjCpdCodigo: {4} DiferenciadorNumero: {5} Serie: {6} Numero: {7} ", pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.cnpjCpfCodigo, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial), TipoMensagemLog.Debug);
             // Marks a single invoice, keyed by CNPJ/CPF code and numeroInicial; null
             // diferenciadorNumero or serie throws.
             new BLL.NotaFiscalSaida().marcaComoImpresso(pConexao, pObject.grupo, pObject.empresa, pObject.filial, pObject.unidade, pObject.cnpjCpfCodigo, pObject.diferenciadorNumero.Value, pObject.serie.Value, pObject.numeroInicial);
@@ -96,7 +96,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override List<Param> geraParametros(DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Debug);
             
             // The issuer code is passed through to the report so that invoices with equal numbers
             // from different issuers are kept apart.
@@ -108,7 +108,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         public override IList<DocumentoImpressao> listaNaoImpresso(PelvivioConnection pConexao, Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, DateTime pApartirDe)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Debug);
             return new DocumentoImpressao().converte
             (
                 new BLL.NotaFiscalSaida().porDocumentoImpressao(pConexao, pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe)

@@ -30,7 +30,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         private List<Param> generateParameters(Int32 grupo, Int32 empresa, Int32 numeroSequenciaInicial)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} NumeroSequenciaInicial: {2} ", grupo, empresa, numeroSequenciaInicial), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} NumeroSequenciaInicial: {2} ", grupo, empresa, numeroSequenciaInicial), TipoMensagemLog.Debug);
             return new List<Param>() 
             {
                 new Param()
@@ -58,7 +58,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override void marcaComoImpresso(PelvivioConnection pConexao, DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Numero: {2} ", pObject.grupo, pObject.empresa, pObject.numeroInicial), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + String.Format("Grupo: {0} Empresa: {1} Numero: {2} ", pObject.grupo, pObject.empresa, pObject.numeroInicial), TipoMensagemLog.Debug);
             // Marks by grupo/empresa/sequence alone; filial, unidade and the nullable key fields
             // are never read, so nulls there do not throw.
             new BLL.PagamentoEletronicoFrete().marcaComoImpresso(pConexao, pObject.grupo, pObject.empresa, pObject.numeroInicial);
@@ -69,7 +69,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <param name="pObject">DocumentoImpressao (search) object</param>
         public override List<Param> geraParametros(DocumentoImpressao pObject)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Gerando os parametros do relatório" + pObject.ToString(), TipoMensagemLog.Debug);
 
             // numeroFinal is ignored, so each report call prints exactly one freight payment.
             return generateParameters(pObject.grupo, pObject.empresa, pObject.numeroInicial);
@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// </summary>
         public override IList<DocumentoImpressao> listaNaoImpresso(PelvivioConnection pConexao, Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, DateTime pApartirDe)
         {
-            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Depuracao);
+            Conexao.WriteLineLog("ATENÇÃO: Listando documentos não impressos" + String.Format("Grupo: {0} Empresa: {1} Filial: {2} Unidade: {3} Data Busca: {4} ", pGrupo, pEmpresa, pFilial, pUnidade, pApartirDe), TipoMensagemLog.Debug);
             // The listing still filters by filial and unidade, even though the print key does not
             // use them.
             return new DocumentoImpressao().converte

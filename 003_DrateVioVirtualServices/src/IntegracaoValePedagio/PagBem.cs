@@ -129,8 +129,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -237,8 +237,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -511,8 +511,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -616,8 +616,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -722,8 +722,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -827,8 +827,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -937,8 +937,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -1061,7 +1061,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     var retornoWSCriarRota = this.AdicionarRota(this.Grupo, this.Empresa, retornoValePedagioSelect.Trajeto.Value, retornoValePedagioSelect);
                     if (retornoWSCriarRota.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                     {
-                        this.conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", retornoValePedagioSelect.Trajeto.ToString(), retornoWSCriarRota.MensagemCompleta), TipoMensagemLog.Atencao);
+                        this.conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", retornoValePedagioSelect.Trajeto.ToString(), retornoWSCriarRota.MensagemCompleta), TipoMensagemLog.Alerta);
                         return retornoWSCriarRota;
                     }
                     else
@@ -1091,7 +1091,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     if (retSucessoGravarValePedagio.erro)
                     {
                         var MensagemGravarValePedagio = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retSucessoGravarValePedagio.mensagem);
-                        LogProvider.LogAtual.AddMensagem(MensagemGravarValePedagio, TipoMensagemLog.Atencao);
+                        LogProvider.LogAtual.AddMensagem(MensagemGravarValePedagio, TipoMensagemLog.Alerta);
                         throw new Exception(MensagemGravarValePedagio);
                     }
                 }
@@ -1213,8 +1213,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -1424,8 +1424,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -1602,7 +1602,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     var retornoWSCriarRota = this.AdicionarRota(this.Grupo, this.Empresa, retornoValePedagioSelect.Trajeto.Value, retornoValePedagioSelect);
                     if (retornoWSCriarRota.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                     {
-                        this.conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", retornoValePedagioSelect.Trajeto.ToString(), retornoWSCriarRota.MensagemCompleta), TipoMensagemLog.Atencao);
+                        this.conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", retornoValePedagioSelect.Trajeto.ToString(), retornoWSCriarRota.MensagemCompleta), TipoMensagemLog.Alerta);
                         return retornoWSCriarRota;
                     }
                     else
@@ -1621,7 +1621,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAdicionarVeiculo = this.AdicionarVeiculo(retornoValePedagioSelect.Veiculo, true);
                         if (retornoValePedagioAdicionarVeiculo.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Veiculo, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Veiculo, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                     }
                     if (!string.IsNullOrEmpty(retornoValePedagioSelect.Carreta1) && this.ConsultarVeiculo(retornoValePedagioSelect.Carreta1).SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
@@ -1629,7 +1629,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAdicionarVeiculo = this.AdicionarVeiculo(retornoValePedagioSelect.Carreta1);
                         if (retornoValePedagioAdicionarVeiculo.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta1, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta1, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                     }
                     if (!string.IsNullOrEmpty(retornoValePedagioSelect.Carreta2) && this.ConsultarVeiculo(retornoValePedagioSelect.Carreta2).SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
@@ -1637,7 +1637,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAdicionarVeiculo = this.AdicionarVeiculo(retornoValePedagioSelect.Carreta2);
                         if (retornoValePedagioAdicionarVeiculo.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta2, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta2, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                     }
                     if (!string.IsNullOrEmpty(retornoValePedagioSelect.Carreta3) && this.ConsultarVeiculo(retornoValePedagioSelect.Carreta3).SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
@@ -1645,15 +1645,15 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAdicionarVeiculo = this.AdicionarVeiculo(retornoValePedagioSelect.Carreta3);
                         if (retornoValePedagioAdicionarVeiculo.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta3, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AdicionarVeiculo: {0}, Retorno: {1}", retornoValePedagioSelect.Carreta3, retornoValePedagioAdicionarVeiculo.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                     }
 
                 }
                 catch (Exception ex)
                 {
-                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Atencao);
-                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Atencao);
+                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
+                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
                 }
 
                 // A chamada da consulta e do adicionar do Contratado está sendo feito patch no método EmitirViagemPedagio pois não deve interromper a requisição.
@@ -1667,7 +1667,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAdicionarMotorista = this.AdicionarMotorista(retornoValePedagioSelect.Motorista);
                         if (retornoValePedagioAdicionarMotorista.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AdicionarMotorista: {0}, Retorno: {1}", retornoValePedagioSelect.Motorista, retornoValePedagioAdicionarMotorista.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AdicionarMotorista: {0}, Retorno: {1}", retornoValePedagioSelect.Motorista, retornoValePedagioAdicionarMotorista.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                         else
                         {
@@ -1687,14 +1687,14 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         var retornoValePedagioAssociacao = this.AssociacaoCartaoPortador(retornoValePedagioSelect.Motorista, retornoValePedagioSelect.NumeroCartao, null);
                         if (retornoValePedagioAssociacao.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("AssociacaoSubstituicaoCartao Contratado: {0} Cartão: {1}, Retorno: {2}", retornoValePedagioSelect.Motorista, retornoValePedagioSelect.NumeroCartao, retornoValePedagioAssociacao.MensagemCompleta), TipoMensagemLog.Atencao);
+                            conexao.WriteLineLog(string.Format("AssociacaoSubstituicaoCartao Contratado: {0} Cartão: {1}, Retorno: {2}", retornoValePedagioSelect.Motorista, retornoValePedagioSelect.NumeroCartao, retornoValePedagioAssociacao.MensagemCompleta), TipoMensagemLog.Alerta);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Atencao);
-                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Atencao);
+                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
+                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
                 }
 
                 object envEmitirViagemPedagio = new DrateVio.Virtual.BLL.IntegracaoValePedagio.PagBem.EmitirViagemPedagio().GerarEmitirViagemPedagio(retornoValePedagioSelect, this.Configuracao);
@@ -1715,7 +1715,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 if (retornoGravarValePedagio.erro)
                 {
                     var MensagemGravarValePedagio = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retornoGravarValePedagio.mensagem);
-                    LogProvider.LogAtual.AddMensagem(MensagemGravarValePedagio, TipoMensagemLog.Atencao);
+                    LogProvider.LogAtual.AddMensagem(MensagemGravarValePedagio, TipoMensagemLog.Alerta);
                     throw new Exception(MensagemGravarValePedagio);
                 }
                 retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Ok;
@@ -1882,8 +1882,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -2085,8 +2085,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -2187,8 +2187,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;
@@ -2365,8 +2365,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Atencao);
-                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Atencao);
+                this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
+                this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
 
             return retornoWSDrateVio;

@@ -396,13 +396,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         RetornoValePedagio retornoMRremover = this.ManterRota(this.Grupo, this.Empresa, valePedagioSelect.Trajeto.Value, valePedagioSelect, true);
                         if (retornoMRremover.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRremover.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRremover.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     RetornoValePedagio retornoMRadicionar = this.ManterRota(this.Grupo, this.Empresa, valePedagioSelect.Trajeto.Value, valePedagioSelect, false);
                     if (retornoMRadicionar.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                     {
-                        conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRadicionar.MensagemCompleta), TipoMensagemLog.Information);
+                        conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRadicionar.MensagemCompleta), TipoMensagemLog.Informacao);
                         return retornoMRadicionar;
                     }
 
@@ -421,7 +421,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         RetornoValePedagio retornoMT = this.ManterTransportador(valePedagioSelect.CnpjCpfCodigoProprietarioVeiculo, valePedagioSelect);
                         if (retornoMT.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioVeiculo, retornoMT.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioVeiculo, retornoMT.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     // A trailer owner equal to the tractor owner is skipped, so that carrier is
@@ -431,27 +431,27 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         RetornoValePedagio retornoMT = this.ManterTransportador(valePedagioSelect.CnpjCpfCodigoProprietarioCarreta1, valePedagioSelect);
                         if (retornoMT.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta1, retornoMT.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta1, retornoMT.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     if (!string.IsNullOrEmpty(valePedagioSelect.CnpjCpfCodigoProprietarioCarreta2) && valePedagioSelect.CnpjCpfCodigoProprietarioCarreta2 != valePedagioSelect.CnpjCpfCodigoProprietarioVeiculo)
                     {
                         RetornoValePedagio retornoMT = this.ManterTransportador(valePedagioSelect.CnpjCpfCodigoProprietarioCarreta2, valePedagioSelect);
                         if (retornoMT.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta2, retornoMT.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta2, retornoMT.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     if (!string.IsNullOrEmpty(valePedagioSelect.CnpjCpfCodigoProprietarioCarreta3) && valePedagioSelect.CnpjCpfCodigoProprietarioCarreta3 != valePedagioSelect.CnpjCpfCodigoProprietarioVeiculo)
                     {
                         RetornoValePedagio retornoMT = this.ManterTransportador(valePedagioSelect.CnpjCpfCodigoProprietarioCarreta3, valePedagioSelect);
                         if (retornoMT.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta3, retornoMT.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterTransportador: {0}, Retorno: {1}", valePedagioSelect.CnpjCpfCodigoProprietarioCarreta3, retornoMT.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
                 }
                 catch (Exception ex)
                 {
-                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
                 }
 
                 try
@@ -460,46 +460,46 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         RetornoValePedagio retornoMV = this.ManterVeiculo(valePedagioSelect.Veiculo, valePedagioSelect);
                         if (retornoMV.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Veiculo, retornoMV.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Veiculo, retornoMV.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     if (!string.IsNullOrEmpty(valePedagioSelect.Carreta1))
                     {
                         RetornoValePedagio retornoMV = this.ManterVeiculo(valePedagioSelect.Carreta1, valePedagioSelect);
                         if (retornoMV.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta1, retornoMV.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta1, retornoMV.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     if (!string.IsNullOrEmpty(valePedagioSelect.Carreta2))
                     {
                         RetornoValePedagio retornoMV = this.ManterVeiculo(valePedagioSelect.Carreta2, valePedagioSelect);
                         if (retornoMV.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta2, retornoMV.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta2, retornoMV.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
 
                     if (!string.IsNullOrEmpty(valePedagioSelect.Carreta3))
                     {
                         RetornoValePedagio retornoMV = this.ManterVeiculo(valePedagioSelect.Carreta3, valePedagioSelect);
                         if (retornoMV.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta3, retornoMV.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterVeiculo: {0}, Retorno: {1}", valePedagioSelect.Carreta3, retornoMV.MensagemCompleta), TipoMensagemLog.Informacao);
                     }
                 }
                 catch (Exception ex)
                 {
-                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
                 }
 
                 try
                 {
                     RetornoValePedagio retornoMM = this.ManterMotorista(valePedagioSelect.Motorista, valePedagioSelect);
                     if (retornoMM.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
-                        conexao.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", valePedagioSelect.Motorista, retornoMM.MensagemCompleta), TipoMensagemLog.Information);
+                        conexao.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", valePedagioSelect.Motorista, retornoMM.MensagemCompleta), TipoMensagemLog.Informacao);
                 }
                 catch (Exception ex)
                 {
-                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                    conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                    conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
                 }
 
                 ComprarPedagioRequest envio = GerarXMLComprarPedagio(valePedagioSelect);
@@ -555,7 +555,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 if (retorno1.erro)
                 {
                     string msg = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retorno1.mensagem);
-                    LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Information);
+                    LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Informacao);
                     throw new Exception(msg);
                 }
 
@@ -1020,8 +1020,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;
@@ -1137,14 +1137,14 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         RetornoValePedagio retornoMRremover = this.ManterRota(this.Grupo, this.Empresa, valePedagioSelect.Trajeto.Value, valePedagioSelect, true);
                         if (retornoMRremover.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                         {
-                            conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRremover.MensagemCompleta), TipoMensagemLog.Information);
+                            conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRremover.MensagemCompleta), TipoMensagemLog.Informacao);
                         }
                     }
 
                     RetornoValePedagio retornoMRadicionar = this.ManterRota(this.Grupo, this.Empresa, valePedagioSelect.Trajeto.Value, valePedagioSelect, false);
                     if (retornoMRadicionar.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                     {
-                        conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRadicionar.MensagemCompleta), TipoMensagemLog.Information);
+                        conexao.WriteLineLog(string.Format("ManterRota: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retornoMRadicionar.MensagemCompleta), TipoMensagemLog.Informacao);
                         return retornoMRadicionar;
                     }
 
@@ -1198,7 +1198,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     if (retorno1.erro)
                     {
                         string msg = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retorno1.mensagem);
-                        LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Information);
+                        LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Informacao);
                         throw new Exception(msg);
                     }
                 }
@@ -1223,8 +1223,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;
@@ -1494,8 +1494,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;
@@ -1707,8 +1707,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;
@@ -1984,8 +1984,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;
@@ -2235,8 +2235,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Information);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Information);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
             }
 
             return retornoWSDrateVio;

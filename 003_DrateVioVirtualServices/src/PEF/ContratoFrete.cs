@@ -149,8 +149,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -234,8 +234,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -877,8 +877,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -920,8 +920,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -961,8 +961,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -990,8 +990,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -1030,8 +1030,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;
@@ -1069,8 +1069,8 @@ namespace DrateVio.Virtual.Services.PEF
                 retorno.MensagemCompleta = ex.Message;
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
 
-                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retorno;

@@ -71,7 +71,7 @@ namespace DrateVio.Virtual.Services.Shared
             }
             catch (Exception ex)
             {
-                pConexao.WriteLineLog("Erro ao salvar os XMLs em disco", ex.Message, TipoMensagemLog.ERRO);
+                pConexao.WriteLineLog("Erro ao salvar os XMLs em disco", ex.Message, TipoMensagemLog.Erro);
             }
         }
 
@@ -107,7 +107,7 @@ namespace DrateVio.Virtual.Services.Shared
             }
             catch (Exception ex)
             {
-                pConexao.WriteLineLog("Erro ao salvar os XMLs em disco", ex.Message, TipoMensagemLog.ERRO);
+                pConexao.WriteLineLog("Erro ao salvar os XMLs em disco", ex.Message, TipoMensagemLog.Erro);
             }
         }
     }

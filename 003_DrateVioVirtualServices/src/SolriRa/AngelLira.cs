@@ -175,7 +175,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // sequence. Registering origin and destination for one trip therefore produces two
                 // separate rows.
                 SaveXmlBD(pSequenciaGR, Operacao.Incluir, pCNPJCPF, docEnvio, docRetorno);
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
                 // Only the request is written to disk. The file name combines sequence and
                 // document, for example "42_12345678000190".
                 SaveXml("CadastrarCliente", pSequenciaGR.ToString() + "_" + pCNPJCPF, docEnvio, null);
@@ -402,7 +402,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // Operacao.Cancelar. Repeated cancellations of one trip therefore overwrite the
                 // same row.
                 SaveXmlBD(sequenciaGR, Operacao.Cancelar, "GerenciamentoRisco", docEnvio, docRetorno);
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
                 // The file is saved with the request only. The response goes only to the database.
                 SaveXml("CancelarViagem", sequenciaGR.ToString(), docEnvio, null);
             }
@@ -610,7 +610,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 catch (Exception) { }
 
                 SaveXmlBD(lSequenciaGR, Operacao.Enviar, "GerenciamentoRisco", xmlEnvio, docRetorno);
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml("AgendarViagem", lSequenciaGR.ToString(), xmlEnvio, null);
             }
@@ -727,7 +727,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 catch (Exception) { }
 
                 SaveXmlBD(lSequenciaGR, Operacao.Enviar, "GerenciamentoRisco", xmlEnvio, docRetorno);
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 // Unlike the earlier file save, this one passes the response document, so the file
                 // written after transmission holds both request and response.

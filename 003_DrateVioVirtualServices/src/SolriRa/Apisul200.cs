@@ -141,7 +141,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                         string msg = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", message, innerException, stackTrace);
 
-                        DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Error);
+                        DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
                         // The error is logged in full first, because the rethrown exception
                         // carries only the message. Inner exception and stack trace are lost to

@@ -354,7 +354,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroMotorista, pComplemento, (xmlCadastroMotorista != null ? xmlCadastroMotorista.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 // Only the request is written to disk here, and the reply argument is always null.
                 // The reply is kept only in the database record.
@@ -414,7 +414,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroMotorista, pComplemento, (xmlCadastroMotorista != null ? xmlCadastroMotorista.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 // A query has no request body, so the disk file receives null for both request and
                 // reply. Only the database record holds the serialized reply.
@@ -734,7 +734,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroVeiculo, pComplemento, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 this.SaveXml("CadastrarVeiculo", cComplementoArquivo, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), null);
             }
@@ -786,7 +786,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroVeiculo, pComplemento, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 this.SaveXml("ConsultarStatusVeiculo", cComplementoArquivo, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), null);
             }
@@ -1059,7 +1059,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // other's row.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.EnvioBuscarCancelaSM, "GerenciamentoRisco", (xmlSendCancelaSM != null ? xmlSendCancelaSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null), cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 SaveXml("CancelaSM", pSequenciaGerenciamentoRisco.ToString(), (xmlSendCancelaSM != null ? xmlSendCancelaSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null));
             }
@@ -1551,7 +1551,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // sequence, and the reverse.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.EnvioBuscarCancelaSM, "GerenciamentoRisco", (xmlSendSM != null ? xmlSendSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null), cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 SaveXml("SendSM", pSequenciaGerenciamentoRisco.ToString(), (xmlSendSM != null ? xmlSendSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null));
             }

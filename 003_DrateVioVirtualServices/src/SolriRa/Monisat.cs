@@ -49,7 +49,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -68,7 +68,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -89,7 +89,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -142,7 +142,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -159,7 +159,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -178,7 +178,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -360,7 +360,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.Motorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlINFO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 SaveXml("CadastroMotorista", oComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);
             }
             catch (Exception ex)
@@ -369,7 +369,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
         private void GravarXMLBuscaMotorista(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, long pSequenciaGerenciamentoRisco, string pComplemento, BuscaMotorista pConsultaMotorista, retornoWSMonisat pRetornoWS, int pCodigoUsuario)
@@ -424,7 +424,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.Motorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlINFO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 SaveXml("BuscaMotorista", oComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);
             }
             catch (Exception ex)
@@ -433,7 +433,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
 
@@ -478,7 +478,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -504,7 +504,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -523,7 +523,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -592,7 +592,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -616,7 +616,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -635,7 +635,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -873,7 +873,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.Veiculo, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlINFO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 SaveXml("CadastroVeiculo", oComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);
             }
             catch (Exception ex)
@@ -882,7 +882,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
 
@@ -959,7 +959,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.Veiculo, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlINFO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 SaveXml("BuscaVeiculo", oComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);
             }
             catch (Exception ex)
@@ -968,7 +968,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -1134,7 +1134,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
 
 
@@ -1149,7 +1149,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -1166,7 +1166,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -1187,7 +1187,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 retorno.SituacaoEnvio = SituacaoEnvio.seErro;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
@@ -1385,7 +1385,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // "GerenciamentoRisco". Resending a trip for the same sequence replaces the
                 // previous stored request and reply.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.GerenciamentoRisco, "GerenciamentoRisco", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlINFO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 SaveXml("CadastroSM", pSequenciaGerenciamentoRisco.ToString(), pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);
             }
             catch (Exception ex)
@@ -1394,7 +1394,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string iExceptionInnerException = ex.InnerException == null ? "" : ex.InnerException.ToString();
                 string iExceptionStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.tmlERROR);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
 

@@ -216,7 +216,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 // Logged after the database write and before the file write. The entry does not
                 // prove the file was saved.
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 SaveXml("ConsultaMotorista",
                               cComplemento,
@@ -404,7 +404,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                pRetornoWS.XmlRetorno,
                                                cMensagem, pCodigoUsuario);
                 }
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 SaveXml("CadastroMotorista",
                               cComplemento,
@@ -750,7 +750,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                pRetornoWS.XmlRetorno,
                                                cMensagem, pCodigoUsuario);
                 }
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 SaveXml("ConsultaVeiculo",
                               cComplemento,
@@ -943,7 +943,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                pRetornoWS.XmlRetorno,
                                                cMensagem, pCodigoUsuario);
                 }
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 SaveXml("CadastraVeiculo",
                               cComplemento,
@@ -1239,7 +1239,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 #endregion
 
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.EnviarParaGerenciadora, "GerenciamentoRisco", pXmlEnvio.InnerXml, pXmlRetorno.InnerXml, cMensagem);
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 // The file is named by sequence alone, e.g. "1500" under service
                 // "SolicitarMonitoramento".
@@ -1972,7 +1972,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 #region Grava XML
 
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.CancelarGR, "CancelaSME", pRetornoWS.XmlEnvio, pRetornoWS.XmlRetorno, cMensagem);
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
                 SaveXml("CancelaSME",
                               pSequenciaGerenciamentoRisco.ToString(),
@@ -2145,7 +2145,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 #region Grava XML
 
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.ConsultaGerenciamentoRisco, "ConsultaGerenciamentoRisco", pRetornoWS.XmlEnvio, pRetornoWS.XmlRetorno, cMensagem);
-                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informativo);
+                OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", OpenAccess.TipoMensagemLog.Informacao);
 
 
                 string cComplemento = "";

@@ -118,7 +118,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (pConfiguracao.UtilizarPesquisaMotorista == 1 && CadastroMotoristaCompleto.Referencias == null)
                 {
                     string cMessage = "Operação abortada. É necessário informar pelo menos um contado no cadastro de motorista.";
-                    LogProvider.LogAtual.AddMensagem(cMessage, Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                    LogProvider.LogAtual.AddMensagem(cMessage, Virtual.OpenAccess.TipoMensagemLog.Alerta);
                     cRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     cRetorno.Mensagem = cMessage;
                     return cRetorno;
@@ -550,7 +550,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 // Only the request is written to the file. The reply is passed as null and is kept
                 // only in the database record.
                 SaveXml("CadastrarMotorista", complementoNome, xmlDocumentEnvio, null);
@@ -635,7 +635,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("ConsultarMotorista", complementoNome, xmlDocumentEnvio, null);
             }
             catch (Exception ex)
@@ -1226,7 +1226,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("CadastrarVeiculo", complementoNome, xmlDocumentEnvio, null);
             }
             catch (Exception ex)
@@ -1304,7 +1304,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("ConsultaVeiculo", complementoNome, xmlDocumentEnvio, null);
             }
             catch (Exception ex)
@@ -1501,7 +1501,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Virtual.Types.SolriRa.Enums.Operacao.CancelarViagem, "CancelarViagem", xmlDocumentEnvio, xmlDocumentRetorno, cMensagemRetornoDetalhada);
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("CancelarViagem", pSequenciaGerenciamentoRisco.ToString(), xmlDocumentEnvio, null);
             }
             catch (Exception ex)
@@ -2121,7 +2121,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Virtual.Types.SolriRa.Enums.Operacao.GerenciamentoRisco, "GerenciamentoRisco", xmlDocumentEnvio, xmlDocumentRetorno, cMensagemRetornoDetalhada);
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 // This is the only recorder that also writes the reply into the file next to the
                 // request.
                 SaveXml("AutorizacaoEmbarque", pSequenciaGerenciamentoRisco.ToString(), xmlDocumentEnvio, xmlDocumentRetorno);
@@ -2420,7 +2420,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("PesquisaMotorista", complementoNome, xmlDocumentEnvio, null);
             }
             catch (Exception ex)
@@ -2698,7 +2698,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
 
                 //Gravar informacoes em arquivo XML
-                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Aviso);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", Virtual.OpenAccess.TipoMensagemLog.Alerta);
                 SaveXml("PesquisaVeiculo", complementoNome, xmlDocumentEnvio, null);
             }
             catch (Exception ex)

@@ -613,7 +613,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.GRIdentificador, pComplemento, pRetornoWS?.xmlEnvio, pRetornoWS?.xmlRetorno, strXmlRetorno, pCodigoUsuario);
                 }
                 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
                 // Both tractors and trailers are filed under "SetVeiculo". Only the request
                 // document is written to the file.
                 SaveXml("SetVeiculo", strArquivoGravado, xmlEnvio);
@@ -705,7 +705,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.GRIdentificador, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, strXmlRetorno, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
                 // Both tractor and trailer queries are filed under "GetVeiculo". The request and
                 // reply documents are stored together.
                 SaveXml("GetVeiculo", strArquivoGravado, xmlEnvio, xmlRetorno);

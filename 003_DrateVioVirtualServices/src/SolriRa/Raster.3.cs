@@ -367,7 +367,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // objects, so the stored copy holds exactly what was exchanged.
                 SaveXmlPreGrBD(pID, Enums.Operacao.CancelarPreSM, "SetCancelaPreSM", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, sXmlLog);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 //Efetua o LOG dos XMLs para assim poder auditar se necessário.
                 SaveXml("PreGR_SetCancelaPreSM", pID.ToString(), oXmlEnvio, oXmlRetorno);

@@ -170,7 +170,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 //Gravar no BD 
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.CancelarEnvio, "SetCancelaSM", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 //Gravar XML
                 SaveXml("SetCancelaSM", pSequenciaGerenciamentoRisco.ToString(), xmlDocumentoRequest, xmlDocumentoResponse);
@@ -233,7 +233,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     //Gravar no BD 
                     SaveXmlBDPreGR(pIdPreGerenciamentoRisco, Types.SolriRa.Enums.Operacao.CancelarEnvio, "SetCancelaPreSM", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada);
                 }
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 //Gravar XML
                 if (pSequenciaGerenciamentoRisco != 0)
@@ -626,7 +626,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             "_" + pComplemento + "_" + DateTime.Now.ToString("HHmmss");
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, Convert.ToInt32(Types.SolriRa.Enums.TipoWS.WEBSERVICERASTER), Types.SolriRa.Enums.Operacao.ConsultarResultadoSegurançaMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario, cCodigoStatusRetornoDetalhada);
                 }
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Depuracao);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 //Gravar XML
                 SaveXml("ConsultarResultadoPesquisaMotorista", cEnvioRetornoComplemento, xmlDocumentoRequest, xmlDocumentoResponse);

@@ -38,7 +38,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -85,7 +85,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -120,7 +120,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -144,7 +144,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -168,7 +168,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
                 vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
@@ -568,7 +568,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // receives the parsed documents, which may be null.
                 SaveXmlPreGrBD(pID, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.PREGR_ENVIO, "PreGerenciamentoRisco", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, vInformacoesRetorno);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.INFORMACAO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Informacao);
                 // pID becomes the identifier used for the saved XML files.
                 SaveXml("PreGR_SetPreSM", pID.ToString(), vXmlEnvio, vXmlRetorno);
             }
@@ -581,7 +581,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string vMensagemRetornoSql = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}",
                     vMensagemRetorno, vInnerException, vStackTrace);
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.ERRO);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
             }
         }
         #endregion

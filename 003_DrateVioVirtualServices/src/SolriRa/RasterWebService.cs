@@ -455,7 +455,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // The success entry is logged before the file is written. A failure in SaveXml is
                 // still logged as an error afterwards by the catch below.
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Sucessos);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Sucesso);
                 // The folder name "CadastrarMotorista" separates registration files from lookup
                 // files, which use "GetMotorista".
                 SaveXml("CadastrarMotorista", lFileName, lXMLEnvio, lXMLRetorno);
@@ -527,7 +527,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, DrateVio.Virtual.Types.SolriRa.Enums.Operacao.EnvioMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, lInformacoesRetorno, pCodigoUsuario);
                 }
 
-                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Sucessos);
+                DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem("Gravou xml", DrateVio.Virtual.OpenAccess.TipoMensagemLog.Sucesso);
                 SaveXml("GetMotorista", lFileName, lXMLEnvio, lXMLRetorno);
             }
             catch (Exception ex)

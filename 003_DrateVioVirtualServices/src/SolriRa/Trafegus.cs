@@ -228,7 +228,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -254,7 +254,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -281,7 +281,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -313,7 +313,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -345,7 +345,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -497,7 +497,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.CadastrarEmbarcador, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml("CadastrarEmbarcador", pComplementoGravaXML, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -512,7 +512,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -543,7 +543,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.CadastrarEmbarcador, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 // Lookup files have no request body, because a GET request has no body; the URL is
                 // kept in the database row.
@@ -560,7 +560,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -623,7 +623,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -649,7 +649,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -676,7 +676,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -708,7 +708,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -740,7 +740,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -879,7 +879,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.CadastrarMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml("CadastrarMotorista", pComplementoGravaXML, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -894,7 +894,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -925,7 +925,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.CadastrarMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml("ConsultarMotorista", pComplementoGravaXML, null, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -940,7 +940,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -1034,7 +1034,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -1060,7 +1060,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -1087,7 +1087,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -1119,7 +1119,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -1151,7 +1151,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoMotorista.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoMotorista.Mensagem = cMensagemUsuario;
@@ -1292,7 +1292,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, pProprietarioVeiculo ? Enums.Operacao.CadastrarProprietario : Enums.Operacao.CadastrarTransportador, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml(pProprietarioVeiculo ? "CadastrarProprietario" : "CadastrarTransportador", pComplementoGravaXML, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -1307,7 +1307,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -1338,7 +1338,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, pProprietarioVeiculo ? Enums.Operacao.CadastrarProprietario : Enums.Operacao.CadastrarTransportador, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml(pProprietarioVeiculo ? "ConsultarProprietario" : "ConsultarTransportador", pComplementoGravaXML, null, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -1353,7 +1353,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -1437,7 +1437,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoVeiculo.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoVeiculo.Mensagem = cMensagemUsuario;
@@ -1465,7 +1465,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoVeiculo.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoVeiculo.Mensagem = cMensagemUsuario;
@@ -1492,7 +1492,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoVeiculo.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoVeiculo.Mensagem = cMensagemUsuario;
@@ -1522,7 +1522,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoVeiculo.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoVeiculo.Mensagem = cMensagemUsuario;
@@ -1553,7 +1553,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retornoVeiculo.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoVeiculo.Mensagem = cMensagemUsuario;
@@ -1693,7 +1693,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.EnviarVeiculo, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 SaveXml("EnviarVeiculo", pComplementoGravaXML, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);// gravando xml file.
 
@@ -1708,7 +1708,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -1740,7 +1740,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Enums.Operacao.EnviarVeiculo, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 // The vehicle lookup also writes its request, which is the GET URL.
                 SaveXml("ConsultarVeiculo", pComplementoGravaXML, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno);// gravando xml file.
@@ -1756,7 +1756,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 
@@ -1816,7 +1816,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemUsuario;
@@ -1896,7 +1896,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
                 // There is no return here. An exception during registration is logged and the trip
                 // is still built and submitted.
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
             }
 
             //Busca os dados do viagem que será enviado para a gerenciadora de risco.
@@ -1915,7 +1915,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemUsuario;
@@ -1938,7 +1938,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemUsuario = String.Format("{0}", cMensagem);
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemUsuario;
@@ -1967,7 +1967,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
 
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
 
                 retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemUsuario;
@@ -2181,7 +2181,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // trip overwrites the stored exchange.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Enums.Operacao.EnviarViagem, "GerenciamentoRisco", pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.DEBUG);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 
                 // The file name is the sequence alone, so files from resubmissions are told apart
                 // only by their directory.
@@ -2199,7 +2199,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 string cMensagemLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine
                                                     + " StackTrace: {2}", cMensagem, cInnerException, cStackTrace);
-                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.ERRO);
+                LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
                 return;
             }
 

@@ -95,8 +95,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.Read();
 
 				// The message and the stack trace are written as two separate error log lines.
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -138,8 +138,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -179,8 +179,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -232,8 +232,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -276,8 +276,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -315,8 +315,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -354,8 +354,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -398,8 +398,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -452,8 +452,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -495,8 +495,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;
@@ -538,8 +538,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retorno;

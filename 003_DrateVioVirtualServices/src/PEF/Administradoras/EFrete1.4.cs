@@ -98,8 +98,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // here before the log is written.
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.ERRO);
-                pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.ERRO);
+                pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWSDrateVio;
@@ -197,8 +197,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.ERRO);
-                pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.ERRO);
+                pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWSDrateVio;

@@ -118,8 +118,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
-                this.pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+                this.pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
             }
 
             return retornoWSDrateVio;
@@ -475,8 +475,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                this.pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+                this.pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
             }
 
             return retornoWSDrateVio;

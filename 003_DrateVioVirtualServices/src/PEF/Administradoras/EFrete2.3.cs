@@ -96,8 +96,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				// Console.Read blocks until console input arrives before the error is logged.
 				Console.Read();
 
-				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retornoWSDrateVio;
@@ -361,8 +361,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
 				Console.Read();
 
-				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retornoWSDrateVio;

@@ -127,8 +127,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                 }
 
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.LogErro);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.LogErro);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return retornoWSDrateVio;
         }
@@ -408,8 +408,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.LogErro);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.LogErro);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return retornoWSDrateVio;
         }
@@ -532,8 +532,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                 }
 
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.LogErro);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.LogErro);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return retornoWSDrateVio;
         }

@@ -88,7 +88,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioVeiculo.Codigo, pPef);
 						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioVeiculo.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioVeiculo.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -97,7 +97,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta1.Codigo, pPef);
 						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta1.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta1.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -106,7 +106,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta2.Codigo, pPef);
 						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta2.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta2.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -115,14 +115,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta3.Codigo, pPef);
 						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta3.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta3.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 				}
 				catch (Exception ex)
 				{
-					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
 				}
 
 				#endregion
@@ -135,7 +135,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaVeiculo, pPef);
 						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaVeiculo, efreteVeic.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaVeiculo, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -144,7 +144,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta1, pPef);
 						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta1, efreteVeic.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta1, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -153,7 +153,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta2, pPef);
 						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta2, efreteVeic.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta2, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 
@@ -162,14 +162,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta3, pPef);
 						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
 						{
-							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta3, efreteVeic.MensagemCompleta), TipoMensagemLog.Error);
+							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta3, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
 					}
 				}
 				catch (Exception ex)
 				{
-					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
 				}
 
 				#endregion
@@ -180,13 +180,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					var efreteMot = GravarMotorista(pPef.SequenciaPEF, pPef);
 					if (efreteMot.SituacaoEnvio == SituacaoEnvio.Erro)
 					{
-						this.pelvivioConnection.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", pPef.Motorista.Codigo, efreteMot.MensagemCompleta), TipoMensagemLog.Error);
+						this.pelvivioConnection.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", pPef.Motorista.Codigo, efreteMot.MensagemCompleta), TipoMensagemLog.Erro);
 					}
 				}
 				catch (Exception ex)
 				{
-					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+					this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+					this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
 				}
 
 				#endregion
@@ -252,8 +252,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(Retorno.MensagemCompleta);
 				Console.Read();
 
-				this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-				this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+				this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+				this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
 			}
 
 

@@ -213,8 +213,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // code path expects an interactive console.
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -317,8 +317,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine(retornoWS.MensagemCompleta);
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -442,8 +442,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -591,14 +591,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarFilial.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarFilial: {0}, Retorno: {1}", pef.CnpjFilialContratante, RetornoIntegrarFilial.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarFilial: {0}, Retorno: {1}", pef.CnpjFilialContratante, RetornoIntegrarFilial.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
                 }
 
                 try
@@ -611,7 +611,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarCliente.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.Remetente.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.Remetente.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
 
@@ -621,7 +621,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarCliente.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.Destinatario.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.Destinatario.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
 
@@ -631,14 +631,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarCliente.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.PagadorFrete.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarCliente: {0}, Retorno: {1}", pef.PagadorFrete.Codigo, RetornoIntegrarCliente.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
                 }
 
                 try
@@ -651,7 +651,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarProprietario.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioVeiculo.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioVeiculo.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                         else
                         {
@@ -661,7 +661,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                             var RetornoVincularCartao = VincularCartao(pef.SequenciaPEF, pef.ProprietarioVeiculo.Codigo, pef);
                             if (RetornoVincularCartao.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                             {
-                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioVeiculo.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Error);
+                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioVeiculo.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Erro);
                             }
                         }
                     }
@@ -675,14 +675,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarProprietario.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta1.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta1.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                         else
                         {
                             var RetornoVincularCartao = VincularCartao(pef.SequenciaPEF, pef.ProprietarioCarreta1.Codigo, pef);
                             if (RetornoVincularCartao.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                             {
-                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta1.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Error);
+                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta1.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Erro);
                             }
                         }
                     }
@@ -693,14 +693,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarProprietario.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta2.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta2.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                         else
                         {
                             var RetornoVincularCartao = VincularCartao(pef.SequenciaPEF, pef.ProprietarioCarreta2.Codigo, pef);
                             if (RetornoVincularCartao.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                             {
-                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta2.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Error);
+                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta2.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Erro);
                             }
                         }
                     }
@@ -711,22 +711,22 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarProprietario.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta3.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarProprietario: {0}, Retorno: {1}", pef.ProprietarioCarreta3.Codigo, RetornoIntegrarProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                         else
                         {
                             var RetornoVincularCartao = VincularCartao(pef.SequenciaPEF, pef.ProprietarioCarreta3.Codigo, pef);
                             if (RetornoVincularCartao.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                             {
-                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta3.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Error);
+                                pelvivioConnection.WriteLineLog(string.Format("VincularCartao: {0}, Retorno: {1}", pef.ProprietarioCarreta3.Codigo, RetornoVincularCartao.MensagemCompleta), TipoMensagemLog.Erro);
                             }
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
                 }
 
                 try
@@ -737,7 +737,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarVeiculo.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaVeiculo, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaVeiculo, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
 
@@ -747,7 +747,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarVeiculo.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta1, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta1, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
 
@@ -757,7 +757,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarVeiculo.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta2, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta2, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
 
@@ -767,14 +767,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         if (RetornoIntegrarVeiculo.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                         {
-                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta3, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Error);
+                            pelvivioConnection.WriteLineLog(string.Format("IntegrarVeiculo: {0}, Retorno: {1}", pef.PlacaCarreta3, RetornoIntegrarVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
                 }
 
 
@@ -786,13 +786,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     if (RetornoIntegrarMotorista.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.FalhaProcessamento)
                     {
-                        pelvivioConnection.WriteLineLog(string.Format("IntegrarMotorista: {0}, Retorno: {1}", pef.Motorista.Codigo, RetornoIntegrarMotorista.MensagemCompleta), TipoMensagemLog.Error);
+                        pelvivioConnection.WriteLineLog(string.Format("IntegrarMotorista: {0}, Retorno: {1}", pef.Motorista.Codigo, RetornoIntegrarMotorista.MensagemCompleta), TipoMensagemLog.Erro);
                     }
                 }
                 catch (Exception ex)
                 {
-                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                    pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                    pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
                 }
 
                 object oIntegrarViagem = null;
@@ -853,8 +853,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine(retornoWS.MensagemCompleta);
                 Console.Read();
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1000,8 +1000,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
         }
 
@@ -1077,8 +1077,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1194,8 +1194,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1307,8 +1307,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1422,8 +1422,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1533,8 +1533,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;
@@ -1832,8 +1832,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 catch { }
 
-                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return retornoWS;

@@ -132,8 +132,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         }
 
-        pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-        pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+        pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+        pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
       }
       return retColetor;
     }
@@ -501,8 +501,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         }
 
-        pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-        pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+        pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+        pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
       }
       return retColetor;
     }

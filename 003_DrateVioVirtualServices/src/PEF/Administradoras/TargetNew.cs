@@ -47,8 +47,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Console.Read blocks until console input arrives, so logging to the connection
                 // happens only after that.
                 Console.Read();
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return Ret;
         }
@@ -94,8 +94,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
                 Console.Read();
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return Ret;
         }
@@ -119,8 +119,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
                 Console.Read();
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return Ret;
         }
@@ -152,8 +152,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
                 Console.Read();
-                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Error);
-                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Error);
+                pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
+                pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
             return Ret;
         }

@@ -115,8 +115,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
                 Console.Read();
-                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             // A result is always returned, never thrown. Callers must check SituacaoEnvio to tell
@@ -257,8 +257,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
                 Console.Read();
-                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return oRetornoDratevio;
@@ -401,8 +401,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
                 Console.Read();
-                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return oRetornoDratevio;
@@ -519,8 +519,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
                 Console.Read();
-                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Error);
-                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Error);
+                this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
+                this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
 
             return oRetornoDratevio;

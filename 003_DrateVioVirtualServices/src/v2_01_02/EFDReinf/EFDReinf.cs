@@ -885,7 +885,7 @@ namespace v2_01_02.EFDReinf
                 retorno.empresa = empresa;
                 retorno.uf = uf;
                 retorno.numerolote = numeroLote;
-                LogProvider.LogAtual.AddMensagem(ex.Message, TipoMensagemLog.Error);
+                LogProvider.LogAtual.AddMensagem(ex.Message, TipoMensagemLog.Erro);
             }
             return retorno;
         }
