@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Data.Common;
 using DrateVio.Virtual.OpenAccess.Exceptions;
 using Npgsql;
@@ -181,6 +182,28 @@ namespace DrateVio.Virtual.OpenAccess
             {
                 if (this.transacao == null)
                     lConexao.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A reader of pSql. Outside a transaction it holds its own connection, closed with it.
+        /// </summary>
+        internal NpgsqlDataReader AbrirLeitor(string pSql)
+        {
+            if (this.transacao != null)
+                using (var lComando = new NpgsqlCommand(pSql, this.conexaoTransacao, this.transacao))
+                    return lComando.ExecuteReader();
+
+            NpgsqlConnection lConexao = this.Open();
+            try
+            {
+                using (var lComando = new NpgsqlCommand(pSql, lConexao))
+                    return lComando.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                lConexao.Dispose();
+                throw;
             }
         }
 

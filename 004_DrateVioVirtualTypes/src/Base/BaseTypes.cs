@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using DrateVio.Virtual.DAL.BancoDados;
 
 namespace DrateVio.Virtual.Types
 {
     /// <summary>
     /// Base of every table-mapped type: the setters of its AtributoCampo properties raise
-    /// PropertyChanging with the old and new value, then PropertyChanged.
+    /// PropertyChanging with the old and new value, then PropertyChanged. The properties set
+    /// since the object was loaded are its changed fields (what an Update writes); the columns of
+    /// a loaded row that fit no property are its custom fields.
     /// </summary>
     [Serializable]
     public abstract class BaseTypes : INotifyPropertyChanging, INotifyPropertyChanged
@@ -16,8 +20,15 @@ namespace DrateVio.Virtual.Types
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
+        [NonSerialized]
+        private HashSet<string> camposAlterados;
+
+        [NonSerialized]
+        private Dictionary<string, object> camposCustomizados;
+
         protected void OnPropertyChanging(string pPropriedade, object pValorAntigo, object pValorNovo)
         {
+            (this.camposAlterados ?? (this.camposAlterados = new HashSet<string>())).Add(pPropriedade);
             PropertyChanging?.Invoke(this, new PropertyChangingEventArgs(pPropriedade));
         }
 
@@ -25,5 +36,37 @@ namespace DrateVio.Virtual.Types
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(pPropriedade));
         }
+
+        #region Campos alterados
+        /// <summary>The names of the properties set since the object was loaded or created.</summary>
+        internal ICollection<string> CamposAlterados
+        {
+            get { return (ICollection<string>)this.camposAlterados ?? new string[0]; }
+        }
+
+        internal void LimpaAlteracoes()
+        {
+            this.camposAlterados = null;
+        }
+        #endregion
+
+        #region Campos customizados
+        /// <summary>
+        /// The value of the loaded column pNome (case ignored) that fits no property, as T; the
+        /// default of T when the row had no such column or it was null.
+        /// </summary>
+        public T GetCustomFieldValue<T>(string pNome)
+        {
+            object lValor = null;
+            if (this.camposCustomizados != null)
+                this.camposCustomizados.TryGetValue(pNome, out lValor);
+            return (T)Cast.ToType(lValor, typeof(T));
+        }
+
+        internal void SetCustomFieldValue(string pNome, object pValor)
+        {
+            (this.camposCustomizados ?? (this.camposCustomizados = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)))[pNome] = pValor;
+        }
+        #endregion
     }
 }
