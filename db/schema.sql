@@ -14,3 +14,32 @@ create table if not exists correios.endereco (
     cidade varchar(100),
     uf varchar(2)
 );
+
+create schema if not exists manutencao;
+
+-- The services and their parameters, edited by QuickConfigParametro (006). A parameter with
+-- visivel = 1 is listed; lista = 1 takes its value from gerenciamentoservico_parametro_lista,
+-- lista = 2 is typed in the grid and checked by formatoparametro.
+create table if not exists manutencao.gerenciamentoservico (
+    codigoservico int4 not null primary key,
+    nome varchar(100) not null,
+    descricao varchar(500)
+);
+
+create table if not exists manutencao.gerenciamentoservico_parametro (
+    codigoservico int4 not null,
+    nomeparametro varchar(100) not null,
+    descricaoparametro varchar(500),
+    formatoparametro int4 not null,
+    valorparametro varchar(4000),
+    visivel int4 not null,
+    lista int4 not null,
+    primary key (codigoservico, nomeparametro)
+);
+
+create table if not exists manutencao.gerenciamentoservico_parametro_lista (
+    codigoservico int4 not null,
+    nomeparametro varchar(100) not null,
+    valorparametro varchar(4000) not null,
+    primary key (codigoservico, nomeparametro, valorparametro)
+);
