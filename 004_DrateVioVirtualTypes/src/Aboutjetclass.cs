@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Aboutjetclass
+	{
+		public string URLwsImpressao { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class AdministradoraPEF_Configuracao
+	{
+		public string NumeroSerialCertificadoDigital { get; set; }
+		public string NumeroSerialCertificadoDigitalValePedagio { get; set; }
+		public string SenhaWebServiceValePedagio { get; set; }
+		public string UsuarioWebServiceValePedagio { get; set; }
+	}
+}

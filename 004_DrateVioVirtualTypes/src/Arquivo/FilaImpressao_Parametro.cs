@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Arquivo
+{
+	[Serializable]
+	public class FilaImpressao_Parametro
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Averbacao
+{
+	[Serializable]
+	public class RetornoWSDrateVio
+	{
+	}
+}

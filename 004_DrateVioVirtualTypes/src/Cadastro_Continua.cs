@@ -1,0 +1,12 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Cadastro_Continua
+	{
+		public string CategoriaCarteiraHabilitacao { get; set; }
+		public bool HasRow { get; set; }
+		public string NumeroRegistroCarteiraHabilitacao { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Conhecimento_NotaFiscal
+	{
+		public string ChaveAcessoNFe { get; set; }
+		public int EmissaoEletronica { get; set; }
+	}
+}

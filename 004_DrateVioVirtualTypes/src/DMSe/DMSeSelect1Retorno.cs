@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.DMSe
+{
+	[Serializable]
+	public class DMSeSelect1Retorno
+	{
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class DocumentoEletronicoLote_Documento
+	{
+		public string ChaveAcesso { get; set; }
+		public string CnpjCpfCodigoEmissorDocumento { get; set; }
+		public int CodigoStatusResposta { get; set; }
+		public string DescricaoStatusResposta { get; set; }
+		public int? DiferenciadorNumeroDocumento { get; set; }
+		public int Empresa { get; set; }
+		public int? FilialDocumento { get; set; }
+		public int Grupo { get; set; }
+		public string NumeroSequenciaDocumento { get; set; }
+		public int? SerieDocumento { get; set; }
+		public int Situacao { get; set; }
+		public int TipoDocumento { get; set; }
+		public int TipoProcessamento { get; set; }
+		public int? UnidadeDocumento { get; set; }
+		public long NumeroLote { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class DocumentoEletronicoLote_Ocorrencia
+	{
+		public DateTime DtInc { get; set; }
+		public string InformacoesAdicionais { get; set; }
+		public int Empresa { get; set; }
+		public int Grupo { get; set; }
+		public long NumeroLote { get; set; }
+		public int TipoDocumento { get; set; }
+		public string Uf { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace DrateVio.Virtual.Types.DrateVioVirtual2
+{
+	public interface IConfiguracao
+	{
+	}
+}

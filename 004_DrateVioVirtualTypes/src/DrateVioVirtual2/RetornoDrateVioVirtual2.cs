@@ -1,0 +1,15 @@
+using System;
+
+namespace DrateVio.Virtual.Types.DrateVioVirtual2
+{
+	[Serializable]
+	public class RetornoDrateVioVirtual2
+	{
+		public int Empresa { get; set; }
+		public int Grupo { get; set; }
+		public string Mensagem { get; set; }
+		public long NumeroLote { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+		public string UF { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.EFDReinf.V2_01_02.EvtRet
+{
+	[Serializable]
+	public class Reinf
+	{
+	}
+}

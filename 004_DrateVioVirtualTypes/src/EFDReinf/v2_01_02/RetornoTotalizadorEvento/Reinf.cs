@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.EFDReinf.v2_01_02.RetornoTotalizadorEvento
+{
+	[Serializable]
+	public class Reinf
+	{
+	}
+}

@@ -1,0 +1,51 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Enums
+{
+	public enum TipoDocumento
+	{
+		CCe,
+		CCeEletronica,
+		CTRC,
+		CTRCEletronico,
+		CTe,
+		ConhecimentoEletronico,
+		ConhecimentoTransporteTercerizacao,
+		Cte,
+		DUV,
+		DesacordoPrestacaoServico,
+		DescriptionOf,
+		DocumentoCarga,
+		DocumentoEletronicoLote,
+		DownloadNFSe_Xml,
+		EDocNFCe,
+		EDocNFe,
+		EnumValueOf,
+		EventoCCe,
+		EventoDocumentoEletronico,
+		MANIFESTO,
+		MDFaAverbado,
+		MDFe,
+		ManifestacaoDestinatario,
+		Manifesto,
+		ManifestoDestinatario,
+		ManifestoEletronico,
+		ManifestoEletronicoDeDocumentosFiscais,
+		ManifestoEletronicoDoc,
+		ManifestoEletronicodeDocumentosFiscais,
+		Mdfe,
+		NFSEntradaMatriz,
+		NFS_e,
+		NFSe,
+		NFServico,
+		NF_e,
+		NFe,
+		NFeDistribuicaoDFe,
+		NFeMDe,
+		Nfe,
+		NotaFiscal,
+		NotaFiscalEletronica,
+		NotaFiscalEventosEletronica,
+		NotaFiscaldeServicosEletrônicaNFS_e
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Estado
+	{
+		public int? CodigoIBGE { get; set; }
+		public string Sigla { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Filial_Parametro
+	{
+		public string Chavecomunicacaonfse { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class GerenciadoraRisco_Pais
+	{
+		public string CodigoPaisGerenciadora { get; set; }
+		public string Descricao { get; set; }
+		public DateTime DtAlt { get; set; }
+		public DateTime DtInc { get; set; }
+		public string SiglaPaisGerenciadora { get; set; }
+		public int id { get; set; }
+		public int idGerenciadoraRisco { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class GerenciadoraRisco_RastreadoraModeloRastreador
+	{
+		public DateTime DtInc { get; set; }
+		public int id { get; set; }
+		public int idGerenciadoraRisco { get; set; }
+	}
+}

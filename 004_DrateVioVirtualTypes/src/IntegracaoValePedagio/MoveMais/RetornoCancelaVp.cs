@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
+{
+	[Serializable]
+	public class RetornoCancelaVp
+	{
+	}
+}

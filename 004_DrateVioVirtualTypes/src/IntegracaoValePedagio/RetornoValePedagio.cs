@@ -1,0 +1,23 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio
+{
+	[Serializable]
+	public class RetornoValePedagio
+	{
+		public string CodigoSituacaoAdministradora { get; set; }
+		public int CodigoSituacaoDrateVio { get; set; }
+		public int DiferenciadorSequencia { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public string MensagemCompleta { get; set; }
+		public string NumeroProtocolo { get; set; }
+		public int Sequencia { get; set; }
+		public int Unidade { get; set; }
+		public string ValorPedagio { get; set; }
+		public string IdRoteirizacaoAdministradora { get; set; }
+		public string IdViagemAdministradora { get; set; }
+		public string RotaID { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio
+{
+	[Serializable]
+	public class RetornoValePedagioProcessarTransmitir
+	{
+		public bool erro { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio
+{
+	[Serializable]
+	public class RetornoValePedagioRecibo
+	{
+		public int DiferenciadorSequencia { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public string MensagemCompleta { get; set; }
+		public int Sequencia { get; set; }
+		public int Unidade { get; set; }
+		public byte[] conteudoarquivo { get; set; }
+		public string nomearquivo { get; set; }
+	}
+}

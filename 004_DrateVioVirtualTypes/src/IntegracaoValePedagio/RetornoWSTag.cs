@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio
+{
+	[Serializable]
+	public class RetornoWSTag
+	{
+		public bool Erro { get; set; }
+		public string MensagemCompleta { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Interno
+{
+	[Serializable]
+	public class RetornoWSDrateVio
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IxlaNor
+{
+	[Serializable]
+	public class CotacaoEletronica
+	{
+		public int Situacao { get; set; }
+		public int id { get; set; }
+	}
+}

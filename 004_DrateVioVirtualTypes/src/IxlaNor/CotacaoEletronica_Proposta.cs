@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IxlaNor
+{
+	[Serializable]
+	public class CotacaoEletronica_Proposta
+	{
+		public int SituacaoProposta { get; set; }
+		public int id { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IxlaNor
+{
+	[Serializable]
+	public class DmsDeclaracao
+	{
+	}
+}

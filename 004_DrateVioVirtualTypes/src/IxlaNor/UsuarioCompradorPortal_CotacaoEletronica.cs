@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IxlaNor
+{
+	[Serializable]
+	public class UsuarioCompradorPortal_CotacaoEletronica
+	{
+		public int id { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Ixlanor
+{
+	[Serializable]
+	public class Gnre_Parametrizacao_Grupo_Empresa
+	{
+		public int UtilizarBaseCalculoReduzida { get; set; }
+		public int iDTipoVencimentognre { get; set; }
+		public int idtipocentrocusto { get; set; }
+	}
+}

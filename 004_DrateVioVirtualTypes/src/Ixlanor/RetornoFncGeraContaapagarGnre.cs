@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Ixlanor
+{
+	[Serializable]
+	public class RetornoFncGeraContaapagarGnre
+	{
+		public bool Erro { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Manifesto
+	{
+		public int? DiferenciadorNumero { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public int Numero { get; set; }
+		public int? Serie { get; set; }
+		public int Unidade { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Manutencao
+{
+	[Serializable]
+	public class GerarDocumentoAutomatico_PreGerenciamentoRisco
+	{
+		public string DescricaoRespostaEnvio { get; set; }
+		public DateTime DtAlt { get; set; }
+		public DateTime DtCancelamento { get; set; }
+		public DateTime DtRespostaEnvio { get; set; }
+		public long? SequenciagrCancelou { get; set; }
+		public int Situacao { get; set; }
+		public long id { get; set; }
+	}
+}

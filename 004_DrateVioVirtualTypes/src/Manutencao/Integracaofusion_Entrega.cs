@@ -1,0 +1,13 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Manutencao
+{
+	[Serializable]
+	public class Integracaofusion_Entrega
+	{
+		public string DescricaoRespostaWS { get; set; }
+		public DateTime DtAlt { get; set; }
+		public DateTime DtEnviows { get; set; }
+		public int SituacaoIntegracao { get; set; }
+	}
+}

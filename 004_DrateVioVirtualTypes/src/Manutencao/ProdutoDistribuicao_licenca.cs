@@ -1,0 +1,36 @@
+using System;
+using System.Data;
+
+namespace DrateVio.Virtual.Types.Manutencao
+{
+	[Serializable()]
+	public class ProdutoDistribuicao_licenca : BaseTypes
+	{
+		private bool _HasRow;
+		private string _token;
+
+		[AtributoCampo(NomeCampo = "hasrow", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
+		public bool HasRow
+		{
+			get { return _HasRow; }
+			set
+			{
+				OnPropertyChanging("HasRow", _HasRow, value);
+				this._HasRow = value;
+				OnPropertyChanged("HasRow");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "token", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string token
+		{
+			get { return _token; }
+			set
+			{
+				OnPropertyChanging("token", _token, value);
+				this._token = value;
+				OnPropertyChanged("token");
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class MarcaVeiculo_Modelo
+	{
+		public string Descricao { get; set; }
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	public enum Adiministradora
+	{
+		ANTT,
+		APISUL,
+		Apisul,
+		DEPOSITO_ONLINE,
+		DescriptionOf,
+		EFRETE,
+		EFRETE_EFBR,
+		EFRETE_WIZARD,
+		EFrete,
+		EFrete2,
+		EFrete3,
+		EFrete_2,
+		EFrete_3_0,
+		ESocialFrete,
+		EXTRATTA,
+		Efrete,
+		Extratta,
+		GPSPamcard,
+		GPSPamcary,
+		GPS_PAMCARY,
+		IntegraçãoValePedagioPagBem,
+		MoveMais,
+		NVCC,
+		PagBem,
+		Pamcary,
+		REPOM,
+		Repom,
+		SEMPARAR_EMPRESAS,
+		SEM_PARAR_EMPRESAS,
+		SemParar,
+		SemPararEmpresa,
+		SemPararEmpresas,
+		SemPararEmpresas2,
+		SemParar_Empresas_Versao_1,
+		TARGET,
+		TARGET2,
+		Targer,
+		Target,
+		TargetNew,
+		Ticket_Log,
+		Via175,
+		_50_EFrete_2_0,
+		eFrete,
+		eFrete3,
+		extrattapef
+	}
+}

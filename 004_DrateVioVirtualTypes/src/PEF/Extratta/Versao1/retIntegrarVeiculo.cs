@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
+{
+	[Serializable]
+	public class retIntegrarVeiculo
+	{
+		public bool Sucesso { get; set; }
+		public string Mensagem { get; set; }
+	}
+}

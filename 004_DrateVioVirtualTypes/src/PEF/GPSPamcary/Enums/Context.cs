@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.GPSPamcary.Enums
+{
+	public enum Context
+	{
+		ConsultarCartao,
+		Router
+	}
+}

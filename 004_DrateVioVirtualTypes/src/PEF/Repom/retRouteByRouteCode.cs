@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Repom
+{
+	[Serializable]
+	public class retRouteByRouteCode
+	{
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF
+{
+	[Serializable]
+	public class RetornoWSDrateVio
+	{
+		public string CodigoSituacaoAdministradora { get; set; }
+		public int CodigoSituacaoDrateVio { get; set; }
+		public int EmpresaPEF { get; set; }
+		public int EmpresaParcela { get; set; }
+		public int FilialParcela { get; set; }
+		public int GrupoPEF { get; set; }
+		public int GrupoParcela { get; set; }
+		public string MensagemCompleta { get; set; }
+		public string NumeroProtocolo { get; set; }
+		public long SequenciaPEF { get; set; }
+		public int SequenciaParcela { get; set; }
+		public bool Sucesso { get; set; }
+		public int UnidadeParcela { get; set; }
+		public byte[] EFretePdf { get; set; }
+		public string IdViagemAdministradora { get; set; }
+		public string NumeroCIOT { get; set; }
+		public string NumeroCancelamento { get; set; }
+		public string NumeroEncerramento { get; set; }
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class PagamentoEletronicoFrete
+	{
+		public int Empresa { get; set; }
+		public int Grupo { get; set; }
+		public int Integracao { get; set; }
+		public long Sequencia { get; set; }
+		public int SituacaoPEF { get; set; }
+		public string NumeroProtocoloAbertura { get; set; }
+		public string SituacaoAdministradora { get; set; }
+		public int SituacaoInterno { get; set; }
+		public string IDViagemAdministradora { get; set; }
+		public string NumeroCIOT { get; set; }
+		public string NumeroProtocoloCancelamento { get; set; }
+		public string NumeroProtocoloEncerramento { get; set; }
+	}
+}

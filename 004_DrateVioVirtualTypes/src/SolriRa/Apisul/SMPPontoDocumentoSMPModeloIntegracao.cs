@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace DrateVio.Virtual.Types.SolriRa.Apisul
+{
+	[Serializable]
+	public class SMPPontoDocumentoSMPModeloIntegracao
+	{
+		public List<DrateVio.Virtual.Types.SolriRa.Apisul.SMPPontoDocumentoSMPModeloIntegracao> ListDocumentoSMP { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class DUVResumido
+	{
+		public int DiferenciadorNumero { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public int NumeroSequencia { get; set; }
+		public long SequenciaGR { get; set; }
+		public int Serie { get; set; }
+		public int Unidade { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+	}
+}

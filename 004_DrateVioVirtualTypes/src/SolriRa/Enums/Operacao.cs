@@ -1,0 +1,53 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Enums
+{
+	public enum Operacao
+	{
+		CadastraVeiculo,
+		CadastrarEmbarcador,
+		CadastrarMotorista,
+		CadastrarProprietario,
+		CadastrarRota,
+		CadastrarTransportador,
+		CadastrarVeiculo,
+		Cadastro,
+		CadastroMotorista,
+		CadastroProprietario,
+		Cancelar,
+		CancelarEnvio,
+		CancelarGR,
+		CancelarMonitoramento,
+		CancelarPreSM,
+		CancelarSMP,
+		CancelarViagem,
+		ConsultaGerenciamentoRisco,
+		ConsultarMotorista,
+		ConsultarResultadoSegurançaMotorista,
+		ConsultarSMP,
+		ConsultarVeiculo,
+		Enviar,
+		EnviarMonitoramento,
+		EnviarParaGerenciadora,
+		EnviarSMP,
+		EnviarVeiculo,
+		EnviarViagem,
+		EnvioBuscarCancelaSM,
+		EnvioCadastroMotorista,
+		EnvioCadastroVeiculo,
+		EnvioMotorista,
+		GER_RISCO,
+		GRIdentificador,
+		GerenciamentoRisco,
+		Incluir,
+		IncluirSM,
+		Motorista,
+		PREGR_ENVIO,
+		PesquisaMotorista,
+		PesquisaVeiculo,
+		RASTREAMENTO,
+		RetornarDocumentoPesquisa,
+		SolicitarMonitoramento,
+		Veiculo
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class GerenciamentoRiscoSelectEntregasRetorno
+	{
+		public string BairroEnderecoEntrega { get; set; }
+		public string CepEnderecoEntrega { get; set; }
+		public string CodigoExternoCidadeEntrega { get; set; }
+		public string CodigoExternoUFEntrega { get; set; }
+		public string ComplementoEnderecoEntrega { get; set; }
+		public string EnderecoEntrega { get; set; }
+		public string NumeroEnderecoEntrega { get; set; }
+		public string RazaoSocialCliente { get; set; }
+		public decimal? ValorTotalMercadoria { get; set; }
+	}
+}

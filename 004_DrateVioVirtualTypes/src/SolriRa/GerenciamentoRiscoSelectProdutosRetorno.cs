@@ -1,0 +1,13 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class GerenciamentoRiscoSelectProdutosRetorno
+	{
+		public string CodigoExternoMoeda { get; set; }
+		public string CodigoExternoProduto { get; set; }
+		public bool Erro { get; set; }
+		public long QuantidadeProduto { get; set; }
+	}
+}

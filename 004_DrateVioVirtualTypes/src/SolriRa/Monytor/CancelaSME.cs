@@ -1,0 +1,13 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Monytor
+{
+	[Serializable]
+	public class CancelaSME
+	{
+		public int Empresa { get; set; }
+		public long IDViagem { get; set; }
+		public string Senha { get; set; }
+		public string Usuario { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Monytor
+{
+	[Serializable]
+	public class RetConsultaVeiculo
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.OpenTech
+{
+	[Serializable]
+	public class PesquisaVeiculo
+	{
+	}
+}

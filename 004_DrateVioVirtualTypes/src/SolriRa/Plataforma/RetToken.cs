@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Plataforma
+{
+	[Serializable]
+	public class RetToken
+	{
+		public string msg { get; set; }
+		public string verify { get; set; }
+	}
+}

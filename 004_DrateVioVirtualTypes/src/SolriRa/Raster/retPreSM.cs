@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Raster
+{
+	[Serializable]
+	public class retPreSM
+	{
+		public int CodErro { get; set; }
+		public string MsgErro { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class RetornoWSDocumento
+	{
+		public byte[] ConteudoArquivo { get; set; }
+		public string Mensagem { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class RetornoWSProprietario
+	{
+		public string Mensagem { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable]
+	public class Usuario
+	{
+		public string EmailRetornoPesquisaGerenciadoraRisco { get; set; }
+	}
+}
