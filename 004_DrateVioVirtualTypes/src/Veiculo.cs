@@ -132,16 +132,10 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "hasrow", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
 		public bool HasRow
 		{
 			get { return _HasRow; }
-			set
-			{
-				OnPropertyChanging("HasRow", _HasRow, value);
-				this._HasRow = value;
-				OnPropertyChanged("HasRow");
-			}
+			set { _HasRow = value; }
 		}
 
 		[AtributoCampo(NomeCampo = "numerofrota", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]

@@ -9,16 +9,10 @@ namespace DrateVio.Virtual.Types.Manutencao
 		private bool _HasRow;
 		private string _token;
 
-		[AtributoCampo(NomeCampo = "hasrow", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
 		public bool HasRow
 		{
 			get { return _HasRow; }
-			set
-			{
-				OnPropertyChanging("HasRow", _HasRow, value);
-				this._HasRow = value;
-				OnPropertyChanged("HasRow");
-			}
+			set { _HasRow = value; }
 		}
 
 		[AtributoCampo(NomeCampo = "token", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
