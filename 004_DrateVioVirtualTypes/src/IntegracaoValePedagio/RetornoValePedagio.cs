@@ -5,6 +5,15 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 	[Serializable]
 	public class RetornoValePedagio
 	{
+		#region Construtores
+		public RetornoValePedagio() { }
+
+		public RetornoValePedagio(bool pSucesso)
+		{
+			this.Sucesso = pSucesso;
+		}
+		#endregion
+
 		public string CodigoSituacaoAdministradora { get; set; }
 		public int CodigoSituacaoDrateVio { get; set; }
 		public int DiferenciadorSequencia { get; set; }
@@ -19,5 +28,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		public string IdRoteirizacaoAdministradora { get; set; }
 		public string IdViagemAdministradora { get; set; }
 		public string RotaID { get; set; }
+		public bool Sucesso { get; set; }
 	}
 }

@@ -1,10 +1,23 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 {
-	[Serializable]
-	public class RetornoValePedagioProcessarTransmitir
+	[Serializable()]
+	public class RetornoValePedagioProcessarTransmitir : BaseTypes
 	{
-		public bool erro { get; set; }
+		private bool _erro;
+
+		[AtributoCampo(NomeCampo = "erro", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
+		public bool erro
+		{
+			get { return _erro; }
+			set
+			{
+				OnPropertyChanging("erro", _erro, value);
+				this._erro = value;
+				OnPropertyChanged("erro");
+			}
+		}
 	}
 }

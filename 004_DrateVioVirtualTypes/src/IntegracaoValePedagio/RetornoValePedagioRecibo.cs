@@ -5,6 +5,15 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 	[Serializable]
 	public class RetornoValePedagioRecibo
 	{
+		#region Construtores
+		public RetornoValePedagioRecibo() { }
+
+		public RetornoValePedagioRecibo(bool pSucesso)
+		{
+			this.Sucesso = pSucesso;
+		}
+		#endregion
+
 		public int DiferenciadorSequencia { get; set; }
 		public int Empresa { get; set; }
 		public int Filial { get; set; }
@@ -14,5 +23,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		public int Unidade { get; set; }
 		public byte[] conteudoarquivo { get; set; }
 		public string nomearquivo { get; set; }
+		public bool Sucesso { get; set; }
 	}
 }

@@ -6,6 +6,15 @@ namespace DrateVio.Virtual.Types.PEF
 	[Serializable]
 	public class RetornoWSAdministradora
 	{
+		#region Construtores
+		public RetornoWSAdministradora() { }
+
+		public RetornoWSAdministradora(Enums.Adiministradora pAdministradora)
+		{
+			this.Administradora = pAdministradora;
+		}
+		#endregion
+
 		public string AnttNome { get; set; }
 		public string AnttRntrcEquiparadoTac { get; set; }
 		public string AnttRntrcSituacao { get; set; }
@@ -36,5 +45,6 @@ namespace DrateVio.Virtual.Types.PEF
 		public string TokenAutenticacao { get; set; }
 		public string IdRoteirizacaoAdministradora { get; set; }
 		public string MensagemCompleta { get; set; }
+		public DrateVio.Virtual.Types.PEF.Enums.Adiministradora Administradora { get; set; }
 	}
 }

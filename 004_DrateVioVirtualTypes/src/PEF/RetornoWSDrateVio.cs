@@ -5,6 +5,23 @@ namespace DrateVio.Virtual.Types.PEF
 	[Serializable]
 	public class RetornoWSDrateVio
 	{
+		#region Construtores
+		public RetornoWSDrateVio() { }
+
+		public RetornoWSDrateVio(bool pSucesso)
+		{
+			this.Sucesso = pSucesso;
+		}
+
+		/// <summary>The PEF that the arguments name (group, company, sequence).</summary>
+		public RetornoWSDrateVio(ArgumentContainter pArgumentos)
+		{
+			this.GrupoPEF = pArgumentos.Grupo;
+			this.EmpresaPEF = pArgumentos.Empresa;
+			this.SequenciaPEF = pArgumentos.SequenciaPEF;
+		}
+		#endregion
+
 		public string CodigoSituacaoAdministradora { get; set; }
 		public int CodigoSituacaoDrateVio { get; set; }
 		public int EmpresaPEF { get; set; }

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.CotacaoEletronica
+{
+	[Serializable]
+	public class RetornoWSCotacaoEletronico
+	{
+	}
+}

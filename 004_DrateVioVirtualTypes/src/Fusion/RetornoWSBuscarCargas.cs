@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Fusion
+{
+	[Serializable]
+	public class RetornoWSBuscarCargas
+	{
+	}
+}

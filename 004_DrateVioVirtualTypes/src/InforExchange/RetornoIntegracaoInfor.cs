@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.InforExchange
+{
+	[Serializable]
+	public class RetornoIntegracaoInfor
+	{
+	}
+}

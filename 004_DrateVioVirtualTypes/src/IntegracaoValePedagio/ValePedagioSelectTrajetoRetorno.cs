@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio
+{
+	[Serializable()]
+	public class ValePedagioSelectTrajetoRetorno : BaseTypes
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.NFSe.Enums
+{
+	public enum SituacaoProcessamento
+	{
+		ERRO
+	}
+}

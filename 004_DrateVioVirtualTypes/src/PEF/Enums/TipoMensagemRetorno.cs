@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	public enum TipoMensagemRetorno
+	{
+		Erro,
+		Sucesso,
+		Informacao
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SimConsulta
+{
+	[Serializable]
+	public class RetornoWSSimConsulta
+	{
+	}
+}
