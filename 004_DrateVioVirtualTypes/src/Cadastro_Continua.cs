@@ -8,5 +8,6 @@ namespace DrateVio.Virtual.Types
 		public string CategoriaCarteiraHabilitacao { get; set; }
 		public bool HasRow { get; set; }
 		public string NumeroRegistroCarteiraHabilitacao { get; set; }
+		public string NumeroPIS { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 	[Serializable]
 	public class RetornoWSCotacaoEletronico
 	{
+		public string Mensagem { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 	[Serializable]
 	public class RetornoWSUsuarioPortal
 	{
+		public string Mensagem { get; set; }
 	}
 }

@@ -20,5 +20,6 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 		public long NumeroLote { get; set; }
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
 		public string UF { get; set; }
+		public DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento SituacaoProcessamento { get; set; }
 	}
 }

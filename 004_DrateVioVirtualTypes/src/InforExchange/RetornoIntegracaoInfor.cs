@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.InforExchange
 	[Serializable]
 	public class RetornoIntegracaoInfor
 	{
+		public int QtdIntegrados { get; set; }
 	}
 }

@@ -17,5 +17,14 @@ namespace DrateVio.Virtual.Types.NFSe
 
 		public string Mensagem { get; set; }
 		public DrateVio.Virtual.Types.NFSe.Enums.SituacaoProcessamento SituacaoProcessamento { get; set; }
+		public string CaminhoDANFSe { get; set; }
+		public int DiferenciadorNumero { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public int NumeroSequencia { get; set; }
+		public int Serie { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+		public int Unidade { get; set; }
 	}
 }

@@ -5,5 +5,10 @@ namespace DrateVio.Virtual.Types.SimConsulta
 	[Serializable]
 	public class RetornoWSSimConsulta
 	{
+		public string chaveacesso { get; set; }
+		public string conteudoxml { get; set; }
+		public bool erro { get; set; }
+		public string mensagem { get; set; }
+		public string pis { get; set; }
 	}
 }

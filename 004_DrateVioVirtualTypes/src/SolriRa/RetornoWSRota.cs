@@ -5,5 +5,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 	[Serializable]
 	public class RetornoWSRota
 	{
+		public string CodigoExternoRota { get; set; }
+		public string Mensagem { get; set; }
 	}
 }

@@ -4,11 +4,11 @@ namespace DrateVio.Virtual.Types.DMSe.Enums
 {
 	public enum Operacao
 	{
-		Consulta,
-		EnvioLote,
-		EnvioLoteRPS,
-		ObterCriticas,
-		SolicitacaoGuia,
-		TransmitirLote
+		Consulta = 1,
+		EnvioLote = 2,
+		EnvioLoteRPS = 3,
+		ObterCriticas = 4,
+		SolicitacaoGuia = 5,
+		TransmitirLote = 6
 	}
 }

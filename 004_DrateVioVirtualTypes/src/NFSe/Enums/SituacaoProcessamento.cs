@@ -4,6 +4,12 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 {
 	public enum SituacaoProcessamento
 	{
-		ERRO
+		ERRO = 1,
+		Erro = ERRO,
+		OcorreuErro = 2,
+		OperacaoRealizadaComSucesso = 3,
+		RetornoInvalido = 4,
+		RetornoProcessado = 5,
+		Sucesso = 6
 	}
 }

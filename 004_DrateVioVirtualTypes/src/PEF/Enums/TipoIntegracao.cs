@@ -4,6 +4,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 {
 	public enum TipoIntegracao
 	{
-		BanriSub
+		BanriSub = 1,
+		Integrado = 2
 	}
 }

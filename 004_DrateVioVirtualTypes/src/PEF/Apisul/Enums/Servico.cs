@@ -4,11 +4,11 @@ namespace DrateVio.Virtual.Types.PEF.Apisul.Enums
 {
 	public enum Servico
 	{
-		CancelarOperacaoTransporte,
-		ConsultarCIOT,
-		ConsultarPagamento,
-		DeclararOperacaoTransporte,
-		EncerrarOperacaoTransporte,
-		RetificarOperacaoTransporte
+		CancelarOperacaoTransporte = 1,
+		ConsultarCIOT = 2,
+		ConsultarPagamento = 3,
+		DeclararOperacaoTransporte = 4,
+		EncerrarOperacaoTransporte = 5,
+		RetificarOperacaoTransporte = 6
 	}
 }

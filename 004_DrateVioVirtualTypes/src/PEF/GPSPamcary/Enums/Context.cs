@@ -4,7 +4,7 @@ namespace DrateVio.Virtual.Types.PEF.GPSPamcary.Enums
 {
 	public enum Context
 	{
-		ConsultarCartao,
-		Router
+		ConsultarCartao = 1,
+		Router = 2
 	}
 }
