@@ -21,5 +21,12 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
 		public string UF { get; set; }
 		public DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento SituacaoProcessamento { get; set; }
+
+		/// <summary>Marks the return as an error: pMensagem, a tab, and the exception's message.</summary>
+		public void SetMensagem(string pMensagem, Exception pExcecao)
+		{
+			this.Mensagem = string.Format("{0}\t{1}", pMensagem, pExcecao.Message);
+			this.SituacaoProcessamento = Enums.SituacaoProcessamento.Erro;
+		}
 	}
 }

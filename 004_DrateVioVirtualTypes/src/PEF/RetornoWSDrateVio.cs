@@ -40,5 +40,13 @@ namespace DrateVio.Virtual.Types.PEF
 		public string NumeroCIOT { get; set; }
 		public string NumeroCancelamento { get; set; }
 		public string NumeroEncerramento { get; set; }
+
+		/// <summary>Takes the PEF that the arguments name (group, company, sequence).</summary>
+		public void Fill(ArgumentContainter pArgumentos)
+		{
+			this.GrupoPEF = pArgumentos.Grupo;
+			this.EmpresaPEF = pArgumentos.Empresa;
+			this.SequenciaPEF = pArgumentos.SequenciaPEF;
+		}
 	}
 }

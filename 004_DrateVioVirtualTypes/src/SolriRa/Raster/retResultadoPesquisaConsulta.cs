@@ -8,5 +8,12 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 		public int CodErro { get; set; }
 		public string MsgErro { get; set; }
 		public string Situacao { get; set; }
+
+		/// <summary>The object that the XML text pXml holds.</summary>
+		public static retResultadoPesquisaConsulta Deserialize(string pXml)
+		{
+			using (var lLeitor = new System.IO.StringReader(pXml))
+				return (retResultadoPesquisaConsulta)new System.Xml.Serialization.XmlSerializer(typeof(retResultadoPesquisaConsulta)).Deserialize(lLeitor);
+		}
 	}
 }

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.InforExchange
+{
+	public enum TipoIntegracaoInfor
+	{
+		IntegracaoCadastro = 1
+	}
+}
