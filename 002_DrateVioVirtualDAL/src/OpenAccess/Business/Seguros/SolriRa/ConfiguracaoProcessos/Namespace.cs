@@ -1,0 +1,10 @@
+namespace DrateVio.Virtual.OpenAccess.Business.Seguros.SolriRa.ConfiguracaoProcessos
+{
+    /// <summary>
+    /// Services.SolriRa.Raster (Raster.cs) imports this namespace and uses nothing from it; this empty class lets the import
+    /// compile.
+    /// </summary>
+    internal static class Namespace
+    {
+    }
+}
