@@ -28,6 +28,7 @@ namespace DrateVio.Tests
         public void LinhaParaTipoEVolta()
         {
             Isento lLido = dal.Select(930001);
+            Assert.True(lLido.HasRow);
             Assert.Equal(930050L, lLido.idPagamento);
             Assert.Equal(10.25m, lLido.vlrIsento);
             Assert.Equal("O'Brien", lLido.Descrendimento);
@@ -67,6 +68,7 @@ namespace DrateVio.Tests
         public void LinhaAusente()
         {
             Isento lAusente = dal.Select(930099);
+            Assert.False(lAusente.HasRow);
             Assert.Equal(new Isento().id, lAusente.id);
             Assert.Null(lAusente.Descrendimento);
             Assert.Empty(dal.SelectByPagamento(930099));

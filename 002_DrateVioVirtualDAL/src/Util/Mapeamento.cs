@@ -12,8 +12,8 @@ namespace DrateVio.Virtual.DAL.Util
     /// <summary>
     /// Maps rows to objects: a column goes to the property whose AtributoCampo.NomeCampo names it,
     /// else to the property of that name (case ignored); a column that fits no property is kept
-    /// as a custom field of a BaseTypes (GetCustomFieldValue). A loaded BaseTypes starts with no
-    /// changed fields.
+    /// as a custom field of a BaseTypes (GetCustomFieldValue). A loaded object has HasRow set (the
+    /// property of BaseTypes or of its own), and a loaded BaseTypes starts with no changed fields.
     /// </summary>
     internal static class Mapeamento
     {
@@ -77,8 +77,15 @@ namespace DrateVio.Virtual.DAL.Util
                     lBase.SetCustomFieldValue(lColuna, lValor);
             }
 
+            // A type may declare its own HasRow (hiding the one of BaseTypes); both are set.
+            PropertyInfo lHasRow = lPropriedades.FirstOrDefault(p => p.Name == "HasRow" && p.PropertyType == typeof(bool) && p.GetSetMethod() != null);
+            if (lHasRow != null)
+                lHasRow.SetValue(lObjeto, true, null);
             if (lBase != null)
+            {
+                lBase.HasRow = true;
                 lBase.LimpaAlteracoes();
+            }
             return lObjeto;
         }
         #endregion

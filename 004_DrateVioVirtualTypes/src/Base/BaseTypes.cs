@@ -9,7 +9,8 @@ namespace DrateVio.Virtual.Types
     /// Base of every table-mapped type: the setters of its AtributoCampo properties raise
     /// PropertyChanging with the old and new value, then PropertyChanged. The properties set
     /// since the object was loaded are its changed fields (what an Update writes); the columns of
-    /// a loaded row that fit no property are its custom fields.
+    /// a loaded row that fit no property are its custom fields. HasRow tells a loaded row from the
+    /// new object that a select gives when no row matches.
     /// </summary>
     [Serializable]
     public abstract class BaseTypes : INotifyPropertyChanging, INotifyPropertyChanged
@@ -36,6 +37,9 @@ namespace DrateVio.Virtual.Types
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(pPropriedade));
         }
+
+        /// <summary>True when the object was read from a row of the database.</summary>
+        public bool HasRow { get; internal set; }
 
         #region Campos alterados
         /// <summary>The names of the properties set since the object was loaded or created.</summary>
