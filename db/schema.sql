@@ -200,3 +200,193 @@ create table if not exists ixlanor.reinf_declaracao_evento (
     idreinfdeclaracao int8,
     tipoevento varchar
 );
+
+-- Further tables of the DAL classes of 002: the columns of their Types and those their SQL names.
+create table if not exists veiculo (
+    placa varchar primary key,
+    bitrem int4,
+    capacidadecarga int4,
+    capacidadem3 int4,
+    codigorenavam varchar,
+    combustivelalcool int4,
+    combustiveldiesel int4,
+    combustivelgas int4,
+    combustivelgasolina int4,
+    corcabine varchar,
+    numerofrota varchar,
+    proprietario varchar,
+    proprietariocnpj_cpf float8,
+    tara int4,
+    ufemplacamento varchar,
+    tipoveiculo varchar
+);
+
+create table if not exists tipoveiculo (
+    codigo varchar primary key
+);
+
+create table if not exists tipoveiculo_eixo (
+    tipoveiculo varchar not null,
+    tipoeixo int4
+);
+
+create table if not exists veiculo_motorista (
+    veiculo varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    padrao int4,
+    primary key (veiculo, grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+
+create table if not exists valepedagio (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    dtemissao timestamp,
+    dtcancelamento timestamp,
+    dtliberacaoviagem timestamp,
+    eixolevantado int4,
+    formapagamento int4,
+    ixlanor int4,
+    situacaointerno int4,
+    situacaoadministradora varchar,
+    tiporodagemveiculo int4,
+    trajeto int4,
+    veiculo varchar,
+    carreta1 varchar,
+    carreta2 varchar,
+    carreta3 varchar,
+    motorista varchar,
+    valorcartao numeric,
+    numerocartao varchar,
+    numerocartaoparte1 varchar,
+    numerocartaoparte2 varchar,
+    numerocartaoparte3 varchar,
+    numerocartaoparte4 varchar,
+    numerotag varchar,
+    idviagemadministradora varchar,
+    idviageminterno varchar,
+    paisorigem varchar,
+    uforigem varchar,
+    cidadeorigem varchar,
+    paisdestino varchar,
+    ufdestino varchar,
+    cidadedestino varchar,
+    idavolta int4,
+    caminho varchar,
+    solucao varchar,
+    tipofavorecido int4,
+    roteirizar int4,
+    integracaoadministradora int4,
+    valepedagioimpressaautomatica int4,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia)
+);
+
+create table if not exists documentoeletronicoevento (
+    codigo int4 primary key
+);
+
+create table if not exists documentoeletronicoeventoregistrado (
+    sequencia int8 primary key,
+    idevento varchar,
+    tipodocumento int4,
+    grupodocumento int4,
+    empresadocumento int4,
+    filialdocumento int4,
+    unidadedocumento int4,
+    ufemissordocumento varchar,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    documentoeletronicoevento int4,
+    sequenciaevento int4,
+    numerolote int8,
+    hash varchar,
+    datahash timestamp
+);
+
+create table if not exists documentoeletronicocontingencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    tipodocumento int4 not null,
+    sequencia int4 not null,
+    dtinicial timestamp,
+    dtfinal timestamp,
+    primary key (grupo, empresa, filial, tipodocumento, sequencia)
+);
+
+create table if not exists servicovirtualcontingencia_ufhabilitada (
+    codigo varchar not null,
+    tipodocumento int4 not null,
+    uf varchar not null,
+    ativoinativo int4
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklist (
+    id int4 primary key
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklistresultado (
+    id int4 primary key
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklistresultadoproduto (
+    id int4 primary key,
+    idgrsolicchecklistresult int4
+);
+
+create table if not exists gerenciamentorisco_opentechalerta (
+    id int8 primary key,
+    sequencia int8,
+    cdnconf int8,
+    dtnconf timestamp
+);
+
+create table if not exists rastreadora_gerenciadorarisco (
+    idgerenciadorarisco int4 not null,
+    cnpjcpfcodigo varchar not null,
+    primary key (idgerenciadorarisco, cnpjcpfcodigo)
+);
+
+create table if not exists transporte_escolta (
+    grupo int4 not null,
+    empresa int4 not null,
+    diferenciadornumero int4 not null,
+    numero int8 not null,
+    sequencia int4 not null,
+    primary key (grupo, empresa, diferenciadornumero, numero, sequencia)
+);
+
+create table if not exists ixlanor.reinf_declaracao_evento_r4099 (
+    id int8 primary key
+);
+
+create table if not exists manutencao.produtodistribuicao_licenca (
+    id int4 primary key,
+    idproddist int4,
+    grupo int4,
+    empresa int4,
+    filial int4,
+    token varchar
+);
+
+-- The numbers that GeraSequencia hands out: the next one for each table name (the other
+-- arguments narrow nothing here).
+create table if not exists sequencia (
+    tabela varchar primary key,
+    valor int8 not null
+);
+
+create or replace function fnc_sequence(ptabela varchar, p2 varchar, p3 varchar, p4 varchar, p5 varchar, p6 varchar, p7 varchar)
+returns int8 language sql as $$
+    insert into sequencia (tabela, valor) values (lower(ptabela), 1)
+    on conflict (tabela) do update set valor = sequencia.valor + 1
+    returning valor;
+$$;
