@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.CotacaoEletronica
+{
+	[Serializable]
+	public class RetornoWSCotacaoEletronico
+	{
+		public string Mensagem { get; set; }
+	}
+}

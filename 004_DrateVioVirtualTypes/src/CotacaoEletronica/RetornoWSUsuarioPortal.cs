@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.CotacaoEletronica
+{
+	[Serializable]
+	public class RetornoWSUsuarioPortal
+	{
+		public string Mensagem { get; set; }
+	}
+}

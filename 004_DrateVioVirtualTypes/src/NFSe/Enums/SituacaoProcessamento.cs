@@ -1,0 +1,15 @@
+using System;
+
+namespace DrateVio.Virtual.Types.NFSe.Enums
+{
+	public enum SituacaoProcessamento
+	{
+		ERRO = 1,
+		Erro = ERRO,
+		OcorreuErro = 2,
+		OperacaoRealizadaComSucesso = 3,
+		RetornoInvalido = 4,
+		RetornoProcessado = 5,
+		Sucesso = 6
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	public enum Adiministradora
+	{
+		ANTT = 1,
+		APISUL = 2,
+		Apisul = APISUL,
+		DEPOSITO_ONLINE = 3,
+		EFRETE = 4,
+		EFRETE_EFBR = 5,
+		EFRETE_WIZARD = 6,
+		EFrete = EFRETE,
+		EFrete2 = 7,
+		EFrete3 = 8,
+		EFrete_2 = EFrete2,
+		EFrete_3_0 = 9,
+		ESocialFrete = 10,
+		EXTRATTA = 11,
+		Efrete = EFRETE,
+		Extratta = EXTRATTA,
+		GPSPamcard = 12,
+		GPSPamcary = 13,
+		GPS_PAMCARY = GPSPamcary,
+		IntegraçãoValePedagioPagBem = 14,
+		MoveMais = 15,
+		NVCC = 16,
+		PagBem = 17,
+		Pamcary = 18,
+		REPOM = 19,
+		Repom = REPOM,
+		SEMPARAR_EMPRESAS = 20,
+		SEM_PARAR_EMPRESAS = SEMPARAR_EMPRESAS,
+		SemParar = 21,
+		SemPararEmpresa = 22,
+		SemPararEmpresas = SEMPARAR_EMPRESAS,
+		SemPararEmpresas2 = 23,
+		SemParar_Empresas_Versao_1 = 24,
+		TARGET = 25,
+		TARGET2 = 26,
+		Targer = 27,
+		Target = TARGET,
+		TargetNew = 28,
+		Ticket_Log = 29,
+		Via175 = 30,
+		_50_EFrete_2_0 = 31,
+		eFrete = EFRETE,
+		eFrete3 = EFrete3,
+		extrattapef = 32
+	}
+}
