@@ -13,5 +13,7 @@ namespace DrateVio.Virtual.Types
 		public string URLsimConsultasNFe { get; set; }
 		public string URLsimConsultasSincrona { get; set; }
 		public int UtilizarCertificadoDigitalsimConsulta { get; set; }
+		public string SenhaServidorProxy { get; set; }
+		public string UsuarioServidorProxy { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.DMSe
 	[Serializable]
 	public class Configuracao
 	{
+		public string SerialCertificadoDigital { get; set; }
 	}
 }

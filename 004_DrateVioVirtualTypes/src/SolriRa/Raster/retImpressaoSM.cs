@@ -12,5 +12,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retImpressaoSM)new System.Xml.Serialization.XmlSerializer(typeof(retImpressaoSM)).Deserialize(lLeitor);
 		}
+		public int CodErro { get; set; }
+		public string MsgErro { get; set; }
 	}
 }
