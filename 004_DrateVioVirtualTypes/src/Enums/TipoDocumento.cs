@@ -1,0 +1,49 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Enums
+{
+	public enum TipoDocumento
+	{
+		CCe = 1,
+		CCeEletronica = 2,
+		CTRC = 3,
+		CTRCEletronico = 4,
+		CTe = 5,
+		ConhecimentoEletronico = 6,
+		ConhecimentoTransporteTercerizacao = 7,
+		Cte = CTe,
+		DUV = 8,
+		DesacordoPrestacaoServico = 9,
+		DocumentoCarga = 10,
+		DocumentoEletronicoLote = 11,
+		DownloadNFSe_Xml = 12,
+		EDocNFCe = 13,
+		EDocNFe = 14,
+		EventoCCe = 15,
+		EventoDocumentoEletronico = 16,
+		MANIFESTO = 17,
+		MDFaAverbado = 18,
+		MDFe = 19,
+		ManifestacaoDestinatario = 20,
+		Manifesto = MANIFESTO,
+		ManifestoDestinatario = 21,
+		ManifestoEletronico = 22,
+		ManifestoEletronicoDeDocumentosFiscais = 23,
+		ManifestoEletronicoDoc = 24,
+		ManifestoEletronicodeDocumentosFiscais = ManifestoEletronicoDeDocumentosFiscais,
+		Mdfe = MDFe,
+		NFSEntradaMatriz = 25,
+		NFS_e = 26,
+		NFSe = NFS_e,
+		NFServico = 27,
+		NF_e = 28,
+		NFe = NF_e,
+		NFeDistribuicaoDFe = 29,
+		NFeMDe = 30,
+		Nfe = NF_e,
+		NotaFiscal = 31,
+		NotaFiscalEletronica = 32,
+		NotaFiscalEventosEletronica = 33,
+		NotaFiscaldeServicosEletrônicaNFS_e = 34
+	}
+}
