@@ -14,3 +14,14 @@ create table if not exists correios.endereco (
     cidade varchar(100),
     uf varchar(2)
 );
+
+-- Queries sent to the tax authorities, with their origin (BLL.LogSistema.GeraLogConsultas).
+create table if not exists logsistema (
+    id bigserial primary key,
+    tipoconsulta int4 not null,
+    metodo varchar(500),
+    parametros text,
+    mensagem text,
+    erro boolean not null default false,
+    dtinc timestamp not null default localtimestamp
+);
