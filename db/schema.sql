@@ -24,6 +24,8 @@ create table if not exists logsistema (
     mensagem text,
     erro boolean not null default false,
     dtinc timestamp not null default localtimestamp
+);
+
 create schema if not exists manutencao;
 
 -- The services and their parameters, edited by QuickConfigParametro (006). A parameter with
@@ -51,4 +53,12 @@ create table if not exists manutencao.gerenciamentoservico_parametro_lista (
     nomeparametro varchar(100) not null,
     valorparametro varchar(4000) not null,
     primary key (codigoservico, nomeparametro, valorparametro)
+);
+
+-- The key each company (grupo/empresa) sends to the web methods (BLL.Valida.VerificaChaveAcesso).
+create table if not exists chaveacessows (
+    grupo int4 not null,
+    empresa int4 not null,
+    chave varchar(100) not null,
+    primary key (grupo, empresa)
 );
