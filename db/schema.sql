@@ -62,3 +62,182 @@ create table if not exists chaveacessows (
     chave varchar(100) not null,
     primary key (grupo, empresa)
 );
+
+-- The lists of each risk manager as imported from its web service (BLL.GerenciadoraRisco_*):
+-- one row a code of the manager idgerenciadorarisco, keyed by our own id.
+create table if not exists gerenciadorarisco_produto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoprodutogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipoveiculogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rota (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigorotagerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_carroceria (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipocargerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cidade (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocidade varchar(50),
+    codigoibge int4,
+    descricao varchar(200),
+    pais varchar(50),
+    uf varchar(2),
+    nrddd varchar(5)
+);
+create table if not exists gerenciadorarisco_marcaveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    descricao varchar(200),
+    tipomarcaveiculo int4,
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_modeloveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    codigomodelogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_empresarastreamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoempresarastgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cor (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocorgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_estado (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestado int4,
+    siglauf varchar(2)
+);
+create table if not exists gerenciadorarisco_estadocivil (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestadocivil varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_orgaoemissorrg (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoorgaogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_pais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigopaisgerenciadora varchar(50),
+    siglapaisgerenciadora varchar(10),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiposituacaoresidencia (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiposituacaoresidencia varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiporelacionamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiporelacionamento varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rastreadoramodelorastreador (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    codigoexternorastreadora varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_apolice (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    seguradora varchar(200),
+    corretora varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoendereco (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipooperacao (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipooperacaogerenciadorarisco varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_projeto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_filiais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);

@@ -1,6 +1,7 @@
 using System;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
+using Types = DrateVio.Virtual.Types;
 using Xunit;
 
 namespace DrateVio.Tests
@@ -37,6 +38,37 @@ namespace DrateVio.Tests
         {
             Generico.TentaConectar(Conexao());
             Assert.ThrowsAny<Exception>(() => Generico.TentaConectar(new PelvivioConnection("Npgsql", Programa.ConnectionString.Replace("Database=", "Database=naoexiste_"))));
+        }
+
+        [Fact]
+        public void DeParaGerenciadoraRisco_CodigoNovoGanhaProximoIdEDepoisEAchado()
+        {
+            Programa.Sql("delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007");
+            try
+            {
+                var lBll = new GerenciadoraRisco_Produto(Conexao());
+                Types.GerenciadoraRisco_Produto lProduto = lBll.SelectByPkGerenciadora("P1", 9007);
+                Assert.Equal(0, lProduto.id);
+
+                int lId = lBll.GeraSequencia();
+                lProduto.id = lId;
+                lProduto.idGerenciadoraRisco = 9007;
+                lProduto.CodigoProdutoGerenciadora = "P1";
+                lProduto.Descricao = "Eletrônicos";
+                lBll.Insert(lProduto);
+                Assert.Equal(lId + 1, lBll.GeraSequencia());
+
+                lProduto.Descricao = "Eletroeletrônicos";
+                lBll.Update(lProduto);
+                Types.GerenciadoraRisco_Produto lAchado = lBll.SelectByPkGerenciadora("P1", 9007);
+                Assert.Equal(lId, lAchado.id);
+                Assert.Equal("Eletroeletrônicos", lAchado.Descricao);
+                Assert.Equal(0, lBll.SelectByPkGerenciadora("P1", 9008).id);
+            }
+            finally
+            {
+                Programa.Sql("delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007");
+            }
         }
     }
 }
