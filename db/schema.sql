@@ -241,3 +241,98 @@ create table if not exists gerenciadorarisco_filiais (
     descricao varchar(200),
     dtinc timestamp
 );
+
+-- People and companies by their code (CNPJ/CPF or other), and the rest of a person's record
+-- (BLL.Cadastro, BLL.Cadastro_Continua).
+create table if not exists cadastro (
+    codigo varchar(20) not null primary key,
+    tipo int4, classificacao int4,
+    razaosocial varchar(200), nomefantasia varchar(200),
+    endereco varchar(200), complemento varchar(100), bairro varchar(100), cep int4,
+    cidade varchar(100), uf varchar(2), pais varchar(50),
+    inscricaoestadual varchar(30), inscricaomunicipal varchar(30), numerorntrc varchar(20),
+    email varchar(200), fone varchar(20), dddfone varchar(5), fonesemddd varchar(20),
+    celular varchar(20), dddcelular varchar(5), celularsemddd varchar(20),
+    dddfax varchar(5), faxsemddd varchar(20),
+    identidade varchar(30), orgaoexpedicaoidentidade varchar(30),
+    nomemae varchar(200), nomepai varchar(200), sexo int4, estadocivil int4,
+    paisnaturalidade varchar(50), tipocontabancaria int4
+);
+create table if not exists cadastro_continua (
+    codigo varchar(20) not null primary key,
+    numeroregistrocarteirahabilitacao varchar(20),
+    categoriacarteirahabilitacao varchar(5),
+    numeropis varchar(20)
+);
+
+-- Cities by country, state and name with their IBGE code (BLL.Cidade_Parametro).
+create table if not exists cidade_parametro (
+    pais varchar(50) not null,
+    uf varchar(2) not null,
+    cidade varchar(100) not null,
+    codigoibge int4,
+    primary key (pais, uf, cidade)
+);
+
+-- Vehicle makes and models (BLL.MarcaVeiculo, BLL.MarcaVeiculo_Modelo).
+create table if not exists marcaveiculo (
+    codigo varchar(20) not null primary key,
+    descricao varchar(100)
+);
+create table if not exists marcaveiculo_modelo (
+    marcaveiculo varchar(20) not null,
+    codigo varchar(20) not null,
+    descricao varchar(100),
+    primary key (marcaveiculo, codigo)
+);
+
+-- The users (BLL.Usuario).
+create table if not exists usuario (
+    codigo int4 not null primary key,
+    nome varchar(100),
+    emailretornopesquisagerenciadorarisco varchar(500)
+);
+
+-- The XML of each batch exchanged with the tax authority (BLL.XmlDocumentoEletronicoLote).
+create table if not exists xmldocumentoeletronicolote (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    xmlenvio text,
+    xmlretornoenvio text,
+    xmlretornoprocessamento text,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote)
+);
+
+-- The XML exchanged with a risk manager for a risk management, and what its web service
+-- answered to a query (BLL.GerenciamentoRisco_Xml, BLL.GerenciadoraRisco_Retornows).
+create table if not exists gerenciamentorisco_xml (
+    id int4 not null primary key,
+    sequencia int8,
+    operacao int4,
+    complemento varchar(100),
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists gerenciadorarisco_retornows (
+    id int4 not null primary key,
+    grupo int4,
+    empresa int4,
+    idgerenciadorarisco int4,
+    operacao int4,
+    complemento varchar(100),
+    codigopesquisa varchar(50),
+    codigosituacaopesquisa varchar(50),
+    dtexpiracaopesquisa timestamp,
+    codigousuario int4,
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp
+);

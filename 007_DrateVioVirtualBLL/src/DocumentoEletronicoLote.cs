@@ -29,7 +29,7 @@ namespace DrateVio.Virtual.BLL
                     return "NFe";
                 case Enums.TipoDocumento.ManifestoEletronico:
                     return "MDFe";
-                case Enums.TipoDocumento.NotaFiscaldeServicosEletr:
+                case Enums.TipoDocumento.NotaFiscaldeServicosEletrônicaNFS_e:
                     return "NFSe";
                 default:
                     return pTipoDocumento.ToString();

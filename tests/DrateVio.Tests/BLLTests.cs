@@ -70,5 +70,51 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007");
             }
         }
+
+        [Fact]
+        public void XmlDocumentoEletronicoLote_ExisteSoDepoisDeGravadoEUpdateRegravaOXml()
+        {
+            Programa.Sql("delete from xmldocumentoeletronicolote where grupo = 9007");
+            try
+            {
+                var lBll = new XmlDocumentoEletronicoLote(Conexao());
+                Assert.False(XmlDocumentoEletronicoLote.Exists(Conexao(), 9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 5));
+                XmlDocumentoEletronicoLote.Insert(Conexao(), new Types.XmlDocumentoEletronicoLote { Grupo = 9007, Empresa = 1, Uf = "SC", TipoDocumento = (int)Types.Enums.TipoDocumento.CCe, NumeroLote = 5, XmlEnvio = "<envio/>" });
+                Assert.True(lBll.Exists(9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 5));
+                Assert.False(lBll.Exists(9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 6));
+
+                Types.XmlDocumentoEletronicoLote lXml = lBll.Select(9007, 1, "SC", (int)Types.Enums.TipoDocumento.CCe, 5);
+                lXml.XmlRetornoProcessamento = "<retorno/>";
+                lBll.Update(lXml);
+                lXml = lBll.Select(9007, 1, "SC", (int)Types.Enums.TipoDocumento.CCe, 5);
+                Assert.Equal("<envio/>", lXml.XmlEnvio);
+                Assert.Equal("<retorno/>", lXml.XmlRetornoProcessamento);
+            }
+            finally
+            {
+                Programa.Sql("delete from xmldocumentoeletronicolote where grupo = 9007");
+            }
+        }
+
+        [Fact]
+        public void CidadeParametro_AchaPeloNomeEmQualquerCaixaEOutraCidadeNaoTemIBGE()
+        {
+            Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            Programa.Sql("insert into cidade_parametro (pais, uf, cidade, codigoibge) values ('T9007', 'SC', 'Joinville', 4209102)");
+            try
+            {
+                var lBll = new Cidade_Parametro(Conexao());
+                Types.Cidade_Parametro lCidade = lBll.Select("T9007", "sc", "JOINVILLE");
+                Assert.True(lCidade.HasRow);
+                Assert.Equal(4209102, lCidade.CodigoIBGE);
+                lCidade = lBll.Select("T9007", "SC", "Blumenau");
+                Assert.False(lCidade.HasRow);
+                Assert.Null(lCidade.CodigoIBGE);
+            }
+            finally
+            {
+                Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            }
+        }
     }
 }
