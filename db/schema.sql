@@ -682,3 +682,16 @@ returns int8 language sql as $$
     on conflict (tabela) do update set valor = sequencia.valor + 1
     returning valor;
 $$;
+
+-- The code under which a route was registered at a risk manager (BLL.Trajeto_GerenciadoraRisco).
+create table if not exists trajeto_gerenciadorarisco (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    idgerenciadorarisco int4 not null,
+    codigo varchar(100),
+    dtinc timestamp,
+    dtalt timestamp,
+    dtintegracao timestamp,
+    primary key (grupo, empresa, trajeto, idgerenciadorarisco)
+);
