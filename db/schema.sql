@@ -15,6 +15,17 @@ create table if not exists correios.endereco (
     uf varchar(2)
 );
 
+-- Queries sent to the tax authorities, with their origin (BLL.LogSistema.GeraLogConsultas).
+create table if not exists logsistema (
+    id bigserial primary key,
+    tipoconsulta int4 not null,
+    metodo varchar(500),
+    parametros text,
+    mensagem text,
+    erro boolean not null default false,
+    dtinc timestamp not null default localtimestamp
+);
+
 create schema if not exists manutencao;
 
 -- The services and their parameters, edited by QuickConfigParametro (006). A parameter with
@@ -44,6 +55,287 @@ create table if not exists manutencao.gerenciamentoservico_parametro_lista (
     primary key (codigoservico, nomeparametro, valorparametro)
 );
 
+-- The key each company (grupo/empresa) sends to the web methods (BLL.Valida.VerificaChaveAcesso).
+create table if not exists chaveacessows (
+    grupo int4 not null,
+    empresa int4 not null,
+    chave varchar(100) not null,
+    primary key (grupo, empresa)
+);
+
+-- The lists of each risk manager as imported from its web service (BLL.GerenciadoraRisco_*):
+-- one row a code of the manager idgerenciadorarisco, keyed by our own id.
+create table if not exists gerenciadorarisco_produto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoprodutogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipoveiculogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rota (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigorotagerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_carroceria (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipocargerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cidade (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocidade varchar(50),
+    codigoibge int4,
+    descricao varchar(200),
+    pais varchar(50),
+    uf varchar(2),
+    nrddd varchar(5)
+);
+create table if not exists gerenciadorarisco_marcaveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    descricao varchar(200),
+    tipomarcaveiculo int4,
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_modeloveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    codigomodelogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_empresarastreamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoempresarastgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cor (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocorgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_estado (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestado int4,
+    siglauf varchar(2)
+);
+create table if not exists gerenciadorarisco_estadocivil (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestadocivil varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_orgaoemissorrg (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoorgaogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_pais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigopaisgerenciadora varchar(50),
+    siglapaisgerenciadora varchar(10),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiposituacaoresidencia (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiposituacaoresidencia varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiporelacionamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiporelacionamento varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rastreadoramodelorastreador (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    codigoexternorastreadora varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_apolice (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    seguradora varchar(200),
+    corretora varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoendereco (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipooperacao (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipooperacaogerenciadorarisco varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_projeto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_filiais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+
+-- People and companies by their code (CNPJ/CPF or other), and the rest of a person's record
+-- (BLL.Cadastro, BLL.Cadastro_Continua).
+create table if not exists cadastro (
+    codigo varchar(20) not null primary key,
+    tipo int4, classificacao int4,
+    razaosocial varchar(200), nomefantasia varchar(200),
+    endereco varchar(200), complemento varchar(100), bairro varchar(100), cep int4,
+    cidade varchar(100), uf varchar(2), pais varchar(50),
+    inscricaoestadual varchar(30), inscricaomunicipal varchar(30), numerorntrc varchar(20),
+    email varchar(200), fone varchar(20), dddfone varchar(5), fonesemddd varchar(20),
+    celular varchar(20), dddcelular varchar(5), celularsemddd varchar(20),
+    dddfax varchar(5), faxsemddd varchar(20),
+    identidade varchar(30), orgaoexpedicaoidentidade varchar(30),
+    nomemae varchar(200), nomepai varchar(200), sexo int4, estadocivil int4,
+    paisnaturalidade varchar(50), tipocontabancaria int4
+);
+create table if not exists cadastro_continua (
+    codigo varchar(20) not null primary key,
+    numeroregistrocarteirahabilitacao varchar(20),
+    categoriacarteirahabilitacao varchar(5),
+    numeropis varchar(20)
+);
+
+-- Cities by country, state and name with their IBGE code (BLL.Cidade_Parametro).
+create table if not exists cidade_parametro (
+    pais varchar(50) not null,
+    uf varchar(2) not null,
+    cidade varchar(100) not null,
+    codigoibge int4,
+    primary key (pais, uf, cidade)
+);
+
+-- Vehicle makes and models (BLL.MarcaVeiculo, BLL.MarcaVeiculo_Modelo).
+create table if not exists marcaveiculo (
+    codigo varchar(20) not null primary key,
+    descricao varchar(100)
+);
+create table if not exists marcaveiculo_modelo (
+    marcaveiculo varchar(20) not null,
+    codigo varchar(20) not null,
+    descricao varchar(100),
+    primary key (marcaveiculo, codigo)
+);
+
+-- The users (BLL.Usuario).
+create table if not exists usuario (
+    codigo int4 not null primary key,
+    nome varchar(100),
+    emailretornopesquisagerenciadorarisco varchar(500)
+);
+
+-- The XML of each batch exchanged with the tax authority (BLL.XmlDocumentoEletronicoLote).
+create table if not exists xmldocumentoeletronicolote (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    xmlenvio text,
+    xmlretornoenvio text,
+    xmlretornoprocessamento text,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote)
+);
+
+-- The XML exchanged with a risk manager for a risk management, and what its web service
+-- answered to a query (BLL.GerenciamentoRisco_Xml, BLL.GerenciadoraRisco_Retornows).
+create table if not exists gerenciamentorisco_xml (
+    id int4 not null primary key,
+    sequencia int8,
+    operacao int4,
+    complemento varchar(100),
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists gerenciadorarisco_retornows (
+    id int4 not null primary key,
+    grupo int4,
+    empresa int4,
+    idgerenciadorarisco int4,
+    operacao int4,
+    complemento varchar(100),
+    codigopesquisa varchar(50),
+    codigosituacaopesquisa varchar(50),
+    dtexpiracaopesquisa timestamp,
+    codigousuario int4,
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp
+);
 -- The tables of the DAL classes of 002 (columns from the AtributoCampo of their Types) and the
 -- tables their SQL joins (the columns that SQL names).
 create schema if not exists ixlanor;
@@ -390,3 +682,16 @@ returns int8 language sql as $$
     on conflict (tabela) do update set valor = sequencia.valor + 1
     returning valor;
 $$;
+
+-- The code under which a route was registered at a risk manager (BLL.Trajeto_GerenciadoraRisco).
+create table if not exists trajeto_gerenciadorarisco (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    idgerenciadorarisco int4 not null,
+    codigo varchar(100),
+    dtinc timestamp,
+    dtalt timestamp,
+    dtintegracao timestamp,
+    primary key (grupo, empresa, trajeto, idgerenciadorarisco)
+);

@@ -1,0 +1,120 @@
+using System;
+using DrateVio.Virtual.BLL;
+using DrateVio.Virtual.OpenAccess;
+using Types = DrateVio.Virtual.Types;
+using Xunit;
+
+namespace DrateVio.Tests
+{
+    /// <summary>The business layer (007) on the program's database; its rows use grupo 9007.</summary>
+    [Collection("Programa")]
+    public class BLLTests
+    {
+        private static PelvivioConnection Conexao()
+        {
+            return new PelvivioConnection("Npgsql", Programa.ConnectionString);
+        }
+
+        [Fact]
+        public void VerificaChaveAcesso_SoAChaveDaEmpresaPassa()
+        {
+            Programa.Sql("delete from chaveacessows where grupo = 9007");
+            Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9007, 1, 'chave-9007-1')");
+            try
+            {
+                Assert.True(Valida.VerificaChaveAcesso(Conexao(), 9007, 1, "chave-9007-1"));
+                Assert.Throws<UnauthorizedAccessException>(() => Valida.VerificaChaveAcesso(Conexao(), 9007, 1, "outra"));
+                Assert.Throws<UnauthorizedAccessException>(() => Valida.VerificaChaveAcesso(Conexao(), 9007, 1, null));
+                Assert.Throws<UnauthorizedAccessException>(() => Valida.VerificaChaveAcesso(Conexao(), 9007, 2, "chave-9007-1"));
+            }
+            finally
+            {
+                Programa.Sql("delete from chaveacessows where grupo = 9007");
+            }
+        }
+
+        [Fact]
+        public void TentaConectar_BancoInexistenteFalha()
+        {
+            Generico.TentaConectar(Conexao());
+            Assert.ThrowsAny<Exception>(() => Generico.TentaConectar(new PelvivioConnection("Npgsql", Programa.ConnectionString.Replace("Database=", "Database=naoexiste_"))));
+        }
+
+        [Fact]
+        public void DeParaGerenciadoraRisco_CodigoNovoGanhaProximoIdEDepoisEAchado()
+        {
+            Programa.Sql("delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007");
+            try
+            {
+                var lBll = new GerenciadoraRisco_Produto(Conexao());
+                Types.GerenciadoraRisco_Produto lProduto = lBll.SelectByPkGerenciadora("P1", 9007);
+                Assert.Equal(0, lProduto.id);
+
+                int lId = lBll.GeraSequencia();
+                lProduto.id = lId;
+                lProduto.idGerenciadoraRisco = 9007;
+                lProduto.CodigoProdutoGerenciadora = "P1";
+                lProduto.Descricao = "Eletrônicos";
+                lBll.Insert(lProduto);
+                Assert.Equal(lId + 1, lBll.GeraSequencia());
+
+                lProduto.Descricao = "Eletroeletrônicos";
+                lBll.Update(lProduto);
+                Types.GerenciadoraRisco_Produto lAchado = lBll.SelectByPkGerenciadora("P1", 9007);
+                Assert.Equal(lId, lAchado.id);
+                Assert.Equal("Eletroeletrônicos", lAchado.Descricao);
+                Assert.Equal(0, lBll.SelectByPkGerenciadora("P1", 9008).id);
+            }
+            finally
+            {
+                Programa.Sql("delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007");
+            }
+        }
+
+        [Fact]
+        public void XmlDocumentoEletronicoLote_ExisteSoDepoisDeGravadoEUpdateRegravaOXml()
+        {
+            Programa.Sql("delete from xmldocumentoeletronicolote where grupo = 9007");
+            try
+            {
+                var lBll = new XmlDocumentoEletronicoLote(Conexao());
+                Assert.False(XmlDocumentoEletronicoLote.Exists(Conexao(), 9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 5));
+                XmlDocumentoEletronicoLote.Insert(Conexao(), new Types.XmlDocumentoEletronicoLote { Grupo = 9007, Empresa = 1, Uf = "SC", TipoDocumento = (int)Types.Enums.TipoDocumento.CCe, NumeroLote = 5, XmlEnvio = "<envio/>" });
+                Assert.True(lBll.Exists(9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 5));
+                Assert.False(lBll.Exists(9007, 1, "SC", Types.Enums.TipoDocumento.CCe, 6));
+
+                Types.XmlDocumentoEletronicoLote lXml = lBll.Select(9007, 1, "SC", (int)Types.Enums.TipoDocumento.CCe, 5);
+                lXml.XmlRetornoProcessamento = "<retorno/>";
+                lBll.Update(lXml);
+                lXml = lBll.Select(9007, 1, "SC", (int)Types.Enums.TipoDocumento.CCe, 5);
+                Assert.Equal("<envio/>", lXml.XmlEnvio);
+                Assert.Equal("<retorno/>", lXml.XmlRetornoProcessamento);
+            }
+            finally
+            {
+                Programa.Sql("delete from xmldocumentoeletronicolote where grupo = 9007");
+            }
+        }
+
+        [Fact]
+        public void CidadeParametro_AchaPeloNomeEmQualquerCaixaEOutraCidadeNaoTemIBGE()
+        {
+            Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            Programa.Sql("insert into cidade_parametro (pais, uf, cidade, codigoibge) values ('T9007', 'SC', 'Joinville', 4209102)");
+            try
+            {
+                var lBll = new Cidade_Parametro(Conexao());
+                Types.Cidade_Parametro lCidade = lBll.Select("T9007", "sc", "JOINVILLE");
+                Assert.True(lCidade.HasRow);
+                Assert.Equal(4209102, lCidade.CodigoIBGE);
+                lCidade = lBll.Select("T9007", "SC", "Blumenau");
+                Assert.False(lCidade.HasRow);
+                Assert.Null(lCidade.CodigoIBGE);
+            }
+            finally
+            {
+                Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            }
+        }
+    }
+}
