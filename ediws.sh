@@ -4,11 +4,12 @@
 #                      fastcgi-mono-server4 on 127.0.0.1:9000 serving 001_DrateVioEDIWS and
 #                      nginx on 127.0.0.1:8080 in front of it
 #   ./ediws.sh stop    stops the three
+# EDIWS_WEBROOT serves another copy of the web root (e.g. one set up by ProjectInstaller).
 # Build first (see README.md). State, logs and the nginx configuration go to $EDIWS_STATE
 # (default /tmp/dratevio-ediws).
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
-WEBROOT="$ROOT/001_DrateVioEDIWS"
+WEBROOT="$(cd "${EDIWS_WEBROOT:-$ROOT/001_DrateVioEDIWS}" && pwd)"
 STATE="${EDIWS_STATE:-/tmp/dratevio-ediws}"
 PGVER="$(ls /usr/lib/postgresql | sort -V | tail -n 1)"
 
@@ -17,6 +18,12 @@ as_postgres() { runuser -u postgres -- "$@"; }
 start_postgres() {
     if ! pg_lsclusters -h | grep -q "^$PGVER main"; then
         pg_createcluster "$PGVER" main >/dev/null
+    fi
+    # ProjectInstaller writes the connection as user postgres with no password: trust it on 127.0.0.1
+    HBA="/etc/postgresql/$PGVER/main/pg_hba.conf"
+    if ! grep -q "^host all postgres 127.0.0.1/32 trust" "$HBA"; then
+        sed -i "1i host all postgres 127.0.0.1/32 trust" "$HBA"
+        pg_ctlcluster "$PGVER" main reload 2>/dev/null || true
     fi
     pg_ctlcluster "$PGVER" main start 2>/dev/null || true
     for _ in $(seq 1 30); do
@@ -33,7 +40,7 @@ SQL
     if ! as_postgres psql -tAc "select 1 from pg_database where datname = 'dratevio'" | grep -q 1; then
         as_postgres createdb -O dratevio dratevio
     fi
-    PGPASSWORD=dratevio psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U dratevio -d dratevio -f "$ROOT/db/schema.sql"
+    PGPASSWORD=dratevio PGOPTIONS="--client-min-messages=warning" psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U dratevio -d dratevio -f "$ROOT/db/schema.sql"
 }
 
 start_web() {

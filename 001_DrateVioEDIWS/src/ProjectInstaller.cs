@@ -69,6 +69,19 @@ namespace DrateVio.EDIWS
         /// <param name="stateSaver"></param>
         public override void Install(IDictionary stateSaver)
         {
+            // Mono's installutil hands on no InstallContext: the /DbHost=... parameters are read from its command line.
+            if (Context == null)
+            {
+                Context = new InstallContext();
+                foreach (string argumento in Environment.GetCommandLineArgs())
+                {
+                    Match parametro = Regex.Match(argumento, "^[/-]([^=]+)=(.*)$");
+                    if (parametro.Success)
+                        Context.Parameters[parametro.Groups[1].Value] = parametro.Groups[2].Value;
+                }
+                Context.Parameters["assemblypath"] = GetType().Assembly.Location;
+            }
+
             base.Install(stateSaver);
 
             bool validarConexao = false;
@@ -108,7 +121,7 @@ namespace DrateVio.EDIWS
             conexao.ParametrosAdicionais = "Pooling=false;unicode=true";
 
             string diretorioRaiz = Path.Combine(Path.GetDirectoryName(Context.Parameters["assemblypath"]), "..");
-            string caminhoWebConfig = Path.Combine(new DirectoryInfo(diretorioRaiz).FullName, "Web.Config");
+            string caminhoWebConfig = Path.Combine(new DirectoryInfo(diretorioRaiz).FullName, "Web.config");
 
             this.GravarParametroQuickParametroConfig(diretorioRaiz, servidorConexaoBanco, portaConexaoBanco, nomeBanco);
 

@@ -59,7 +59,7 @@ namespace DrateVio.Virtual.OpenAccess
                 return null;
 
             string lConnectionString = lConfig.ConnectionString;
-            if (!lConnectionString.Contains("="))
+            if (System.Text.RegularExpressions.Regex.IsMatch(lConnectionString, "^[A-Za-z0-9+/]+={0,2}$"))
                 lConnectionString = new Krypto().ConnectionStringDecrypt(lConnectionString);
 
             var lConexao = new PelvivioConnection(lConfig.ProviderName, lConnectionString);

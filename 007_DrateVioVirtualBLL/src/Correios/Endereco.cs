@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
+using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.Correios;
 using Npgsql;
 
@@ -9,7 +9,7 @@ namespace DrateVio.Virtual.BLL.Correios
 {
     /// <summary>
     /// Postal address lookup over the postal code table correios.endereco of the default
-    /// database. A street whose postal code depends on the house number has one row a number
+    /// database (the "default" connection of the config, encrypted or not). A street whose postal code depends on the house number has one row a number
     /// range (numeroinicial..numerofinal); a row without a range serves every number.
     /// </summary>
     public class Endereco
@@ -79,14 +79,12 @@ namespace DrateVio.Virtual.BLL.Correios
 
         private static List<RetornoEndereco> Consultar(string pFiltro, params NpgsqlParameter[] pParametros)
         {
-            List<RetornoEndereco> lRetorno = new List<RetornoEndereco>();
+            PelvivioConnection lConexao = PelvivioConnection.LoadFromConfig("default", @"Correios\Log");
+            string lSql = "select cep, logradouro, bairro, cidade, uf from correios.endereco where " + pFiltro + " order by uf, cidade, logradouro, cep";
 
-            using (NpgsqlConnection lConexao = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["default"].ConnectionString))
-            using (NpgsqlCommand lComando = new NpgsqlCommand("select cep, logradouro, bairro, cidade, uf from correios.endereco where " + pFiltro + " order by uf, cidade, logradouro, cep", lConexao))
+            return lConexao.Executar(lSql, pParametros, lComando =>
             {
-                lComando.Parameters.AddRange(pParametros);
-                lConexao.Open();
-
+                List<RetornoEndereco> lRetorno = new List<RetornoEndereco>();
                 using (NpgsqlDataReader lLeitor = lComando.ExecuteReader())
                 {
                     while (lLeitor.Read())
@@ -101,9 +99,8 @@ namespace DrateVio.Virtual.BLL.Correios
                         });
                     }
                 }
-            }
-
-            return lRetorno;
+                return lRetorno;
+            });
         }
         #endregion
     }
