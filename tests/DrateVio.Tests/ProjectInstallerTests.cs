@@ -66,6 +66,7 @@ namespace DrateVio.Tests
             finally
             {
                 Executar("./ediws.sh stop; ./ediws.sh start");
+                Npgsql.NpgsqlConnection.ClearAllPools();
             }
         }
 
