@@ -32,7 +32,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 
@@ -50,7 +50,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 
@@ -67,7 +67,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                      .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                     .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                     .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 
@@ -97,7 +97,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new List<RetornoNFSe>(new RetornoNFSe[]{new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                                        .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO)});
+                                                        .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro)});
             }
         }
 
@@ -117,7 +117,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                        .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                        .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 
@@ -134,7 +134,7 @@ namespace DrateVio.EDIWS
             catch (Exception e)
             {
                 return new RetornoNFSe(string.Format("{0}\t{1}", e.Message, e.InnerException)
-                                       .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.ERRO);
+                                       .RemoveDiacritics(), Virtual.Types.NFSe.Enums.SituacaoProcessamento.Erro);
             }
         }
 

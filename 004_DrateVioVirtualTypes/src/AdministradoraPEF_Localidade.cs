@@ -1,15 +1,75 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class AdministradoraPEF_Localidade
+	[Serializable()]
+	public class AdministradoraPEF_Localidade : BaseTypes
 	{
-		public int Codigo { get; set; }
-		public int CodigoIBGE { get; set; }
-		public DateTime DtInc { get; set; }
-		public int Empresa { get; set; }
-		public int Grupo { get; set; }
-		public bool HasRow { get; set; }
+		private int _Codigo;
+		private int _CodigoIBGE;
+		private DateTime _DtInc;
+		private int _Empresa;
+		private int _Grupo;
+
+		[AtributoCampo(NomeCampo = "codigo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Codigo
+		{
+			get { return _Codigo; }
+			set
+			{
+				OnPropertyChanging("Codigo", _Codigo, value);
+				this._Codigo = value;
+				OnPropertyChanged("Codigo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigoibge", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int CodigoIBGE
+		{
+			get { return _CodigoIBGE; }
+			set
+			{
+				OnPropertyChanging("CodigoIBGE", _CodigoIBGE, value);
+				this._CodigoIBGE = value;
+				OnPropertyChanged("CodigoIBGE");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtInc
+		{
+			get { return _DtInc; }
+			set
+			{
+				OnPropertyChanging("DtInc", _DtInc, value);
+				this._DtInc = value;
+				OnPropertyChanged("DtInc");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
 	}
 }

@@ -19,7 +19,6 @@ namespace DrateVio.Virtual.Types
 		private string _Endereco;
 		private string _FaxSemDdd;
 		private string _FoneSemDdd;
-		private bool _HasRow;
 		private string _Identidade;
 		private string _InscricaoEstadual;
 		private string _InscricaoMunicipal;
@@ -192,12 +191,6 @@ namespace DrateVio.Virtual.Types
 				this._FoneSemDdd = value;
 				OnPropertyChanged("FoneSemDdd");
 			}
-		}
-
-		public bool HasRow
-		{
-			get { return _HasRow; }
-			set { _HasRow = value; }
 		}
 
 		[AtributoCampo(NomeCampo = "identidade", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]

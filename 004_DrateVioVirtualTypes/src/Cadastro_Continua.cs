@@ -1,13 +1,49 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class Cadastro_Continua
+	[Serializable()]
+	public class Cadastro_Continua : BaseTypes
 	{
-		public string CategoriaCarteiraHabilitacao { get; set; }
-		public bool HasRow { get; set; }
-		public string NumeroRegistroCarteiraHabilitacao { get; set; }
-		public string NumeroPIS { get; set; }
+		private string _CategoriaCarteiraHabilitacao;
+		private string _NumeroRegistroCarteiraHabilitacao;
+		private string _NumeroPIS;
+
+		[AtributoCampo(NomeCampo = "categoriacarteirahabilitacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CategoriaCarteiraHabilitacao
+		{
+			get { return _CategoriaCarteiraHabilitacao; }
+			set
+			{
+				OnPropertyChanging("CategoriaCarteiraHabilitacao", _CategoriaCarteiraHabilitacao, value);
+				this._CategoriaCarteiraHabilitacao = value;
+				OnPropertyChanged("CategoriaCarteiraHabilitacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numeroregistrocarteirahabilitacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string NumeroRegistroCarteiraHabilitacao
+		{
+			get { return _NumeroRegistroCarteiraHabilitacao; }
+			set
+			{
+				OnPropertyChanging("NumeroRegistroCarteiraHabilitacao", _NumeroRegistroCarteiraHabilitacao, value);
+				this._NumeroRegistroCarteiraHabilitacao = value;
+				OnPropertyChanged("NumeroRegistroCarteiraHabilitacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numeropis", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string NumeroPIS
+		{
+			get { return _NumeroPIS; }
+			set
+			{
+				OnPropertyChanging("NumeroPIS", _NumeroPIS, value);
+				this._NumeroPIS = value;
+				OnPropertyChanged("NumeroPIS");
+			}
+		}
 	}
 }

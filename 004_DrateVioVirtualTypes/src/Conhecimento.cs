@@ -1,25 +1,205 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class Conhecimento
+	[Serializable()]
+	public class Conhecimento : BaseTypes
 	{
-		public string ChaveAcessoCTe { get; set; }
-		public string CnpjCpfCodigoTomadorServico { get; set; }
-		public string Consignatario { get; set; }
-		public string Destinatario { get; set; }
-		public int Empresa { get; set; }
-		public string Expedidor { get; set; }
-		public int Grupo { get; set; }
-		public bool HasRow { get; set; }
-		public int Numero { get; set; }
-		public string QrCodeCTe { get; set; }
-		public string Recebedor { get; set; }
-		public string Remetente { get; set; }
-		public int TomadorServico { get; set; }
-		public string UfColeta { get; set; }
-		public int ValorICMSOutraUF { get; set; }
-		public string Veiculo { get; set; }
+		private string _ChaveAcessoCTe;
+		private string _CnpjCpfCodigoTomadorServico;
+		private string _Consignatario;
+		private string _Destinatario;
+		private int _Empresa;
+		private string _Expedidor;
+		private int _Grupo;
+		private int _Numero;
+		private string _QrCodeCTe;
+		private string _Recebedor;
+		private string _Remetente;
+		private int _TomadorServico;
+		private string _UfColeta;
+		private int _ValorICMSOutraUF;
+		private string _Veiculo;
+
+		[AtributoCampo(NomeCampo = "chaveacessocte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ChaveAcessoCTe
+		{
+			get { return _ChaveAcessoCTe; }
+			set
+			{
+				OnPropertyChanging("ChaveAcessoCTe", _ChaveAcessoCTe, value);
+				this._ChaveAcessoCTe = value;
+				OnPropertyChanged("ChaveAcessoCTe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cnpjcpfcodigotomadorservico", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CnpjCpfCodigoTomadorServico
+		{
+			get { return _CnpjCpfCodigoTomadorServico; }
+			set
+			{
+				OnPropertyChanging("CnpjCpfCodigoTomadorServico", _CnpjCpfCodigoTomadorServico, value);
+				this._CnpjCpfCodigoTomadorServico = value;
+				OnPropertyChanged("CnpjCpfCodigoTomadorServico");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "consignatario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Consignatario
+		{
+			get { return _Consignatario; }
+			set
+			{
+				OnPropertyChanging("Consignatario", _Consignatario, value);
+				this._Consignatario = value;
+				OnPropertyChanged("Consignatario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "destinatario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Destinatario
+		{
+			get { return _Destinatario; }
+			set
+			{
+				OnPropertyChanging("Destinatario", _Destinatario, value);
+				this._Destinatario = value;
+				OnPropertyChanged("Destinatario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "expedidor", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Expedidor
+		{
+			get { return _Expedidor; }
+			set
+			{
+				OnPropertyChanging("Expedidor", _Expedidor, value);
+				this._Expedidor = value;
+				OnPropertyChanged("Expedidor");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numero", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Numero
+		{
+			get { return _Numero; }
+			set
+			{
+				OnPropertyChanging("Numero", _Numero, value);
+				this._Numero = value;
+				OnPropertyChanged("Numero");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qrcodecte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string QrCodeCTe
+		{
+			get { return _QrCodeCTe; }
+			set
+			{
+				OnPropertyChanging("QrCodeCTe", _QrCodeCTe, value);
+				this._QrCodeCTe = value;
+				OnPropertyChanged("QrCodeCTe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "recebedor", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Recebedor
+		{
+			get { return _Recebedor; }
+			set
+			{
+				OnPropertyChanging("Recebedor", _Recebedor, value);
+				this._Recebedor = value;
+				OnPropertyChanged("Recebedor");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "remetente", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Remetente
+		{
+			get { return _Remetente; }
+			set
+			{
+				OnPropertyChanging("Remetente", _Remetente, value);
+				this._Remetente = value;
+				OnPropertyChanged("Remetente");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tomadorservico", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int TomadorServico
+		{
+			get { return _TomadorServico; }
+			set
+			{
+				OnPropertyChanging("TomadorServico", _TomadorServico, value);
+				this._TomadorServico = value;
+				OnPropertyChanged("TomadorServico");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ufcoleta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfColeta
+		{
+			get { return _UfColeta; }
+			set
+			{
+				OnPropertyChanging("UfColeta", _UfColeta, value);
+				this._UfColeta = value;
+				OnPropertyChanged("UfColeta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "valoricmsoutrauf", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int ValorICMSOutraUF
+		{
+			get { return _ValorICMSOutraUF; }
+			set
+			{
+				OnPropertyChanging("ValorICMSOutraUF", _ValorICMSOutraUF, value);
+				this._ValorICMSOutraUF = value;
+				OnPropertyChanged("ValorICMSOutraUF");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "veiculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Veiculo
+		{
+			get { return _Veiculo; }
+			set
+			{
+				OnPropertyChanging("Veiculo", _Veiculo, value);
+				this._Veiculo = value;
+				OnPropertyChanged("Veiculo");
+			}
+		}
 	}
 }

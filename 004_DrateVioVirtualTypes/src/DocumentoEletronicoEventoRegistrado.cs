@@ -6,12 +6,5 @@ namespace DrateVio.Virtual.Types
 	[Serializable()]
 	public class DocumentoEletronicoEventoRegistrado : BaseTypes
 	{
-		private bool _HasRow;
-
-		public bool HasRow
-		{
-			get { return _HasRow; }
-			set { _HasRow = value; }
-		}
 	}
 }

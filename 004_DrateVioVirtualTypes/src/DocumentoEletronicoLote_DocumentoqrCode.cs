@@ -1,15 +1,75 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class DocumentoEletronicoLote_DocumentoqrCode
+	[Serializable()]
+	public class DocumentoEletronicoLote_DocumentoqrCode : BaseTypes
 	{
-		public DateTime DtInc { get; set; }
-		public bool HasRow { get; set; }
-		public int Empresa { get; set; }
-		public int Grupo { get; set; }
-		public int TipoDocumento { get; set; }
-		public long NumeroLote { get; set; }
+		private DateTime _DtInc;
+		private int _Empresa;
+		private int _Grupo;
+		private int _TipoDocumento;
+		private long _NumeroLote;
+
+		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtInc
+		{
+			get { return _DtInc; }
+			set
+			{
+				OnPropertyChanging("DtInc", _DtInc, value);
+				this._DtInc = value;
+				OnPropertyChanged("DtInc");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int TipoDocumento
+		{
+			get { return _TipoDocumento; }
+			set
+			{
+				OnPropertyChanging("TipoDocumento", _TipoDocumento, value);
+				this._TipoDocumento = value;
+				OnPropertyChanged("TipoDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolote", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long NumeroLote
+		{
+			get { return _NumeroLote; }
+			set
+			{
+				OnPropertyChanging("NumeroLote", _NumeroLote, value);
+				this._NumeroLote = value;
+				OnPropertyChanged("NumeroLote");
+			}
+		}
 	}
 }

@@ -1,13 +1,49 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class Estado_ParametroDocumentoEletronico
+	[Serializable()]
+	public class Estado_ParametroDocumentoEletronico : BaseTypes
 	{
-		public bool HasRow { get; set; }
-		public string URLWebServiceDocumentoEletronicoHomologacao { get; set; }
-		public string URLWebServiceDocumentoEletronicoProducao { get; set; }
-		public int VersaoLayout { get; set; }
+		private string _URLWebServiceDocumentoEletronicoHomologacao;
+		private string _URLWebServiceDocumentoEletronicoProducao;
+		private int _VersaoLayout;
+
+		[AtributoCampo(NomeCampo = "urlwebservicedocumentoeletronicohomologacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string URLWebServiceDocumentoEletronicoHomologacao
+		{
+			get { return _URLWebServiceDocumentoEletronicoHomologacao; }
+			set
+			{
+				OnPropertyChanging("URLWebServiceDocumentoEletronicoHomologacao", _URLWebServiceDocumentoEletronicoHomologacao, value);
+				this._URLWebServiceDocumentoEletronicoHomologacao = value;
+				OnPropertyChanged("URLWebServiceDocumentoEletronicoHomologacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "urlwebservicedocumentoeletronicoproducao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string URLWebServiceDocumentoEletronicoProducao
+		{
+			get { return _URLWebServiceDocumentoEletronicoProducao; }
+			set
+			{
+				OnPropertyChanging("URLWebServiceDocumentoEletronicoProducao", _URLWebServiceDocumentoEletronicoProducao, value);
+				this._URLWebServiceDocumentoEletronicoProducao = value;
+				OnPropertyChanged("URLWebServiceDocumentoEletronicoProducao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "versaolayout", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int VersaoLayout
+		{
+			get { return _VersaoLayout; }
+			set
+			{
+				OnPropertyChanging("VersaoLayout", _VersaoLayout, value);
+				this._VersaoLayout = value;
+				OnPropertyChanged("VersaoLayout");
+			}
+		}
 	}
 }

@@ -1,12 +1,36 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class Filial
+	[Serializable()]
+	public class Filial : BaseTypes
 	{
-		public string Cnpj { get; set; }
-		public string CnpjHomologacaoEfrete { get; set; }
-		public bool HasRow { get; set; }
+		private string _Cnpj;
+		private string _CnpjHomologacaoEfrete;
+
+		[AtributoCampo(NomeCampo = "cnpj", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Cnpj
+		{
+			get { return _Cnpj; }
+			set
+			{
+				OnPropertyChanging("Cnpj", _Cnpj, value);
+				this._Cnpj = value;
+				OnPropertyChanged("Cnpj");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cnpjhomologacaoefrete", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CnpjHomologacaoEfrete
+		{
+			get { return _CnpjHomologacaoEfrete; }
+			set
+			{
+				OnPropertyChanging("CnpjHomologacaoEfrete", _CnpjHomologacaoEfrete, value);
+				this._CnpjHomologacaoEfrete = value;
+				OnPropertyChanged("CnpjHomologacaoEfrete");
+			}
+		}
 	}
 }

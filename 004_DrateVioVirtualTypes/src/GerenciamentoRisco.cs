@@ -1,12 +1,36 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class GerenciamentoRisco
+	[Serializable()]
+	public class GerenciamentoRisco : BaseTypes
 	{
-		public bool HasRow { get; set; }
-		public long Sequencia { get; set; }
-		public int SituacaoPreGerenciamentoRisco { get; set; }
+		private long _Sequencia;
+		private int _SituacaoPreGerenciamentoRisco;
+
+		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long Sequencia
+		{
+			get { return _Sequencia; }
+			set
+			{
+				OnPropertyChanging("Sequencia", _Sequencia, value);
+				this._Sequencia = value;
+				OnPropertyChanged("Sequencia");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "situacaopregerenciamentorisco", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int SituacaoPreGerenciamentoRisco
+		{
+			get { return _SituacaoPreGerenciamentoRisco; }
+			set
+			{
+				OnPropertyChanging("SituacaoPreGerenciamentoRisco", _SituacaoPreGerenciamentoRisco, value);
+				this._SituacaoPreGerenciamentoRisco = value;
+				OnPropertyChanged("SituacaoPreGerenciamentoRisco");
+			}
+		}
 	}
 }

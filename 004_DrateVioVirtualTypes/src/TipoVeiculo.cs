@@ -1,13 +1,49 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class TipoVeiculo
+	[Serializable()]
+	public class TipoVeiculo : BaseTypes
 	{
-		public bool HasRow { get; set; }
-		public int? Padrao { get; set; }
-		public int Tipo { get; set; }
-		public int Tracao { get; set; }
+		private int? _Padrao;
+		private int _Tipo;
+		private int _Tracao;
+
+		[AtributoCampo(NomeCampo = "padrao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? Padrao
+		{
+			get { return _Padrao; }
+			set
+			{
+				OnPropertyChanging("Padrao", _Padrao, value);
+				this._Padrao = value;
+				OnPropertyChanged("Padrao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Tipo
+		{
+			get { return _Tipo; }
+			set
+			{
+				OnPropertyChanging("Tipo", _Tipo, value);
+				this._Tipo = value;
+				OnPropertyChanged("Tipo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tracao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Tracao
+		{
+			get { return _Tracao; }
+			set
+			{
+				OnPropertyChanging("Tracao", _Tracao, value);
+				this._Tracao = value;
+				OnPropertyChanged("Tracao");
+			}
+		}
 	}
 }

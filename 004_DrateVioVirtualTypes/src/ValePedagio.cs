@@ -14,7 +14,6 @@ namespace DrateVio.Virtual.Types
 		private int _Filial;
 		private int _FormaPagamento;
 		private int _Grupo;
-		private bool _HasRow;
 		private int? _IxlaNor;
 		private int _Sequencia;
 		private int _SituacaoInterno;
@@ -118,12 +117,6 @@ namespace DrateVio.Virtual.Types
 				this._Grupo = value;
 				OnPropertyChanged("Grupo");
 			}
-		}
-
-		public bool HasRow
-		{
-			get { return _HasRow; }
-			set { _HasRow = value; }
 		}
 
 		[AtributoCampo(NomeCampo = "ixlanor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]

@@ -15,7 +15,6 @@ namespace DrateVio.Virtual.Types
 		private int _CombustivelGas;
 		private int _CombustivelGasolina;
 		private string _CorCabine;
-		private bool _HasRow;
 		private string _NumeroFrota;
 		private string _Placa;
 		private string _Proprietario;
@@ -130,12 +129,6 @@ namespace DrateVio.Virtual.Types
 				this._CorCabine = value;
 				OnPropertyChanged("CorCabine");
 			}
-		}
-
-		public bool HasRow
-		{
-			get { return _HasRow; }
-			set { _HasRow = value; }
 		}
 
 		[AtributoCampo(NomeCampo = "numerofrota", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]

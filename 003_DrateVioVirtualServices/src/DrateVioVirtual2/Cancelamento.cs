@@ -37,7 +37,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             TipoDocumento tipoDocumento = pTipoDocumento.EnumValueOf<TipoDocumento>();
             switch (tipoDocumento)
             {
-                case TipoDocumento.Cte:
+                case TipoDocumento.CTe:
                     using (Conhecimento Conhecimento = new Conhecimento(this.Conexao))
                     {
                         // "C" selects the cancel case of the shared cancel/delete/alter check.
@@ -57,7 +57,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                         return recepcaoEvento.EnviarCancelamento(pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento, pDiferenciadorNumero, pSerie,
                          pNumero, pCodigoUsuario, pJustificativa);
                     }
-                case TipoDocumento.Nfe:
+                case TipoDocumento.NFe:
                     using (NotaFiscalSaida NotaFiscalSaida = new NotaFiscalSaida(this.Conexao))
                     {
                         string mensagemIntegridade = NotaFiscalSaida.NotaFiscalSaidaIntegridadeCancelarDeletarAlterar("C", pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento,
@@ -73,7 +73,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                         pCodigoUsuario, pJustificativa);
                     }
                 // MDF-e has no local integrity check here and goes straight to the event sender.
-                case TipoDocumento.Mdfe:
+                case TipoDocumento.MDFe:
                     using (MDFe.RecepcaoEvento recepcaoEvento = new MDFe.RecepcaoEvento(this.Conexao))
                     {
                         return recepcaoEvento.EnviarCancelamento(pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento, pDiferenciadorNumero, pSerie, pNumero,

@@ -201,7 +201,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
             // QR codes are generated only for CT-e and MDF-e, and even after a processing error.
             // Failures here are only logged and do not change the result.
-            if (this.TipoDocumento == TipoDocumento.Cte || this.TipoDocumento == TipoDocumento.Mdfe)
+            if (this.TipoDocumento == TipoDocumento.CTe || this.TipoDocumento == TipoDocumento.MDFe)
             {
                 GerarQRCode gerarQRCode = new GerarQRCode(this.Conexao);
                 RetornoDrateVioVirtual2 QRCode = gerarQRCode.GerarQRCodeLote(pGrupo, pEmpresa, pUF, (int) this.TipoDocumento, pNumeroLote, false);

@@ -165,7 +165,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                                 }
                                 break;
 
-                            case Types.Enums.TipoDocumento.ManifestoEletronicodeDocumentosFiscais:
+                            case Types.Enums.TipoDocumento.ManifestoEletronicoDeDocumentosFiscais:
                                 Types.ManifestoEletronico mdfe = new Types.ManifestoEletronico();
                                 using (BLL.ManifestoEletronico bll = new BLL.ManifestoEletronico())
                                 {

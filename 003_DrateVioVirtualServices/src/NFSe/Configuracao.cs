@@ -99,7 +99,7 @@ namespace DrateVio.Virtual.Services.NFSe
             this.Unidade = pUnidade;
             // Defaults to homology. Only the Invoicy export path or the unit parameter read below
             // replaces this value.
-            this.AmbienteEmissao = Ambiente.HOMOLOGACAO;
+            this.AmbienteEmissao = Ambiente.Homologacao;
 
             /*/
             [Vinculo:Grupo:Empresa]
@@ -121,7 +121,7 @@ namespace DrateVio.Virtual.Services.NFSe
             // endpoints instead of the App.config ones. It skips the unit parameter read, so
             // DiferenciadorNumeroPadrao keeps its default of 0 here.
             if( pExportacaoDocumentos && pIntegradora == Integradora.Invoicy) {
-                this.AmbienteEmissao = Ambiente.PRODUCAO;
+                this.AmbienteEmissao = Ambiente.Producao;
                 UrlProducaoMigrate = "https://consulta.invoicy.com.br/aexportardocumentos.aspx?wsdl";
                 UrlHomologacaoMigrate = "https://consultahomolog.invoicy.com.br/aexportardocumentos.aspx?wsdl";
             } else {

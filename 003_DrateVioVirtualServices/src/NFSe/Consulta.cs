@@ -222,7 +222,7 @@ namespace DrateVio.Virtual.Services.NFSe
                 DiferenciadorNumero = pDiferenciadorNumero,
                 Serie = pSerie,
                 NumeroSequencia = pNumero,
-                TipoDocumento = TipoDocumento.NFS_e
+                TipoDocumento = TipoDocumento.NFSe
             };
 
             // Every failure becomes a message instead of an exception. On failure

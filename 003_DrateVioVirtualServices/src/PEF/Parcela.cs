@@ -44,7 +44,7 @@ namespace DrateVio.Virtual.Services.PEF
 				Adiministradora administradora = BLL.PEF.Parcela.ObterAdministradoraParcela(connection, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                 switch (administradora)
                 {
-                    case Adiministradora.GPS_PAMCARY:
+                    case Adiministradora.GPSPamcary:
                         GPSPamcary gpsPamcaryEmpresas = new GPSPamcary(connection, pGrupo, pEmpresa);
                         retornoWS = gpsPamcaryEmpresas.AlterarSituacaoParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, pSituacaoParcela);
                         break;
@@ -52,7 +52,7 @@ namespace DrateVio.Virtual.Services.PEF
                         // These throws are expected answers, not crashes. The catch turns them
                         // into an ERRO result that carries the message.
                         throw new NotImplementedException("O sistema DbTrans/Rodocred não possui o recurso de alterar a situação de parcela. Essa operação não é necessária.");
-                    case Adiministradora.APISUL:
+                    case Adiministradora.Apisul:
                         throw new NotImplementedException("O sistema Apisul não possui o recurso de alterar a situação de parcela. Essa operação não é necessária.");
                     case Adiministradora.EFRETE_EFBR :
                         throw new NotImplementedException("O sistema EFrete não possui o recurso de alterar a situação de parcela. Essa operação não é necessária.");
@@ -94,7 +94,7 @@ namespace DrateVio.Virtual.Services.PEF
 				Adiministradora administradora = BLL.PEF.Parcela.ObterAdministradoraParcela(connection, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                 switch (administradora)
                 {
-                    case Adiministradora.GPS_PAMCARY:
+                    case Adiministradora.GPSPamcary:
                         GPSPamcary gpsPamcaryEmpresas = new GPSPamcary(connection, pGrupo, pEmpresa);
                         retornoWS = gpsPamcaryEmpresas.PagarParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
@@ -102,7 +102,7 @@ namespace DrateVio.Virtual.Services.PEF
                         DbTrans dbTransEmpresas = new DbTrans(connection, pGrupo, pEmpresa);
                         retornoWS = dbTransEmpresas.PagarParcela(pFilial, pUnidade, pSequencia);
                         break;
-                    case Adiministradora.APISUL:
+                    case Adiministradora.Apisul:
                         Apisul apisulEmpresas = new Apisul(connection, pGrupo, pEmpresa);
                         retornoWS = apisulEmpresas.SincronizarPagamento(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
@@ -114,15 +114,15 @@ namespace DrateVio.Virtual.Services.PEF
                         TargetNew targetEmpresas = new TargetNew(connection, pGrupo, pEmpresa);
                         retornoWS = targetEmpresas.PagarParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
-                    case Adiministradora.SEM_PARAR_EMPRESAS:
+                    case Adiministradora.SemPararEmpresas:
                         SemPararEmpresas semPararEmpresas = new SemPararEmpresas(connection, pGrupo, pEmpresa);
                         retornoWS = semPararEmpresas.RegistrarOperacaoViagem(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
-					case Adiministradora.EXTRATTA:
+					case Adiministradora.Extratta:
 						Services.PEF.Administradoras.Extratta extrattaEmpresas = new Services.PEF.Administradoras.Extratta(connection, pGrupo, pEmpresa);
 						retornoWS = extrattaEmpresas.LiquidarParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
 						break;
-					case Adiministradora.REPOM:
+					case Adiministradora.Repom:
 						Services.PEF.Administradoras.Repom repomEmpresas = new Services.PEF.Administradoras.Repom(connection, pGrupo, pEmpresa);
 						// The method name is used exactly as the Repom class exposes it.
 						retornoWS = repomEmpresas.ShippingPaymen(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
@@ -187,7 +187,7 @@ namespace DrateVio.Virtual.Services.PEF
 				Adiministradora administradora = BLL.PEF.Parcela.ObterAdministradoraParcela(connection, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                 switch (administradora)
                 {
-                    case Adiministradora.GPS_PAMCARY:
+                    case Adiministradora.GPSPamcary:
                         GPSPamcary gpsPamcaryEmpresas = new GPSPamcary(connection, pGrupo, pEmpresa);
                         retornoWS = gpsPamcaryEmpresas.ConsultarStatusParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
@@ -195,7 +195,7 @@ namespace DrateVio.Virtual.Services.PEF
                         DbTrans dbTransEmpresas = new DbTrans(connection, pGrupo, pEmpresa);
                         retornoWS = dbTransEmpresas.ConsultarStatusParcela(pFilial, pUnidade, pSequencia);
                         break;
-                    case Adiministradora.APISUL:
+                    case Adiministradora.Apisul:
                         Apisul apisulEmpresas = new Apisul(connection, pGrupo, pEmpresa);
                         retornoWS = apisulEmpresas.ConsultarPagamento(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
@@ -230,7 +230,7 @@ namespace DrateVio.Virtual.Services.PEF
 				Adiministradora administradora = BLL.PEF.Parcela.ObterAdministradoraParcela(connection, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                 switch (administradora)
                 {
-                    case Adiministradora.GPS_PAMCARY:
+                    case Adiministradora.GPSPamcary:
                         GPSPamcary gpsPamcaryEmpresas = new GPSPamcary(connection, pGrupo, pEmpresa);
                         retornoWS = gpsPamcaryEmpresas.AtualizarSituacaoParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;
@@ -238,7 +238,7 @@ namespace DrateVio.Virtual.Services.PEF
                         DbTrans dbTransEmpresas = new DbTrans(connection, pGrupo, pEmpresa);
                         retornoWS = dbTransEmpresas.SincronizarSituacaoParcela(pFilial, pUnidade, pSequencia);
                         break;
-                    case Adiministradora.APISUL:
+                    case Adiministradora.Apisul:
                         Apisul apisul = new Apisul(connection, pGrupo, pEmpresa);
                         retornoWS = apisul.SincronizarSituacaoParcela(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
                         break;

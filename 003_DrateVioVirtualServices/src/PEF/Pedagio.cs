@@ -46,7 +46,7 @@ namespace DrateVio.Virtual.Services.PEF
                     // approved" message instead.
                     throw new Exception(String.Format("Não foi possível identificar a administradora de código {0}.", pAdministradora));
                 }
-                if (administradora == Adiministradora.GPS_PAMCARY)
+                if (administradora == Adiministradora.GPSPamcary)
                 {
                     GPSPamcary gpsPamcary = new GPSPamcary(conexao, pGrupo, pEmpresa);
                     retornoWS = gpsPamcary.BuscarValorValePedagio(pGrupo, pEmpresa, pFilial, pUnidade, pCategoriaVeiculo, pTrajeto, pIdaVolta, pCaminho);
@@ -85,7 +85,7 @@ namespace DrateVio.Virtual.Services.PEF
                 {
                     throw new Exception(String.Format("Não foi possível identificar a administradora de código {0}.", pAdministradora));
                 }
-                if (administradora == Adiministradora.GPS_PAMCARY)
+                if (administradora == Adiministradora.GPSPamcary)
                 {
                     GPSPamcary gpsPamcary = new GPSPamcary(conexao, pGrupo, pEmpresa);
                     retornoWS = gpsPamcary.IncluirRota(pGrupo, pEmpresa, pFilial, pUnidade, pTrajeto);
@@ -121,7 +121,7 @@ namespace DrateVio.Virtual.Services.PEF
                 {
                     throw new Exception(String.Format("Não foi possível identificar a administradora de código {0}.", pAdministradora));
                 }
-                if (administradora == Adiministradora.GPS_PAMCARY)
+                if (administradora == Adiministradora.GPSPamcary)
                 {
                     GPSPamcary gpsPamcary = new GPSPamcary(conexao, pGrupo, pEmpresa);
                     retornoWS = gpsPamcary.ConsultarRNTRC(pGrupo, pEmpresa, pFilial, pUnidade, pCodigoCadastro);
@@ -158,7 +158,7 @@ namespace DrateVio.Virtual.Services.PEF
                 {
                     throw new Exception(String.Format("Não foi possível identificar a administradora de código {0}.", pAdministradora));
                 }
-                if (administradora == Adiministradora.GPS_PAMCARY)
+                if (administradora == Adiministradora.GPSPamcary)
                 {
                     GPSPamcary gpsPamcary = new GPSPamcary(conexao, pGrupo, pEmpresa);
                     retornoWS = gpsPamcary.ConsultarTagPedagio(pGrupo, pEmpresa, pNumeroTag, pPlaca, pCodigoCadastro);
@@ -195,7 +195,7 @@ namespace DrateVio.Virtual.Services.PEF
                 {
                     throw new Exception(String.Format("Não foi possível identificar a administradora de código {0}.", pAdministradora));
                 }
-                if (administradora == Adiministradora.GPS_PAMCARY)
+                if (administradora == Adiministradora.GPSPamcary)
                 {
                     GPSPamcary gpsPamcary = new GPSPamcary(conexao, pGrupo, pEmpresa);
                     retornoWS = gpsPamcary.IncluirAdesaoTagPedagio(pGrupo, pEmpresa, pFilial, pUnidade, pCodigoCadastro, pPlaca, pCategoriaVeiculo, pNumeroTAG);

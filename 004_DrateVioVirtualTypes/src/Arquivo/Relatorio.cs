@@ -1,10 +1,10 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types.Arquivo
 {
-	[Serializable]
-	public class Relatorio
+	[Serializable()]
+	public class Relatorio : BaseTypes
 	{
-		public bool HasRow { get; set; }
 	}
 }

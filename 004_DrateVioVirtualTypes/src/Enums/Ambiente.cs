@@ -8,8 +8,6 @@ namespace DrateVio.Virtual.Types.Enums
 	public enum Ambiente
 	{
 		Producao = 1,
-		Homologacao = 2,
-		PRODUCAO = Producao,
-		HOMOLOGACAO = Homologacao
+		Homologacao = 2
 	}
 }

@@ -1,13 +1,49 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types.Manutencao
 {
-	[Serializable]
-	public class GerarDocumentoAutomatico_PreGerenciamentoRisco_Aviso
+	[Serializable()]
+	public class GerarDocumentoAutomatico_PreGerenciamentoRisco_Aviso : BaseTypes
 	{
-		public DateTime DtInc { get; set; }
-		public bool HasRow { get; set; }
-		public int Acao { get; set; }
-		public long idPreGerenciamentoRisco { get; set; }
+		private DateTime _DtInc;
+		private int _Acao;
+		private long _idPreGerenciamentoRisco;
+
+		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtInc
+		{
+			get { return _DtInc; }
+			set
+			{
+				OnPropertyChanging("DtInc", _DtInc, value);
+				this._DtInc = value;
+				OnPropertyChanged("DtInc");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "acao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Acao
+		{
+			get { return _Acao; }
+			set
+			{
+				OnPropertyChanging("Acao", _Acao, value);
+				this._Acao = value;
+				OnPropertyChanged("Acao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "idpregerenciamentorisco", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idPreGerenciamentoRisco
+		{
+			get { return _idPreGerenciamentoRisco; }
+			set
+			{
+				OnPropertyChanging("idPreGerenciamentoRisco", _idPreGerenciamentoRisco, value);
+				this._idPreGerenciamentoRisco = value;
+				OnPropertyChanged("idPreGerenciamentoRisco");
+			}
+		}
 	}
 }

@@ -21,7 +21,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CTe
     {
         public ConsultaRecibo(PelvivioConnection pConexao) : base(pConexao)
         {
-            TipoDocumento = Types.Enums.TipoDocumento.Cte;
+            TipoDocumento = Types.Enums.TipoDocumento.CTe;
             ServicoEnvio = Types.Enums.ServicoDocumentoEletronico.CteConsultaRecibo;
             ServicoRetorno = Types.Enums.ServicoDocumentoEletronico.CteConsultaReciboResultado;
 

@@ -26,7 +26,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CTe
 
         public ConsultaSituacao(PelvivioConnection pConexao, TipoProcessamentoConsulta pTipoProcessamento) : base(pConexao)
         {
-            TipoDocumento = Types.Enums.TipoDocumento.Cte;            
+            TipoDocumento = Types.Enums.TipoDocumento.CTe;            
             TipoProcessamento = pTipoProcessamento;
             ServicoEnvio = Types.Enums.ServicoDocumentoEletronico.CteConsulta;
             ServicoRetorno = Types.Enums.ServicoDocumentoEletronico.CteConsultaResultado;

@@ -18,7 +18,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CTe
     {
         public Inutilizacao(PelvivioConnection pConexao) : base(pConexao)
         {
-            TipoDocumento = Types.Enums.TipoDocumento.Cte;
+            TipoDocumento = Types.Enums.TipoDocumento.CTe;
             ServicoEnvio = Types.Enums.ServicoDocumentoEletronico.CteInutilizacao;
             ServicoRetorno = Types.Enums.ServicoDocumentoEletronico.CteInutilizacaoResultado;
             TagAssinar = "inutCTe";

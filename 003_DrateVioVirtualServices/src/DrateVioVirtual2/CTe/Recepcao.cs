@@ -19,8 +19,8 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CTe
     {
         public Recepcao(PelvivioConnection pConexao) : base(pConexao)
         {
-            TipoDocumento = Types.Enums.TipoDocumento.Cte;
-            ServicoEnvio = Types.Enums.ServicoDocumentoEletronico.CteRecepcao;
+            TipoDocumento = Types.Enums.TipoDocumento.CTe;
+            ServicoEnvio = Types.Enums.ServicoDocumentoEletronico.CTeRecepcao;
             ServicoRetorno = Types.Enums.ServicoDocumentoEletronico.CteRecepcaoResultado;
             CaquEDICodigo = Types.Enums.CaquEDICodigo.DocumentoFiscalEletronicoDeTransporteRodoviarioDeCarga;
             // Each document is signed on its "CTe" element before it is sent.

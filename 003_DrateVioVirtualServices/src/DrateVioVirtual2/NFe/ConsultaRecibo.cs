@@ -20,7 +20,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.NFe {
 		public ConsultaRecibo (DrateVio.Virtual.OpenAccess.PelvivioConnection pConexao) : base (pConexao) {
 			base.TipoDocumento = DrateVio.Virtual.Types.Enums.TipoDocumento.NFe;
 
-			base.ServicoEnvio = ServicoDocumentoEletronico.NfeAutorizacao;
+			base.ServicoEnvio = ServicoDocumentoEletronico.NFeAutorizacao;
 			base.ServicoRetorno = ServicoDocumentoEletronico.NfeRetAutorizacao;
 
 			base.Transmitir += new TransmitirXmlLoteAddHandler (ConsultaRecibo_Transmitir);

@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.NFe
 
         public ConsultaSituacao(PelvivioConnection pConexao, TipoProcessamentoConsulta pTipoProcessamento) : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.NF_e;
+            TipoDocumento = TipoDocumento.NFe;
             TipoProcessamento = pTipoProcessamento;
 
             ServicoEnvio = ServicoDocumentoEletronico.Consulta_Protocolo_Envio;

@@ -19,7 +19,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.NFe
 
         public ConsultaStatusServico(PelvivioConnection pConexao) : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.NF_e;
+            TipoDocumento = TipoDocumento.NFe;
             ServicoEnvio = ServicoDocumentoEletronico.Consulta_StatusServico_Envio;
             ServicoRetorno = ServicoDocumentoEletronico.Consulta_StatusServico_Retorno;
 

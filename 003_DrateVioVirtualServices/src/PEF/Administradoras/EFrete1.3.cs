@@ -40,7 +40,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         pefservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
                     pefservice.Proxy = Network.CreateWebProxy(proxy);
-                    pefservice.Url = PEF_ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Operacao.Autorizacao);
+                    pefservice.Url = PEF_ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Autorizacao);
                     // Stored so ProcessarRetornoAdicionarPagamento can write the endpoint into the
                     // saved request and response files, so it must be set before that call.
                     Configuracao.UrlWebService = pefservice.Url;
@@ -209,7 +209,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoAdicionarPagamento(AdicionarPagamentoRequest envio, AdicionarPagamentoResponse retorno)
         {
-            RetornoWSAdministradora retornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.eFrete);
+            RetornoWSAdministradora retornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete);
 
             MensagemRetorno erro = new MensagemRetorno();
             // Excecao is read on success too; if the response carries no exception object this
@@ -259,7 +259,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         pefservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
                     pefservice.Proxy = Network.CreateWebProxy(proxy);
-                    pefservice.Url = PEF_ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Operacao.Autorizacao);
+                    pefservice.Url = PEF_ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Autorizacao);
                     Configuracao.UrlWebService = pefservice.Url;
 
                     System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;

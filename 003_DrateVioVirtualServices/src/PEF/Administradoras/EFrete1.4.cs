@@ -62,7 +62,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The URL is looked up with Operacao.Emissao even for cancellation. It is
                     // copied into Configuracao so that the serialized XML headers built afterwards
                     // record the endpoint actually called.
-                    servico.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.Emissao);
+                    servico.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Emissao);
                     Configuracao.UrlWebService = servico.Url;
                     #endregion
                     // This setting is process-wide and is applied just before the call. It forces
@@ -122,7 +122,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoCancelarOperacaoTransporte(CancelarOperacaoTransporteRequest envio, CancelarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             MensagemRetorno mRetorno = new MensagemRetorno();
             // Excecao is read whether or not the call succeeded. The message text is taken from it
@@ -131,7 +131,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
-                mRetorno.Tipo = TipoMensagemRetorno.ERRO;
+                mRetorno.Tipo = TipoMensagemRetorno.Erro;
             rWSA.Mensagens.Add(mRetorno);
 
             rWSA.NumeroProtocoloCancelamento = retorno.Protocolo;
@@ -169,7 +169,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         servico.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
                     servico.Proxy = Network.CreateWebProxy(proxy);
-                    servico.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.Emissao);
+                    servico.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Emissao);
                     Configuracao.UrlWebService = servico.Url;
                     #endregion
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -226,14 +226,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoEncerrarOperacaoTransporte(EncerrarOperacaoTransporteRequest envio, EncerrarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             MensagemRetorno mRetorno = new MensagemRetorno();
             mRetorno.Descricao = retorno.Excecao.Mensagem;
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
-                mRetorno.Tipo = TipoMensagemRetorno.ERRO;
+                mRetorno.Tipo = TipoMensagemRetorno.Erro;
             rWSA.Mensagens.Add(mRetorno);
 
             rWSA.NumeroProtocoloEncerramento = retorno.Protocolo;
@@ -394,14 +394,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoAdicionarViagem(AdicionarViagemRequest envio, AdicionarViagemResponse retorno)
         {
-            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             MensagemRetorno mRetorno = new MensagemRetorno();
             mRetorno.Descricao = retorno.Excecao.Mensagem;
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
-                mRetorno.Tipo = TipoMensagemRetorno.ERRO;
+                mRetorno.Tipo = TipoMensagemRetorno.Erro;
             rWSA.Mensagens.Add(mRetorno);
 
             String[] titulo = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };

@@ -186,7 +186,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         servico.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     servico.Proxy = Network.CreateWebProxy(proxy);
-                    servico.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.Efrete, Configuracao.AmbienteEmissao, Operacao.Enviar);
+                    servico.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Enviar);
                     // The URL is written back into Configuracao because
                     // ProcessarRetornoAdicionarOperacaoTransporte adds it as a header line to both
                     // saved XML files. This must happen before that call, or the files would
@@ -428,7 +428,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoAdicionarOperacaoTransporte(AdicionarOperacaoTransporteRequest envio, AdicionarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora retOperacional = new RetornoWSAdministradora(Adiministradora.Efrete);
+            RetornoWSAdministradora retOperacional = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno()
             {
                 Descricao = retorno.Excecao.Mensagem,

@@ -43,7 +43,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 						client.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
 					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
+					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
 					// Kept in the configuration because ProcessarRetornoAdicionarPagamento writes
 					// this URL into the stored request and response files.
 					Configuracao.UrlWebService = client.Url;
@@ -265,7 +265,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 		/// </summary>
 		private RetornoWSAdministradora ProcessarRetornoAdicionarPagamento(AdicionarPagamentoRequest envio, AdicionarPagamentoResponse retorno)
 		{
-			RetornoWSAdministradora retornoAdm = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.eFrete);
+			RetornoWSAdministradora retornoAdm = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
 
 			MensagemRetorno mensagem = new MensagemRetorno();
 			mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
@@ -323,7 +323,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
 					// The URL is looked up with the AdicionarPagamento operation even though this
 					// method calls AdicionarViagem.
-					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
+					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
 					Configuracao.UrlWebService = client.Url;
 					client.Timeout = 300000;
 					System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;

@@ -32,7 +32,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // Every response is turned into exactly one message whose type follows
             // retorno.Sucesso. Excecao is read unconditionally, so it must be present in the
             // response.
-            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
             mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mDrateVio.Descricao = retorno.Excecao.Mensagem;
@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         webservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     webservice.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(this.proxy);
                     //IXLANOR-442 - carregar URL anterior (exceção)
-                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.ObterMotorista);
+                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.ObterMotorista);
                     // This URL must be stored before ProcessarRetorno runs, because the "URL Web
                     // Service" observation written into both serialized XML files is read from
                     // Configuracao.UrlWebService.
@@ -161,7 +161,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // Same mapping as the other response handlers: one message, plus the sent and received
             // XML with the certificate and URL observations.
-            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
             mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mDrateVio.Descricao = retorno.Excecao.Mensagem;
@@ -218,7 +218,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         webservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     webservice.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(this.proxy);
                     //IXLANOR-442 - carregar URL anterior (exceção)
-                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.GravarProprietario);
+                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.GravarProprietario);
                     Configuracao.UrlWebService = webservice.Url;
                     //
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -480,7 +480,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // Same mapping as the other response handlers: one message, plus the sent and received
             // XML with the certificate and URL observations.
-            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
             mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mDrateVio.Descricao = retorno.Excecao.Mensagem;
@@ -535,7 +535,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         webservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     webservice.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(this.proxy);
                     //IXLANOR-442 - carregar URL anterior (exceção)
-                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.GravarProprietario);
+                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.GravarProprietario);
                     Configuracao.UrlWebService = webservice.Url;
                     //
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -603,7 +603,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // Same mapping as the other response handlers: one message, plus the sent and received
             // XML with the certificate and URL observations.
-            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
             mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mDrateVio.Descricao = retorno.Excecao.Mensagem;

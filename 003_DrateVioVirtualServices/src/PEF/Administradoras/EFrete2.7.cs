@@ -53,7 +53,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     service.Proxy = Network.CreateWebProxy(proxy);
 
-                    service.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete_2, Configuracao.AmbienteEmissao, Operacao.GravarVeiculo);
+                    service.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete2, Configuracao.AmbienteEmissao, Operacao.GravarVeiculo);
                     // This must be set before ProcessarRetornoGravarVeiculo runs, because that
                     // method writes this URL into the saved request and response documents.
                     Configuracao.UrlWebService = service.Url;
@@ -223,7 +223,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // Converts the provider response into the internal format, with a single message
             // carrying the provider's error code, its text and a success or error type.
-            RetornoWSAdministradora RetornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete_2);
+            RetornoWSAdministradora RetornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete2);
 
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
 
@@ -298,7 +298,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     service.Proxy = Network.CreateWebProxy(proxy);
 
-                    service.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete_2, Configuracao.AmbienteEmissao, Operacao.GravarVeiculo);
+                    service.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete2, Configuracao.AmbienteEmissao, Operacao.GravarVeiculo);
                     Configuracao.UrlWebService = service.Url;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -378,7 +378,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoObterVeiculoPorPlaca(ObterPorPlacaRequest envio, ObterPorPlacaResponse retorno)
         {
-            RetornoWSAdministradora RetornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete_2);
+            RetornoWSAdministradora RetornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete2);
 
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
 

@@ -382,7 +382,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         private RetornoWSAdministradora ProcessarRetornoAdicionarViagem(AdicionarViagemRequest envio, AdicionarViagemResponse retorno)
         {
             // criar um retorno do tipo RetornoWSAdministradora;
-            RetornoWSAdministradora _retorno = new RetornoWSAdministradora(Adiministradora.EFRETE);
+            RetornoWSAdministradora _retorno = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             //popula Mensagens
             MensagemRetorno mensagem = new MensagemRetorno();
@@ -447,7 +447,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     _proxy.Proxy = Network.CreateWebProxy(this.proxy);
 
                     // URL do arquivo do Web Service
-                    _proxy.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFRETE, Configuracao.AmbienteEmissao, Operacao.Cancelar);
+                    _proxy.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Cancelar);
 
                     // The resolved URL is stored in the configuration so that the serialized
                     // envelopes record which endpoint was called.

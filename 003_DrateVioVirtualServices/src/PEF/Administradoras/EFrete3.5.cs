@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoCancelarOperacaoTransporte(CancelarOperacaoTransporteRequest envio, CancelarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             // This reads Excecao unconditionally, so the response is expected always to carry that
             // object, even when Sucesso is true.
@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     // The resolved URL is stored in Configuracao before the call, because the
                     // ProcessarRetorno methods write it into the header of the saved request and
                     // response files. Moving this after the processing step would record a stale
@@ -158,7 +158,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoConsultarTipoCarga
         private RetornoWSAdministradora ProcessarRetornoConsultarTipoCarga(ConsultarTipoCargaRequest envio, ConsultarTipoCargaResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -206,7 +206,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -276,7 +276,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoEncerrarOperacaoTransporte
         private RetornoWSAdministradora ProcessarRetornoEncerrarOperacaoTransporte(EncerrarOperacaoTransporteRequest envio, EncerrarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -326,7 +326,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -400,7 +400,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente
         private RetornoWSAdministradora ProcessarRetornoObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente(ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoClienteRequest envio, ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoClienteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -462,7 +462,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;

@@ -808,7 +808,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Configuracao.UrlWebService = ContratoFrete.PegaUrlWebService(pelvivioConnection,
                                                                          DrateVio.Virtual.Types.PEF.Enums.Adiministradora.PagBem,
                                                                          Configuracao.AmbienteEmissao,
-                                                                         Types.PEF.Enums.Operacao.EMISSAO);
+                                                                         Types.PEF.Enums.Operacao.Emissao);
         }
 
         /// <summary>
@@ -824,7 +824,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Configuracao.UrlWebService = ContratoFrete.PegaUrlWebService(pelvivioConnection,
                                                                          DrateVio.Virtual.Types.PEF.Enums.Adiministradora.PagBem,
                                                                          Configuracao.AmbienteEmissao,
-                                                                         Types.PEF.Enums.Operacao.EMISSAO);
+                                                                         Types.PEF.Enums.Operacao.Emissao);
         }
 
         /// <summary>
@@ -1258,7 +1258,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // In homologation, the matrix branch's test CNPJ is used when one is set;
                 // otherwise the real CNPJ is used. The same CNPJ goes into the token, the header
                 // and the URL path.
-                if (Configuracao.AmbienteEmissao == Types.Enums.Ambiente.HOMOLOGACAO && !String.IsNullOrEmpty(pFilialMatriz.CnpjHomologacaoEfrete))
+                if (Configuracao.AmbienteEmissao == Types.Enums.Ambiente.Homologacao && !String.IsNullOrEmpty(pFilialMatriz.CnpjHomologacaoEfrete))
                 {
                     CNPJ = pFilialMatriz.CnpjHomologacaoEfrete;
                 }

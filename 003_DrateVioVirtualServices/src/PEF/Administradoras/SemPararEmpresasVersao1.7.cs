@@ -110,7 +110,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoManterMotorista(ManterMotoristaRequest pEnvio, ManterMotoristaResponse pRetorno)
         {
-            var retornoWS = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.SEMPARAR_EMPRESAS);
+            var retornoWS = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.SemPararEmpresas);
 
             var retornoMensagem = new MensagemRetorno();
             // An exception at message level is copied first. An exception at driver level, below,
@@ -230,7 +230,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // The card must belong to this administrator and be the default and active, with
                 // Utilizacao 1 or 2. If no card matches, NumeroCartao is left unset instead of
                 // failing the request.
-                Types.Cadastro_Cartao cadCartao = cadCatoes.Where(x => x.Administradora == (int)Types.PEF.Enums.Adiministradora.SEMPARAR_EMPRESAS && x.Padrao == 1 && x.AtivoInativo == 1 && new List<int>() { 1, 2 }.Contains(x.Utilizacao)).FirstOrDefault();
+                Types.Cadastro_Cartao cadCartao = cadCatoes.Where(x => x.Administradora == (int)Types.PEF.Enums.Adiministradora.SemPararEmpresas && x.Padrao == 1 && x.AtivoInativo == 1 && new List<int>() { 1, 2 }.Contains(x.Utilizacao)).FirstOrDefault();
 
                 if (cadCartao != null)
                 {
@@ -441,7 +441,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoManterTransportador(ManterTransportadorRequest pEnvio, ManterTransportadorResponse pRetorno)
         {
-            var retornoWS = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.SEMPARAR_EMPRESAS);
+            var retornoWS = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.SemPararEmpresas);
 
             var retornoMensagem = new MensagemRetorno();
             // An exception at message level is kept unless a carrier-level exception replaces it

@@ -254,7 +254,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     case TipoDocumento.CTRC:
                         lDocumentosViagemDocumentoDocumento.CodigoDocumento = "CTE";
                         break;
-                    case TipoDocumento.MANIFESTO:
+                    case TipoDocumento.Manifesto:
                         lDocumentosViagemDocumentoDocumento.CodigoDocumento = "MAN";
                         break;
                     default:

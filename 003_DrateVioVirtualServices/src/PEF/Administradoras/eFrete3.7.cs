@@ -49,7 +49,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             using (logonservice.LogonService _ws = new logonservice.LogonService())
             {
                 _ws.Proxy = (IWebProxy)Network.CreateWebProxy(proxy);
-                _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.eFrete, Configuracao.AmbienteEmissao, Operacao.Login);
+                _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Login);
                 Configuracao.UrlWebService = _ws.Url;
                 // This sets TLS 1.2 process-wide through ServicePointManager before the call. It
                 // affects every other HttpWebRequest in the process, not just this client.
@@ -91,7 +91,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         }
         private DrateVio.Virtual.Types.PEF.RetornoWSAdministradora ProcessarRetornoLogin(logonservice.LoginRequest envio, logonservice.LoginResponse retorno)
         {
-            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.eFrete);
+            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
             // This reads Excecao without a null check, so the response must always carry that
             // element, even on success.
@@ -168,7 +168,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                         _ws.Proxy = (IWebProxy)Network.CreateWebProxy(proxy);
 
-                        _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.eFrete, Configuracao.AmbienteEmissao, Operacao.Motorista_Gravar);
+                        _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Motorista_Gravar);
                         Configuracao.UrlWebService = _ws.Url;
                         System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
@@ -406,7 +406,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private DrateVio.Virtual.Types.PEF.RetornoWSAdministradora ProcessarRetornoGravarMotorista(motoristasservice.GravarRequest envio, motoristasservice.GravarResponse retorno)
         {
-            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.eFrete);
+            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
             msg.CodigoErroAdministradora = retorno.Excecao.Codigo;
             msg.Descricao = retorno.Excecao.Mensagem;
@@ -467,7 +467,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         
                         // Obter uses the endpoint registered for the Motorista_Gravar operation,
                         // since both calls belong to the same MotoristasService.
-                        _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.eFrete, Configuracao.AmbienteEmissao, Operacao.Motorista_Gravar);
+                        _ws.Url = DrateVio.Virtual.BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Motorista_Gravar);
                         Configuracao.UrlWebService = _ws.Url;
                         System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                 
@@ -529,7 +529,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private DrateVio.Virtual.Types.PEF.RetornoWSAdministradora ProcessarRetornoObterMotorista(motoristasservice.ObterRequest envio, motoristasservice.ObterResponse retorno)
         {
-            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.eFrete);
+            RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
             msg.CodigoErroAdministradora = retorno.Excecao.Codigo;
             msg.Descricao = retorno.Excecao.Mensagem;

@@ -4,8 +4,7 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 {
 	public enum SituacaoProcessamento
 	{
-		ERRO = 1,
-		Erro = ERRO,
+		Erro = 1,
 		OcorreuErro = 2,
 		OperacaoRealizadaComSucesso = 3,
 		RetornoInvalido = 4,

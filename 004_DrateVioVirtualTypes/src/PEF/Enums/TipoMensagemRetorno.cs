@@ -10,7 +10,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Autorizado = 4,
 		Aviso = 5,
 		AvisoAdministradora = 6,
-		ERRO = Erro,
 		ErroAdministradora = 7,
 		ErroProcessamento = 8,
 		ErroSemRetorno = 9,

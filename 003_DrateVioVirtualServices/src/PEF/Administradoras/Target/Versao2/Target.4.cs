@@ -253,7 +253,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("CadastrarRoteiroCustomizado", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaCadastrarRoteiroCustomizadoResponse(response);
@@ -279,7 +279,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("ListarRotas", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaListarRotasResponse(response);
@@ -305,7 +305,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("ObterCustoRota", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaObterCustoRotaResponse(response);
@@ -331,7 +331,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("ConfirmarPedagioTAG", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaConfirmarPedagioTAGResponse(response);
@@ -357,7 +357,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("TrocarPlacaCompraValePedagioTAG", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaTrocarPlacaCompraValePedagioTAGResponse(response);
@@ -383,7 +383,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 target.Target.SaveXml("BuscarOperacaoTransporte", "", Xml.Serializer(request), Xml.Serializer(response));
 
-                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.Processar,
+                PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.Processar,
                     null, Xml.Serializer(request), Xml.Serializer(response), true);
 
                 return ProcessaBuscarOperacaoTransporteResponse(response);
@@ -574,7 +574,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             // This exchange is stored with the processing type WSProcessarOperacaoTransporte
             // instead of Processar, which sets operation transport records apart from the route
             // and toll calls.
-            PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.TARGET, Types.PEF.Enums.TipoProcessamento.WSProcessarOperacaoTransporte,
+            PagamentoEletronicoFrete_Arquivo.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.TipoProcessamento.WSProcessarOperacaoTransporte,
                null, Xml.Serializer(request), Xml.Serializer(response), true);
 
             return ProcessaCadastrarAtualizarOperacaoTransporteResponse(response);
