@@ -390,3 +390,24 @@ returns int8 language sql as $$
     on conflict (tabela) do update set valor = sequencia.valor + 1
     returning valor;
 $$;
+
+-- The login, password and platform token of a risk manager for a company, and the addresses of
+-- its web service (DAL.GerenciadoraRisco_Configuracao, DAL.GerenciadoraRisco_URLWebService).
+create table if not exists gerenciadorarisco_configuracao (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    idgerenciadorarisco int4 not null,
+    usuariogerenciadorarisco varchar,
+    senhagerenciadorarisco varchar,
+    tokenplataforma varchar,
+    validadetokenplataforma timestamp,
+    chaveacessoopentech varchar
+);
+
+create table if not exists gerenciadorarisco_urlwebservice (
+    id int4 primary key,
+    idgerenciadorarisco int4 not null,
+    urlhomologacao varchar,
+    urlproducao varchar
+);

@@ -7,7 +7,6 @@ using DrateVio.Virtual.Dictionary;
 using DrateVio.Virtual.DAL.Properties;
 using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
-using DrateVio.Virtual.Types.Contingencia;
 using System.Text;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Contingencia;
 

@@ -236,7 +236,7 @@ namespace DrateVio.Virtual.DAL
         /// <summary>
         /// Processa e Transmite o vale
         /// </summary>
-        public RetornoValePedagioProcessarTransmitir ValePedagioProcessarTransmitir(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int32 pDiferenciadorSequencia, Int32 pSequencia, Enums.TipoProcessamento pTipoProcessamento, string pIDViagemAdministradora, DateTime? pdtTransmissao, string pNumeroComprovante, int? pSituacaoInterno, string pSituacaoAdministradora, decimal? pValorAdministradora, string pNumeroTag, string pIDAdministradoraRoteirizacao)
+        public RetornoValePedagioProcessarTransmitir ValePedagioProcessarTransmitir(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int32 pDiferenciadorSequencia, Int32 pSequencia, Types.IntegracaoValePedagio.Enums.TipoProcessamento pTipoProcessamento, string pIDViagemAdministradora, DateTime? pdtTransmissao, string pNumeroComprovante, int? pSituacaoInterno, string pSituacaoAdministradora, decimal? pValorAdministradora, string pNumeroTag, string pIDAdministradoraRoteirizacao)
         {
             // The pt-BR culture is used only for the date; the pattern has fixed digits, so it
             // gives e.g. '2024-03-05 14:30:00'.
