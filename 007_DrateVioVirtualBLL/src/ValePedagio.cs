@@ -62,7 +62,7 @@ namespace DrateVio.Virtual.BLL
         /// tag or card number the administrator confirmed the trip on.
         /// </summary>
         public static RetornoValePedagioProcessarTransmitir ValePedagioProcessarTransmitir(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorSequencia, int pSequencia,
-            Enums.TipoProcessamento pTipoProcessamento, string pIdViagemAdministradora, DateTime? pDtTransmissao, string pProtocolo, int? pSituacaoInterno, string pSituacaoAdministradora,
+            Types.IntegracaoValePedagio.Enums.TipoProcessamento pTipoProcessamento, string pIdViagemAdministradora, DateTime? pDtTransmissao, string pProtocolo, int? pSituacaoInterno, string pSituacaoAdministradora,
             decimal? pValor, string pConfirmado, string pIdRoteirizacaoAdministradora = null)
         {
             return new DAL.ValePedagio(pConexao).ValePedagioProcessarTransmitir(pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, pTipoProcessamento,
