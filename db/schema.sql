@@ -694,6 +694,8 @@ create table if not exists trajeto_gerenciadorarisco (
     dtalt timestamp,
     dtintegracao timestamp,
     primary key (grupo, empresa, trajeto, idgerenciadorarisco)
+);
+
 -- The login, password and platform token of a risk manager for a company, and the addresses of
 -- its web service (DAL.GerenciadoraRisco_Configuracao, DAL.GerenciadoraRisco_URLWebService).
 create table if not exists gerenciadorarisco_configuracao (
