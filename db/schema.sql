@@ -716,3 +716,72 @@ create table if not exists gerenciadorarisco_urlwebservice (
     urlhomologacao varchar,
     urlproducao varchar
 );
+
+-- A risk management request (SM) of a trip sent to a risk manager, its deliveries and the
+-- products of their invoices (BLL.GerenciamentoRisco).
+create table if not exists gerenciamentorisco (
+    sequencia int8 primary key,
+    grupodocumentoorigem int4,
+    empresadocumentoorigem int4,
+    idgerenciadorarisco int4,
+    ambienteintegracaogerenciadorarisco int4,
+    veiculo varchar(10),
+    carreta1 varchar(10),
+    carreta2 varchar(10),
+    carreta3 varchar(10),
+    motorista varchar(20),
+    motoristatipo int4,
+    trajeto int4,
+    atualizartrajetointegracao boolean,
+    integracaotrajetoutilizarrotograma int4,
+    numerogerenciamentorisco varchar(50),
+    anogerenciamentorisco int4,
+    codigopregerenciamentorisco varchar(50),
+    situacao int4,
+    situacaopregerenciamentorisco int4,
+    datainicioviagem timestamp,
+    datafimviagem timestamp,
+    origemviagem varchar(100),
+    uforigemviagem varchar(2),
+    destinoviagem varchar(100),
+    cnpjembarcador varchar(20),
+    cnpjtransportadora varchar(20),
+    codigoperfil varchar(50),
+    codigoprocedimentoembarque varchar(50),
+    numerocontroleinterno varchar(50),
+    observacao varchar(1000),
+    usuariocodigoinclusao int4
+);
+create table if not exists gerenciamentorisco_entrega (
+    sequencia int8 not null,
+    item int4 not null,
+    cnpjcpfcodigocliente varchar(20),
+    dtprevisaoinicio timestamp,
+    valortotalmercadoria numeric,
+    primary key (sequencia, item)
+);
+create table if not exists gerenciamentorisco_produto (
+    sequencia int8 not null,
+    item int4 not null,
+    itementrega int4,
+    cnpjcpfcodigocliente varchar(20),
+    grupodocumento int4,
+    empresadocumento int4,
+    filialdocumento int4,
+    serienotafiscal varchar(5),
+    numeronotafiscal int8,
+    idproduto int4,
+    codigoexternomoeda varchar(10),
+    quantidadeproduto int8,
+    pesoproduto numeric,
+    valorproduto numeric,
+    primary key (sequencia, item)
+);
+
+-- The make, model and body of a vehicle and whether its type pulls (tractor, tracao 1), that a
+-- risk manager is sent in its own codes (BLL.GerenciamentoRisco.SelectGerenciamentoRiscoVeiculo).
+alter table veiculo add column if not exists marcaveiculo varchar(20);
+alter table veiculo add column if not exists modeloveiculo varchar(20);
+alter table veiculo add column if not exists carroceria varchar(100);
+alter table tipoveiculo add column if not exists tracao int4;
+alter table tipoveiculo add column if not exists descricao varchar(100);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
@@ -114,6 +115,39 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            }
+        }
+
+        [Fact]
+        public void GerenciamentoRisco_SituacaoGravadaSeleciona_ProdutoSemCodigoEErro_SequenciaInexistenteEErro()
+        {
+            const string lLimpar = "delete from gerenciamentorisco_produto where sequencia between 900700 and 900799; delete from gerenciamentorisco where sequencia between 900700 and 900799; delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into gerenciamentorisco (sequencia, idgerenciadorarisco, veiculo, situacaopregerenciamentorisco) values (900701, 9007, 'TST9007', 1), (900702, 9007, 'TST9007', 1)");
+            Programa.Sql("insert into gerenciadorarisco_produto (id, idgerenciadorarisco, codigoprodutogerenciadora) values (900701, 9007, 'ELETRO')");
+            Programa.Sql("insert into gerenciamentorisco_produto (sequencia, item, idproduto, numeronotafiscal) values (900701, 1, 900701, 55), (900701, 2, 900702, 56)");
+            try
+            {
+                var lBll = new GerenciamentoRisco(Conexao());
+                Types.GerenciamentoRisco lGR = lBll.Select(900702);
+                lGR.SituacaoPreGerenciamentoRisco = 2;
+                lBll.Update(lGR);
+                Assert.Equal(new long[] { 900701 }, lBll.SelectPreGerenciamentoRisco(9007, "TST9007", 1).Select(g => g.Sequencia));
+                Assert.False(lBll.Select(900799).HasRow);
+
+                var lProdutos = lBll.SelectGerenciamentoRiscoProdutos(900701);
+                Assert.Equal("ELETRO", lProdutos[0].CodigoExternoProduto);
+                Assert.False(lProdutos[0].Erro);
+                Assert.True(lProdutos[1].Erro);
+                Assert.Contains("56", lProdutos[1].Mensagem);
+                Assert.Single(lBll.SelectGerenciamentoRiscoProdutos(900701, 0, 0, 0, 0, 0, 0, 0, 55));
+
+                Assert.False(lBll.SelectGerenciamentoRisco(900701).Erro);
+                Assert.True(lBll.SelectGerenciamentoRisco(900799).Erro);
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
             }
         }
     }

@@ -14,5 +14,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string NumeroEnderecoEntrega { get; set; }
 		public string RazaoSocialCliente { get; set; }
 		public decimal? ValorTotalMercadoria { get; set; }
+		public string CnpjCpfCodigoCliente { get; set; }
+		public DateTime? DtPrevisaoInicio { get; set; }
 	}
 }

@@ -9,5 +9,10 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string CodigoExternoProduto { get; set; }
 		public bool Erro { get; set; }
 		public long QuantidadeProduto { get; set; }
+		public string Mensagem { get; set; }
+		public long? NumeroNotaFiscal { get; set; }
+		public string SerieNotaFiscal { get; set; }
+		public decimal ValorProduto { get; set; }
+		public decimal PesoProduto { get; set; }
 	}
 }

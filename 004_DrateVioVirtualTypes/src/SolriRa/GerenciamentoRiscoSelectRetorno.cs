@@ -41,5 +41,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int UsuarioCodigoInclusao { get; set; }
 		public string Veiculo { get; set; }
 		public string MotoristaTelefone { get; set; }
+		public string Mensagem { get; set; }
+		public int AmbienteIntegracaoGerenciadoraRisco { get; set; }
 	}
 }

@@ -16,5 +16,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int Tracao { get; set; }
 		public string UFEmplacamento { get; set; }
 		public string NumeroPlaca { get; set; }
+		public string Mensagem { get; set; }
 	}
 }
