@@ -28,7 +28,7 @@ namespace DrateVio.EDIWS
         ]
         public String EnviarCTRC(int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pDataInicial, string pDataFinal, string pCnpjCliente, string pFiltro, long pSequencia, bool pListarCancelados = false)
         {
-            Conhecimento c = new Conhecimento(this.GetConnection(), pGrupo, pEmpresa);
+            DrateVio.Virtual.Services.BelreRen.Conhecimento c = new DrateVio.Virtual.Services.BelreRen.Conhecimento(this.GetConnection(), pGrupo, pEmpresa);
             // Dates must be exactly yyyy-MM-dd, for example "2020-01-31"; any other shape throws
             // FormatException before anything is sent.
             return c.EnviarPeriodo(pGrupo, pEmpresa, pFilial, pUnidade, 

@@ -38,7 +38,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             switch (tipoDocumento)
             {
                 case TipoDocumento.CTe:
-                    using (Conhecimento Conhecimento = new Conhecimento(this.Conexao))
+                    using (DrateVio.Virtual.BLL.Conhecimento Conhecimento = new DrateVio.Virtual.BLL.Conhecimento(this.Conexao))
                     {
                         // "C" selects the cancel case of the shared cancel/delete/alter check.
                         // Unlike the NF-e check, this one does not take the issuer CNPJ/CPF.
@@ -58,7 +58,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                          pNumero, pCodigoUsuario, pJustificativa);
                     }
                 case TipoDocumento.NFe:
-                    using (NotaFiscalSaida NotaFiscalSaida = new NotaFiscalSaida(this.Conexao))
+                    using (DrateVio.Virtual.BLL.NotaFiscalSaida NotaFiscalSaida = new DrateVio.Virtual.BLL.NotaFiscalSaida(this.Conexao))
                     {
                         string mensagemIntegridade = NotaFiscalSaida.NotaFiscalSaidaIntegridadeCancelarDeletarAlterar("C", pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento,
                             pDiferenciadorNumero, pSerie, pNumero, pCodigoUsuario);

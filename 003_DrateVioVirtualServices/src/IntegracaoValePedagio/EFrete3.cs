@@ -183,7 +183,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             // The integrator hash is read from the row with key 1 and sent as Integrador in every
             // request.
-            efreteHash = new Aboutjetclass(pConexao).Select(1).eFretehash;
+            efreteHash = new DrateVio.Virtual.BLL.Aboutjetclass(pConexao).Select(1).eFretehash;
 
             this.Configuracao = pConfiguracao;
 
@@ -365,7 +365,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             // The wheel type comes from the vehicle's registration. The same rule is used when
             // quoting, so the quote and the issue describe the same vehicle.
-            if (Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
+            if (DrateVio.Virtual.BLL.Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
                 reqAdicionarValePedagio.TipoRodagem = EnumTipoRodagem.Dupla;
             else
                 reqAdicionarValePedagio.TipoRodagem = EnumTipoRodagem.Simples;
@@ -739,7 +739,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             if (pValePedagioSelect.QtdTotalEixos.HasValue)
                 reqConsultarPedagios.NumeroEixos = pValePedagioSelect.QtdTotalEixos.Value;
 
-            if (Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
+            if (DrateVio.Virtual.BLL.Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
                 reqConsultarPedagios.TipoRodagem = EnumTipoRodagem.Dupla;
             else
                 reqConsultarPedagios.TipoRodagem = EnumTipoRodagem.Simples;

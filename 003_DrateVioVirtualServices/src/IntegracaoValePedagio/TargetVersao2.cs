@@ -123,7 +123,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             xml.CPFCNPJTransportador = pCnpjCpfCodigoProprietario;
 
-            Cadastro cadastroDAL = new Cadastro(conexao);
+            DrateVio.Virtual.BLL.Cadastro cadastroDAL = new DrateVio.Virtual.BLL.Cadastro(conexao);
             var cadastro = cadastroDAL.Select(pCnpjCpfCodigoMotorista);
 
             //CPF
@@ -183,7 +183,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
 
             //CodigoIBGEMunicipio
-            var cidadeDAL = new Cidade_Parametro(conexao);
+            var cidadeDAL = new DrateVio.Virtual.BLL.Cidade_Parametro(conexao);
             var cidade = cidadeDAL.Select(cadastro.Pais, cadastro.Uf, cadastro.Cidade);
             // The IBGE municipality code is only filled when the country/state/city lookup finds a
             // row. Otherwise its Specified flag stays false.
@@ -335,7 +335,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             #region Dados Pessoais
 
-            Cadastro cadastroDAL = new Cadastro(conexao);
+            DrateVio.Virtual.BLL.Cadastro cadastroDAL = new DrateVio.Virtual.BLL.Cadastro(conexao);
             var cadastro = cadastroDAL.Select(pCnpjCpfCodigo);
 
             if (!string.IsNullOrEmpty(cadastro.NumeroRntrc))
@@ -355,7 +355,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // More than 11 characters is treated as a CNPJ, since a CPF has exactly 11 digits.
             if (xml.CPFCNPJ.Length > 11) //Cnpj
             {
-                var cadastroCartaoDAL = new Cadastro_Cartao(conexao);
+                var cadastroCartaoDAL = new DrateVio.Virtual.BLL.Cadastro_Cartao(conexao);
                 // Only active Target toll-voucher cards with a responsible CPF and toll or
                 // toll-route use qualify. Ordering by Padrao decides which card wins when several
                 // match.
@@ -443,7 +443,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 }
 
                 //Obtendo informações de CNH
-                var cadastroContinuaDAL = new Cadastro_Continua(conexao);
+                var cadastroContinuaDAL = new DrateVio.Virtual.BLL.Cadastro_Continua(conexao);
                 var cadastroContinua = cadastroContinuaDAL.Select(cadastro.Codigo);
                 if (cadastroContinua.HasRow)
                 {
@@ -471,7 +471,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 xml.CEP = ("00000000" + cadastro.Cep.ToString()).Right(8);
             }
 
-            var cidadeDAL = new Cidade_Parametro(conexao);
+            var cidadeDAL = new DrateVio.Virtual.BLL.Cidade_Parametro(conexao);
             var cidade = cidadeDAL.Select(cadastro.Pais, cadastro.Uf, cadastro.Cidade);
             if (cidade.HasRow)
             {
@@ -801,7 +801,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
 
-                    using (var trajetoAdminPEF = new Trajeto_AdministradoraPEF(conexao))
+                    using (var trajetoAdminPEF = new DrateVio.Virtual.BLL.Trajeto_AdministradoraPEF(conexao))
                     {
                         // The lookup uses the instance's group and company rather than the
                         // voucher's.

@@ -131,7 +131,7 @@ namespace DrateVio.Virtual.Services.NFSe
             if (retorno.CodigoStatus == Types.NFSe.Enums.CodigoStatusG2KA.Rejeicao || retorno.CodigoStatus == Types.NFSe.Enums.CodigoStatusG2KA.Processamento)
             {
                 retornoProcessamento.SituacaoNFSe = Types.NFSe.Enums.SituacaoArquivo.Erro;
-                using (NotaFiscalServico nfs = new NotaFiscalServico(conexao))
+                using (DrateVio.Virtual.BLL.NotaFiscalServico nfs = new DrateVio.Virtual.BLL.NotaFiscalServico(conexao))
                 {
                     nfs.Cancelar(retorno.Grupo, retorno.Empresa, retorno.Filial, retorno.Unidade, retorno.DiferenciadorNumero, retorno.Serie,
                         retorno.NumeroSequencia, 1, retorno.MotivoRetorno);

@@ -826,7 +826,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             try
             {
-                gerenciamentoRiscoSelect = new GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGerenciamentoRisco);
+                gerenciamentoRiscoSelect = new DrateVio.Virtual.BLL.GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGerenciamentoRisco);
             }
             catch (Exception ex)
             {
@@ -1117,7 +1117,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // into an error result.
                 cSequenciaGR = pDUVList.FirstOrDefault().SequenciaGR;
 
-                gerenciamentoRiscoSelect = new GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGR);
+                gerenciamentoRiscoSelect = new DrateVio.Virtual.BLL.GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGR);
 
                 configuracaoIntegracao = BLL.SolriRa.SolriRa.ObterConfiguracao(this.conexao, cSequenciaGR);
             }

@@ -1405,7 +1405,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 //consultar proprietario do veículo
 
-                GerenciamentoRiscoSelectVeiculoRetorno gerenciamentoRiscoSelectVeiculoRetorno = (new GerenciamentoRisco(conexao)).SelectGerenciamentoRiscoVeiculo(pGrupo, pEmpresa, pIdGerenciadoraRisco, pVeiculo);
+                GerenciamentoRiscoSelectVeiculoRetorno gerenciamentoRiscoSelectVeiculoRetorno = (new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao)).SelectGerenciamentoRiscoVeiculo(pGrupo, pEmpresa, pIdGerenciadoraRisco, pVeiculo);
                 // A failed vehicle query is turned into an exception so that the catch below
                 // reports it as a failure.
                 if (gerenciamentoRiscoSelectVeiculoRetorno.Erro)
@@ -1793,7 +1793,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // read here.
                 sequenciaGerenciamentoRisco = pDUVList.FirstOrDefault().SequenciaGR;
 
-                GerenciamentoRisco gerenciamentoRiscoBLL = new GerenciamentoRisco(conexao);
+                DrateVio.Virtual.BLL.GerenciamentoRisco gerenciamentoRiscoBLL = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao);
 
                 //Busca os dados da GERENCIANETO DE RISCO necessários para enviar
                 selectGR = gerenciamentoRiscoBLL.SelectGerenciamentoRisco(sequenciaGerenciamentoRisco);

@@ -13,7 +13,7 @@ namespace DrateVio.Virtual.Types
     /// new object that a select gives when no row matches.
     /// </summary>
     [Serializable]
-    public abstract class BaseTypes : INotifyPropertyChanging, INotifyPropertyChanged
+    public abstract class BaseTypes : INotifyPropertyChanging, INotifyPropertyChanged, IDisposable
     {
         [field: NonSerialized]
         public event PropertyChangingEventHandler PropertyChanging;
@@ -70,6 +70,35 @@ namespace DrateVio.Virtual.Types
         internal void SetCustomFieldValue(string pNome, object pValor)
         {
             (this.camposCustomizados ?? (this.camposCustomizados = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)))[pNome] = pValor;
+        }
+        #endregion
+
+        #region Valores especiais
+        [NonSerialized]
+        private Dictionary<string, Enums.BancoDados.SpecialValues> valoresEspeciais;
+
+        /// <summary>Column pColuna is written with the database's value pValor (e.g. its current date and time).</summary>
+        public void AddSpecialValues(string pColuna, Enums.BancoDados.SpecialValues pValor)
+        {
+            (this.valoresEspeciais ?? (this.valoresEspeciais = new Dictionary<string, Enums.BancoDados.SpecialValues>(StringComparer.OrdinalIgnoreCase)))[pColuna] = pValor;
+        }
+
+        /// <summary>The columns given by AddSpecialValues, with their values.</summary>
+        internal IDictionary<string, Enums.BancoDados.SpecialValues> ValoresEspeciais
+        {
+            get { return (IDictionary<string, Enums.BancoDados.SpecialValues>)this.valoresEspeciais ?? new Dictionary<string, Enums.BancoDados.SpecialValues>(); }
+        }
+        #endregion
+
+        #region Dispose
+        /// <summary>Lets go of the subscribers, the changed fields and the custom fields.</summary>
+        public void Dispose()
+        {
+            this.PropertyChanging = null;
+            this.PropertyChanged = null;
+            this.camposAlterados = null;
+            this.camposCustomizados = null;
+            this.valoresEspeciais = null;
         }
         #endregion
     }
