@@ -1,18 +1,127 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class XmlDocumentoEletronicoLote
+	[Serializable()]
+	public class XmlDocumentoEletronicoLote : BaseTypes
 	{
-		public DateTime DtInc { get; set; }
-		public int Empresa { get; set; }
-		public int Grupo { get; set; }
-		public long NumeroLote { get; set; }
-		public int TipoDocumento { get; set; }
-		public string Uf { get; set; }
-		public string XmlEnvio { get; set; }
-		public string XmlRetornoEnvio { get; set; }
-		public string XmlRetornoProcessamento { get; set; }
+		private DateTime _DtInc;
+		private int _Empresa;
+		private int _Grupo;
+		private long _NumeroLote;
+		private int _TipoDocumento;
+		private string _Uf;
+		private string _XmlEnvio;
+		private string _XmlRetornoEnvio;
+		private string _XmlRetornoProcessamento;
+
+		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtInc
+		{
+			get { return _DtInc; }
+			set
+			{
+				OnPropertyChanging("DtInc", _DtInc, value);
+				this._DtInc = value;
+				OnPropertyChanged("DtInc");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolote", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long NumeroLote
+		{
+			get { return _NumeroLote; }
+			set
+			{
+				OnPropertyChanging("NumeroLote", _NumeroLote, value);
+				this._NumeroLote = value;
+				OnPropertyChanged("NumeroLote");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int TipoDocumento
+		{
+			get { return _TipoDocumento; }
+			set
+			{
+				OnPropertyChanging("TipoDocumento", _TipoDocumento, value);
+				this._TipoDocumento = value;
+				OnPropertyChanged("TipoDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "xmlenvio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string XmlEnvio
+		{
+			get { return _XmlEnvio; }
+			set
+			{
+				OnPropertyChanging("XmlEnvio", _XmlEnvio, value);
+				this._XmlEnvio = value;
+				OnPropertyChanged("XmlEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "xmlretornoenvio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string XmlRetornoEnvio
+		{
+			get { return _XmlRetornoEnvio; }
+			set
+			{
+				OnPropertyChanging("XmlRetornoEnvio", _XmlRetornoEnvio, value);
+				this._XmlRetornoEnvio = value;
+				OnPropertyChanged("XmlRetornoEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "xmlretornoprocessamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string XmlRetornoProcessamento
+		{
+			get { return _XmlRetornoProcessamento; }
+			set
+			{
+				OnPropertyChanging("XmlRetornoProcessamento", _XmlRetornoProcessamento, value);
+				this._XmlRetornoProcessamento = value;
+				OnPropertyChanged("XmlRetornoProcessamento");
+			}
+		}
 	}
 }
