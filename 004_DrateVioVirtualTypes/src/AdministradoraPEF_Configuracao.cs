@@ -9,5 +9,8 @@ namespace DrateVio.Virtual.Types
 		public string NumeroSerialCertificadoDigitalValePedagio { get; set; }
 		public string SenhaWebServiceValePedagio { get; set; }
 		public string UsuarioWebServiceValePedagio { get; set; }
+		public string SenhaWebService { get; set; }
+		public string UsuarioWebService { get; set; }
+		public string Versao { get; set; }
 	}
 }

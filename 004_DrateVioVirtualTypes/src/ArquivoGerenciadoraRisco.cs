@@ -17,5 +17,6 @@ namespace DrateVio.Virtual.Types
 		public int UnidadeDocumentoOrigem { get; set; }
 		public int DiferenciadorNumeroDocumentoOrigem { get; set; }
 		public int SerieDocumentoOrigem { get; set; }
+		public int Sequencia { get; set; }
 	}
 }

@@ -36,6 +36,18 @@ namespace DrateVio.Virtual.Types
 		private string _OrgaoExpedicaoIdentidade;
 		private string _PaisNaturalidade;
 		private int _TipoContaBancaria;
+		private string _CnpjCpfCodigoFavorecido;
+		private decimal? _Latitude;
+		private decimal? _Longitude;
+		private string _AgenciaDeposito;
+		private int? _BancoDeposito;
+		private string _CidadeNaturalidade;
+		private string _ContaDeposito;
+		private DateTime? _DtNascimento;
+		private long? _IdOrgaoExpedidorIdentidade;
+		private int? _Numero;
+		private string _Pais;
+		private string _Uf;
 
 		[AtributoCampo(NomeCampo = "celularsemddd", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CelularSemDdd
@@ -394,6 +406,150 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("TipoContaBancaria", _TipoContaBancaria, value);
 				this._TipoContaBancaria = value;
 				OnPropertyChanged("TipoContaBancaria");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cnpjcpfcodigofavorecido", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CnpjCpfCodigoFavorecido
+		{
+			get { return _CnpjCpfCodigoFavorecido; }
+			set
+			{
+				OnPropertyChanging("CnpjCpfCodigoFavorecido", _CnpjCpfCodigoFavorecido, value);
+				this._CnpjCpfCodigoFavorecido = value;
+				OnPropertyChanged("CnpjCpfCodigoFavorecido");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "latitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? Latitude
+		{
+			get { return _Latitude; }
+			set
+			{
+				OnPropertyChanging("Latitude", _Latitude, value);
+				this._Latitude = value;
+				OnPropertyChanged("Latitude");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "longitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? Longitude
+		{
+			get { return _Longitude; }
+			set
+			{
+				OnPropertyChanging("Longitude", _Longitude, value);
+				this._Longitude = value;
+				OnPropertyChanged("Longitude");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "agenciadeposito", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string AgenciaDeposito
+		{
+			get { return _AgenciaDeposito; }
+			set
+			{
+				OnPropertyChanging("AgenciaDeposito", _AgenciaDeposito, value);
+				this._AgenciaDeposito = value;
+				OnPropertyChanged("AgenciaDeposito");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "bancodeposito", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? BancoDeposito
+		{
+			get { return _BancoDeposito; }
+			set
+			{
+				OnPropertyChanging("BancoDeposito", _BancoDeposito, value);
+				this._BancoDeposito = value;
+				OnPropertyChanged("BancoDeposito");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cidadenaturalidade", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CidadeNaturalidade
+		{
+			get { return _CidadeNaturalidade; }
+			set
+			{
+				OnPropertyChanging("CidadeNaturalidade", _CidadeNaturalidade, value);
+				this._CidadeNaturalidade = value;
+				OnPropertyChanged("CidadeNaturalidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "contadeposito", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ContaDeposito
+		{
+			get { return _ContaDeposito; }
+			set
+			{
+				OnPropertyChanging("ContaDeposito", _ContaDeposito, value);
+				this._ContaDeposito = value;
+				OnPropertyChanged("ContaDeposito");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtnascimento", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime? DtNascimento
+		{
+			get { return _DtNascimento; }
+			set
+			{
+				OnPropertyChanging("DtNascimento", _DtNascimento, value);
+				this._DtNascimento = value;
+				OnPropertyChanged("DtNascimento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "idorgaoexpedidoridentidade", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? IdOrgaoExpedidorIdentidade
+		{
+			get { return _IdOrgaoExpedidorIdentidade; }
+			set
+			{
+				OnPropertyChanging("IdOrgaoExpedidorIdentidade", _IdOrgaoExpedidorIdentidade, value);
+				this._IdOrgaoExpedidorIdentidade = value;
+				OnPropertyChanged("IdOrgaoExpedidorIdentidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numero", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? Numero
+		{
+			get { return _Numero; }
+			set
+			{
+				OnPropertyChanging("Numero", _Numero, value);
+				this._Numero = value;
+				OnPropertyChanged("Numero");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "pais", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Pais
+		{
+			get { return _Pais; }
+			set
+			{
+				OnPropertyChanging("Pais", _Pais, value);
+				this._Pais = value;
+				OnPropertyChanged("Pais");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
 			}
 		}
 	}

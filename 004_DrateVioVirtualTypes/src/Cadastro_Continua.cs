@@ -9,6 +9,7 @@ namespace DrateVio.Virtual.Types
 		private string _CategoriaCarteiraHabilitacao;
 		private string _NumeroRegistroCarteiraHabilitacao;
 		private string _NumeroPIS;
+		private DateTime _DtVencimentoCarteiraHabilitacao;
 
 		[AtributoCampo(NomeCampo = "categoriacarteirahabilitacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CategoriaCarteiraHabilitacao
@@ -43,6 +44,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("NumeroPIS", _NumeroPIS, value);
 				this._NumeroPIS = value;
 				OnPropertyChanged("NumeroPIS");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtvencimentocarteirahabilitacao", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtVencimentoCarteiraHabilitacao
+		{
+			get { return _DtVencimentoCarteiraHabilitacao; }
+			set
+			{
+				OnPropertyChanging("DtVencimentoCarteiraHabilitacao", _DtVencimentoCarteiraHabilitacao, value);
+				this._DtVencimentoCarteiraHabilitacao = value;
+				OnPropertyChanged("DtVencimentoCarteiraHabilitacao");
 			}
 		}
 	}

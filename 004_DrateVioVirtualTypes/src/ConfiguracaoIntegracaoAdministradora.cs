@@ -10,5 +10,6 @@ namespace DrateVio.Virtual.Types
 		public string UrlWebService { get; set; }
 		public string Versao { get; set; }
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
+		public int? IxlaNor { get; set; }
 	}
 }

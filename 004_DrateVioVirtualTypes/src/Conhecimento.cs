@@ -21,6 +21,14 @@ namespace DrateVio.Virtual.Types
 		private string _UfColeta;
 		private int _ValorICMSOutraUF;
 		private string _Veiculo;
+		private int _CodigoUsuario;
+		private int _DiferenciadorNumero;
+		private DateTime? _DtEmissao;
+		private DateTime _DtExportacaoCliente;
+		private int _Filial;
+		private string _PaisColeta;
+		private int _Serie;
+		private int _Unidade;
 
 		[AtributoCampo(NomeCampo = "chaveacessocte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcessoCTe
@@ -199,6 +207,102 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Veiculo", _Veiculo, value);
 				this._Veiculo = value;
 				OnPropertyChanged("Veiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int CodigoUsuario
+		{
+			get { return _CodigoUsuario; }
+			set
+			{
+				OnPropertyChanging("CodigoUsuario", _CodigoUsuario, value);
+				this._CodigoUsuario = value;
+				OnPropertyChanged("CodigoUsuario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "diferenciadornumero", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int DiferenciadorNumero
+		{
+			get { return _DiferenciadorNumero; }
+			set
+			{
+				OnPropertyChanging("DiferenciadorNumero", _DiferenciadorNumero, value);
+				this._DiferenciadorNumero = value;
+				OnPropertyChanged("DiferenciadorNumero");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtemissao", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime? DtEmissao
+		{
+			get { return _DtEmissao; }
+			set
+			{
+				OnPropertyChanging("DtEmissao", _DtEmissao, value);
+				this._DtEmissao = value;
+				OnPropertyChanged("DtEmissao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtexportacaocliente", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtExportacaoCliente
+		{
+			get { return _DtExportacaoCliente; }
+			set
+			{
+				OnPropertyChanging("DtExportacaoCliente", _DtExportacaoCliente, value);
+				this._DtExportacaoCliente = value;
+				OnPropertyChanged("DtExportacaoCliente");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "filial", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Filial
+		{
+			get { return _Filial; }
+			set
+			{
+				OnPropertyChanging("Filial", _Filial, value);
+				this._Filial = value;
+				OnPropertyChanged("Filial");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "paiscoleta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string PaisColeta
+		{
+			get { return _PaisColeta; }
+			set
+			{
+				OnPropertyChanging("PaisColeta", _PaisColeta, value);
+				this._PaisColeta = value;
+				OnPropertyChanged("PaisColeta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "serie", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Serie
+		{
+			get { return _Serie; }
+			set
+			{
+				OnPropertyChanging("Serie", _Serie, value);
+				this._Serie = value;
+				OnPropertyChanged("Serie");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "unidade", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Unidade
+		{
+			get { return _Unidade; }
+			set
+			{
+				OnPropertyChanging("Unidade", _Unidade, value);
+				this._Unidade = value;
+				OnPropertyChanged("Unidade");
 			}
 		}
 	}

@@ -16,5 +16,11 @@ namespace DrateVio.Virtual.Types
 		public decimal ValorINSS { get; set; }
 		public decimal ValorIRRF { get; set; }
 		public decimal ValorSestSenat { get; set; }
+		public int DiferenciadorNumero { get; set; }
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public int Serie { get; set; }
+		public int Unidade { get; set; }
 	}
 }

@@ -18,6 +18,10 @@ namespace DrateVio.Virtual.Types
 		private int _Situacao;
 		private int _TipoDocumento;
 		private string _Uf;
+		private string _DescricaoStatusEnvio;
+		private string _DescricaoStatusResposta;
+		private string _Usuario;
+		private int _VersaoLayout;
 
 		[AtributoCampo(NomeCampo = "codigostatusenvio", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? CodigoStatusEnvio
@@ -160,6 +164,54 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Uf", _Uf, value);
 				this._Uf = value;
 				OnPropertyChanged("Uf");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricaostatusenvio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string DescricaoStatusEnvio
+		{
+			get { return _DescricaoStatusEnvio; }
+			set
+			{
+				OnPropertyChanging("DescricaoStatusEnvio", _DescricaoStatusEnvio, value);
+				this._DescricaoStatusEnvio = value;
+				OnPropertyChanged("DescricaoStatusEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricaostatusresposta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string DescricaoStatusResposta
+		{
+			get { return _DescricaoStatusResposta; }
+			set
+			{
+				OnPropertyChanging("DescricaoStatusResposta", _DescricaoStatusResposta, value);
+				this._DescricaoStatusResposta = value;
+				OnPropertyChanged("DescricaoStatusResposta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "usuario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Usuario
+		{
+			get { return _Usuario; }
+			set
+			{
+				OnPropertyChanging("Usuario", _Usuario, value);
+				this._Usuario = value;
+				OnPropertyChanged("Usuario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "versaolayout", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int VersaoLayout
+		{
+			get { return _VersaoLayout; }
+			set
+			{
+				OnPropertyChanging("VersaoLayout", _VersaoLayout, value);
+				this._VersaoLayout = value;
+				OnPropertyChanged("VersaoLayout");
 			}
 		}
 	}

@@ -20,5 +20,8 @@ namespace DrateVio.Virtual.Types
 		public int TipoProcessamento { get; set; }
 		public int? UnidadeDocumento { get; set; }
 		public long NumeroLote { get; set; }
+		public string Observacao { get; set; }
+		public int Sequencia { get; set; }
+		public string Uf { get; set; }
 	}
 }

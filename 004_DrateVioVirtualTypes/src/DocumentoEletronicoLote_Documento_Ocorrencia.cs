@@ -14,5 +14,7 @@ namespace DrateVio.Virtual.Types
 		public long NumeroLote { get; set; }
 		public int TipoDocumento { get; set; }
 		public string Uf { get; set; }
+		public int Sequencia { get; set; }
+		public int SequenciaDocumento { get; set; }
 	}
 }

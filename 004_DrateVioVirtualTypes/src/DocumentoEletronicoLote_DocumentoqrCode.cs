@@ -11,6 +11,9 @@ namespace DrateVio.Virtual.Types
 		private int _Grupo;
 		private int _TipoDocumento;
 		private long _NumeroLote;
+		private byte[] _qrCode;
+		private int _Sequencia;
+		private string _Uf;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
 		public DateTime DtInc
@@ -69,6 +72,42 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("NumeroLote", _NumeroLote, value);
 				this._NumeroLote = value;
 				OnPropertyChanged("NumeroLote");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qrcode", TipoSql = "bytea", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Binary)]
+		public byte[] qrCode
+		{
+			get { return _qrCode; }
+			set
+			{
+				OnPropertyChanging("qrCode", _qrCode, value);
+				this._qrCode = value;
+				OnPropertyChanged("qrCode");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Sequencia
+		{
+			get { return _Sequencia; }
+			set
+			{
+				OnPropertyChanging("Sequencia", _Sequencia, value);
+				this._Sequencia = value;
+				OnPropertyChanged("Sequencia");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
 			}
 		}
 	}

@@ -12,5 +12,8 @@ namespace DrateVio.Virtual.Types
 		public long NumeroLote { get; set; }
 		public int TipoDocumento { get; set; }
 		public string Uf { get; set; }
+		public string CodigoRetorno { get; set; }
+		public string DescricaoRetorno { get; set; }
+		public int Sequencia { get; set; }
 	}
 }

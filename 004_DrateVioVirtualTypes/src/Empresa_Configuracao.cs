@@ -15,6 +15,9 @@ namespace DrateVio.Virtual.Types
 		private int _UtilizarCertificadoDigitalsimConsulta;
 		private string _SenhaServidorProxy;
 		private string _UsuarioServidorProxy;
+		private string _CertificadoDigitalConteudoArquivo;
+		private string _NumeroSerialCertificadoDigital;
+		private int? _PortaServidorProxy;
 
 		[AtributoCampo(NomeCampo = "certificadodigitalsenha", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CertificadoDigitalSenha
@@ -121,6 +124,42 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("UsuarioServidorProxy", _UsuarioServidorProxy, value);
 				this._UsuarioServidorProxy = value;
 				OnPropertyChanged("UsuarioServidorProxy");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "certificadodigitalconteudoarquivo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CertificadoDigitalConteudoArquivo
+		{
+			get { return _CertificadoDigitalConteudoArquivo; }
+			set
+			{
+				OnPropertyChanging("CertificadoDigitalConteudoArquivo", _CertificadoDigitalConteudoArquivo, value);
+				this._CertificadoDigitalConteudoArquivo = value;
+				OnPropertyChanged("CertificadoDigitalConteudoArquivo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numeroserialcertificadodigital", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string NumeroSerialCertificadoDigital
+		{
+			get { return _NumeroSerialCertificadoDigital; }
+			set
+			{
+				OnPropertyChanging("NumeroSerialCertificadoDigital", _NumeroSerialCertificadoDigital, value);
+				this._NumeroSerialCertificadoDigital = value;
+				OnPropertyChanged("NumeroSerialCertificadoDigital");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "portaservidorproxy", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? PortaServidorProxy
+		{
+			get { return _PortaServidorProxy; }
+			set
+			{
+				OnPropertyChanging("PortaServidorProxy", _PortaServidorProxy, value);
+				this._PortaServidorProxy = value;
+				OnPropertyChanged("PortaServidorProxy");
 			}
 		}
 	}

@@ -9,6 +9,9 @@ namespace DrateVio.Virtual.Types
 		private int _AcaoPreGerenciamentoRisco;
 		private DateTime _DtInc;
 		private int _idGerenciadoraRisco;
+		private string _Codigoexterno;
+		private string _Descricao;
+		private int _id;
 
 		[AtributoCampo(NomeCampo = "acaopregerenciamentorisco", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int AcaoPreGerenciamentoRisco
@@ -43,6 +46,42 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("idGerenciadoraRisco", _idGerenciadoraRisco, value);
 				this._idGerenciadoraRisco = value;
 				OnPropertyChanged("idGerenciadoraRisco");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigoexterno", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Codigoexterno
+		{
+			get { return _Codigoexterno; }
+			set
+			{
+				OnPropertyChanging("Codigoexterno", _Codigoexterno, value);
+				this._Codigoexterno = value;
+				OnPropertyChanged("Codigoexterno");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Descricao
+		{
+			get { return _Descricao; }
+			set
+			{
+				OnPropertyChanging("Descricao", _Descricao, value);
+				this._Descricao = value;
+				OnPropertyChanged("Descricao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "id", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int id
+		{
+			get { return _id; }
+			set
+			{
+				OnPropertyChanging("id", _id, value);
+				this._id = value;
+				OnPropertyChanged("id");
 			}
 		}
 	}

@@ -11,5 +11,6 @@ namespace DrateVio.Virtual.Types
 		public int id { get; set; }
 		public string SenhaGerenciadoraRisco { get; set; }
 		public string UsuarioGerenciadoraRisco { get; set; }
+		public int idGerenciadoraRisco { get; set; }
 	}
 }

@@ -18,5 +18,6 @@ namespace DrateVio.Virtual.Types
 		public string XmlEnvio { get; set; }
 		public string XmlRetorno { get; set; }
 		public int idGerenciadoraRisco { get; set; }
+		public int id { get; set; }
 	}
 }

@@ -10,5 +10,7 @@ namespace DrateVio.Virtual.Types
 		public int Grupo { get; set; }
 		public int id { get; set; }
 		public int idGerenciadoraRisco { get; set; }
+		public string Codigoexterno { get; set; }
+		public string Descricao { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types
 	[Serializable]
 	public class LoteExportacaoEdi
 	{
+		public int Sequencia { get; set; }
 	}
 }

@@ -12,5 +12,6 @@ namespace DrateVio.Virtual.Types
 		public int Numero { get; set; }
 		public int? Serie { get; set; }
 		public int Unidade { get; set; }
+		public int? CodigoUsuario { get; set; }
 	}
 }

@@ -9,6 +9,7 @@ namespace DrateVio.Virtual.Types
 		private int? _Padrao;
 		private int _Tipo;
 		private int _Tracao;
+		private int? _QuantidadeEixos;
 
 		[AtributoCampo(NomeCampo = "padrao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? Padrao
@@ -43,6 +44,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Tracao", _Tracao, value);
 				this._Tracao = value;
 				OnPropertyChanged("Tracao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "quantidadeeixos", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? QuantidadeEixos
+		{
+			get { return _QuantidadeEixos; }
+			set
+			{
+				OnPropertyChanging("QuantidadeEixos", _QuantidadeEixos, value);
+				this._QuantidadeEixos = value;
+				OnPropertyChanged("QuantidadeEixos");
 			}
 		}
 	}

@@ -13,6 +13,7 @@ namespace DrateVio.Virtual.Types
 		private string _UfOrigem;
 		private string _CidadeDestino;
 		private string _CidadeOrigem;
+		private string _Descricao;
 
 		[AtributoCampo(NomeCampo = "codigo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Codigo
@@ -95,6 +96,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("CidadeOrigem", _CidadeOrigem, value);
 				this._CidadeOrigem = value;
 				OnPropertyChanged("CidadeOrigem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Descricao
+		{
+			get { return _Descricao; }
+			set
+			{
+				OnPropertyChanging("Descricao", _Descricao, value);
+				this._Descricao = value;
+				OnPropertyChanged("Descricao");
 			}
 		}
 	}

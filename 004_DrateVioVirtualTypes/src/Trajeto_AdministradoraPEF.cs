@@ -13,6 +13,7 @@ namespace DrateVio.Virtual.Types
 		private int _Empresa;
 		private int _Grupo;
 		private int _Trajeto;
+		private int _id;
 
 		[AtributoCampo(NomeCampo = "administradorapef", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int AdministradoraPEF
@@ -95,6 +96,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Trajeto", _Trajeto, value);
 				this._Trajeto = value;
 				OnPropertyChanged("Trajeto");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "id", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int id
+		{
+			get { return _id; }
+			set
+			{
+				OnPropertyChanging("id", _id, value);
+				this._id = value;
+				OnPropertyChanged("id");
 			}
 		}
 	}

@@ -14,5 +14,7 @@ namespace DrateVio.Virtual.Types
 		public int OrientacaoPapel { get; set; }
 		public int OrientacaoPapelPEF { get; set; }
 		public int TipoDocumento { get; set; }
+		public int? DiferenciadorNumeroPadrao { get; set; }
+		public string EmitirDocumentoEletronico { get; set; }
 	}
 }

@@ -22,6 +22,13 @@ namespace DrateVio.Virtual.Types
 		private int _Unidade;
 		private string _Veiculo;
 		private string _SituacaoAdministradora;
+		private string _Carreta1;
+		private string _Carreta2;
+		private string _Carreta3;
+		private int? _AdministradoraPEF;
+		private DateTime? _DtValidade;
+		private string _IDViagemAdministradora;
+		private int _NumeroComprovante;
 
 		[AtributoCampo(NomeCampo = "diferenciadorsequencia", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int DiferenciadorSequencia
@@ -212,6 +219,90 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("SituacaoAdministradora", _SituacaoAdministradora, value);
 				this._SituacaoAdministradora = value;
 				OnPropertyChanged("SituacaoAdministradora");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "carreta1", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Carreta1
+		{
+			get { return _Carreta1; }
+			set
+			{
+				OnPropertyChanging("Carreta1", _Carreta1, value);
+				this._Carreta1 = value;
+				OnPropertyChanged("Carreta1");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "carreta2", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Carreta2
+		{
+			get { return _Carreta2; }
+			set
+			{
+				OnPropertyChanging("Carreta2", _Carreta2, value);
+				this._Carreta2 = value;
+				OnPropertyChanged("Carreta2");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "carreta3", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Carreta3
+		{
+			get { return _Carreta3; }
+			set
+			{
+				OnPropertyChanging("Carreta3", _Carreta3, value);
+				this._Carreta3 = value;
+				OnPropertyChanged("Carreta3");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "administradorapef", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? AdministradoraPEF
+		{
+			get { return _AdministradoraPEF; }
+			set
+			{
+				OnPropertyChanging("AdministradoraPEF", _AdministradoraPEF, value);
+				this._AdministradoraPEF = value;
+				OnPropertyChanged("AdministradoraPEF");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtvalidade", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime? DtValidade
+		{
+			get { return _DtValidade; }
+			set
+			{
+				OnPropertyChanging("DtValidade", _DtValidade, value);
+				this._DtValidade = value;
+				OnPropertyChanged("DtValidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "idviagemadministradora", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string IDViagemAdministradora
+		{
+			get { return _IDViagemAdministradora; }
+			set
+			{
+				OnPropertyChanging("IDViagemAdministradora", _IDViagemAdministradora, value);
+				this._IDViagemAdministradora = value;
+				OnPropertyChanged("IDViagemAdministradora");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerocomprovante", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int NumeroComprovante
+		{
+			get { return _NumeroComprovante; }
+			set
+			{
+				OnPropertyChanging("NumeroComprovante", _NumeroComprovante, value);
+				this._NumeroComprovante = value;
+				OnPropertyChanged("NumeroComprovante");
 			}
 		}
 	}

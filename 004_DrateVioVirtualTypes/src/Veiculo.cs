@@ -22,6 +22,34 @@ namespace DrateVio.Virtual.Types
 		private int? _Tara;
 		private string _UfEmplacamento;
 		private string _TipoVeiculo;
+		private short? _AnoFabricacao;
+		private short? _AnoModelo;
+		private int? _CentroCusto;
+		private string _Chassi;
+		private string _CidadeEmplacamento;
+		private string _CidadeOrigem;
+		private string _CnpjEmpresaDeVinculo;
+		private string _Cor;
+		private string _EstadoOrigem;
+		private string _Marca;
+		private string _MarcaVeiculo;
+		private string _Modelo;
+		private string _ModeloVeiculo;
+		private int _NumeroChassi;
+		private int _NumeroTerminal;
+		private string _PaisEmplacamento;
+		private string _PlacaCarreta;
+		private string _ProprietarioDataNascimento;
+		private string _ProprietarioIE_RG;
+		private string _ProprietarioNome;
+		private string _ProprietarioNomeMae;
+		private string _ProprietarioRG_UF;
+		private string _Renavam;
+		private string _RenavamCarreta;
+		private string _StatusEquipamentoRastreamento;
+		private string _TecnologiaRastreamento;
+		private string _TipoCarreta;
+		private string _TipoProprietario;
 
 		[AtributoCampo(NomeCampo = "bitrem", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Bitrem
@@ -212,6 +240,342 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("TipoVeiculo", _TipoVeiculo, value);
 				this._TipoVeiculo = value;
 				OnPropertyChanged("TipoVeiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "anofabricacao", TipoSql = "int2", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int16)]
+		public short? AnoFabricacao
+		{
+			get { return _AnoFabricacao; }
+			set
+			{
+				OnPropertyChanging("AnoFabricacao", _AnoFabricacao, value);
+				this._AnoFabricacao = value;
+				OnPropertyChanged("AnoFabricacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "anomodelo", TipoSql = "int2", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int16)]
+		public short? AnoModelo
+		{
+			get { return _AnoModelo; }
+			set
+			{
+				OnPropertyChanging("AnoModelo", _AnoModelo, value);
+				this._AnoModelo = value;
+				OnPropertyChanged("AnoModelo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "centrocusto", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CentroCusto
+		{
+			get { return _CentroCusto; }
+			set
+			{
+				OnPropertyChanging("CentroCusto", _CentroCusto, value);
+				this._CentroCusto = value;
+				OnPropertyChanged("CentroCusto");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "chassi", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Chassi
+		{
+			get { return _Chassi; }
+			set
+			{
+				OnPropertyChanging("Chassi", _Chassi, value);
+				this._Chassi = value;
+				OnPropertyChanged("Chassi");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cidadeemplacamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CidadeEmplacamento
+		{
+			get { return _CidadeEmplacamento; }
+			set
+			{
+				OnPropertyChanging("CidadeEmplacamento", _CidadeEmplacamento, value);
+				this._CidadeEmplacamento = value;
+				OnPropertyChanged("CidadeEmplacamento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cidadeorigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CidadeOrigem
+		{
+			get { return _CidadeOrigem; }
+			set
+			{
+				OnPropertyChanging("CidadeOrigem", _CidadeOrigem, value);
+				this._CidadeOrigem = value;
+				OnPropertyChanged("CidadeOrigem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cnpjempresadevinculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CnpjEmpresaDeVinculo
+		{
+			get { return _CnpjEmpresaDeVinculo; }
+			set
+			{
+				OnPropertyChanging("CnpjEmpresaDeVinculo", _CnpjEmpresaDeVinculo, value);
+				this._CnpjEmpresaDeVinculo = value;
+				OnPropertyChanged("CnpjEmpresaDeVinculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cor", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Cor
+		{
+			get { return _Cor; }
+			set
+			{
+				OnPropertyChanging("Cor", _Cor, value);
+				this._Cor = value;
+				OnPropertyChanged("Cor");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "estadoorigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string EstadoOrigem
+		{
+			get { return _EstadoOrigem; }
+			set
+			{
+				OnPropertyChanging("EstadoOrigem", _EstadoOrigem, value);
+				this._EstadoOrigem = value;
+				OnPropertyChanged("EstadoOrigem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "marca", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Marca
+		{
+			get { return _Marca; }
+			set
+			{
+				OnPropertyChanging("Marca", _Marca, value);
+				this._Marca = value;
+				OnPropertyChanged("Marca");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "marcaveiculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string MarcaVeiculo
+		{
+			get { return _MarcaVeiculo; }
+			set
+			{
+				OnPropertyChanging("MarcaVeiculo", _MarcaVeiculo, value);
+				this._MarcaVeiculo = value;
+				OnPropertyChanged("MarcaVeiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "modelo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Modelo
+		{
+			get { return _Modelo; }
+			set
+			{
+				OnPropertyChanging("Modelo", _Modelo, value);
+				this._Modelo = value;
+				OnPropertyChanged("Modelo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "modeloveiculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ModeloVeiculo
+		{
+			get { return _ModeloVeiculo; }
+			set
+			{
+				OnPropertyChanging("ModeloVeiculo", _ModeloVeiculo, value);
+				this._ModeloVeiculo = value;
+				OnPropertyChanged("ModeloVeiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerochassi", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int NumeroChassi
+		{
+			get { return _NumeroChassi; }
+			set
+			{
+				OnPropertyChanging("NumeroChassi", _NumeroChassi, value);
+				this._NumeroChassi = value;
+				OnPropertyChanged("NumeroChassi");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numeroterminal", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int NumeroTerminal
+		{
+			get { return _NumeroTerminal; }
+			set
+			{
+				OnPropertyChanging("NumeroTerminal", _NumeroTerminal, value);
+				this._NumeroTerminal = value;
+				OnPropertyChanged("NumeroTerminal");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "paisemplacamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string PaisEmplacamento
+		{
+			get { return _PaisEmplacamento; }
+			set
+			{
+				OnPropertyChanging("PaisEmplacamento", _PaisEmplacamento, value);
+				this._PaisEmplacamento = value;
+				OnPropertyChanged("PaisEmplacamento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "placacarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string PlacaCarreta
+		{
+			get { return _PlacaCarreta; }
+			set
+			{
+				OnPropertyChanging("PlacaCarreta", _PlacaCarreta, value);
+				this._PlacaCarreta = value;
+				OnPropertyChanged("PlacaCarreta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "proprietariodatanascimento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ProprietarioDataNascimento
+		{
+			get { return _ProprietarioDataNascimento; }
+			set
+			{
+				OnPropertyChanging("ProprietarioDataNascimento", _ProprietarioDataNascimento, value);
+				this._ProprietarioDataNascimento = value;
+				OnPropertyChanged("ProprietarioDataNascimento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "proprietarioie_rg", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ProprietarioIE_RG
+		{
+			get { return _ProprietarioIE_RG; }
+			set
+			{
+				OnPropertyChanging("ProprietarioIE_RG", _ProprietarioIE_RG, value);
+				this._ProprietarioIE_RG = value;
+				OnPropertyChanged("ProprietarioIE_RG");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "proprietarionome", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ProprietarioNome
+		{
+			get { return _ProprietarioNome; }
+			set
+			{
+				OnPropertyChanging("ProprietarioNome", _ProprietarioNome, value);
+				this._ProprietarioNome = value;
+				OnPropertyChanged("ProprietarioNome");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "proprietarionomemae", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ProprietarioNomeMae
+		{
+			get { return _ProprietarioNomeMae; }
+			set
+			{
+				OnPropertyChanging("ProprietarioNomeMae", _ProprietarioNomeMae, value);
+				this._ProprietarioNomeMae = value;
+				OnPropertyChanged("ProprietarioNomeMae");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "proprietariorg_uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ProprietarioRG_UF
+		{
+			get { return _ProprietarioRG_UF; }
+			set
+			{
+				OnPropertyChanging("ProprietarioRG_UF", _ProprietarioRG_UF, value);
+				this._ProprietarioRG_UF = value;
+				OnPropertyChanged("ProprietarioRG_UF");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "renavam", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Renavam
+		{
+			get { return _Renavam; }
+			set
+			{
+				OnPropertyChanging("Renavam", _Renavam, value);
+				this._Renavam = value;
+				OnPropertyChanged("Renavam");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "renavamcarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string RenavamCarreta
+		{
+			get { return _RenavamCarreta; }
+			set
+			{
+				OnPropertyChanging("RenavamCarreta", _RenavamCarreta, value);
+				this._RenavamCarreta = value;
+				OnPropertyChanged("RenavamCarreta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "statusequipamentorastreamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string StatusEquipamentoRastreamento
+		{
+			get { return _StatusEquipamentoRastreamento; }
+			set
+			{
+				OnPropertyChanging("StatusEquipamentoRastreamento", _StatusEquipamentoRastreamento, value);
+				this._StatusEquipamentoRastreamento = value;
+				OnPropertyChanged("StatusEquipamentoRastreamento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tecnologiarastreamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string TecnologiaRastreamento
+		{
+			get { return _TecnologiaRastreamento; }
+			set
+			{
+				OnPropertyChanging("TecnologiaRastreamento", _TecnologiaRastreamento, value);
+				this._TecnologiaRastreamento = value;
+				OnPropertyChanged("TecnologiaRastreamento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipocarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string TipoCarreta
+		{
+			get { return _TipoCarreta; }
+			set
+			{
+				OnPropertyChanging("TipoCarreta", _TipoCarreta, value);
+				this._TipoCarreta = value;
+				OnPropertyChanged("TipoCarreta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipoproprietario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string TipoProprietario
+		{
+			get { return _TipoProprietario; }
+			set
+			{
+				OnPropertyChanging("TipoProprietario", _TipoProprietario, value);
+				this._TipoProprietario = value;
+				OnPropertyChanged("TipoProprietario");
 			}
 		}
 	}

@@ -11,5 +11,13 @@ namespace DrateVio.Virtual.Types
 		public long NumeroLote { get; set; }
 		public int TipoDocumento { get; set; }
 		public string Uf { get; set; }
+		public string CnpjCpfCodigoEmissorDocumento { get; set; }
+		public string DIferencIDorNumeroDocumento { get; set; }
+		public DateTime? DtEmissaoDocumento { get; set; }
+		public int? FilialDocumento { get; set; }
+		public string NumeroSequenciaDocumento { get; set; }
+		public int Sequencia { get; set; }
+		public int? SerieDocumento { get; set; }
+		public int? UnidadeDocumento { get; set; }
 	}
 }

@@ -23,5 +23,8 @@ namespace DrateVio.Virtual.Types.Arquivo
 		public long id { get; set; }
 		public long idFilaImpressao { get; set; }
 		public long idRelatorio { get; set; }
+		public int? SequenciaPallet { get; set; }
+		public long? idArquivobinario { get; set; }
+		public int? validado { get; set; }
 	}
 }

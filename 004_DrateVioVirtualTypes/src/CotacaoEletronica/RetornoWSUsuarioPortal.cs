@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 	public class RetornoWSUsuarioPortal
 	{
 		public string Mensagem { get; set; }
+		public int SituacaoEnvio { get; set; }
 	}
 }

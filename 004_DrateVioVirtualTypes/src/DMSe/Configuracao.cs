@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.DMSe
 	public class Configuracao
 	{
 		public string SerialCertificadoDigital { get; set; }
+		public string UrlWebService { get; set; }
 	}
 }

@@ -28,5 +28,6 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 			this.Mensagem = string.Format("{0}\t{1}", pMensagem, pExcecao.Message);
 			this.SituacaoProcessamento = Enums.SituacaoProcessamento.Erro;
 		}
+		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
 	}
 }

@@ -29,5 +29,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		public string IdViagemAdministradora { get; set; }
 		public string RotaID { get; set; }
 		public bool Sucesso { get; set; }
+		public int CodigoMensagemAdministradora { get; set; }
+		public int SituacaoEnvio { get; set; }
 	}
 }

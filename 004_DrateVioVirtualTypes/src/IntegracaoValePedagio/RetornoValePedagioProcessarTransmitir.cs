@@ -7,6 +7,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 	public class RetornoValePedagioProcessarTransmitir : BaseTypes
 	{
 		private bool _erro;
+		private string _mensagem;
 
 		[AtributoCampo(NomeCampo = "erro", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
 		public bool erro
@@ -17,6 +18,18 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 				OnPropertyChanging("erro", _erro, value);
 				this._erro = value;
 				OnPropertyChanged("erro");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "mensagem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string mensagem
+		{
+			get { return _mensagem; }
+			set
+			{
+				OnPropertyChanging("mensagem", _mensagem, value);
+				this._mensagem = value;
+				OnPropertyChanged("mensagem");
 			}
 		}
 	}

@@ -46,6 +46,20 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		private decimal _ValorCartao;
 		private string _Veiculo;
 		private string _VeiculoCategoria;
+		private int? _AdministradoraPef;
+		private string _CidadeDestino;
+		private string _CidadeOrigem;
+		private long? _IdLocalImpressao;
+		private string _Mensagem;
+		private int _NumeroDocumentoViagem;
+		private int? _QtdTotalEixosCarreta1;
+		private int? _QtdTotalEixosCarreta2;
+		private int? _QtdTotalEixosCarreta3;
+		private int? _QtdTotalEixosVeiculo;
+		private string _RazaoSocialMotorista;
+		private string _TrajetoDescricao;
+		private string _UfDestino;
+		private string _UfOrigem;
 
 		[AtributoCampo(NomeCampo = "atualizarcadastrotrajeto", TipoSql = "bool", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Boolean)]
 		public bool AtualizarCadastroTrajeto
@@ -524,6 +538,174 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 				OnPropertyChanging("VeiculoCategoria", _VeiculoCategoria, value);
 				this._VeiculoCategoria = value;
 				OnPropertyChanged("VeiculoCategoria");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "administradorapef", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? AdministradoraPef
+		{
+			get { return _AdministradoraPef; }
+			set
+			{
+				OnPropertyChanging("AdministradoraPef", _AdministradoraPef, value);
+				this._AdministradoraPef = value;
+				OnPropertyChanged("AdministradoraPef");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cidadedestino", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CidadeDestino
+		{
+			get { return _CidadeDestino; }
+			set
+			{
+				OnPropertyChanging("CidadeDestino", _CidadeDestino, value);
+				this._CidadeDestino = value;
+				OnPropertyChanged("CidadeDestino");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cidadeorigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CidadeOrigem
+		{
+			get { return _CidadeOrigem; }
+			set
+			{
+				OnPropertyChanging("CidadeOrigem", _CidadeOrigem, value);
+				this._CidadeOrigem = value;
+				OnPropertyChanged("CidadeOrigem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "idlocalimpressao", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? IdLocalImpressao
+		{
+			get { return _IdLocalImpressao; }
+			set
+			{
+				OnPropertyChanging("IdLocalImpressao", _IdLocalImpressao, value);
+				this._IdLocalImpressao = value;
+				OnPropertyChanged("IdLocalImpressao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "mensagem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Mensagem
+		{
+			get { return _Mensagem; }
+			set
+			{
+				OnPropertyChanging("Mensagem", _Mensagem, value);
+				this._Mensagem = value;
+				OnPropertyChanged("Mensagem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerodocumentoviagem", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int NumeroDocumentoViagem
+		{
+			get { return _NumeroDocumentoViagem; }
+			set
+			{
+				OnPropertyChanging("NumeroDocumentoViagem", _NumeroDocumentoViagem, value);
+				this._NumeroDocumentoViagem = value;
+				OnPropertyChanged("NumeroDocumentoViagem");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qtdtotaleixoscarreta1", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? QtdTotalEixosCarreta1
+		{
+			get { return _QtdTotalEixosCarreta1; }
+			set
+			{
+				OnPropertyChanging("QtdTotalEixosCarreta1", _QtdTotalEixosCarreta1, value);
+				this._QtdTotalEixosCarreta1 = value;
+				OnPropertyChanged("QtdTotalEixosCarreta1");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qtdtotaleixoscarreta2", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? QtdTotalEixosCarreta2
+		{
+			get { return _QtdTotalEixosCarreta2; }
+			set
+			{
+				OnPropertyChanging("QtdTotalEixosCarreta2", _QtdTotalEixosCarreta2, value);
+				this._QtdTotalEixosCarreta2 = value;
+				OnPropertyChanged("QtdTotalEixosCarreta2");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qtdtotaleixoscarreta3", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? QtdTotalEixosCarreta3
+		{
+			get { return _QtdTotalEixosCarreta3; }
+			set
+			{
+				OnPropertyChanging("QtdTotalEixosCarreta3", _QtdTotalEixosCarreta3, value);
+				this._QtdTotalEixosCarreta3 = value;
+				OnPropertyChanged("QtdTotalEixosCarreta3");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qtdtotaleixosveiculo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? QtdTotalEixosVeiculo
+		{
+			get { return _QtdTotalEixosVeiculo; }
+			set
+			{
+				OnPropertyChanging("QtdTotalEixosVeiculo", _QtdTotalEixosVeiculo, value);
+				this._QtdTotalEixosVeiculo = value;
+				OnPropertyChanged("QtdTotalEixosVeiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "razaosocialmotorista", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string RazaoSocialMotorista
+		{
+			get { return _RazaoSocialMotorista; }
+			set
+			{
+				OnPropertyChanging("RazaoSocialMotorista", _RazaoSocialMotorista, value);
+				this._RazaoSocialMotorista = value;
+				OnPropertyChanged("RazaoSocialMotorista");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "trajetodescricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string TrajetoDescricao
+		{
+			get { return _TrajetoDescricao; }
+			set
+			{
+				OnPropertyChanging("TrajetoDescricao", _TrajetoDescricao, value);
+				this._TrajetoDescricao = value;
+				OnPropertyChanged("TrajetoDescricao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ufdestino", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfDestino
+		{
+			get { return _UfDestino; }
+			set
+			{
+				OnPropertyChanging("UfDestino", _UfDestino, value);
+				this._UfDestino = value;
+				OnPropertyChanged("UfDestino");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uforigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfOrigem
+		{
+			get { return _UfOrigem; }
+			set
+			{
+				OnPropertyChanging("UfOrigem", _UfOrigem, value);
+				this._UfOrigem = value;
+				OnPropertyChanged("UfOrigem");
 			}
 		}
 	}

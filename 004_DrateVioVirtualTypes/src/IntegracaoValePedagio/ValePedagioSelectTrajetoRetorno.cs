@@ -11,6 +11,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		private bool _Erro;
 		private decimal _Latitude;
 		private decimal _Longitude;
+		private string _Mensagem;
 
 		[AtributoCampo(NomeCampo = "codigoexterno", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CodigoExterno
@@ -69,6 +70,18 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 				OnPropertyChanging("Longitude", _Longitude, value);
 				this._Longitude = value;
 				OnPropertyChanged("Longitude");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "mensagem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Mensagem
+		{
+			get { return _Mensagem; }
+			set
+			{
+				OnPropertyChanging("Mensagem", _Mensagem, value);
+				this._Mensagem = value;
+				OnPropertyChanged("Mensagem");
 			}
 		}
 	}

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.Interno
 	[Serializable]
 	public class RetornoWSDrateVio
 	{
+		public string Status { get; set; }
 	}
 }

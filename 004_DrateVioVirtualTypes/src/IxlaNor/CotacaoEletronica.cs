@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	{
 		public int Situacao { get; set; }
 		public int id { get; set; }
+		public long idAdministradoraCotacaoEletronica { get; set; }
 	}
 }

@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	{
 		public int SituacaoProposta { get; set; }
 		public int id { get; set; }
+		public long idCotacaoEletronica { get; set; }
 	}
 }

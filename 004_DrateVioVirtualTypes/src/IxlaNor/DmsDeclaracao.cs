@@ -5,5 +5,9 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	[Serializable]
 	public class DmsDeclaracao
 	{
+		public int Empresa { get; set; }
+		public int Filial { get; set; }
+		public int Grupo { get; set; }
+		public int Sequencia { get; set; }
 	}
 }

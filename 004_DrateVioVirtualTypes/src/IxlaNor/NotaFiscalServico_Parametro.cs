@@ -7,6 +7,7 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	public class NotaFiscalServico_Parametro : BaseTypes
 	{
 		private string _NomeFormulario;
+		private int? _autorFormulario;
 
 		[AtributoCampo(NomeCampo = "nomeformulario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string NomeFormulario
@@ -17,6 +18,18 @@ namespace DrateVio.Virtual.Types.IxlaNor
 				OnPropertyChanging("NomeFormulario", _NomeFormulario, value);
 				this._NomeFormulario = value;
 				OnPropertyChanged("NomeFormulario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "autorformulario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? autorFormulario
+		{
+			get { return _autorFormulario; }
+			set
+			{
+				OnPropertyChanging("autorFormulario", _autorFormulario, value);
+				this._autorFormulario = value;
+				OnPropertyChanged("autorFormulario");
 			}
 		}
 	}

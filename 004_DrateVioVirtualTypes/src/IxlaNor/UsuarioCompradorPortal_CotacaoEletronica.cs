@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	public class UsuarioCompradorPortal_CotacaoEletronica
 	{
 		public int id { get; set; }
+		public long idAdministradoraCotacaoEletronica { get; set; }
 	}
 }

@@ -8,5 +8,9 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		public int UtilizarBaseCalculoReduzida { get; set; }
 		public int iDTipoVencimentognre { get; set; }
 		public int idtipocentrocusto { get; set; }
+		public int? CodigoHistorico { get; set; }
+		public decimal? PercentualReducaoBaseCalculo { get; set; }
+		public int? Reduzido { get; set; }
+		public decimal? ValorTipoVencimentognre { get; set; }
 	}
 }

@@ -17,5 +17,7 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		public decimal? ValorTotal { get; set; }
 		public decimal? Valormora { get; set; }
 		public decimal? ValorprIncipal { get; set; }
+		public long iDTransmissao { get; set; }
+		public int id { get; set; }
 	}
 }

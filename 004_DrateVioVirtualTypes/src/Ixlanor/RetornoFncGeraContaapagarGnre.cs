@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	public class RetornoFncGeraContaapagarGnre
 	{
 		public bool Erro { get; set; }
+		public string Mensagem { get; set; }
 	}
 }

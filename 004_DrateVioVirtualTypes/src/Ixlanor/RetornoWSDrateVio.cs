@@ -22,5 +22,6 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		public long numerolote { get; set; }
 		public bool sucesso { get; set; }
 		public string uf { get; set; }
+		public string idsessao { get; set; }
 	}
 }

@@ -12,5 +12,7 @@ namespace DrateVio.Virtual.Types.Manutencao
 		public long? SequenciagrCancelou { get; set; }
 		public int Situacao { get; set; }
 		public long id { get; set; }
+		public string NumeroPreGerenciamentoRisco { get; set; }
+		public int? SequenciagrUtilizado { get; set; }
 	}
 }

@@ -11,6 +11,14 @@ namespace DrateVio.Virtual.Types.Manutencao
 		private int _Grupo;
 		private int _Situacao;
 		private int _SituacaoConfirmacaoFusion;
+		private string _CodigoexternoCarga;
+		private DateTime _DtCarga;
+		private DateTime? _DtVinculacao;
+		private int? _NumeroVinculado;
+		private string _Retornows;
+		private string _TipoCargafusion;
+		private string _Veiculo;
+		private int _id;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
 		public DateTime DtInc
@@ -69,6 +77,102 @@ namespace DrateVio.Virtual.Types.Manutencao
 				OnPropertyChanging("SituacaoConfirmacaoFusion", _SituacaoConfirmacaoFusion, value);
 				this._SituacaoConfirmacaoFusion = value;
 				OnPropertyChanged("SituacaoConfirmacaoFusion");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigoexternocarga", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CodigoexternoCarga
+		{
+			get { return _CodigoexternoCarga; }
+			set
+			{
+				OnPropertyChanging("CodigoexternoCarga", _CodigoexternoCarga, value);
+				this._CodigoexternoCarga = value;
+				OnPropertyChanged("CodigoexternoCarga");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtcarga", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtCarga
+		{
+			get { return _DtCarga; }
+			set
+			{
+				OnPropertyChanging("DtCarga", _DtCarga, value);
+				this._DtCarga = value;
+				OnPropertyChanged("DtCarga");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtvinculacao", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime? DtVinculacao
+		{
+			get { return _DtVinculacao; }
+			set
+			{
+				OnPropertyChanging("DtVinculacao", _DtVinculacao, value);
+				this._DtVinculacao = value;
+				OnPropertyChanged("DtVinculacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerovinculado", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? NumeroVinculado
+		{
+			get { return _NumeroVinculado; }
+			set
+			{
+				OnPropertyChanging("NumeroVinculado", _NumeroVinculado, value);
+				this._NumeroVinculado = value;
+				OnPropertyChanged("NumeroVinculado");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "retornows", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Retornows
+		{
+			get { return _Retornows; }
+			set
+			{
+				OnPropertyChanging("Retornows", _Retornows, value);
+				this._Retornows = value;
+				OnPropertyChanged("Retornows");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipocargafusion", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string TipoCargafusion
+		{
+			get { return _TipoCargafusion; }
+			set
+			{
+				OnPropertyChanging("TipoCargafusion", _TipoCargafusion, value);
+				this._TipoCargafusion = value;
+				OnPropertyChanged("TipoCargafusion");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "veiculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Veiculo
+		{
+			get { return _Veiculo; }
+			set
+			{
+				OnPropertyChanging("Veiculo", _Veiculo, value);
+				this._Veiculo = value;
+				OnPropertyChanged("Veiculo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "id", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int id
+		{
+			get { return _id; }
+			set
+			{
+				OnPropertyChanging("id", _id, value);
+				this._id = value;
+				OnPropertyChanged("id");
 			}
 		}
 	}

@@ -14,6 +14,7 @@ namespace DrateVio.Virtual.Types.Manutencao
 		private string _XmlEnvio;
 		private string _XmlRetorno;
 		private long _idIntegracaofusion;
+		private int _id;
 
 		[AtributoCampo(NomeCampo = "complemento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string Complemento
@@ -108,6 +109,18 @@ namespace DrateVio.Virtual.Types.Manutencao
 				OnPropertyChanging("idIntegracaofusion", _idIntegracaofusion, value);
 				this._idIntegracaofusion = value;
 				OnPropertyChanged("idIntegracaofusion");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "id", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int id
+		{
+			get { return _id; }
+			set
+			{
+				OnPropertyChanging("id", _id, value);
+				this._id = value;
+				OnPropertyChanged("id");
 			}
 		}
 	}

@@ -26,5 +26,8 @@ namespace DrateVio.Virtual.Types.NFSe
 		public int Serie { get; set; }
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
 		public int Unidade { get; set; }
+		public string ChaveAcessoNFSe { get; set; }
+		public string ChaveRPS { get; set; }
+		public int SituacaoNFSe { get; set; }
 	}
 }

@@ -37,5 +37,7 @@ namespace DrateVio.Virtual.Types.PEF
 		public int Filial { get; set; }
 		public int Unidade { get; set; }
 		public long IdPagamentoEletronico { get; set; }
+		public string Justificativa { get; set; }
+		public int Sequencia { get; set; }
 	}
 }

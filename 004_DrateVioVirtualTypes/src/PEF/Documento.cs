@@ -14,5 +14,9 @@ namespace DrateVio.Virtual.Types.PEF
 		public string SerieSigla { get; set; }
 		public decimal ValorMercadoria { get; set; }
 		public decimal? ValorMercadoriaPorUnidade { get; set; }
+		public int Quantidade { get; set; }
+		public string TipoCalculo { get; set; }
+		public int TipoDocumento { get; set; }
+		public string UnidadeMedidaMercadoria { get; set; }
 	}
 }

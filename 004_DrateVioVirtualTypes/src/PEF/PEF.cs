@@ -53,5 +53,11 @@ namespace DrateVio.Virtual.Types.PEF
 		public string categoriaveiculo { get; set; }
 		public string CnpjFilialContratante { get; set; }
 		public int ValorTotalFrete { get; set; }
+		public string DistanciaRetorno { get; set; }
+		public string InformacoesContratado { get; set; }
+		public string extensaotrajeto { get; set; }
+		public string numerocartaovalepedagio { get; set; }
+		public int? tipocarga { get; set; }
+		public string tipoembalagemefrete { get; set; }
 	}
 }

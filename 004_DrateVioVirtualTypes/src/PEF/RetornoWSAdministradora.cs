@@ -46,5 +46,10 @@ namespace DrateVio.Virtual.Types.PEF
 		public string IdRoteirizacaoAdministradora { get; set; }
 		public string MensagemCompleta { get; set; }
 		public DrateVio.Virtual.Types.PEF.Enums.Adiministradora Administradora { get; set; }
+		public int AdministradoraPEF { get; set; }
+		public string AvisoTransportador { get; set; }
+		public string DigitoViagemAdministradora { get; set; }
+		public long IdParcela { get; set; }
+		public string VersaoServico { get; set; }
 	}
 }

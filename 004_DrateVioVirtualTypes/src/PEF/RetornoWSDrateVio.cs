@@ -48,5 +48,7 @@ namespace DrateVio.Virtual.Types.PEF
 			this.EmpresaPEF = pArgumentos.Empresa;
 			this.SequenciaPEF = pArgumentos.SequenciaPEF;
 		}
+		public DateTime? DataObject { get; set; }
+		public int SituacaoEnvio { get; set; }
 	}
 }

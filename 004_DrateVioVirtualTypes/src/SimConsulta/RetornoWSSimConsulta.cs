@@ -10,5 +10,7 @@ namespace DrateVio.Virtual.Types.SimConsulta
 		public bool erro { get; set; }
 		public string mensagem { get; set; }
 		public string pis { get; set; }
+		public string codigoretorno { get; set; }
+		public string rntrc { get; set; }
 	}
 }

@@ -15,5 +15,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int UtilizarPesquisaMotorista { get; set; }
 		public int UtilizarPesquisaVeiculo { get; set; }
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteIntegracao { get; set; }
+		public long IdContaGerenciadoraRisco { get; set; }
 	}
 }

@@ -14,5 +14,8 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+		public string GerenciadoraRisco { get; set; }
+		public int SituacaoEnvioGR { get; set; }
+		public int VersaoLayout { get; set; }
 	}
 }

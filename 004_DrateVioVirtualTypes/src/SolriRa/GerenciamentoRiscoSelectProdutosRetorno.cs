@@ -9,5 +9,9 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string CodigoExternoProduto { get; set; }
 		public bool Erro { get; set; }
 		public long QuantidadeProduto { get; set; }
+		public string Mensagem { get; set; }
+		public int? NumeroNotaFiscal { get; set; }
+		public decimal PesoProduto { get; set; }
+		public string SerieNotaFiscal { get; set; }
 	}
 }

@@ -41,5 +41,18 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int UsuarioCodigoInclusao { get; set; }
 		public string Veiculo { get; set; }
 		public string MotoristaTelefone { get; set; }
+		public string CodigoExternoFilial { get; set; }
+		public string AmbienteIntegracaoGerenciadoraRisco { get; set; }
+		public string CnpjContrato { get; set; }
+		public string CnpjCpfCodigoGerenciadoraRisco { get; set; }
+		public string CodigoExternoTipoOperacao { get; set; }
+		public int? CodigoIbgeOrigem { get; set; }
+		public string Mensagem { get; set; }
+		public string MotoristaNome { get; set; }
+		public int NumeroSequenciaDocumentoOrigem { get; set; }
+		public string PaisOrigem { get; set; }
+		public decimal PesoTotalMercadoria { get; set; }
+		public string UfOrigem { get; set; }
+		public decimal? ValorTotalMercadoria { get; set; }
 	}
 }

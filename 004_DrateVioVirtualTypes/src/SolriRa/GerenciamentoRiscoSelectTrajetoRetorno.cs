@@ -9,5 +9,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public bool Erro { get; set; }
 		public int? SequenciaRotograma { get; set; }
 		public string VeiculoRotograma { get; set; }
+		public string Mensagem { get; set; }
 	}
 }

@@ -5,5 +5,9 @@ namespace DrateVio.Virtual.Types.SolriRa
 	[Serializable]
 	public class LoginWS
 	{
+		public int CodigoCliente { get; set; }
+		public string Senha { get; set; }
+		public string URL { get; set; }
+		public string Usuario { get; set; }
 	}
 }

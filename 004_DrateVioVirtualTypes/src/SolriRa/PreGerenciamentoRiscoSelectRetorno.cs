@@ -17,5 +17,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string Motorista { get; set; }
 		public string NumeroPreGerenciamentoRisco { get; set; }
 		public string Veiculo { get; set; }
+		public string Mensagem { get; set; }
 	}
 }

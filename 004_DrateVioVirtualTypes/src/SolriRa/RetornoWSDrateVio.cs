@@ -19,5 +19,9 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public long SequenciaGegerenciamentoRisco { get; set; }
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
+		public short AnoSMP { get; set; }
+		public string NumeroDocumento { get; set; }
+		public int NumeroSMP { get; set; }
+		public int SituacaoEnvio { get; set; }
 	}
 }

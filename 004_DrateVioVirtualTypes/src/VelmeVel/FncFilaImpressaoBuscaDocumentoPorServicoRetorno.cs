@@ -10,5 +10,7 @@ namespace DrateVio.Virtual.Types.VelmeVel
 		public string Mensagem { get; set; }
 		public int? TempoPadraoProcessamento { get; set; }
 		public int TipoArquivoImpressao { get; set; }
+		public long? ID { get; set; }
+		public long? IdProximoRegistroFila { get; set; }
 	}
 }

@@ -10,5 +10,6 @@ namespace DrateVio.Virtual.Types.arquivo
 		public string Observacao { get; set; }
 		public string id { get; set; }
 		public string NomeArquivo { get; set; }
+		public int TipoArquivo { get; set; }
 	}
 }

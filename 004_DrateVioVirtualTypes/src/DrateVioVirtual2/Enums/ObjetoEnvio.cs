@@ -6,6 +6,7 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2.Enums
 	{
 		Lote = 1,
 		Documento = 2,
-		Evento = 3
+		Evento = 3,
+		Nenhum = 1
 	}
 }

@@ -10,5 +10,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 		public List<DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais.PontosdePassagens> pontosdePassagens { get; set; }
 		public string login { get; set; }
 		public string senha { get; set; }
+		public string name { get; set; }
 	}
 }

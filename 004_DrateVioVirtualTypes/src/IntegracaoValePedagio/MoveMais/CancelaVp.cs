@@ -7,5 +7,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 	{
 		public int idIntern { get; set; }
 		public string placaVeiculo { get; set; }
+		public long idProtocolo { get; set; }
+		public string login { get; set; }
+		public string senha { get; set; }
 	}
 }

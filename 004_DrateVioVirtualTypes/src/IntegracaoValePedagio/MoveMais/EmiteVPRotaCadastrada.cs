@@ -9,5 +9,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 		public int routeId { get; set; }
 		public decimal valorVP { get; set; }
 		public string placaVeiculo { get; set; }
+		public string expirationVP { get; set; }
+		public string login { get; set; }
+		public string senha { get; set; }
 	}
 }

@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.PEF.PagBem
 	public class retConciliacaoFinanceira
 	{
 		public bool isSucesso { get; set; }
+		public int? resultado { get; set; }
 	}
 }

@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.PEF.PagBem
 	{
 		public string access_token { get; set; }
 		public string error_description { get; set; }
+		public string error { get; set; }
 	}
 }

@@ -5,5 +5,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	[Serializable]
 	public class Coordenada
 	{
+		public decimal? Latitude { get; set; }
+		public decimal? Longitude { get; set; }
 	}
 }

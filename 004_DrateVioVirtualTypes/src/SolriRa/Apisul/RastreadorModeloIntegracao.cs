@@ -5,5 +5,11 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	[Serializable]
 	public class RastreadorModeloIntegracao
 	{
+		public string EmitenteCNPJ { get; set; }
+		public string EquipamentoMovel { get; set; }
+		public long IdFabricante { get; set; }
+		public long IdRastreador { get; set; }
+		public long IdTipoComunicacao { get; set; }
+		public int Numero { get; set; }
 	}
 }

@@ -6,5 +6,8 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	public class SMPPontoCargaModeloIntegracao
 	{
 		public decimal ValorCarga { get; set; }
+		public string CNPJRemetente { get; set; }
+		public string Projeto { get; set; }
+		public string TipoCarga { get; set; }
 	}
 }

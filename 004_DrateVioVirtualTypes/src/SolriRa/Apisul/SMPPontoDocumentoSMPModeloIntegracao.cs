@@ -7,5 +7,8 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	public class SMPPontoDocumentoSMPModeloIntegracao
 	{
 		public List<DrateVio.Virtual.Types.SolriRa.Apisul.SMPPontoDocumentoSMPModeloIntegracao> ListDocumentoSMP { get; set; }
+		public string Documento { get; set; }
+		public long IdTipoDocumentoSMP { get; set; }
+		public string Valor { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 {
@@ -54,5 +55,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 		public string RastreadorCarreta1 { get; set; }
 		public string RastreadorCavalo { get; set; }
 		public decimal VlCarga { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Apisul.SMPPontoDocumentoSMPModeloIntegracao> documentos { get; set; }
+		public string produtos { get; set; }
 	}
 }

@@ -26,5 +26,6 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 		public string strEndNumero { get; set; }
 		public string strEndRua { get; set; }
 		public string strTipoPF { get; set; }
+		public int? Referencias { get; set; }
 	}
 }

@@ -5,5 +5,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 	[Serializable]
 	public class PesquisaMotorista
 	{
+		public string CdPessoa { get; set; }
+		public string EmailRetorno { get; set; }
 	}
 }

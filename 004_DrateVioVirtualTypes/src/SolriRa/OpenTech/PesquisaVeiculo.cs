@@ -5,5 +5,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 	[Serializable]
 	public class PesquisaVeiculo
 	{
+		public string CdVeic { get; set; }
+		public string EmailRetorno { get; set; }
 	}
 }

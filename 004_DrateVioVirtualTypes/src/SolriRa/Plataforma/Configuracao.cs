@@ -13,5 +13,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 		public string Usuario { get; set; }
 		public bool UtilizarPlataforma { get; set; }
 		public int IdGerenciadoraConfiguracao { get; set; }
+		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 		public string Ambiente { get; set; }
 		public string NomeTabela { get; set; }
 		public string TipoRetorno { get; set; }
+		public string Login { get; set; }
+		public string Senha { get; set; }
 	}
 }

@@ -14,5 +14,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retEfetivaPreSM)new System.Xml.Serialization.XmlSerializer(typeof(retEfetivaPreSM)).Deserialize(lLeitor);
 		}
+		public string CodSolicitacao { get; set; }
 	}
 }

@@ -14,5 +14,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 		}
 		public int CodErro { get; set; }
 		public string MsgErro { get; set; }
+		public string URL { get; set; }
 	}
 }

@@ -15,5 +15,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retResultadoPesquisaConsulta)new System.Xml.Serialization.XmlSerializer(typeof(retResultadoPesquisaConsulta)).Deserialize(lLeitor);
 		}
+		public int? Codigo { get; set; }
 	}
 }

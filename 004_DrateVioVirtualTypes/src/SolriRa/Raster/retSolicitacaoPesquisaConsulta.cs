@@ -14,5 +14,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retSolicitacaoPesquisaConsulta)new System.Xml.Serialization.XmlSerializer(typeof(retSolicitacaoPesquisaConsulta)).Deserialize(lLeitor);
 		}
+		public int? Codigo { get; set; }
 	}
 }

@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.EFDReinf.v1_01_01.EnvioLoteEventos
 	public class TIdeContribuinte
 	{
 		public int tpInsc { get; set; }
+		public string nrInsc { get; set; }
 	}
 }
