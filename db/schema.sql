@@ -724,7 +724,7 @@ create table if not exists gerenciamentorisco (
     grupodocumentoorigem int4,
     empresadocumentoorigem int4,
     idgerenciadorarisco int4,
-    ambienteintegracaogerenciadorarisco int4,
+    ambienteintegracaogerenciadorarisco varchar(20),
     veiculo varchar(10),
     carreta1 varchar(10),
     carreta2 varchar(10),

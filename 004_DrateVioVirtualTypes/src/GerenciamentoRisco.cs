@@ -47,7 +47,7 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "anogerenciamentorisco", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		[AtributoCampo(NomeCampo = "anogerenciamentorisco", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int anoGerenciamentoRisco
 		{
 			get { return _anoGerenciamentoRisco; }
