@@ -785,3 +785,13 @@ alter table veiculo add column if not exists modeloveiculo varchar(20);
 alter table veiculo add column if not exists carroceria varchar(100);
 alter table tipoveiculo add column if not exists tracao int4;
 alter table tipoveiculo add column if not exists descricao varchar(100);
+
+-- The addresses of each operation of a freight-payment or toll administrator's web service
+-- (BLL.AdministradoraPEF_URLWebService); ambiente 2 (homologation) takes the homologation one.
+create table if not exists administradorapef_urlwebservice (
+    idadministradorapef int4 not null,
+    operacao int4 not null,
+    urlwebserviceproducao varchar(500),
+    urlwebservicehomologacao varchar(500),
+    primary key (idadministradorapef, operacao)
+);

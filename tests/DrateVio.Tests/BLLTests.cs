@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DrateVio.Virtual.BLL;
+using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
 using Xunit;
@@ -148,6 +149,24 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void PegaUrlWebService_AmbienteEscolheAUrlEOperacaoSemCadastroDaNulo()
+        {
+            Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9007");
+            Programa.Sql("insert into administradorapef_urlwebservice values (9007, 1, 'http://127.0.0.1/prod', 'http://127.0.0.1/homolog')");
+            try
+            {
+                var lAdministradora = (Types.PEF.Enums.Adiministradora)9007;
+                Assert.Equal("http://127.0.0.1/prod", BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Producao, (Types.PEF.Enums.Operacao)1));
+                Assert.Equal("http://127.0.0.1/homolog", BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Homologacao, (Types.PEF.Enums.Operacao)1));
+                Assert.Null(BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Producao, (Types.PEF.Enums.Operacao)2));
+            }
+            finally
+            {
+                Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9007");
             }
         }
     }
