@@ -13,7 +13,7 @@ namespace DrateVio.Virtual.Types
 		private int? _EmpresaDocumento;
 		private int? _FilialDocumento;
 		private int? _GrupoDocumento;
-		private long? _IDEvento;
+		private string _IDEvento;
 		private long? _NumeroLote;
 		private string _NumeroSequenciaDocumento;
 		private int _Sequencia;
@@ -106,8 +106,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idevento", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
-		public long? IDEvento
+		[AtributoCampo(NomeCampo = "idevento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string IDEvento
 		{
 			get { return _IDEvento; }
 			set

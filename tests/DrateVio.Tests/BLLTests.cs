@@ -169,5 +169,24 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9007");
             }
         }
+
+        [Fact]
+        public void EventoRegistrado_ChaveDoIDETipoDoDocumentoDoLote()
+        {
+            string lChave = new string('3', 44);
+            Assert.Equal(lChave, DocumentoEletronicoEventoRegistrado.ExtrairChaveAcesso("ID110111" + lChave + "01"));
+
+            Programa.Sql("delete from documentoeletronicoeventoregistrado where grupodocumento = 9007");
+            Programa.Sql("insert into documentoeletronicoeventoregistrado (sequencia, grupodocumento, empresadocumento, ufemissordocumento, numerolote, tipodocumento) values (900701, 9007, 1, 'SC', 77, 57)");
+            try
+            {
+                Assert.Equal(57, (int)DocumentoEletronicoEventoRegistrado.TipoDocumentoOriginal(Conexao(), 9007, 1, "SC", 77));
+                Assert.ThrowsAny<Exception>(() => DocumentoEletronicoEventoRegistrado.TipoDocumentoOriginal(Conexao(), 9007, 1, "SC", 78));
+            }
+            finally
+            {
+                Programa.Sql("delete from documentoeletronicoeventoregistrado where grupodocumento = 9007");
+            }
+        }
     }
 }
