@@ -145,6 +145,7 @@ namespace DrateVio.Tests
 
                 Assert.False(lBll.SelectGerenciamentoRisco(900701).Erro);
                 Assert.True(lBll.SelectGerenciamentoRisco(900799).Erro);
+                Assert.True(lBll.SelectGerenciamentoRiscoVeiculo(9007, 1, 9007, "ZZZ9007").Erro);
             }
             finally
             {
