@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using DrateVio.Virtual.BLL;
+using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
 using Xunit;
@@ -114,6 +116,77 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql("delete from cidade_parametro where pais = 'T9007'");
+            }
+        }
+
+        [Fact]
+        public void GerenciamentoRisco_SituacaoGravadaSeleciona_ProdutoSemCodigoEErro_SequenciaInexistenteEErro()
+        {
+            const string lLimpar = "delete from gerenciamentorisco_produto where sequencia between 900700 and 900799; delete from gerenciamentorisco where sequencia between 900700 and 900799; delete from gerenciadorarisco_produto where idgerenciadorarisco = 9007";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into gerenciamentorisco (sequencia, idgerenciadorarisco, veiculo, situacaopregerenciamentorisco) values (900701, 9007, 'TST9007', 1), (900702, 9007, 'TST9007', 1)");
+            Programa.Sql("insert into gerenciadorarisco_produto (id, idgerenciadorarisco, codigoprodutogerenciadora) values (900701, 9007, 'ELETRO')");
+            Programa.Sql("insert into gerenciamentorisco_produto (sequencia, item, idproduto, numeronotafiscal) values (900701, 1, 900701, 55), (900701, 2, 900702, 56)");
+            try
+            {
+                var lBll = new GerenciamentoRisco(Conexao());
+                Types.GerenciamentoRisco lGR = lBll.Select(900702);
+                lGR.SituacaoPreGerenciamentoRisco = 2;
+                lBll.Update(lGR);
+                Assert.Equal(new long[] { 900701 }, lBll.SelectPreGerenciamentoRisco(9007, "TST9007", 1).Select(g => g.Sequencia));
+                Assert.False(lBll.Select(900799).HasRow);
+
+                var lProdutos = lBll.SelectGerenciamentoRiscoProdutos(900701);
+                Assert.Equal("ELETRO", lProdutos[0].CodigoExternoProduto);
+                Assert.False(lProdutos[0].Erro);
+                Assert.True(lProdutos[1].Erro);
+                Assert.Contains("56", lProdutos[1].Mensagem);
+                Assert.Single(lBll.SelectGerenciamentoRiscoProdutos(900701, 0, 0, 0, 0, 0, 0, 0, 55));
+
+                Assert.False(lBll.SelectGerenciamentoRisco(900701).Erro);
+                Assert.True(lBll.SelectGerenciamentoRisco(900799).Erro);
+                Assert.True(lBll.SelectGerenciamentoRiscoVeiculo(9007, 1, 9007, "ZZZ9007").Erro);
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void PegaUrlWebService_AmbienteEscolheAUrlEOperacaoSemCadastroDaNulo()
+        {
+            Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9007");
+            Programa.Sql("insert into administradorapef_urlwebservice values (9007, 1, 'http://127.0.0.1/prod', 'http://127.0.0.1/homolog')");
+            try
+            {
+                var lAdministradora = (Types.PEF.Enums.Adiministradora)9007;
+                Assert.Equal("http://127.0.0.1/prod", BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Producao, (Types.PEF.Enums.Operacao)1));
+                Assert.Equal("http://127.0.0.1/homolog", BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Homologacao, (Types.PEF.Enums.Operacao)1));
+                Assert.Null(BLL.PEF.ContratoFrete.PegaUrlWebService(Conexao(), lAdministradora, Types.Enums.Ambiente.Producao, (Types.PEF.Enums.Operacao)2));
+            }
+            finally
+            {
+                Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9007");
+            }
+        }
+
+        [Fact]
+        public void EventoRegistrado_ChaveDoIDETipoDoDocumentoDoLote()
+        {
+            string lChave = new string('3', 44);
+            Assert.Equal(lChave, DocumentoEletronicoEventoRegistrado.ExtrairChaveAcesso("ID110111" + lChave + "01"));
+
+            Programa.Sql("delete from documentoeletronicoeventoregistrado where grupodocumento = 9007");
+            Programa.Sql("insert into documentoeletronicoeventoregistrado (sequencia, grupodocumento, empresadocumento, ufemissordocumento, numerolote, tipodocumento) values (900701, 9007, 1, 'SC', 77, 57)");
+            try
+            {
+                Assert.Equal(57, (int)DocumentoEletronicoEventoRegistrado.TipoDocumentoOriginal(Conexao(), 9007, 1, "SC", 77));
+                Assert.ThrowsAny<Exception>(() => DocumentoEletronicoEventoRegistrado.TipoDocumentoOriginal(Conexao(), 9007, 1, "SC", 78));
+            }
+            finally
+            {
+                Programa.Sql("delete from documentoeletronicoeventoregistrado where grupodocumento = 9007");
             }
         }
     }
