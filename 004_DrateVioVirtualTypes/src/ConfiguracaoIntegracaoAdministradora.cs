@@ -11,5 +11,6 @@ namespace DrateVio.Virtual.Types
 		public string Versao { get; set; }
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
 		public int? IxlaNor { get; set; }
+		public DrateVio.Virtual.Types.ConfiguracaoIntegracaoAdministradora_Login Login { get; set; }
 	}
 }

@@ -22,5 +22,6 @@ namespace DrateVio.Virtual.Types
 		public int Grupo { get; set; }
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
+		public int SequenciaComposicao { get; set; }
 	}
 }

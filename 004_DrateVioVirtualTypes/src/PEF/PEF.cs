@@ -59,5 +59,16 @@ namespace DrateVio.Virtual.Types.PEF
 		public string numerocartaovalepedagio { get; set; }
 		public int? tipocarga { get; set; }
 		public string tipoembalagemefrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagamento InformacoesSaldoFrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagamento InformacoesAdiantamentoFrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta1 { get; set; }
+		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta2 { get; set; }
+		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta3 { get; set; }
+		public DrateVio.Virtual.Types.PEF.ParticipantePEF FavorecidoAdiantamento { get; set; }
+		public DrateVio.Virtual.Types.PEF.ParticipantePEF PagadorFrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.EnderecoPEF EnderecoOrigem { get; set; }
+		public DrateVio.Virtual.Types.PEF.EnderecoPEF EnderecoDestino { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.FreteItem> FreteItem { get; set; }
+		public List<DrateVio.Virtual.Types.DUV> Manifestos { get; set; }
 	}
 }

@@ -16,5 +16,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int UtilizarPesquisaVeiculo { get; set; }
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteIntegracao { get; set; }
 		public long IdContaGerenciadoraRisco { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Configuracao_LoginWS LoginWS { get; set; }
 	}
 }

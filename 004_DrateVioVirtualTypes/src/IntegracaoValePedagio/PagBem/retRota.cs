@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
 {
@@ -6,5 +7,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
 	public class retRota
 	{
 		public bool isSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
+		public DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem.retRotaResultado resultado { get; set; }
 	}
 }

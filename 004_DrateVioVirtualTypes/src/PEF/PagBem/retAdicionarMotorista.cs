@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.PEF.PagBem
 {
@@ -6,5 +7,7 @@ namespace DrateVio.Virtual.Types.PEF.PagBem
 	public class retAdicionarMotorista
 	{
 		public bool isSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
 	}
 }

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.SolriRa.Apisul
 {
 	[Serializable]
 	public class retInsereRota
 	{
+		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensAviso { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensErro { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensSucesso { get; set; }
 	}
 }

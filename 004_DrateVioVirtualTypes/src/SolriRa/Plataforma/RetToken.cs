@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 	{
 		public string msg { get; set; }
 		public string verify { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Plataforma.RetToken_Detalhe token_detail { get; set; }
 	}
 }

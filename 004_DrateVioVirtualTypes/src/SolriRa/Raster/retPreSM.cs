@@ -14,5 +14,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retPreSM)new System.Xml.Serialization.XmlSerializer(typeof(retPreSM)).Deserialize(lLeitor);
 		}
+		public DrateVio.Virtual.Types.SolriRa.Raster.retPreSMDados PreSM { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.SolriRa.Raster
 {
@@ -16,5 +17,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 				return (retResultadoPesquisaConsulta)new System.Xml.Serialization.XmlSerializer(typeof(retResultadoPesquisaConsulta)).Deserialize(lLeitor);
 		}
 		public int? Codigo { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Raster.retJustificativa> Justificativas { get; set; }
 	}
 }

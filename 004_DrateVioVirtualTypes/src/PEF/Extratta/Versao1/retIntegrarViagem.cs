@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
 	{
 		public bool Sucesso { get; set; }
 		public string Mensagem { get; set; }
+		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemObjeto Objeto { get; set; }
 	}
 }

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
+{
+	[Serializable]
+	public class retStatus
+	{
+		public string code { get; set; }
+		public string message { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
+{
+	[Serializable]
+	public class retConsultarSituacaoTagVeiculoResultado
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
+{
+	[Serializable]
+	public class retConsultarViagemPedagioResultado
+	{
+		public string situacaoPedagio { get; set; }
+		public int? idViagem { get; set; }
+	}
+}

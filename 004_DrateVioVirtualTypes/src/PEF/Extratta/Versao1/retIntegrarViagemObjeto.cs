@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
+{
+	[Serializable]
+	public class retIntegrarViagemObjeto
+	{
+		public DrateVio.Virtual.Types.EFDReinf.v1_01_01.EnvioLoteEventos.ReinfEnvioLoteEventosEventos Eventos { get; set; }
+		public long? Idviagem { get; set; }
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF
+{
+	/// <summary>
+	/// Where and how a payment of the freight is made.
+	/// </summary>
+	[Serializable]
+	public class InformacoesPagamento
+	{
+		public string Agencia { get; set; }
+		public string Conta { get; set; }
+		public string DigitoAgencia { get; set; }
+		public string DigitoConta { get; set; }
+		public string NumeroCartao { get; set; }
+		public string AgenciaComDigito { get; set; }
+		public int? Banco { get; set; }
+		public string ContaComDigito { get; set; }
+		public int FormaPagamento { get; set; }
+		public string TipoConta { get; set; }
+	}
+}

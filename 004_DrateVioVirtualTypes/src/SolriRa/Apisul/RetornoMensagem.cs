@@ -1,0 +1,14 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Apisul
+{
+	/// <summary>
+	/// A message of an Apisul answer.
+	/// </summary>
+	[Serializable]
+	public class RetornoMensagem
+	{
+		public string Codigo { get; set; }
+		public string Mensagem { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Raster
+{
+	[Serializable]
+	public class retPreSMDados
+	{
+		public int? Codigo { get; set; }
+	}
+}
