@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.DMSe.XML.v100.envioXML
+{
+	[Serializable]
+	public class retornoCriticaLoteDms
+	{
+		public string sit { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace DrateVio.Virtual.Types.DMSe.XML.v100.envioXML
+{
+	[Serializable]
+	public class retornoGuia
+	{
+		public string guia { get; set; }
+		public string mot { get; set; }
+		public int sit { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.EasyDoc
+{
+	[Serializable]
+	public class IntegracaoComprovanteeasydoc
+	{
+	}
+}

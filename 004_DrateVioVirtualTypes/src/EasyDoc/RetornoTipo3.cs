@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.EasyDoc
+{
+	[Serializable]
+	public class RetornoTipo3
+	{
+		public DrateVio.Virtual.Types.PEF.PagBem.retContratoFreteResultado Resultado { get; set; }
+		public string Status { get; set; }
+	}
+}

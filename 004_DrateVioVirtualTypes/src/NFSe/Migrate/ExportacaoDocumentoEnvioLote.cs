@@ -1,0 +1,21 @@
+using System;
+
+namespace DrateVio.Virtual.Types.NFSe.Migrate
+{
+	[Serializable]
+	public class ExportacaoDocumentoEnvioLote
+	{
+		public string CnpjEmpresa { get; set; }
+		public string EmitidoRecebido { get; set; }
+		public string ModeloDocumento { get; set; }
+		public int NumeroFinal { get; set; }
+		public int NumeroInicial { get; set; }
+		public string ResumoDocumento { get; set; }
+		public int StatutsDocumento { get; set; }
+		public int Versao { get; set; }
+		public int tpAmb { get; set; }
+		public DateTime DataEmissaoFinal { get; set; }
+		public DateTime DataEmissaoInicial { get; set; }
+		public int serie { get; set; }
+	}
+}

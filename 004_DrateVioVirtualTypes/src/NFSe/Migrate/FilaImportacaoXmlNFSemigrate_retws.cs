@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.NFSe.Migrate
+{
+	[Serializable]
+	public class FilaImportacaoXmlNFSemigrate_retws
+	{
+	}
+}

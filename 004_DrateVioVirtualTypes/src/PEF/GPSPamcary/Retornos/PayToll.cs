@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos
+{
+	[Serializable]
+	public class PayToll
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Gerenciadora
+{
+	[Serializable]
+	public class Agendamento
+	{
+	}
+}
