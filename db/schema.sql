@@ -411,3 +411,491 @@ create table if not exists gerenciadorarisco_urlwebservice (
     urlhomologacao varchar,
     urlproducao varchar
 );
+
+-- The tables beside the SQL of the 002 classes that no other part creates: the branch (its CNPJ,
+-- state and time zone), the cities, a voucher's route, the company and IxlaNor parameters that
+-- name the default toll administrator, and the categories of vehicles of each administrator.
+create table if not exists filial (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    primary key (grupo, empresa, codigo)
+);
+alter table filial add column if not exists cnpj varchar;
+alter table filial add column if not exists uf varchar(2);
+alter table filial add column if not exists matriz int4;
+alter table filial add column if not exists fusohorario varchar;
+
+create table if not exists cidade (
+    pais varchar not null,
+    uf varchar(2) not null,
+    nome varchar not null,
+    codigoibge int4,
+    latitude numeric,
+    longitude numeric,
+    primary key (pais, uf, nome)
+);
+
+create table if not exists trajeto (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    descricao varchar,
+    codigoexterno varchar,
+    atualizarcadastro bool not null default false,
+    primary key (grupo, empresa, codigo)
+);
+
+create table if not exists trajeto_parada (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    ordem int4 not null,
+    pais varchar not null,
+    uf varchar(2) not null,
+    cidade varchar not null,
+    codigoexterno varchar,
+    primary key (grupo, empresa, trajeto, ordem)
+);
+
+create table if not exists empresa_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, tipodocumento)
+);
+alter table empresa_parametro add column if not exists cnpjcpfcodigoadministradoraintegracaopadrao varchar;
+alter table empresa_parametro add column if not exists vinculoadministradoraintegracaopadrao int4;
+alter table empresa_parametro add column if not exists liberarvalepedagioautomaticamente int4;
+
+create table if not exists ixlanor.valepedagio_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    cnpjcpfcodigoadministradoraintegracaopadrao varchar,
+    vinculoadministradoraintegracaopadrao int4,
+    liberarvalepedagioautomaticamente int4,
+    primary key (grupo, empresa, filial, unidade)
+);
+
+create table if not exists cadastro_vinculo_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+alter table cadastro_vinculo_parametro add column if not exists codigoadministradoravalepedagio int4;
+
+create table if not exists ixlanor.pagamentoeletronicofrete_parametro_administradora (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    codigoadministradora int4,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+
+-- The category of a vehicle set for an administrator (idadministradorapef, the code of
+-- Types.PEF.Enums.Adiministradora): by its total number of axles and whether the tractor runs on
+-- dual wheels (an axle of type 3).
+create table if not exists administradorapef_categoriaveiculo (
+    idadministradorapef int4 not null,
+    quantidadeeixos int4 not null,
+    rodadoduplo bool not null,
+    categoriaveiculo varchar not null,
+    primary key (idadministradorapef, quantidadeeixos, rodadoduplo)
+);
+
+-- The voucher's own columns that its select and its transmission read and write.
+alter table valepedagio add column if not exists cnpjcpfcodigoremetente varchar;
+alter table valepedagio add column if not exists dtpartida timestamp;
+alter table valepedagio add column if not exists modalidadelocalimpressao int4;
+alter table valepedagio add column if not exists idroteirizacaoadministradora varchar;
+alter table valepedagio add column if not exists dttransmissao timestamp;
+alter table valepedagio add column if not exists numerocomprovante varchar;
+alter table valepedagio add column if not exists valoradministradora numeric;
+alter table valepedagio add column if not exists tipoprocessamento int4;
+
+-- The axles of a plate: the axles of its vehicle type; of a set of plates, their sum ('' or
+-- null plates count nothing).
+create or replace function fnc_somaqtdeeixos_veiculos(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar)
+returns int4 language sql stable as $$
+    select count(tipoveiculo_eixo.tipoeixo)::int4
+    from unnest(array[pveiculo, pcarreta1, pcarreta2, pcarreta3]) as placas(placa)
+    join veiculo on veiculo.placa = placas.placa
+    join tipoveiculo_eixo on tipoveiculo_eixo.tipoveiculo = veiculo.tipoveiculo;
+$$;
+
+-- The administrator's category of the set: by its axles and the dual wheels of the tractor; null
+-- when the administrator has none for them.
+create or replace function fnc_busca_categoria_veiculo(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar, pidadministradorapef int4)
+returns varchar language sql stable as $$
+    select categoriaveiculo
+    from administradorapef_categoriaveiculo
+    where idadministradorapef = pidadministradorapef
+      and quantidadeeixos = fnc_somaqtdeeixos_veiculos(pveiculo, pcarreta1, pcarreta2, pcarreta3)
+      and rodadoduplo = exists (select 1 from veiculo
+                                join tipoveiculo_eixo on tipoveiculo_eixo.tipoveiculo = veiculo.tipoveiculo
+                                where veiculo.placa = pveiculo and tipoveiculo_eixo.tipoeixo = 3);
+$$;
+
+-- The category for GPS Pamcary (Adiministradora.GPSPamcary = 13).
+create or replace function fnc_tipoveiculo_pamcary(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar)
+returns varchar language sql stable as $$
+    select fnc_busca_categoria_veiculo(pveiculo, pcarreta1, pcarreta2, pcarreta3, 13);
+$$;
+
+-- The local time of a branch: pdatahora (now when null) in the branch's time zone, else in the
+-- server's.
+create or replace function fnc_define_horariolocal(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdatahora timestamptz, p6 int4, p7 int4, p8 int4)
+returns timestamp language sql stable as $$
+    select coalesce(pdatahora, now()) at time zone coalesce(
+        (select fusohorario from filial where grupo = pgrupo and empresa = pempresa and codigo = pfilial),
+        current_setting('TimeZone'));
+$$;
+
+-- A voucher with what its transmission needs: its plates and their owners, the CNPJ of its
+-- branch and of the company's head office, the IBGE code and position of its origin and
+-- destination, its route, its axles and the category of the set for the default administrator.
+-- An unknown voucher gives one row with erro and its mensagem.
+create or replace function fnc_valepedagio_select(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4)
+returns table(grupo int4, empresa int4, filial int4, unidade int4, diferenciadorsequencia int4, sequencia int4,
+              veiculo varchar, carreta1 varchar, carreta2 varchar, carreta3 varchar, motorista varchar,
+              numerocartao varchar, valorcartao numeric, formapagamento int4, roteirizar int4, caminho varchar,
+              paisorigem varchar, trajeto int4, idviagemadministradora varchar, idroteirizacaoadministradora varchar,
+              dtpartida timestamp, modalidadelocalimpressao int4, cnpjcpfcodigoremetente varchar,
+              cnpjcpfcodigoproprietarioveiculo varchar, cnpjcpfcodigoproprietariocarreta1 varchar,
+              cnpjcpfcodigoproprietariocarreta2 varchar, cnpjcpfcodigoproprietariocarreta3 varchar,
+              cnpjfilialcontratante varchar, cnpjfilialmatriz varchar,
+              codigoibgeorigem int4, latitudeorigem numeric, longitudeorigem numeric,
+              codigoibgedestino int4, latitudedestino numeric, longitudedestino numeric,
+              codigoexternotrajeto varchar, atualizarcadastrotrajeto bool, qtdtotaleixos int4, veiculocategoria varchar,
+              erro bool, mensagem varchar)
+language sql stable as $$
+    select vp.grupo, vp.empresa, vp.filial, vp.unidade, vp.diferenciadorsequencia, vp.sequencia,
+           vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3, vp.motorista,
+           vp.numerocartao, vp.valorcartao, vp.formapagamento, vp.roteirizar, vp.caminho,
+           vp.paisorigem, vp.trajeto, vp.idviagemadministradora, vp.idroteirizacaoadministradora,
+           vp.dtpartida, vp.modalidadelocalimpressao, vp.cnpjcpfcodigoremetente,
+           (select v.proprietario from veiculo v where v.placa = vp.veiculo),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta1),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta2),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta3),
+           fc.cnpj,
+           (select fm.cnpj from filial fm where fm.grupo = vp.grupo and fm.empresa = vp.empresa and fm.matriz = 1 limit 1),
+           co.codigoibge, co.latitude, co.longitude,
+           cd.codigoibge, cd.latitude, cd.longitude,
+           t.codigoexterno, coalesce(t.atualizarcadastro, false),
+           fnc_somaqtdeeixos_veiculos(vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3),
+           fnc_busca_categoria_veiculo(vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3,
+               case when vp.ixlanor = 1
+                    then (select a.codigoadministradora
+                          from ixlanor.valepedagio_parametro p
+                          join ixlanor.pagamentoeletronicofrete_parametro_administradora a
+                            on a.grupo = p.grupo and a.empresa = p.empresa
+                           and a.cnpjcpfcodigo = p.cnpjcpfcodigoadministradoraintegracaopadrao
+                           and a.vinculo = p.vinculoadministradoraintegracaopadrao
+                          where p.grupo = vp.grupo and p.empresa = vp.empresa and p.filial = vp.filial and p.unidade = vp.unidade)
+                    else (select c.codigoadministradoravalepedagio
+                          from empresa_parametro p
+                          join cadastro_vinculo_parametro c
+                            on c.grupo = p.grupo and c.empresa = p.empresa
+                           and c.cnpjcpfcodigo = p.cnpjcpfcodigoadministradoraintegracaopadrao
+                           and c.vinculo = p.vinculoadministradoraintegracaopadrao
+                          where p.grupo = vp.grupo and p.empresa = vp.empresa and p.tipodocumento = 76)
+               end),
+           false, null::varchar
+    from valepedagio vp
+    left join filial fc on fc.grupo = vp.grupo and fc.empresa = vp.empresa and fc.codigo = vp.filial
+    left join cidade co on co.pais = vp.paisorigem and co.uf = vp.uforigem and co.nome = vp.cidadeorigem
+    left join cidade cd on cd.pais = vp.paisdestino and cd.uf = vp.ufdestino and cd.nome = vp.cidadedestino
+    left join trajeto t on t.grupo = vp.grupo and t.empresa = vp.empresa and t.codigo = vp.trajeto
+    where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+      and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia
+    union all
+    select pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia,
+           null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+           null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+           true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar
+    where not exists (select 1 from valepedagio vp
+                      where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+                        and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia);
+$$;
+
+-- The stops of a voucher's route in their order, with the IBGE code and position of each city.
+create or replace function fnc_valepedagio_select_trajeto(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4)
+returns table(codigoexterno varchar, codigoibge int4, latitude numeric, longitude numeric, erro bool, mensagem varchar)
+language sql stable as $$
+    select tp.codigoexterno, c.codigoibge, c.latitude, c.longitude, false, null::varchar
+    from valepedagio vp
+    join trajeto_parada tp on tp.grupo = vp.grupo and tp.empresa = vp.empresa and tp.trajeto = vp.trajeto
+    left join cidade c on c.pais = tp.pais and c.uf = tp.uf and c.nome = tp.cidade
+    where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+      and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia
+    order by tp.ordem;
+$$;
+
+-- One step of a voucher's transmission: the values the administrator gave (a null keeps the
+-- stored one) and the step (IntegracaoValePedagio.Enums.TipoProcessamento).
+create or replace function ixlanor.fnc_valepedagio_processar_transmitir(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4,
+    ptipoprocessamento int4, pidviagemadministradora varchar, pdttransmissao timestamp, pnumerocomprovante varchar, psituacaointerno int4,
+    psituacaoadministradora varchar, pvaloradministradora numeric, pnumerotag varchar, pidadministradoraroteirizacao varchar)
+returns table(erro bool, mensagem varchar) language plpgsql as $$
+begin
+    update valepedagio vp
+       set tipoprocessamento = ptipoprocessamento,
+           idviagemadministradora = coalesce(pidviagemadministradora, vp.idviagemadministradora),
+           dttransmissao = coalesce(pdttransmissao, vp.dttransmissao),
+           numerocomprovante = coalesce(pnumerocomprovante, vp.numerocomprovante),
+           situacaointerno = coalesce(psituacaointerno, vp.situacaointerno),
+           situacaoadministradora = coalesce(psituacaoadministradora, vp.situacaoadministradora),
+           valoradministradora = coalesce(pvaloradministradora, vp.valoradministradora),
+           numerotag = coalesce(pnumerotag, vp.numerotag),
+           idroteirizacaoadministradora = coalesce(pidadministradoraroteirizacao, vp.idroteirizacaoadministradora)
+     where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+       and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia;
+    if found then
+        return query select false, null::varchar;
+    else
+        return query select true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar;
+    end if;
+end;
+$$;
+
+-- The batches of electronic documents sent to the tax authority.
+create table if not exists documentoeletronicolote (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote)
+);
+alter table documentoeletronicolote add column if not exists filial int4;
+alter table documentoeletronicolote add column if not exists situacao int4;
+alter table documentoeletronicolote add column if not exists codigostatusenvio int4;
+alter table documentoeletronicolote add column if not exists codigostatusresposta int4;
+alter table documentoeletronicolote add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicolote add column if not exists dtenvio timestamp;
+alter table documentoeletronicolote add column if not exists dtresposta timestamp;
+alter table documentoeletronicolote add column if not exists numeroreciboentrega int8;
+alter table documentoeletronicolote add column if not exists qtdtentativatransmissao int4;
+alter table documentoeletronicolote add column if not exists ambienteemissao int4;
+
+-- The events registered against documents: who registered them and how the authority answered.
+alter table documentoeletronicoeventoregistrado add column if not exists dtemissaodocumento date;
+alter table documentoeletronicoeventoregistrado add column if not exists operacao int4;
+alter table documentoeletronicoeventoregistrado add column if not exists origem int4;
+alter table documentoeletronicoeventoregistrado add column if not exists codigousuario int4;
+alter table documentoeletronicoeventoregistrado add column if not exists descricao varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists situacaoevento int4;
+alter table documentoeletronicoeventoregistrado add column if not exists ambienteemissao int4;
+alter table documentoeletronicoeventoregistrado add column if not exists codigostatusresposta int4;
+alter table documentoeletronicoeventoregistrado add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists numeroprotocolo int8;
+alter table documentoeletronicoeventoregistrado add column if not exists dhregistroevento timestamp;
+alter table documentoeletronicoeventoregistrado add column if not exists origemalteracao varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists dtinc timestamp default localtimestamp;
+
+-- Registers an event of a known type (documentoeletronicoevento) against a document: the next
+-- sequencia of the table, and the next sequenciaevento of that event on that document. An
+-- unknown event type is refused through mensagemusuario, with no row.
+create or replace function fnc_documentoeletronicoeventoregistrado_incluir(ptipodocumento int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdiferenciadornumero int4, pserie int4, pnumero int4, pcnpjcpfcodigoemissor varchar, pdtemissao date, poperacao int4, porigem int4,
+    pcodigousuario int4, pdocumentoeletronicoevento int4, pdescricao varchar, psituacaoevento int4, pambienteemissao int4)
+returns table(mensagemusuario varchar, sequencia int8) language plpgsql as $$
+declare
+    vsequencia int8;
+begin
+    if not exists (select 1 from documentoeletronicoevento e where e.codigo = pdocumentoeletronicoevento) then
+        return query select format('Evento %s não cadastrado.', pdocumentoeletronicoevento)::varchar, null::int8;
+        return;
+    end if;
+    vsequencia := fnc_sequence('documentoeletronicoeventoregistrado', null, null, null, null, null, null);
+    insert into documentoeletronicoeventoregistrado (sequencia, tipodocumento, grupodocumento, empresadocumento, filialdocumento, unidadedocumento,
+        diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, cnpjcpfcodigoemissordocumento, dtemissaodocumento,
+        operacao, origem, codigousuario, documentoeletronicoevento, descricao, situacaoevento, ambienteemissao, sequenciaevento)
+    select vsequencia, ptipodocumento, pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero, pcnpjcpfcodigoemissor, pdtemissao,
+        poperacao, porigem, pcodigousuario, pdocumentoeletronicoevento, pdescricao, psituacaoevento, pambienteemissao,
+        coalesce(max(r.sequenciaevento), 0) + 1
+    from documentoeletronicoeventoregistrado r
+    where r.tipodocumento = ptipodocumento and r.grupodocumento = pgrupo and r.empresadocumento = pempresa
+      and r.filialdocumento = pfilial and r.unidadedocumento = punidade and r.diferenciadornumerodocumento = pdiferenciadornumero
+      and r.seriedocumento is not distinct from pserie and r.numerosequenciadocumento = pnumero
+      and r.documentoeletronicoevento = pdocumentoeletronicoevento;
+    return query select null::varchar, vsequencia;
+end;
+$$;
+
+-- The authority's answer to an event; with patualizarlote, also to the batch it was sent in.
+create or replace function fnc_atualiza_documentoeletronicoeventoregistrado(psequencia int8, psituacao int4, pcodigostatusresposta int4,
+    pdescricaostatusresposta varchar, pnumeroprotocolo int8, pdhregistroevento timestamp, pcodigousuario int4, porigem varchar, patualizarlote boolean)
+returns void language plpgsql as $$
+declare
+    r documentoeletronicoeventoregistrado%rowtype;
+begin
+    update documentoeletronicoeventoregistrado
+       set situacaoevento = psituacao, codigostatusresposta = pcodigostatusresposta, descricaostatusresposta = pdescricaostatusresposta,
+           numeroprotocolo = pnumeroprotocolo, dhregistroevento = pdhregistroevento, codigousuario = pcodigousuario, origemalteracao = porigem
+     where sequencia = psequencia
+    returning * into r;
+    if patualizarlote and r.numerolote is not null then
+        update documentoeletronicolote
+           set situacao = psituacao, codigostatusresposta = pcodigostatusresposta, descricaostatusresposta = pdescricaostatusresposta,
+               dtresposta = coalesce(pdhregistroevento, localtimestamp)
+         where grupo = r.grupodocumento and empresa = r.empresadocumento and uf = r.ufemissordocumento and numerolote = r.numerolote;
+    end if;
+end;
+$$;
+
+-- An event given as JSON (the columns of documentoeletronicoeventoregistrado) registered as by
+-- fnc_documentoeletronicoeventoregistrado_incluir: erro and mensagem when it was refused.
+create or replace function ixlanor.fnc_documentoeletronicoeventoregistrado_processar(pacao varchar, pcodigousuario int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    p7 varchar, pevento varchar, p9 varchar, p10 boolean, p11 varchar)
+returns table(erro bool, mensagem varchar, sequencia int8) language plpgsql as $$
+declare
+    e json := pevento::json;
+    vmensagem varchar;
+    vsequencia int8;
+begin
+    select i.mensagemusuario, i.sequencia into vmensagem, vsequencia
+    from fnc_documentoeletronicoeventoregistrado_incluir((e->>'tipodocumento')::int4, (e->>'grupodocumento')::int4, (e->>'empresadocumento')::int4,
+        (e->>'filialdocumento')::int4, (e->>'unidadedocumento')::int4, (e->>'diferenciadornumerodocumento')::int4, (e->>'seriedocumento')::int4,
+        (e->>'numerosequenciadocumento')::int4, e->>'cnpjcpfcodigoemissordocumento', null, null, (e->>'origem')::int4,
+        coalesce((e->>'codigousuario')::int4, pcodigousuario), (e->>'documentoeletronicoevento')::int4, e->>'descricao',
+        (e->>'situacaoevento')::int4, null) i;
+    return query select vmensagem is not null, vmensagem, vsequencia;
+end;
+$$;
+
+-- The contingency periods of a branch: what opened them (motive, numbering, the authority's
+-- status) and the service that stands in for the authority meanwhile.
+alter table documentoeletronicocontingencia add column if not exists modalidadecontingencia int4;
+alter table documentoeletronicocontingencia add column if not exists diferenciadornumero int4;
+alter table documentoeletronicocontingencia add column if not exists serie int4;
+alter table documentoeletronicocontingencia add column if not exists numeroinicial int4;
+alter table documentoeletronicocontingencia add column if not exists numerofinal int4;
+alter table documentoeletronicocontingencia add column if not exists descricaomotivo varchar;
+alter table documentoeletronicocontingencia add column if not exists informacoesadicionais varchar;
+alter table documentoeletronicocontingencia add column if not exists dtrecebimento date;
+alter table documentoeletronicocontingencia add column if not exists dtprevisaoativacaoservico date;
+alter table documentoeletronicocontingencia add column if not exists ambienteconsulta int4;
+alter table documentoeletronicocontingencia add column if not exists codigostatusresposta int4;
+alter table documentoeletronicocontingencia add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicocontingencia add column if not exists mensagemobservacao varchar;
+alter table documentoeletronicocontingencia add column if not exists servicovirtualcontingencia varchar;
+
+-- Opens a contingency period for the branch and document type (the next sequencia unless one is
+-- given); with pbuscarservicoufhabilitada and no service given, the active service of the
+-- branch's state. A branch already in contingency is refused.
+create or replace function fnc_documentoeletronicocontingencia_filial_entrar(pgrupo int4, pempresa int4, pfilial int4, ptipodocumento int4, psequencia int4,
+    pmodalidadecontingencia int4, pdtinicial timestamp, pdiferenciadornumero int4, pserie int4, pnumeroinicial int4, pdescricaomotivo varchar,
+    pinformacoesadicionais varchar, pdtrecebimento date, pdtprevisaoativacaoservico date, pambienteconsulta int4, pcodigostatusresposta int4,
+    pdescricaostatusresposta varchar, pmensagemobservacao varchar, pservicovirtualcontingencia varchar, pbuscarservicoufhabilitada boolean)
+returns table(erro bool, mensagem varchar, sequencia int4) language plpgsql as $$
+declare
+    vsequencia int4 := psequencia;
+    vservico varchar := pservicovirtualcontingencia;
+begin
+    if exists (select 1 from documentoeletronicocontingencia c where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial
+               and c.tipodocumento = ptipodocumento and c.dtfinal is null) then
+        return query select true, 'A filial já está em contingência.'::varchar, null::int4;
+        return;
+    end if;
+    if vsequencia is null then
+        select coalesce(max(c.sequencia), 0) + 1 into vsequencia from documentoeletronicocontingencia c
+        where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.tipodocumento = ptipodocumento;
+    end if;
+    if vservico is null and pbuscarservicoufhabilitada then
+        select s.codigo into vservico from servicovirtualcontingencia_ufhabilitada s
+        join filial f on f.uf = s.uf and f.grupo = pgrupo and f.empresa = pempresa and f.codigo = pfilial
+        where s.tipodocumento = ptipodocumento and s.ativoinativo = 1 limit 1;
+    end if;
+    insert into documentoeletronicocontingencia (grupo, empresa, filial, tipodocumento, sequencia, dtinicial, modalidadecontingencia,
+        diferenciadornumero, serie, numeroinicial, descricaomotivo, informacoesadicionais, dtrecebimento, dtprevisaoativacaoservico,
+        ambienteconsulta, codigostatusresposta, descricaostatusresposta, mensagemobservacao, servicovirtualcontingencia)
+    values (pgrupo, pempresa, pfilial, ptipodocumento, vsequencia, coalesce(pdtinicial, fnc_define_horariolocal(pgrupo, pempresa, pfilial, 1, null, 1, 1, 1)),
+        pmodalidadecontingencia, pdiferenciadornumero, pserie, pnumeroinicial, pdescricaomotivo, pinformacoesadicionais, pdtrecebimento,
+        pdtprevisaoativacaoservico, pambienteconsulta, pcodigostatusresposta, pdescricaostatusresposta, pmensagemobservacao, vservico);
+    return query select false, format('Contingência %s aberta.', vsequencia)::varchar, vsequencia;
+end;
+$$;
+
+-- Closes the open period (or period psequencia) of the branch and document type at pdtfinal
+-- (the branch's time when null), with the number the normal issue goes on from.
+create or replace function fnc_documentoeletronicocontingencia_filial_sair(pgrupo int4, pempresa int4, pfilial int4, ptipodocumento int4, psequencia int4,
+    pdtfinal timestamp, pnumeroinicial int4)
+returns table(erro bool, mensagem varchar, sequencia int4) language plpgsql as $$
+declare
+    vsequencia int4;
+begin
+    update documentoeletronicocontingencia c
+       set dtfinal = coalesce(pdtfinal, fnc_define_horariolocal(pgrupo, pempresa, pfilial, 1, null, 1, 1, 1)), numerofinal = pnumeroinicial
+     where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.tipodocumento = ptipodocumento
+       and c.dtfinal is null and (psequencia is null or c.sequencia = psequencia)
+    returning c.sequencia into vsequencia;
+    if vsequencia is null then
+        return query select true, 'A filial não está em contingência.'::varchar, null::int4;
+    else
+        return query select false, format('Contingência %s encerrada.', vsequencia)::varchar, vsequencia;
+    end if;
+end;
+$$;
+
+-- The fuel supplies imported from the suppliers' systems (PelvivioImportacao), one row for each
+-- supply of a supplier (porigem) and its own id: imported again, the row is updated.
+create table if not exists notafiscalsimples_temporaria (
+    id bigserial primary key,
+    origem int4,
+    idintegracao int8,
+    codigoproduto varchar,
+    descricaoproduto varchar,
+    cnpjposto varchar,
+    datasituacao timestamp,
+    veiculo varchar,
+    cpfmotorista varchar,
+    frentistacodigo varchar,
+    bombacombustivel varchar,
+    marcadoranterior int4,
+    marcador int4,
+    dataintegracao timestamp,
+    valordesconto numeric,
+    precolitro numeric,
+    qtdelitros numeric,
+    valoroperacao numeric,
+    tiponotafiscal int4,
+    codigoprodutointerno int4,
+    dadosadicionais json,
+    dtinc timestamp not null default localtimestamp
+);
+
+create or replace function fnc_notafiscalsimples_temporaria_processar_importacao(pcodigoproduto varchar, pdescricaoproduto varchar, pcnpjposto varchar,
+    pdatasituacao timestamp, pveiculo varchar, pcpfmotorista varchar, pfrentistacodigo varchar, pbombacombustivel varchar, pmarcadoranterior int4,
+    pmarcador int4, pidintegracao int8, pdataintegracao timestamp, pvalordesconto numeric, pprecolitro numeric, pqtdelitros numeric,
+    pvaloroperacao numeric, ptiponotafiscal int4, pcodigoprodutointerno int4, porigem int4, pdadosadicionais varchar)
+returns table(id int8) language plpgsql as $$
+declare
+    vid int8;
+begin
+    update notafiscalsimples_temporaria n
+       set codigoproduto = pcodigoproduto, descricaoproduto = pdescricaoproduto, cnpjposto = pcnpjposto, datasituacao = pdatasituacao,
+           veiculo = pveiculo, cpfmotorista = pcpfmotorista, frentistacodigo = pfrentistacodigo, bombacombustivel = pbombacombustivel,
+           marcadoranterior = pmarcadoranterior, marcador = pmarcador, dataintegracao = pdataintegracao, valordesconto = pvalordesconto,
+           precolitro = pprecolitro, qtdelitros = pqtdelitros, valoroperacao = pvaloroperacao, tiponotafiscal = ptiponotafiscal,
+           codigoprodutointerno = pcodigoprodutointerno, dadosadicionais = pdadosadicionais::json
+     where n.origem = porigem and n.idintegracao = pidintegracao
+    returning n.id into vid;
+    if vid is null then
+        insert into notafiscalsimples_temporaria (origem, idintegracao, codigoproduto, descricaoproduto, cnpjposto, datasituacao, veiculo, cpfmotorista,
+            frentistacodigo, bombacombustivel, marcadoranterior, marcador, dataintegracao, valordesconto, precolitro, qtdelitros, valoroperacao,
+            tiponotafiscal, codigoprodutointerno, dadosadicionais)
+        values (porigem, pidintegracao, pcodigoproduto, pdescricaoproduto, pcnpjposto, pdatasituacao, pveiculo, pcpfmotorista, pfrentistacodigo,
+            pbombacombustivel, pmarcadoranterior, pmarcador, pdataintegracao, pvalordesconto, pprecolitro, pqtdelitros, pvaloroperacao,
+            ptiponotafiscal, pcodigoprodutointerno, pdadosadicionais::json)
+        returning notafiscalsimples_temporaria.id into vid;
+    end if;
+    return query select vid;
+end;
+$$;

@@ -157,15 +157,15 @@ namespace DrateVio.Virtual.DAL
             vConsulta.AppendFormat(" ,{0}", pModalidadeContingencia.ToString());
             // The cast also applies when the value is NULL, which gives the function a typed null
             // instead of an untyped one.
-            vConsulta.AppendFormat(" ,{0}::TIMESTAMP", (!pDtInicial.HasValue ? "NULL" : pDtInicial.Value.ToString("")));
+            vConsulta.AppendFormat(" ,{0}::TIMESTAMP", (!pDtInicial.HasValue ? "NULL" : pDtInicial.Value.ToSqlValue()));
             vConsulta.AppendFormat(" ,{0}", (!pDiferenciadorNumero.HasValue ? "NULL" : pDiferenciadorNumero.Value.ToString()));
             vConsulta.AppendFormat(" ,{0}", (!pSerie.HasValue ? "NULL" : pSerie.Value.ToString()));
             vConsulta.AppendFormat(" ,{0}", (!pNumeroInicial.HasValue ? "NULL" : pNumeroInicial.Value.ToString()));
             // Single quotes are doubled so free text cannot end the literal early.
             vConsulta.AppendFormat(" ,{0}", (string.IsNullOrEmpty(pDescricaoMotivo) ? "NULL" : "'" + pDescricaoMotivo.Replace("'", "''") + "'"));
             vConsulta.AppendFormat(" ,{0}", (string.IsNullOrEmpty(pInformacoesAdicionais) ? "NULL" : "'" + pInformacoesAdicionais.Replace("'", "''") + "'"));
-            vConsulta.AppendFormat(" ,{0}::DATE", (!pDtRecebimento.HasValue ? "NULL" : pDtRecebimento.Value.ToString("")));
-            vConsulta.AppendFormat(" ,{0}::DATE", (!pDtprevisaoAtivacaoServico.HasValue ? "NULL" : pDtprevisaoAtivacaoServico.Value.ToString("")));
+            vConsulta.AppendFormat(" ,{0}::DATE", (!pDtRecebimento.HasValue ? "NULL" : pDtRecebimento.Value.ToSqlValue()));
+            vConsulta.AppendFormat(" ,{0}::DATE", (!pDtprevisaoAtivacaoServico.HasValue ? "NULL" : pDtprevisaoAtivacaoServico.Value.ToSqlValue()));
             vConsulta.AppendFormat(" ,{0}", pAmbienteConsulta);
             vConsulta.AppendFormat(" ,{0}", (!pCodigoStatusResposta.HasValue ? "NULL" : pCodigoStatusResposta.ToString()));
             vConsulta.AppendFormat(" ,{0}", (string.IsNullOrEmpty(pDescricaoStatusResposta) ? "NULL" : "'" + pDescricaoStatusResposta.Replace("'", "''") + "'"));
@@ -198,7 +198,7 @@ namespace DrateVio.Virtual.DAL
             vConsulta.AppendFormat(" ,{0}", pFilial.ToString());
             vConsulta.AppendFormat(" ,{0}", pTipoDocumento.ToString());
             vConsulta.AppendFormat(" ,{0}", (!pSequencia.HasValue ? "NULL" : pSequencia.ToString()));
-            vConsulta.AppendFormat(" ,{0}::TIMESTAMP", (!pDtFinal.HasValue ? "NULL" : pDtFinal.Value.ToString("")));
+            vConsulta.AppendFormat(" ,{0}::TIMESTAMP", (!pDtFinal.HasValue ? "NULL" : pDtFinal.Value.ToSqlValue()));
             vConsulta.AppendFormat(" ,{0});", (!pNumeroInicial.HasValue ? "NULL" : pNumeroInicial.Value.ToString()));
 
             return Generico.SelectByQueryString<List<FncDocumentoEletronicoContingenciaFilialSair>>(this.PelvivioConection, vConsulta.ToString()).FirstOrDefault();
