@@ -80,6 +80,8 @@ namespace QuickConfigParametro
                         dgvParametro.Columns[iCols].HeaderText = "Valor parâmetro";
                         dgvParametro.Columns[iCols].Width = 400;
                         dgvParametro.Columns[iCols].Visible = true;
+                        // Mono binds a List<T> read-only; the value column is the one edited.
+                        dgvParametro.Columns[iCols].ReadOnly = false;
                         for (int i = 0; i < dgvParametro.Rows.Count; i++)
                         {
                             // Edit mode "1" marks a list parameter; its value is locked here and
