@@ -1282,3 +1282,7 @@ begin
     return query select vid;
 end;
 $$;
+
+-- the risk manager's last answer to a request (BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco)
+alter table gerenciamentorisco add column if not exists mensagemretornogerenciadorarisco varchar;
+alter table gerenciamentorisco add column if not exists codigoretornogerenciadorarisco varchar;

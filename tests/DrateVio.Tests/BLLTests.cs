@@ -189,5 +189,33 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from documentoeletronicoeventoregistrado where grupodocumento = 9007");
             }
         }
+
+        [Fact]
+        public void GravarRetornoGerenciadoraRisco_RetornoDaPreSolicitacaoMantemONumero_RejeicaoApaga()
+        {
+            Programa.Sql("delete from gerenciamentorisco where sequencia = 900711");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, situacao, codigopregerenciamentorisco) values (900711, 0, '55')");
+            try
+            {
+                var lBll = new GerenciamentoRisco(Conexao());
+                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(Conexao(), 900711, "SM-1", 2024, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado, "Autorizado com sucesso.", "", "", false);
+                Types.SolriRa.GerenciamentoRiscoSelectRetorno lGR = lBll.SelectGerenciamentoRisco(900711);
+                Assert.Equal((int)Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado, lGR.Situacao);
+                Assert.Equal("55", lGR.CodigoPreGerenciamentoRisco);
+
+                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(Conexao(), 900711, null, 0, Types.SolriRa.Enums.SituacaoEnvioGR.EnviadoAguardandoRetorno, null, "0", null, true);
+                lGR = lBll.SelectGerenciamentoRisco(900711);
+                Assert.Equal((int)Types.SolriRa.Enums.SituacaoEnvioGR.EnviadoAguardandoRetorno, lGR.Situacao);
+                Assert.Equal(new object[] { "SM-1", 2024, "0" }, new object[] { lGR.NumeroGerenciamentoRisco, lGR.AnoGerenciamentoRisco, lGR.CodigoPreGerenciamentoRisco });
+
+                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(Conexao(), 900711, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, "Motorista inválido");
+                lGR = lBll.SelectGerenciamentoRisco(900711);
+                Assert.Equal(new object[] { "", 0, "0" }, new object[] { lGR.NumeroGerenciamentoRisco, lGR.AnoGerenciamentoRisco, lGR.CodigoPreGerenciamentoRisco });
+            }
+            finally
+            {
+                Programa.Sql("delete from gerenciamentorisco where sequencia = 900711");
+            }
+        }
     }
 }

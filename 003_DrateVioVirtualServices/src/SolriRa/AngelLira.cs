@@ -826,7 +826,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // The stored reason joins motivos with commas, unlike the message returned to the
                 // caller, which joins them with nothing.
-                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.Reprovado, string.Join(",", Rejeitados.Select(x => x.motivo)), "");
+                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, string.Join(",", Rejeitados.Select(x => x.motivo)), "");
             }
             return retornoWSDrateVio;
         }

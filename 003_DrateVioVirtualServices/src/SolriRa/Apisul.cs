@@ -617,7 +617,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 #region Grava GR
 
                 if (pDuvCancelamento.SequenciaGR > 0)
-                    DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pDuvCancelamento.SequenciaGR, "", 0, DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.CanceladoSucesso, pJustificativa);
+                    DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pDuvCancelamento.SequenciaGR, "", 0, DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.Cancelado, pJustificativa);
 
                 #endregion Grava GR
             }
@@ -726,7 +726,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                                duv.SequenciaGR,
                                                                retSetSMPNovo.VIAGENS[0].NU_SMP,
                                                                anoViagem,
-                                                               DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.AutorizadoSucesso,
+                                                               DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado,
                                                                "Autorizado com sucesso.");
                     }
                     else

@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, retornoWS.NumeroSMP.ToString(), (int)retornoWS.AnoSMP, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado,
                                     "Autorizado com sucesso.", "", "");
                             else
-                                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Reprovado,
+                                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado,
                                     String.Join(",", retorno.Select(x => x.Mensagem)), "", "");
                         }
 

@@ -535,7 +535,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(this.conexao, pGerenciamentoRiscoSelect.Sequencia
                                                                                         , ""
                                                                                         , 0
-                                                                                        , Types.SolriRa.Enums.SituacaoEnvioGR.RejeitadoGR
+                                                                                        , Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado
                                                                                         , vRetorno.Mensagem);
             }
 
@@ -581,7 +581,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(this.conexao, pGerenciamentoRiscoSelect.Sequencia
                                                                                         , ""
                                                                                         , 0
-                                                                                        , Types.SolriRa.Enums.SituacaoEnvioGR.RejeitadoGR
+                                                                                        , Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado
                                                                                         , vRetorno.Mensagem);
             }
 

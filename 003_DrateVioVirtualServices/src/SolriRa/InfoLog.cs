@@ -555,7 +555,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia,
                       ""
                       , 0
-                      , SituacaoEnvioGR.RejeitadoRetorno
+                      , SituacaoEnvioGR.Rejeitado
                       , vRetorno.Mensagem
                       , ""
                       , ""

@@ -1262,7 +1262,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     // Persists the rejection text without the driver/vehicle notes. Those notes
                     // only go to the returned message.
-                    DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, SituacaoEnvioGR.SM_Rejeitado, cMensagemRejeicao, "", "", false);
+                    DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, SituacaoEnvioGR.Rejeitado, cMensagemRejeicao, "", "", false);
                 }
             }
 

@@ -1436,7 +1436,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     cRetorno.Mensagem = "Viagem cancelada!";
                 }
-                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Cancelada, pJustificativa, "", "",false);             
+                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Cancelado, pJustificativa, "", "",false);             
             }
             else
             {
@@ -1793,7 +1793,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 catch { }
 
-                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, numeroViagem, 0, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizada, "Autorizado com sucesso.", "", "",false);
+                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, numeroViagem, 0, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado, "Autorizado com sucesso.", "", "",false);
             }
             else
             {
@@ -1827,7 +1827,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 cRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cDescricao + Environment.NewLine + cMensagemAdicional; 
-                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitada, cDescricao, "", "",false);
+                DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, cDescricao, "", "",false);
             }
             return cRetorno;
         }

@@ -682,7 +682,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // The provider's confirmation is recorded against the trip sequence as
                     // CancelouViagem, with the justification that was sent in the request. The
                     // empty string and 0 are passed as they stand.
-                    BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Enums.SituacaoEnvioGR.CancelouViagem, pJustificativa);
+                    BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Enums.SituacaoEnvioGR.Cancelado, pJustificativa);
                 }
                 else
                 {

@@ -2019,7 +2019,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (!String.IsNullOrEmpty(pRetornoWSViagem.sucesso.FirstOrDefault().cod_viagem))
                 {
                     BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia,
-                        pRetornoWSViagem.sucesso.FirstOrDefault().cod_viagem, 0, Enums.SituacaoEnvioGR.Sucesso, "Autorizado com sucesso.", "", "");
+                        pRetornoWSViagem.sucesso.FirstOrDefault().cod_viagem, 0, Enums.SituacaoEnvioGR.Autorizado, "Autorizado com sucesso.", "", "");
                 }
             }
             else
@@ -2073,7 +2073,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     //atualiza o gerenciamentorisco informando o fato na rejeição
                     BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia,
-                        "", 0, Enums.SituacaoEnvioGR.Falha, cMensagemRejeicao, "", "");
+                        "", 0, Enums.SituacaoEnvioGR.Rejeitado, cMensagemRejeicao, "", "");
                 }
             }
 

@@ -373,9 +373,9 @@ namespace DrateVio.Virtual.Services.SolriRa
 				// CancelarViagem fills NumeroSequencia.
 				response.NumeroDocumento = manifesto.NumeroSequencia;
 
-				// Only Aprovado records may be cancelled; any other state returns Falha without a
+				// Only Autorizado records may be cancelled; any other state returns Falha without a
 				// provider call.
-				if (manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Aprovado)
+				if (manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Autorizado)
 				{
 					response.SituacaoEnvio = SituacaoEnvio.Falha;
 					response.Mensagem = "Gerenciamento de risco não encontra-se em situação que possa ser cancelado.";
@@ -459,7 +459,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 		}
 
 		/// <summary>
-		/// Asks the provider for the current status of a risk record that is Enviado or Aprovado.
+		/// Asks the provider for the current status of a risk record that is Enviado or Autorizado.
 		/// Only Apisul v2_00 and Monytor support this.
 		/// </summary>
 		public RetornoWSDrateVio ConsultarStatusGerenciamentoRisco(long pSequenciaGR)
@@ -476,7 +476,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 				response.Serie = manifesto.Serie;
 				response.NumeroDocumento = manifesto.NumeroSequencia;
 
-				if (manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Enviado && manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Aprovado)
+				if (manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Enviado && manifesto.SituacaoEnvioGR != SituacaoEnvioGR.Autorizado)
 				{
 					response.SituacaoEnvio = SituacaoEnvio.Falha;
 					response.Mensagem = "Processo Abortado! Gerenciamento de risco deve estar nas situações aguardando processamento ou autorizado para que possa ser executada a consulta de status.";

@@ -15,7 +15,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int Unidade { get; set; }
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
 		public string GerenciadoraRisco { get; set; }
-		public int SituacaoEnvioGR { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR SituacaoEnvioGR { get; set; }
 		public int VersaoLayout { get; set; }
 	}
 }
