@@ -899,3 +899,114 @@ begin
     return query select vid;
 end;
 $$;
+
+-- The documents of a batch (an EFD-Reinf one names its event) and the occurrences the authority
+-- reported for a batch and for each of its documents.
+create table if not exists documentoeletronicolote_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+alter table documentoeletronicolote_documento add column if not exists idreinfdeclaracaoevento int8;
+alter table documentoeletronicolote_documento add column if not exists chaveacesso varchar;
+alter table documentoeletronicolote_documento add column if not exists cnpjcpfcodigoemissordocumento varchar;
+alter table documentoeletronicolote_documento add column if not exists codigostatusresposta int4;
+alter table documentoeletronicolote_documento add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicolote_documento add column if not exists diferenciadornumerodocumento int4;
+alter table documentoeletronicolote_documento add column if not exists filialdocumento int4;
+alter table documentoeletronicolote_documento add column if not exists numerosequenciadocumento int8;
+alter table documentoeletronicolote_documento add column if not exists seriedocumento int4;
+alter table documentoeletronicolote_documento add column if not exists situacao int4;
+alter table documentoeletronicolote_documento add column if not exists tipoprocessamento int4;
+alter table documentoeletronicolote_documento add column if not exists unidadedocumento int4;
+
+create table if not exists documentoeletronicolote_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+
+create table if not exists documentoeletronicolote_documento_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequenciadocumento int4 not null,
+    sequencia int4 not null,
+    codigoretorno varchar,
+    descricaoretorno varchar,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
+);
+
+-- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.
+create table if not exists estado_parametrodocumentoeletronico (
+    pais varchar not null,
+    uf varchar(2) not null,
+    empresa int4 not null,
+    servicodocumentoeletronico int4 not null,
+    versaolayout int4 not null,
+    urlwebservicedocumentoeletronicohomologacao varchar,
+    urlwebservicedocumentoeletronicoproducao varchar,
+    primary key (pais, uf, empresa, servicodocumentoeletronico, versaolayout)
+);
+
+-- The electronic freight payments.
+create table if not exists pagamentoeletronicofrete (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    primary key (grupo, empresa, sequencia)
+);
+alter table pagamentoeletronicofrete add column if not exists integracao int4;
+alter table pagamentoeletronicofrete add column if not exists situacaopef int4;
+alter table pagamentoeletronicofrete add column if not exists situacaointerno int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists idviagemadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists numerociot varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloabertura varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocolocancelamento varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloencerramento varchar;
+
+-- The bills of lading and the files stored for a document, that the hash of a CT-e event reads.
+create table if not exists conhecimento (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento)
+);
+alter table conhecimento add column if not exists chaveacessocte varchar;
+
+create schema if not exists arquivo;
+
+create table if not exists arquivo.arquivobinario (
+    tipodocumento int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numerosequencia int4 not null,
+    chaveacesso varchar not null,
+    tipoarquivo int4 not null,
+    conteudoarquivo bytea,
+    primary key (tipodocumento, grupo, empresa, filial, unidade, diferenciadornumero, serie, numerosequencia, chaveacesso, tipoarquivo)
+);

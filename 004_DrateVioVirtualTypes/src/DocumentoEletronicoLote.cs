@@ -1,22 +1,166 @@
 using System;
+using System.Data;
 
 namespace DrateVio.Virtual.Types
 {
-	[Serializable]
-	public class DocumentoEletronicoLote
+	[Serializable()]
+	public class DocumentoEletronicoLote : BaseTypes
 	{
-		public int? CodigoStatusEnvio { get; set; }
-		public int? CodigoStatusResposta { get; set; }
-		public DateTime DtEnvio { get; set; }
-		public DateTime DtResposta { get; set; }
-		public int Empresa { get; set; }
-		public int Grupo { get; set; }
-		public bool HasRow { get; set; }
-		public long NumeroLote { get; set; }
-		public long? NumeroReciboEntrega { get; set; }
-		public int Qtdtentativatransmissao { get; set; }
-		public int Situacao { get; set; }
-		public int TipoDocumento { get; set; }
-		public string Uf { get; set; }
+		private int _Grupo;
+		private int _Empresa;
+		private string _Uf;
+		private int _TipoDocumento;
+		private long _NumeroLote;
+		private int? _CodigoStatusEnvio;
+		private int? _CodigoStatusResposta;
+		private DateTime _DtEnvio;
+		private DateTime _DtResposta;
+		private long? _NumeroReciboEntrega;
+		private int _Qtdtentativatransmissao;
+		private int _Situacao;
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int TipoDocumento
+		{
+			get { return _TipoDocumento; }
+			set
+			{
+				OnPropertyChanging("TipoDocumento", _TipoDocumento, value);
+				this._TipoDocumento = value;
+				OnPropertyChanged("TipoDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolote", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long NumeroLote
+		{
+			get { return _NumeroLote; }
+			set
+			{
+				OnPropertyChanging("NumeroLote", _NumeroLote, value);
+				this._NumeroLote = value;
+				OnPropertyChanged("NumeroLote");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigostatusenvio", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoStatusEnvio
+		{
+			get { return _CodigoStatusEnvio; }
+			set
+			{
+				OnPropertyChanging("CodigoStatusEnvio", _CodigoStatusEnvio, value);
+				this._CodigoStatusEnvio = value;
+				OnPropertyChanged("CodigoStatusEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigostatusresposta", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoStatusResposta
+		{
+			get { return _CodigoStatusResposta; }
+			set
+			{
+				OnPropertyChanging("CodigoStatusResposta", _CodigoStatusResposta, value);
+				this._CodigoStatusResposta = value;
+				OnPropertyChanged("CodigoStatusResposta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtenvio", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtEnvio
+		{
+			get { return _DtEnvio; }
+			set
+			{
+				OnPropertyChanging("DtEnvio", _DtEnvio, value);
+				this._DtEnvio = value;
+				OnPropertyChanged("DtEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtresposta", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime DtResposta
+		{
+			get { return _DtResposta; }
+			set
+			{
+				OnPropertyChanging("DtResposta", _DtResposta, value);
+				this._DtResposta = value;
+				OnPropertyChanged("DtResposta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numeroreciboentrega", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? NumeroReciboEntrega
+		{
+			get { return _NumeroReciboEntrega; }
+			set
+			{
+				OnPropertyChanging("NumeroReciboEntrega", _NumeroReciboEntrega, value);
+				this._NumeroReciboEntrega = value;
+				OnPropertyChanged("NumeroReciboEntrega");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "qtdtentativatransmissao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Qtdtentativatransmissao
+		{
+			get { return _Qtdtentativatransmissao; }
+			set
+			{
+				OnPropertyChanging("Qtdtentativatransmissao", _Qtdtentativatransmissao, value);
+				this._Qtdtentativatransmissao = value;
+				OnPropertyChanged("Qtdtentativatransmissao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "situacao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Situacao
+		{
+			get { return _Situacao; }
+			set
+			{
+				OnPropertyChanging("Situacao", _Situacao, value);
+				this._Situacao = value;
+				OnPropertyChanged("Situacao");
+			}
+		}
 	}
 }
