@@ -6,78 +6,22 @@ namespace DrateVio.Virtual.Types
 	[Serializable()]
 	public class DocumentoEletronicoLote : BaseTypes
 	{
-		private int _Grupo;
-		private int _Empresa;
-		private string _Uf;
-		private int _TipoDocumento;
-		private long _NumeroLote;
 		private int? _CodigoStatusEnvio;
 		private int? _CodigoStatusResposta;
 		private DateTime _DtEnvio;
 		private DateTime _DtResposta;
+		private int _Empresa;
+		private int _Grupo;
+		private long _NumeroLote;
 		private long? _NumeroReciboEntrega;
 		private int _Qtdtentativatransmissao;
 		private int _Situacao;
-
-		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int Grupo
-		{
-			get { return _Grupo; }
-			set
-			{
-				OnPropertyChanging("Grupo", _Grupo, value);
-				this._Grupo = value;
-				OnPropertyChanged("Grupo");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int Empresa
-		{
-			get { return _Empresa; }
-			set
-			{
-				OnPropertyChanging("Empresa", _Empresa, value);
-				this._Empresa = value;
-				OnPropertyChanged("Empresa");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
-		public string Uf
-		{
-			get { return _Uf; }
-			set
-			{
-				OnPropertyChanging("Uf", _Uf, value);
-				this._Uf = value;
-				OnPropertyChanged("Uf");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int TipoDocumento
-		{
-			get { return _TipoDocumento; }
-			set
-			{
-				OnPropertyChanging("TipoDocumento", _TipoDocumento, value);
-				this._TipoDocumento = value;
-				OnPropertyChanged("TipoDocumento");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "numerolote", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
-		public long NumeroLote
-		{
-			get { return _NumeroLote; }
-			set
-			{
-				OnPropertyChanging("NumeroLote", _NumeroLote, value);
-				this._NumeroLote = value;
-				OnPropertyChanged("NumeroLote");
-			}
-		}
+		private int _TipoDocumento;
+		private string _Uf;
+		private string _DescricaoStatusEnvio;
+		private string _DescricaoStatusResposta;
+		private string _Usuario;
+		private int _VersaoLayout;
 
 		[AtributoCampo(NomeCampo = "codigostatusenvio", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? CodigoStatusEnvio
@@ -127,6 +71,42 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolote", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long NumeroLote
+		{
+			get { return _NumeroLote; }
+			set
+			{
+				OnPropertyChanging("NumeroLote", _NumeroLote, value);
+				this._NumeroLote = value;
+				OnPropertyChanged("NumeroLote");
+			}
+		}
+
 		[AtributoCampo(NomeCampo = "numeroreciboentrega", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
 		public long? NumeroReciboEntrega
 		{
@@ -160,6 +140,78 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Situacao", _Situacao, value);
 				this._Situacao = value;
 				OnPropertyChanged("Situacao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int TipoDocumento
+		{
+			get { return _TipoDocumento; }
+			set
+			{
+				OnPropertyChanging("TipoDocumento", _TipoDocumento, value);
+				this._TipoDocumento = value;
+				OnPropertyChanged("TipoDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricaostatusenvio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string DescricaoStatusEnvio
+		{
+			get { return _DescricaoStatusEnvio; }
+			set
+			{
+				OnPropertyChanging("DescricaoStatusEnvio", _DescricaoStatusEnvio, value);
+				this._DescricaoStatusEnvio = value;
+				OnPropertyChanged("DescricaoStatusEnvio");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricaostatusresposta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string DescricaoStatusResposta
+		{
+			get { return _DescricaoStatusResposta; }
+			set
+			{
+				OnPropertyChanging("DescricaoStatusResposta", _DescricaoStatusResposta, value);
+				this._DescricaoStatusResposta = value;
+				OnPropertyChanged("DescricaoStatusResposta");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "usuario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Usuario
+		{
+			get { return _Usuario; }
+			set
+			{
+				OnPropertyChanging("Usuario", _Usuario, value);
+				this._Usuario = value;
+				OnPropertyChanged("Usuario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "versaolayout", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int VersaoLayout
+		{
+			get { return _VersaoLayout; }
+			set
+			{
+				OnPropertyChanging("VersaoLayout", _VersaoLayout, value);
+				this._VersaoLayout = value;
+				OnPropertyChanged("VersaoLayout");
 			}
 		}
 	}

@@ -19,6 +19,7 @@ namespace DrateVio.Virtual.Types
 		private int? _DiferenciadorNumeroDocumento;
 		private int? _FilialDocumento;
 		private string _NumeroSequenciaDocumento;
+		private string _Observacao;
 		private int? _SerieDocumento;
 		private int _Situacao;
 		private int _TipoProcessamento;
@@ -177,6 +178,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("NumeroSequenciaDocumento", _NumeroSequenciaDocumento, value);
 				this._NumeroSequenciaDocumento = value;
 				OnPropertyChanged("NumeroSequenciaDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "observacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Observacao
+		{
+			get { return _Observacao; }
+			set
+			{
+				OnPropertyChanging("Observacao", _Observacao, value);
+				this._Observacao = value;
+				OnPropertyChanged("Observacao");
 			}
 		}
 

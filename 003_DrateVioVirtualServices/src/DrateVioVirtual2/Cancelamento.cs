@@ -37,8 +37,8 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             TipoDocumento tipoDocumento = pTipoDocumento.EnumValueOf<TipoDocumento>();
             switch (tipoDocumento)
             {
-                case TipoDocumento.Cte:
-                    using (Conhecimento Conhecimento = new Conhecimento(this.Conexao))
+                case TipoDocumento.CTe:
+                    using (DrateVio.Virtual.BLL.Conhecimento Conhecimento = new DrateVio.Virtual.BLL.Conhecimento(this.Conexao))
                     {
                         // "C" selects the cancel case of the shared cancel/delete/alter check.
                         // Unlike the NF-e check, this one does not take the issuer CNPJ/CPF.
@@ -57,8 +57,8 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                         return recepcaoEvento.EnviarCancelamento(pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento, pDiferenciadorNumero, pSerie,
                          pNumero, pCodigoUsuario, pJustificativa);
                     }
-                case TipoDocumento.Nfe:
-                    using (NotaFiscalSaida NotaFiscalSaida = new NotaFiscalSaida(this.Conexao))
+                case TipoDocumento.NFe:
+                    using (DrateVio.Virtual.BLL.NotaFiscalSaida NotaFiscalSaida = new DrateVio.Virtual.BLL.NotaFiscalSaida(this.Conexao))
                     {
                         string mensagemIntegridade = NotaFiscalSaida.NotaFiscalSaidaIntegridadeCancelarDeletarAlterar("C", pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento,
                             pDiferenciadorNumero, pSerie, pNumero, pCodigoUsuario);
@@ -73,7 +73,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                         pCodigoUsuario, pJustificativa);
                     }
                 // MDF-e has no local integrity check here and goes straight to the event sender.
-                case TipoDocumento.Mdfe:
+                case TipoDocumento.MDFe:
                     using (MDFe.RecepcaoEvento recepcaoEvento = new MDFe.RecepcaoEvento(this.Conexao))
                     {
                         return recepcaoEvento.EnviarCancelamento(pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissorDocumento, pDiferenciadorNumero, pSerie, pNumero,

@@ -15,5 +15,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int UtilizarPesquisaMotorista { get; set; }
 		public int UtilizarPesquisaVeiculo { get; set; }
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteIntegracao { get; set; }
+		public long IdContaGerenciadoraRisco { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Configuracao_LoginWS LoginWS { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.SolriRa.Raster
 {
@@ -15,5 +16,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 			using (var lLeitor = new System.IO.StringReader(pXml))
 				return (retResultadoPesquisaConsulta)new System.Xml.Serialization.XmlSerializer(typeof(retResultadoPesquisaConsulta)).Deserialize(lLeitor);
 		}
+		public int? Codigo { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Raster.retJustificativa> Justificativas { get; set; }
 	}
 }
