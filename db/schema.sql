@@ -1399,3 +1399,56 @@ alter table documentoeletronicolote add column if not exists descricaostatusenvi
 alter table documentoeletronicolote add column if not exists usuario varchar;
 alter table documentoeletronicolote add column if not exists versaolayout int4;
 alter table documentoeletronicolote_documento add column if not exists observacao varchar;
+
+-- The totals that the EFD-Reinf closing event (R-2099) returned (DAL.Reinf.*_R2099_Sumario_*).
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcoml (
+    idreinfdeclaracaoeventor2099rcoml int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcoml varchar,
+    vlrcrcoml numeric,
+    vlrcrcomlsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcprb (
+    idreinfdeclaracaoeventor2099rcprb int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcprb varchar,
+    vlrcrcprb numeric,
+    vlrcrcprbsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rprest (
+    idreinfdeclaracaoeventor2099rprest int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    tpinsctomador int4,
+    nrinsctomador varchar,
+    vlrtotalbaseret numeric,
+    vlrtotalretprinc numeric,
+    vlrtotalretadic numeric,
+    vlrtotalnretprinc numeric,
+    vlrtotalnretadic numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rrecrepad (
+    idreinfdeclaracaoeventor2099rrecrepad int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crrecrepad varchar,
+    vlrcrrecrepad numeric,
+    vlrcrrecrepadsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom (
+    idreinfdeclaracaoeventor2099rtom int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    cnpjprestador varchar,
+    vlrtotalbaseret numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_info (
+    idreinfdeclaracaoeventor2099rtominfo int8 primary key,
+    idreinfdeclaracaoeventor2099rtom int8,
+    crtom varchar,
+    vlrcrtom numeric,
+    vlrcrtomsusp numeric,
+    dtinc timestamp
+);
