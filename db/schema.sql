@@ -1286,3 +1286,173 @@ $$;
 -- the risk manager's last answer to a request (BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco)
 alter table gerenciamentorisco add column if not exists mensagemretornogerenciadorarisco varchar;
 alter table gerenciamentorisco add column if not exists codigoretornogerenciadorarisco varchar;
+
+-- The documents of a batch (an EFD-Reinf one names its event) and the occurrences the authority
+-- reported for a batch and for each of its documents.
+create table if not exists documentoeletronicolote_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+alter table documentoeletronicolote_documento add column if not exists idreinfdeclaracaoevento int8;
+alter table documentoeletronicolote_documento add column if not exists chaveacesso varchar;
+alter table documentoeletronicolote_documento add column if not exists cnpjcpfcodigoemissordocumento varchar;
+alter table documentoeletronicolote_documento add column if not exists codigostatusresposta int4;
+alter table documentoeletronicolote_documento add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicolote_documento add column if not exists diferenciadornumerodocumento int4;
+alter table documentoeletronicolote_documento add column if not exists filialdocumento int4;
+alter table documentoeletronicolote_documento add column if not exists numerosequenciadocumento int8;
+alter table documentoeletronicolote_documento add column if not exists seriedocumento int4;
+alter table documentoeletronicolote_documento add column if not exists situacao int4;
+alter table documentoeletronicolote_documento add column if not exists tipoprocessamento int4;
+alter table documentoeletronicolote_documento add column if not exists unidadedocumento int4;
+
+create table if not exists documentoeletronicolote_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+
+create table if not exists documentoeletronicolote_documento_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequenciadocumento int4 not null,
+    sequencia int4 not null,
+    codigoretorno varchar,
+    descricaoretorno varchar,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
+);
+
+-- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.
+create table if not exists estado_parametrodocumentoeletronico (
+    pais varchar not null,
+    uf varchar(2) not null,
+    empresa int4 not null,
+    servicodocumentoeletronico int4 not null,
+    versaolayout int4 not null,
+    urlwebservicedocumentoeletronicohomologacao varchar,
+    urlwebservicedocumentoeletronicoproducao varchar,
+    primary key (pais, uf, empresa, servicodocumentoeletronico, versaolayout)
+);
+
+-- The electronic freight payments.
+create table if not exists pagamentoeletronicofrete (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    primary key (grupo, empresa, sequencia)
+);
+alter table pagamentoeletronicofrete add column if not exists integracao int4;
+alter table pagamentoeletronicofrete add column if not exists situacaopef int4;
+alter table pagamentoeletronicofrete add column if not exists situacaointerno int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists idviagemadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists numerociot varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloabertura varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocolocancelamento varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloencerramento varchar;
+
+-- The bills of lading and the files stored for a document, that the hash of a CT-e event reads.
+create table if not exists conhecimento (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento)
+);
+alter table conhecimento add column if not exists chaveacessocte varchar;
+
+create schema if not exists arquivo;
+
+create table if not exists arquivo.arquivobinario (
+    tipodocumento int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numerosequencia int4 not null,
+    chaveacesso varchar not null,
+    tipoarquivo int4 not null,
+    conteudoarquivo bytea,
+    primary key (tipodocumento, grupo, empresa, filial, unidade, diferenciadornumero, serie, numerosequencia, chaveacesso, tipoarquivo)
+);
+
+-- The further columns of the batch types.
+alter table documentoeletronicolote add column if not exists descricaostatusenvio varchar;
+alter table documentoeletronicolote add column if not exists usuario varchar;
+alter table documentoeletronicolote add column if not exists versaolayout int4;
+alter table documentoeletronicolote_documento add column if not exists observacao varchar;
+
+-- The totals that the EFD-Reinf closing event (R-2099) returned (DAL.Reinf.*_R2099_Sumario_*).
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcoml (
+    idreinfdeclaracaoeventor2099rcoml int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcoml varchar,
+    vlrcrcoml numeric,
+    vlrcrcomlsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcprb (
+    idreinfdeclaracaoeventor2099rcprb int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcprb varchar,
+    vlrcrcprb numeric,
+    vlrcrcprbsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rprest (
+    idreinfdeclaracaoeventor2099rprest int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    tpinsctomador int4,
+    nrinsctomador varchar,
+    vlrtotalbaseret numeric,
+    vlrtotalretprinc numeric,
+    vlrtotalretadic numeric,
+    vlrtotalnretprinc numeric,
+    vlrtotalnretadic numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rrecrepad (
+    idreinfdeclaracaoeventor2099rrecrepad int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crrecrepad varchar,
+    vlrcrrecrepad numeric,
+    vlrcrrecrepadsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom (
+    idreinfdeclaracaoeventor2099rtom int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    cnpjprestador varchar,
+    vlrtotalbaseret numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_info (
+    idreinfdeclaracaoeventor2099rtominfo int8 primary key,
+    idreinfdeclaracaoeventor2099rtom int8,
+    crtom varchar,
+    vlrcrtom numeric,
+    vlrcrtomsusp numeric,
+    dtinc timestamp
+);
