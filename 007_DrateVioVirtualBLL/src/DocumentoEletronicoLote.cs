@@ -1,10 +1,13 @@
+using System;
+using DrateVio.Virtual.DAL.ComandoSql;
 using DrateVio.Virtual.OpenAccess;
 using Enums = DrateVio.Virtual.Types.Enums;
 
 namespace DrateVio.Virtual.BLL
 {
     /// <summary>
-    /// The batches of electronic documents sent to the tax authorities.
+    /// The batches of electronic documents sent to the tax authorities (documentoeletronicolote),
+    /// read and written through DAL.DocumentoEletronicoLote.
     /// </summary>
     public class DocumentoEletronicoLote : BaseBLL
     {
@@ -35,6 +38,75 @@ namespace DrateVio.Virtual.BLL
                     return pTipoDocumento.ToString();
             }
         }
+        #endregion
+
+        #region Métodos
+        /// <summary>Asks for the column pColuna in the next Select (all columns when none is asked).</summary>
+        public DocumentoEletronicoLote AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>The batch with the columns asked by AddColumn; HasRow false when there is none.</summary>
+        public Types.DocumentoEletronicoLote Select(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            string[] lColunas = this.ColunasCarregar();
+            var lDal = new DAL.DocumentoEletronicoLote(this.Conexao);
+            if (lColunas.Length == 0)
+                return lDal.Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote);
+            string lWhere = Where.Format("grupo", "int4", OperadorRelacional.Igual, pGrupo)
+                + Where.Format("empresa", "int4", OperadorRelacional.Igual, pEmpresa, OperadorLogico.AND)
+                + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
+                + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
+                + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
+            return lDal.Select<Types.DocumentoEletronicoLote>(lWhere, lColunas);
+        }
+
+        public bool Exists(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            return new DAL.DocumentoEletronicoLote(this.Conexao).Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote).HasRow;
+        }
+
+        /// <summary>
+        /// Whether the authority refused the batch: its last status (the answer's, else the
+        /// send's) is a rejection, which the authorities' manuals number from 200 up (1xx codes
+        /// tell that a batch was received or processed). A batch that does not exist was not refused.
+        /// </summary>
+        public bool LoteRejeitado(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            Types.DocumentoEletronicoLote lLote = new DAL.DocumentoEletronicoLote(this.Conexao).Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote);
+            int? lStatus = lLote.CodigoStatusResposta ?? lLote.CodigoStatusEnvio;
+            return lLote.HasRow && lStatus >= CodigoRejeicaoInicial;
+        }
+
+        /// <summary>
+        /// Records that the batch's XML failed the schema before it was sent: status 225 (the
+        /// authorities' "Falha no Schema XML") with pMensagem, so the batch counts as refused and
+        /// may be sent again.
+        /// </summary>
+        public void UpdateFalhaSchemaEnvio(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote, string pMensagem)
+        {
+            var lDal = new DAL.DocumentoEletronicoLote(this.Conexao);
+            Types.DocumentoEletronicoLote lLote = lDal.Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote);
+            if (!lLote.HasRow)
+                return;
+            lLote.CodigoStatusEnvio = CodigoFalhaSchema;
+            lLote.DescricaoStatusEnvio = pMensagem;
+            lLote.CodigoStatusResposta = null;
+            lLote.DescricaoStatusResposta = null;
+            lDal.Update(lLote);
+        }
+
+        public void Update(Types.DocumentoEletronicoLote pDocumentoEletronicoLote)
+        {
+            new DAL.DocumentoEletronicoLote(this.Conexao).Update(pDocumentoEletronicoLote);
+        }
+        #endregion
+
+        #region Constantes
+        private const int CodigoRejeicaoInicial = 200;
+        private const int CodigoFalhaSchema = 225;
         #endregion
     }
 }

@@ -217,5 +217,29 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from gerenciamentorisco where sequencia = 900711");
             }
         }
+
+        [Fact]
+        public void DocumentoEletronicoLote_LoteRecusadoPelaAutoridadeOuPeloSchemaPodeSerReenviado()
+        {
+            Programa.Sql("delete from documentoeletronicolote where grupo = 9007");
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, codigostatusenvio, codigostatusresposta) values (9007, 1, 'SC', 57, 1, 2, 103, 104), (9007, 1, 'SC', 57, 2, 2, 103, 539)");
+            try
+            {
+                var lBll = new BLL.DocumentoEletronicoLote(Conexao());
+                Assert.True(lBll.Exists(9007, 1, "SC", 57, 1));
+                Assert.False(lBll.Exists(9007, 1, "SC", 57, 3));
+                Assert.False(lBll.LoteRejeitado(9007, 1, "SC", 57, 1));
+                Assert.True(lBll.LoteRejeitado(9007, 1, "SC", 57, 2));
+
+                lBll.UpdateFalhaSchemaEnvio(9007, 1, "SC", 57, 1, "Falha no schema");
+                Types.DocumentoEletronicoLote lLote = lBll.Select(9007, 1, "SC", 57, 1);
+                Assert.True(lBll.LoteRejeitado(9007, 1, "SC", 57, 1));
+                Assert.Equal(new object[] { 225, "Falha no schema", 2 }, new object[] { lLote.CodigoStatusEnvio, lLote.DescricaoStatusEnvio, lLote.Situacao });
+            }
+            finally
+            {
+                Programa.Sql("delete from documentoeletronicolote where grupo = 9007");
+            }
+        }
     }
 }
