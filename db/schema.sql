@@ -1456,3 +1456,54 @@ create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_in
     vlrcrtomsusp numeric,
     dtinc timestamp
 );
+
+-- What an electronic freight payment holds for the administrators (BLL.PEF.ContratoFrete.CarregarDadosGenericos):
+-- its branch, administrator, vehicles, parties (cadastro codes), dates and totals; and its instalments.
+alter table pagamentoeletronicofrete add column if not exists filial int4;
+alter table pagamentoeletronicofrete add column if not exists unidade int4;
+alter table pagamentoeletronicofrete add column if not exists administradora int4;
+alter table pagamentoeletronicofrete add column if not exists agregado boolean;
+alter table pagamentoeletronicofrete add column if not exists ixlanor int4;
+alter table pagamentoeletronicofrete add column if not exists dtvencimentociot timestamp;
+alter table pagamentoeletronicofrete add column if not exists cnpjfilialmatriz varchar;
+alter table pagamentoeletronicofrete add column if not exists cnpjfilialcontratante varchar;
+alter table pagamentoeletronicofrete add column if not exists placaveiculo varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta1 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta2 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta3 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists categoriaveiculo varchar;
+alter table pagamentoeletronicofrete add column if not exists tipocarga int4;
+alter table pagamentoeletronicofrete add column if not exists dtprevisaosaida timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtprevisaochegada timestamp;
+alter table pagamentoeletronicofrete add column if not exists pesototalcarga numeric;
+alter table pagamentoeletronicofrete add column if not exists freteretorno int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalfrete int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalinss int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalirrf int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalsestsenat int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalpedagio int4;
+alter table pagamentoeletronicofrete add column if not exists valortotaltarifasaque int4;
+alter table pagamentoeletronicofrete add column if not exists valortotaltarifatransferencia int4;
+alter table pagamentoeletronicofrete add column if not exists qtdtransacaotarifasaque int4;
+alter table pagamentoeletronicofrete add column if not exists qtdtransacaotarifatransferencia int4;
+alter table pagamentoeletronicofrete add column if not exists contratado varchar(20);
+alter table pagamentoeletronicofrete add column if not exists contratante varchar(20);
+alter table pagamentoeletronicofrete add column if not exists motorista varchar(20);
+alter table pagamentoeletronicofrete add column if not exists proprietarioveiculo varchar(20);
+alter table pagamentoeletronicofrete add column if not exists remetente varchar(20);
+alter table pagamentoeletronicofrete add column if not exists destinatario varchar(20);
+create table if not exists pagamentoeletronicofrete_parcela (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    idparcelapef int4 not null,
+    filial int4,
+    unidade int4,
+    dtvencimento timestamp,
+    valor numeric,
+    idparcelaadministradora varchar,
+    tipoefetivacaoparcela int4,
+    sequenciacontaapagar int4,
+    tipocalculo varchar,
+    primary key (grupo, empresa, sequencia, idparcelapef)
+);

@@ -241,5 +241,28 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from documentoeletronicolote where grupo = 9007");
             }
         }
+
+        [Fact]
+        public void CarregarDadosGenericos_ContratoComPartesEParcelas_InexistenteENulo()
+        {
+            const string lLimpar = "delete from pagamentoeletronicofrete where grupo = 9007; delete from pagamentoeletronicofrete_parcela where grupo = 9007; delete from cadastro where codigo = '90070000001'";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into cadastro (codigo, razaosocial) values ('90070000001', 'Motorista 9007')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora, placaveiculo, motorista, agregado) values (9007, 1, 5, 3, 'TST9007', '90070000001', true)");
+            Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, valor) values (9007, 1, 5, 2, 700), (9007, 1, 5, 1, 300)");
+            try
+            {
+                Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9007, 1, 5, 1);
+                Assert.Equal(new object[] { 5L, 3, "TST9007", true }, new object[] { lPef.SequenciaPEF, lPef.Administradora, lPef.PlacaVeiculo, lPef.Agregado });
+                Assert.Equal("Motorista 9007", lPef.Motorista.RazaoSocial);
+                Assert.Null(lPef.Contratado);
+                Assert.Equal(new[] { 300m, 700m }, lPef.Parcelas.Select(p => p.Valor));
+                Assert.Null(BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9007, 2, 5));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
     }
 }

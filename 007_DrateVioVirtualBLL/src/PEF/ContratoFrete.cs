@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 using Enums = DrateVio.Virtual.Types.Enums;
 using PEFEnums = DrateVio.Virtual.Types.PEF.Enums;
@@ -5,13 +7,76 @@ using PEFEnums = DrateVio.Virtual.Types.PEF.Enums;
 namespace DrateVio.Virtual.BLL.PEF
 {
     /// <summary>The freight contracts paid electronically (PEF) and what their administrators' integrations need of them.</summary>
-    public class ContratoFrete
+    public class ContratoFrete : BaseBLL
     {
+        #region Construtores
+        private ContratoFrete(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
         #region Métodos estáticos
         /// <summary>The administrator's web service address for the operation in the environment; null when none is set.</summary>
         public static string PegaUrlWebService(PelvivioConnection pConexao, PEFEnums.Adiministradora pAdministradora, Enums.Ambiente pAmbiente, PEFEnums.Operacao pOperacao)
         {
             return new AdministradoraPEF_URLWebService(pConexao).PegaUrlWebService(pAdministradora, pAmbiente, pOperacao);
+        }
+        /// <summary>
+        /// The contract pSequenciaPEF of the company as every administrator's integration sends it:
+        /// its record (pagamentoeletronicofrete, found through DAL.PagamentoEletronicoFrete), its
+        /// parties' records (a party the contract does not name stays null) and its instalments;
+        /// null when the company has no such contract. pOperacao, the operation the caller loads it
+        /// for, changes nothing in what is loaded.
+        /// </summary>
+        public static Types.PEF.PEF CarregarDadosGenericos(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pOperacao = 0)
+        {
+            if (new DAL.PagamentoEletronicoFrete(pConexao).Select(pGrupo, pEmpresa, pSequenciaPEF).Sequencia == 0)
+                return null;
+            using (var lContrato = new ContratoFrete(pConexao))
+                return lContrato.Carregar(pGrupo, pEmpresa, pSequenciaPEF);
+        }
+        #endregion
+
+        #region Métodos Privados
+        private Types.PEF.PEF Carregar(int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            var lChave = new[] { Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF) };
+            Types.PEF.PEF lPef = this.ConsultarUm<Types.PEF.PEF>(
+                @"select grupo, empresa, sequencia as sequenciapef, filial, unidade, administradora, coalesce(integracao, 0) as integracao, coalesce(agregado, false) as agregado,
+                         coalesce(ixlanor, 0) as ixlanor, idviagemadministradora, numerociot, dtvencimentociot, cnpjfilialmatriz, cnpjfilialcontratante,
+                         placaveiculo, placacarreta1, placacarreta2, placacarreta3, categoriaveiculo, tipocarga, dtprevisaosaida, dtprevisaochegada,
+                         coalesce(pesototalcarga, 0) as pesototalcarga, coalesce(freteretorno, 0) as freteretorno, coalesce(valortotalfrete, 0) as valortotalfrete,
+                         coalesce(valortotalinss, 0) as valortotalinss, coalesce(valortotalirrf, 0) as valortotalirrf, coalesce(valortotalsestsenat, 0) as valortotalsestsenat,
+                         coalesce(valortotalpedagio, 0) as valortotalpedagio, coalesce(valortotaltarifasaque, 0) as valortotaltarifasaque,
+                         coalesce(valortotaltarifatransferencia, 0) as valortotaltarifatransferencia, coalesce(qtdtransacaotarifasaque, 0) as qtdtransacaotarifasaque,
+                         coalesce(qtdtransacaotarifatransferencia, 0) as qtdtransacaotarifatransferencia
+                    from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia", lChave);
+
+            Dictionary<string, string> lPartes = this.Consultar<Parte>(
+                @"select p.papel, p.codigo from pagamentoeletronicofrete f,
+                         lateral (values ('contratado', f.contratado), ('contratante', f.contratante), ('motorista', f.motorista),
+                                         ('proprietarioveiculo', f.proprietarioveiculo), ('remetente', f.remetente), ('destinatario', f.destinatario)) p(papel, codigo)
+                   where f.grupo = @grupo and f.empresa = @empresa and f.sequencia = @sequencia and p.codigo is not null",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF)).ToDictionary(p => p.Papel, p => p.Codigo);
+            var lCadastro = new Cadastro(this.Conexao);
+            System.Func<string, Types.Cadastro> lParte = pPapel => lPartes.ContainsKey(pPapel) ? lCadastro.Select(lPartes[pPapel]) : null;
+            lPef.Contratado = lParte("contratado");
+            lPef.Contratante = lParte("contratante");
+            lPef.Motorista = lParte("motorista");
+            lPef.ProprietarioVeiculo = lParte("proprietarioveiculo");
+            lPef.Remetente = lParte("remetente");
+            lPef.Destinatario = lParte("destinatario");
+
+            lPef.Parcelas = this.Consultar<Types.PEF.Parcela>(
+                "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            return lPef;
+        }
+
+        private class Parte
+        {
+            public string Papel { get; set; }
+            public string Codigo { get; set; }
         }
         #endregion
     }
