@@ -1507,3 +1507,30 @@ create table if not exists pagamentoeletronicofrete_parcela (
     tipocalculo varchar,
     primary key (grupo, empresa, sequencia, idparcelapef)
 );
+
+-- A company's options for a risk manager and the rest of its login (BLL.SolriRa.SolriRa.ObterConfiguracao),
+-- and the origin document of a request.
+alter table gerenciadorarisco_configuracao add column if not exists ambienteintegracao int4;
+alter table gerenciadorarisco_configuracao add column if not exists idcontagerenciadorarisco int8;
+alter table gerenciadorarisco_configuracao add column if not exists codigocliente int4;
+alter table gerenciadorarisco_configuracao add column if not exists token int4;
+alter table gerenciadorarisco_configuracao add column if not exists urlintegracaorota varchar;
+alter table gerenciadorarisco_configuracao add column if not exists dominio varchar;
+alter table gerenciadorarisco_configuracao add column if not exists urlcomplementar varchar;
+alter table gerenciadorarisco_configuracao add column if not exists codigoclienteopentech int4;
+alter table gerenciadorarisco_configuracao add column if not exists codigopasopentech int4;
+alter table gerenciadorarisco_configuracao add column if not exists utilizarpesquisamotorista int4;
+alter table gerenciadorarisco_configuracao add column if not exists utilizarpesquisaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists tipopesquisamotorista int4;
+alter table gerenciadorarisco_configuracao add column if not exists tipopesquisaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviarcadastromotoristaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviaranexoscadastromotoristaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviarcadastrotrajeto int4;
+alter table gerenciadorarisco_configuracao add column if not exists autorizacaosmpatraveseventoaprovacao int4;
+alter table gerenciadorarisco_configuracao add column if not exists emailretornopesquisa varchar;
+alter table gerenciamentorisco add column if not exists tipodocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists filialdocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists unidadedocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists diferenciadornumerodocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists seriedocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists numerosequenciadocumentoorigem int4;

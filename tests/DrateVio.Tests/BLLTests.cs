@@ -264,5 +264,27 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpar);
             }
         }
+
+        [Fact]
+        public void ObterConfiguracao_PelaSolicitacaoOuDocumento_UrlDoAmbiente_SemConfiguracaoENulo()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where grupo = 9007; delete from gerenciadorarisco_urlwebservice where id = 9007; delete from gerenciamentorisco where sequencia = 900721";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, usuariogerenciadorarisco, ambienteintegracao, codigocliente) values (9007, 9007, 1, 9007, 'u9007', 2, 77)");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice values (9007, 9007, 'http://127.0.0.1/homolog', 'http://127.0.0.1/prod')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, tipodocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem, diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem) values (900721, 9007, 1, 9007, 57, 1, 1, 0, 1, 42)");
+            try
+            {
+                Types.SolriRa.Configuracao lCfg = BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), 900721);
+                Assert.Equal(new object[] { "u9007", 77, "http://127.0.0.1/homolog" }, new object[] { lCfg.LoginWS.Usuario, lCfg.LoginWS.CodigoCliente, lCfg.LoginWS.URL });
+                Assert.Equal("u9007", BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), (Types.Enums.TipoDocumento)57, 9007, 1, 1, 1, 0, 1, 42).LoginWS.Usuario);
+                Assert.Null(BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), (Types.Enums.TipoDocumento)57, 9007, 1, 1, 1, 0, 1, 43));
+                Assert.Null(BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), 9007, 2, 9007));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
     }
 }

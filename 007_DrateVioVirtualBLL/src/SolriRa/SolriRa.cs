@@ -1,5 +1,7 @@
 using DrateVio.Virtual.OpenAccess;
+using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
+using Enums = DrateVio.Virtual.Types.Enums;
 
 namespace DrateVio.Virtual.BLL.SolriRa
 {
@@ -39,6 +41,58 @@ namespace DrateVio.Virtual.BLL.SolriRa
                     Parametro("situacao", (int)pSituacaoEnvioGR), Parametro("numero", pNumeroGerenciamentoRisco), Parametro("ano", pAnoGerenciamentoRisco),
                     Parametro("mensagem", pMensagemRetorno), Parametro("codigoretorno", pCodigoRetornoGerenciadoraRisco), Parametro("pre", pPreGerenciamentoRisco),
                     Parametro("codigopre", pCodigoPreGerenciamentoRisco), Parametro("sequencia", pSequencia));
+            }
+        }
+        #endregion
+        #region Configuração
+        /// <summary>The configuration of the risk manager of the request pSequenciaGR; null when there is no such request or configuration.</summary>
+        public static Configuracao ObterConfiguracao(PelvivioConnection pConexao, long pSequenciaGR)
+        {
+            GerenciamentoRiscoSelectRetorno lGR = new GerenciamentoRisco(pConexao).SelectGerenciamentoRisco(pSequenciaGR);
+            return lGR.Erro ? null : ObterConfiguracao(pConexao, lGR.GrupoDocumentoOrigem, lGR.EmpresaDocumentoOrigem, lGR.IdGerenciadoraRisco);
+        }
+
+        /// <summary>The configuration of the risk manager of the last request made for the document; null when it has none.</summary>
+        public static Configuracao ObterConfiguracao(PelvivioConnection pConexao, Enums.TipoDocumento pTipoDocumento, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumeroSequencia)
+        {
+            using (var lSolriRa = new SolriRa(pConexao))
+            {
+                object lSequencia = lSolriRa.Escalar(
+                    @"select max(sequencia) from gerenciamentorisco
+                       where tipodocumentoorigem = @tipo and grupodocumentoorigem = @grupo and empresadocumentoorigem = @empresa and filialdocumentoorigem = @filial
+                         and unidadedocumentoorigem = @unidade and diferenciadornumerodocumentoorigem = @diferenciador and seriedocumentoorigem = @serie
+                         and numerosequenciadocumentoorigem = @numero",
+                    Parametro("tipo", (int)pTipoDocumento), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                    Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumeroSequencia));
+                return lSequencia is long ? ObterConfiguracao(pConexao, (long)lSequencia) : null;
+            }
+        }
+
+        /// <summary>
+        /// The company's configuration of the risk manager pIdGerenciadoraRisco: its options, and
+        /// the login to its web service with the address of the configured environment; null when
+        /// the company has none.
+        /// </summary>
+        public static Configuracao ObterConfiguracao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco)
+        {
+            Types.GerenciadoraRisco_Configuracao lLogin = new DAL.GerenciadoraRisco_Configuracao(pConexao).Select(pGrupo, pEmpresa, pIdGerenciadoraRisco);
+            if (lLogin.id == 0)
+                return null;
+            using (var lSolriRa = new SolriRa(pConexao))
+            {
+                var lChave = new[] { Parametro("id", lLogin.id) };
+                Configuracao lConfiguracao = lSolriRa.ConsultarUm<Configuracao>("select * from gerenciadorarisco_configuracao where id = @id", lChave);
+                Configuracao_LoginWS lLoginWS = lSolriRa.ConsultarUm<Configuracao_LoginWS>(
+                    "select codigocliente, token, urlintegracaorota, dominio, urlcomplementar, codigoclienteopentech, codigopasopentech from gerenciadorarisco_configuracao where id = @id",
+                    Parametro("id", lLogin.id));
+                Types.GerenciadoraRisco_URLWebService lURL = new DAL.GerenciadoraRisco_URLWebService(pConexao).SelectByGerenciadoraRisco(pIdGerenciadoraRisco);
+                lLoginWS.IdConfigGerenciadoraRisco = lLogin.id;
+                lLoginWS.Usuario = lLogin.UsuarioGerenciadoraRisco;
+                lLoginWS.Senha = lLogin.SenhaGerenciadoraRisco;
+                lLoginWS.ChaveOpenTech = lLogin.ChaveAcessoopentech;
+                lLoginWS.URL = lConfiguracao.AmbienteIntegracao == Enums.Ambiente.Homologacao ? lURL.URLHomologacao : lURL.URLProducao;
+                lConfiguracao.LoginWS = lLoginWS;
+                return lConfiguracao;
             }
         }
         #endregion
