@@ -266,7 +266,7 @@ namespace DrateVio.Tests
         }
 
         [Fact]
-        public void ObterConfiguracao_PelaSolicitacaoOuDocumento_UrlDoAmbiente_SemConfiguracaoENulo()
+        public void ObterConfiguracao_PelaSolicitacaoOuDocumento_UrlDoAmbiente_SemConfiguracaoENulo_SituacaoGravadaECarregada()
         {
             const string lLimpar = "delete from gerenciadorarisco_configuracao where grupo = 9007; delete from gerenciadorarisco_urlwebservice where id = 9007; delete from gerenciamentorisco where sequencia = 900721";
             Programa.Sql(lLimpar);
@@ -280,6 +280,10 @@ namespace DrateVio.Tests
                 Assert.Equal("u9007", BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), (Types.Enums.TipoDocumento)57, 9007, 1, 1, 1, 0, 1, 42).LoginWS.Usuario);
                 Assert.Null(BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), (Types.Enums.TipoDocumento)57, 9007, 1, 1, 1, 0, 1, 43));
                 Assert.Null(BLL.SolriRa.SolriRa.ObterConfiguracao(Conexao(), 9007, 2, 9007));
+
+                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(Conexao(), 900721, "SM-2", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado);
+                Types.SolriRa.DUVResumido lDuv = new BLL.SolriRa.SolriRa(Conexao()).CarregarGerenciamentoRisco(900721);
+                Assert.Equal(new object[] { Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado, 42 }, new object[] { lDuv.SituacaoEnvioGR, lDuv.NumeroSequencia });
             }
             finally
             {

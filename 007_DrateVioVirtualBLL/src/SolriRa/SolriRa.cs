@@ -44,6 +44,19 @@ namespace DrateVio.Virtual.BLL.SolriRa
             }
         }
         #endregion
+        #region Solicitação
+        /// <summary>The request pSequenciaGR with the keys of its origin document and its situation; a new DUVResumido (SequenciaGR 0) when there is none.</summary>
+        public DUVResumido CarregarGerenciamentoRisco(long pSequenciaGR)
+        {
+            return this.ConsultarUm<DUVResumido>(
+                @"select sequencia as sequenciagr, coalesce(situacao, 0) as situacaoenviogr, coalesce(tipodocumentoorigem, 0) as tipodocumento,
+                         coalesce(grupodocumentoorigem, 0) as grupo, coalesce(empresadocumentoorigem, 0) as empresa, coalesce(filialdocumentoorigem, 0) as filial,
+                         coalesce(unidadedocumentoorigem, 0) as unidade, coalesce(diferenciadornumerodocumentoorigem, 0) as diferenciadornumero,
+                         coalesce(seriedocumentoorigem, 0) as serie, coalesce(numerosequenciadocumentoorigem, 0) as numerosequencia
+                    from gerenciamentorisco where sequencia = @sequencia", Parametro("sequencia", pSequenciaGR));
+        }
+        #endregion
+
         #region Configuração
         /// <summary>The configuration of the risk manager of the request pSequenciaGR; null when there is no such request or configuration.</summary>
         public static Configuracao ObterConfiguracao(PelvivioConnection pConexao, long pSequenciaGR)
