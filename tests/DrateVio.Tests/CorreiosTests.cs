@@ -29,12 +29,7 @@ namespace DrateVio.Tests
         [Fact]
         public void WsdlListaOsMetodos()
         {
-            XDocument lWsdl = programa.Get("Correios.asmx?wsdl");
-            XNamespace wsdl = "http://schemas.xmlsoap.org/wsdl/";
-            string[] lOperacoes = lWsdl.Descendants(wsdl + "portType").First().Elements(wsdl + "operation")
-                .Select(o => (string)o.Attribute("name")).ToArray();
-
-            Assert.Equal(new[] { "ProcurarEnderecoOuCEP", "ProcurarPorCEP", "ProcurarPorEndereco" }, lOperacoes.OrderBy(o => o).ToArray());
+            Assert.Equal(new[] { "ProcurarEnderecoOuCEP", "ProcurarPorCEP", "ProcurarPorEndereco" }, programa.Operacoes("Correios"));
         }
 
         [Fact]

@@ -65,6 +65,14 @@ namespace DrateVio.Tests
             return XDocument.Parse(lTexto);
         }
 
+        /// <summary>The operations that the WSDL of pServico.asmx lists, in name order.</summary>
+        public string[] Operacoes(string pServico)
+        {
+            XNamespace wsdl = "http://schemas.xmlsoap.org/wsdl/";
+            return Get(pServico + ".asmx?wsdl").Descendants(wsdl + "portType").First().Elements(wsdl + "operation")
+                .Select(o => (string)o.Attribute("name")).OrderBy(o => o, StringComparer.Ordinal).ToArray();
+        }
+
         public void Dispose()
         {
             Executar("stop");
