@@ -1,9 +1,0 @@
-using System;
-
-namespace DrateVio.Virtual.Types.EasyDoc
-{
-	[Serializable]
-	public class IntegracaoComprovanteeasydoc
-	{
-	}
-}
