@@ -19,7 +19,7 @@ namespace DrateVio.Virtual.Types
 		private int _Grupo;
 		private string _Justificativa;
 		private string _NumeroProtocolo;
-		private string _NumeroSequenciaDocumento;
+		private int? _NumeroSequenciaDocumento;
 		private int _Sequencia;
 		private int? _SerieDocumento;
 		private int _TipoDocumento;
@@ -183,8 +183,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string NumeroSequenciaDocumento
+		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? NumeroSequenciaDocumento
 		{
 			get { return _NumeroSequenciaDocumento; }
 			set

@@ -13,10 +13,10 @@ namespace DrateVio.Virtual.Types
 		private int? _EmpresaDocumento;
 		private int? _FilialDocumento;
 		private int? _GrupoDocumento;
-		private long? _IDEvento;
+		private string _IDEvento;
 		private long? _NumeroLote;
-		private string _NumeroSequenciaDocumento;
-		private int _Sequencia;
+		private int? _NumeroSequenciaDocumento;
+		private long _Sequencia;
 		private int _SequenciaEvento;
 		private int? _SerieDocumento;
 		private int? _TipoDocumento;
@@ -106,8 +106,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idevento", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
-		public long? IDEvento
+		[AtributoCampo(NomeCampo = "idevento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string IDEvento
 		{
 			get { return _IDEvento; }
 			set
@@ -130,8 +130,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string NumeroSequenciaDocumento
+		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? NumeroSequenciaDocumento
 		{
 			get { return _NumeroSequenciaDocumento; }
 			set
@@ -142,8 +142,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int Sequencia
+		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long Sequencia
 		{
 			get { return _Sequencia; }
 			set

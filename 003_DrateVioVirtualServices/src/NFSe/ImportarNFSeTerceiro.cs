@@ -40,7 +40,7 @@ namespace DrateVio.Virtual.Services.NFSe
         public RetornoNFSe ImportarXMLNFSeTerceiroMigrate(long pID)
         {
             // Pesquisa os dados da fila.
-            var filaImportacao = new FilaImportacaoXmlNFSemigrate().Select(pID);
+            var filaImportacao = new DrateVio.Virtual.BLL.Manutencao.FilaImportacaoXmlNFSemigrate().Select(pID);
             // A queue ID that does not exist is treated as an error: it throws instead of
             // returning a RetornoNFSe.
             if (!filaImportacao.HasRow)

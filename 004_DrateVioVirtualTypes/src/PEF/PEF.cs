@@ -54,20 +54,20 @@ namespace DrateVio.Virtual.Types.PEF
 		public string CnpjFilialContratante { get; set; }
 		public int ValorTotalFrete { get; set; }
 		public string DistanciaRetorno { get; set; }
-		public string InformacoesContratado { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesContratado { get; set; }
 		public string extensaotrajeto { get; set; }
 		public string numerocartaovalepedagio { get; set; }
 		public int? tipocarga { get; set; }
 		public string tipoembalagemefrete { get; set; }
-		public DrateVio.Virtual.Types.PEF.InformacoesPagamento InformacoesSaldoFrete { get; set; }
-		public DrateVio.Virtual.Types.PEF.InformacoesPagamento InformacoesAdiantamentoFrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesSaldoFrete { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesAdiantamentoFrete { get; set; }
 		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta1 { get; set; }
 		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta2 { get; set; }
 		public DrateVio.Virtual.Types.PEF.ParticipantePEF ProprietarioCarreta3 { get; set; }
 		public DrateVio.Virtual.Types.PEF.ParticipantePEF FavorecidoAdiantamento { get; set; }
 		public DrateVio.Virtual.Types.PEF.ParticipantePEF PagadorFrete { get; set; }
-		public DrateVio.Virtual.Types.PEF.EnderecoPEF EnderecoOrigem { get; set; }
-		public DrateVio.Virtual.Types.PEF.EnderecoPEF EnderecoDestino { get; set; }
+		public DrateVio.Virtual.Types.EnderecoGenerico EnderecoOrigem { get; set; }
+		public DrateVio.Virtual.Types.EnderecoGenerico EnderecoDestino { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.FreteItem> FreteItem { get; set; }
 		public List<DrateVio.Virtual.Types.DUV> Manifestos { get; set; }
 	}

@@ -17,6 +17,6 @@ namespace DrateVio.Virtual.Types.PEF
 		public int Unidade { get; set; }
 		public string TipoCalculo { get; set; }
 		public int? sequenciaparcela { get; set; }
-		public DrateVio.Virtual.Types.PEF.InformacoesPagamento InformacoesPagto { get; set; }
+		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesPagto { get; set; }
 	}
 }

@@ -6,8 +6,8 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	[Serializable]
 	public class retInsereRota
 	{
-		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensAviso { get; set; }
-		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensErro { get; set; }
-		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RetornoMensagem> MensagensSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.RetornoMensagem> MensagensAviso { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.RetornoMensagem> MensagensErro { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.RetornoMensagem> MensagensSucesso { get; set; }
 	}
 }

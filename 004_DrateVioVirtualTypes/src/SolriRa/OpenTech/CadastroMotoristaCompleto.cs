@@ -27,5 +27,6 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 		public string strEndRua { get; set; }
 		public string strTipoPF { get; set; }
 		public int? Referencias { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.OpenTech.CadastroMotorista cadastroMotRapido { get; set; }
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 
-namespace DrateVio.Virtual.Types.SolriRa.Apisul
+namespace DrateVio.Virtual.Types.SolriRa
 {
 	/// <summary>
 	/// A message of an Apisul answer.

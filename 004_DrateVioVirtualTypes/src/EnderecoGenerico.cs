@@ -1,12 +1,12 @@
 using System;
 
-namespace DrateVio.Virtual.Types.PEF
+namespace DrateVio.Virtual.Types
 {
 	/// <summary>
 	/// An address of the trip.
 	/// </summary>
 	[Serializable]
-	public class EnderecoPEF
+	public class EnderecoGenerico
 	{
 		public string CEP { get; set; }
 		public string Cidade { get; set; }

@@ -6,7 +6,7 @@ namespace DrateVio.Virtual.Types.PEF
 	/// Where and how a payment of the freight is made.
 	/// </summary>
 	[Serializable]
-	public class InformacoesPagamento
+	public class InformacoesPagtoParcela
 	{
 		public string Agencia { get; set; }
 		public string Conta { get; set; }

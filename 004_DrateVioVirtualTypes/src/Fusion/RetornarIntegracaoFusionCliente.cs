@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.Fusion
+{
+	[Serializable]
+	public class RetornarIntegracaoFusionCliente
+	{
+		public bool Erro { get; set; }
+		public string Mensagem { get; set; }
+	}
+}

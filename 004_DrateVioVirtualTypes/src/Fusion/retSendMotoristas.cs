@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace DrateVio.Virtual.Types.Fusion
+{
+	[Serializable]
+	public class retSendMotoristas
+	{
+		public List<string> errors { get; set; }
+	}
+}

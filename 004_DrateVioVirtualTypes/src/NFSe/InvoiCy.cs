@@ -1,0 +1,12 @@
+using System;
+
+namespace DrateVio.Virtual.Types.NFSe
+{
+	[Serializable]
+	public class InvoiCy
+	{
+		public DrateVio.Virtual.Types.NFSe.InvoiCyRecepcaoCabecalho Cabecalho { get; set; }
+		public DrateVio.Virtual.Types.NFSe.InvoiCyRecepcaoDadosItem[] Dados { get; set; }
+		public DrateVio.Virtual.Types.NFSe.InvoiCyRecepcaoInformacoes Informacoes { get; set; }
+	}
+}

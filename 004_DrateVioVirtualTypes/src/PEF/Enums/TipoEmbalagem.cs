@@ -1,0 +1,8 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	public enum TipoEmbalagem
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Plataforma
+{
+	[Serializable]
+	public class SendVerificaCadastro
+	{
+	}
+}

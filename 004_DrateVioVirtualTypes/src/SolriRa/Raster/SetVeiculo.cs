@@ -1,0 +1,9 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Raster
+{
+	[Serializable]
+	public class SetVeiculo
+	{
+	}
+}
