@@ -552,5 +552,16 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("Uf");
 			}
 		}
+
+		
+		public static class Enums
+		{
+			/// <summary>What a card of the registration is used for.</summary>
+			public enum Utilizacao
+			{
+				SemParar = 1,
+				SemPararEConectaCar = 2
+			}
+		}
 	}
 }

@@ -58,5 +58,21 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("QuantidadeEixos");
 			}
 		}
+
+		
+		public static class Enums
+		{
+			/// <summary>The standard kind of a vehicle type (Padrao).</summary>
+			public enum Padrao
+			{
+				Cavalo = 1,
+				Bitrem = 2,
+				Rodotrem = 3,
+				TremRodoviárioDeCarga = 4,
+				TremDuploRodoviárioDeCarga = 5,
+				TritremDeCarga = 6,
+				PorteFlutuanteCarga = 7
+			}
+		}
 	}
 }

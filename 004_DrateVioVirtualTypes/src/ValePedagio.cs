@@ -305,5 +305,13 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("NumeroComprovante");
 			}
 		}
+
+		
+		/// <summary>The internal situation of a toll voucher (SituacaoInterno); 6 is the one a cancellation stores.</summary>
+		public enum enumSituacaoInterno
+		{
+			Cancelado = 6,
+			SucessoTAG1 = 7
+		}
 	}
 }
