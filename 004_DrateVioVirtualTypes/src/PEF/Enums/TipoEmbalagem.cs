@@ -1,8 +1,0 @@
-using System;
-
-namespace DrateVio.Virtual.Types.PEF.Enums
-{
-	public enum TipoEmbalagem
-	{
-	}
-}
