@@ -32,5 +32,12 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("CodigoStatusLote");
 			}
 		}
+
+		
+		/// <summary>Whose return codes a row holds (the first key of the table): 168 is SEFAZ RS.</summary>
+		public enum Empresa
+		{
+			SEFAZ_RS = 168
+		}
 	}
 }

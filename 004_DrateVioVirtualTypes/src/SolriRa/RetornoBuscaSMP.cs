@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.SolriRa
 {
@@ -6,5 +7,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 	public class RetornoBuscaSMP
 	{
 		public bool TransacaoOk { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.RetornoBuscaSMP_SMP SMP { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.RetornoMensagem> MensagensErro { get; set; }
 	}
 }

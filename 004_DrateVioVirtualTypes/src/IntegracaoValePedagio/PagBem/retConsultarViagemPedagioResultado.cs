@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
 	{
 		public string situacaoPedagio { get; set; }
 		public int? idViagem { get; set; }
+		public DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem.retRotaPedagio rota { get; set; }
 	}
 }

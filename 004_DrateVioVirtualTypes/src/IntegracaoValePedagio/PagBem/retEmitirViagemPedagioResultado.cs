@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
 	public class retEmitirViagemPedagioResultado
 	{
 		public int idViagem { get; set; }
+		public DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem.retDadosReciboPedagio dadosReciboPedagio { get; set; }
 	}
 }

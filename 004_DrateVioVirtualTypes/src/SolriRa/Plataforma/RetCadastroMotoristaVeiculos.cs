@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 	{
 		public string identificador { get; set; }
 		public int? data { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Plataforma.RetornoPlataforma retorno_plataforma { get; set; }
 	}
 }

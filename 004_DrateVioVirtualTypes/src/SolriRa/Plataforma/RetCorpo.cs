@@ -11,5 +11,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 		public string identificador { get; set; }
 		public int? retorno { get; set; }
 		public bool sucesso { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Plataforma.ErrorMsg errormsg { get; set; }
 	}
 }

@@ -6,5 +6,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 	public class retPreSMDados
 	{
 		public int? Codigo { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Raster.retInconsistencias Inconsistencias { get; set; }
 	}
 }

@@ -7,5 +7,7 @@ namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
 	{
 		public DrateVio.Virtual.Types.EFDReinf.v1_01_01.EnvioLoteEventos.ReinfEnvioLoteEventosEventos Eventos { get; set; }
 		public long? Idviagem { get; set; }
+		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemCIOT CIOT { get; set; }
+		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemPedagio Pedagio { get; set; }
 	}
 }
