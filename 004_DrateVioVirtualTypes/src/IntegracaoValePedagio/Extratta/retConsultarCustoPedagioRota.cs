@@ -8,6 +8,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.Extratta
 		public string IdentificadorHistorico { get; set; }
 		public int Status { get; set; }
 		public string Mensagem { get; set; }
-		public string CustoTotal { get; set; }
+		public decimal CustoTotal { get; set; }
 	}
 }
