@@ -21,6 +21,9 @@ namespace DrateVio.Virtual.Types
 		private int? _SerieDocumento;
 		private int? _TipoDocumento;
 		private int? _UnidadeDocumento;
+		private DrateVio.Virtual.Types.Enums.Ambiente _AmbienteEmissao;
+		private string _Descricao;
+		private int? _CodigoUsuario;
 
 		[AtributoCampo(NomeCampo = "cnpjcpfcodigoemissordocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CnpjCpfCodigoEmissorDocumento
@@ -199,6 +202,42 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("UnidadeDocumento", _UnidadeDocumento, value);
 				this._UnidadeDocumento = value;
 				OnPropertyChanged("UnidadeDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao
+		{
+			get { return _AmbienteEmissao; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissao", _AmbienteEmissao, value);
+				this._AmbienteEmissao = value;
+				OnPropertyChanged("AmbienteEmissao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Descricao
+		{
+			get { return _Descricao; }
+			set
+			{
+				OnPropertyChanging("Descricao", _Descricao, value);
+				this._Descricao = value;
+				OnPropertyChanged("Descricao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoUsuario
+		{
+			get { return _CodigoUsuario; }
+			set
+			{
+				OnPropertyChanging("CodigoUsuario", _CodigoUsuario, value);
+				this._CodigoUsuario = value;
+				OnPropertyChanged("CodigoUsuario");
 			}
 		}
 	}

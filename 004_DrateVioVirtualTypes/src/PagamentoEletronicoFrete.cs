@@ -17,5 +17,8 @@ namespace DrateVio.Virtual.Types
 		public string NumeroCIOT { get; set; }
 		public string NumeroProtocoloCancelamento { get; set; }
 		public string NumeroProtocoloEncerramento { get; set; }
+		public int SituacaoEnvioDadosParcelas { get; set; }
+		public int SituacaoEnvioDadosViagem { get; set; }
+		public int Viagem { get; set; }
 	}
 }

@@ -14,12 +14,11 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string NumeroEnderecoEntrega { get; set; }
 		public string RazaoSocialCliente { get; set; }
 		public decimal? ValorTotalMercadoria { get; set; }
-		public string CnpjCpfCodigoCliente { get; set; }
-		public DateTime? DtPrevisaoInicio { get; set; }
 		public string CodigoExternoGrupoNormaMercadoria { get; set; }
 		public string CodigoExternoNaturezaMercadoria { get; set; }
 		public string CodigoExternoTipoDocumento { get; set; }
 		public string NumeroDocumento { get; set; }
 		public decimal PesoTotalMercadoria { get; set; }
+		public string CnpjCpfCodigoCliente { get; set; }
 	}
 }

@@ -10,7 +10,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public bool Erro { get; set; }
 		public long QuantidadeProduto { get; set; }
 		public string Mensagem { get; set; }
-		public decimal ValorProduto { get; set; }
 		public int? NumeroNotaFiscal { get; set; }
 		public decimal PesoProduto { get; set; }
 		public string SerieNotaFiscal { get; set; }

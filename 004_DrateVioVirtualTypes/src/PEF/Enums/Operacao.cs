@@ -29,6 +29,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ProcessarTransmitir = 23,
 		RealizarOperacao = 24,
 		Transmissao = 25,
-		ValePedagioIntegracao = 26
+		ValePedagioIntegracao = 26,
+		ValePedagio = 1
 	}
 }

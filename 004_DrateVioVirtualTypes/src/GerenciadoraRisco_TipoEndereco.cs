@@ -1,0 +1,10 @@
+using System;
+using System.Data;
+
+namespace DrateVio.Virtual.Types
+{
+	[Serializable()]
+	public class GerenciadoraRisco_TipoEndereco : BaseTypes
+	{
+	}
+}
