@@ -20,5 +20,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string NumeroDocumento { get; set; }
 		public decimal PesoTotalMercadoria { get; set; }
 		public string CnpjCpfCodigoCliente { get; set; }
+		public DateTime DtPrevisaoInicio { get; set; }
 	}
 }
