@@ -89,6 +89,12 @@ namespace DrateVio.Virtual.OpenAccess
             this.log.AddMensagem(pMensagem, pTipo);
         }
 
+        /// <summary>Writes pMensagem under the heading pTitulo.</summary>
+        public void WriteLineLog(string pTitulo, string pMensagem, TipoMensagemLog pTipo)
+        {
+            this.WriteLineLog(pTitulo + ": " + pMensagem, pTipo);
+        }
+
         public void WriteLineLog(Exception pExcecao)
         {
             this.WriteLineLog(pExcecao.ToString(), TipoMensagemLog.Erro);
