@@ -1534,3 +1534,26 @@ alter table gerenciamentorisco add column if not exists unidadedocumentoorigem i
 alter table gerenciamentorisco add column if not exists diferenciadornumerodocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists seriedocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists numerosequenciadocumentoorigem int4;
+
+-- A company's configuration of a freight payment / toll voucher administrator (idadministradorapef,
+-- the code of Types.PEF.Enums.Adiministradora), that BLL.PEF.Configuracao loads; a further column
+-- is a custom field of the configuration (e.g. usarwspamcaryantigo, urlwspamcaryantigo).
+create table if not exists administradorapef_configuracao (
+    idadministradorapef int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    ambienteemissao int4,
+    versao varchar,
+    numeroserialcertificadodigital varchar,
+    usuariowebservice varchar,
+    senhawebservice varchar,
+    numeroserialcertificadodigitalvalepedagio varchar,
+    usuariowebservicevalepedagio varchar,
+    senhawebservicevalepedagio varchar,
+    idwebservice varchar,
+    ativarresolucao58672019 bool,
+    ixlanor int4,
+    primary key (idadministradorapef, grupo, empresa)
+);
+alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
+alter table valepedagio add column if not exists administradorapef int4;

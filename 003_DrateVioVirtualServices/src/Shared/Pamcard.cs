@@ -14,6 +14,8 @@ using DrateVio.Virtual.Util.Helpers;
 using ConfiguracaoIntegracao = DrateVio.Virtual.BLL.IntegracaoValePedagio.Configuracao;
 using ConfiguracaoPef = DrateVio.Virtual.BLL.PEF.Configuracao;
 using Enums = DrateVio.Virtual.Types.PEF.Enums;
+using GPSPamcaryTransacional = DrateVio.Virtual.Services.WS.PEF.GPSPamcaryTransacional;
+using static DrateVio.Virtual.Services.Shared.Enums;
 
 namespace DrateVio.Virtual.Services.Shared
 {
@@ -394,7 +396,7 @@ namespace DrateVio.Virtual.Services.Shared
             var wsPamcardService = new GPSPamcaryTransacional.WSTransacional();
             // The URL depends on the configured emission environment and is always the Emissao
             // operation URL, whatever the context.
-            wsPamcardService.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.Pamcard, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+            wsPamcardService.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.GPSPamcary, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.Emissao);
             wsPamcardService.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
             var executa = new GPSPamcaryTransacional.execute();
             executa.arg0 = requestTO;
@@ -429,7 +431,7 @@ namespace DrateVio.Virtual.Services.Shared
         [Obsolete("Esse método será descontinuado, pois a pamcary está usando um novo tipo de certificado. Para processar o retorno do novo Web Service da Pamcary, utilize o método \"GeraRetornoWSAdm2\".")]
         public RetornoWSAdministradora GeraRetornoWSAdm(ResponseTO responseTo)
         {
-            var retornoWsAdministradora = new RetornoWSAdministradora(Enums.Adiministradora.Pamcard);
+            var retornoWsAdministradora = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.GPSPamcary);
 
             var mensagemRetorno = new MensagemRetorno();
             retornoWsAdministradora.Mensagens.Add(mensagemRetorno);
@@ -438,7 +440,7 @@ namespace DrateVio.Virtual.Services.Shared
             {
                 switch (field.key)
                 {
-                    case "mensagem.codigo": mensagemRetorno.CodigoErroAdministradora = field.value; break;
+                    case "mensagem.codigo": mensagemRetorno.CodigoErroAdministradora = Convert.ToString(field.value); break;
                     // "mensagem.descricao" overwrites any installment text gathered before it, so
                     // the final description depends on the reply's field order.
                     case "mensagem.descricao": mensagemRetorno.Descricao = field.value.ToString(); break;
@@ -481,11 +483,11 @@ namespace DrateVio.Virtual.Services.Shared
             // the single message as Erro.
             if (Convert.ToInt32(mensagemRetorno.CodigoErroAdministradora) == 0)
             {
-                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Informacao;
+                mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Informacao;
             }
             else
             {
-                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Erro;
+                mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Erro;
             }
 
             return retornoWsAdministradora;
@@ -494,7 +496,7 @@ namespace DrateVio.Virtual.Services.Shared
         public RetornoWSAdministradora GeraRetornoWSAdm2(GPSPamcaryTransacional.executeResponse responseTo)
         {
             // The result always carries exactly one message, which all message fields fill in.
-            var retornoWsAdministradora = new RetornoWSAdministradora(Enums.Adiministradora.Pamcard);
+            var retornoWsAdministradora = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.GPSPamcary);
 
             var mensagemRetorno = new MensagemRetorno();
             // TagRetorno stays null unless the reply reports at least one tag.
@@ -606,11 +608,11 @@ namespace DrateVio.Virtual.Services.Shared
             // classed as information. A non-numeric code makes Convert.ToInt32 throw.
             if (Convert.ToInt32(mensagemRetorno.CodigoErroAdministradora) == 0)
             {
-                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Informacao;
+                mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Informacao;
             }
             else
             {
-                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Erro;
+                mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Erro;
             }
 
             return retornoWsAdministradora;

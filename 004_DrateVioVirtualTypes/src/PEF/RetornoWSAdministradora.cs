@@ -7,10 +7,14 @@ namespace DrateVio.Virtual.Types.PEF
 	public class RetornoWSAdministradora
 	{
 		#region Construtores
-		public RetornoWSAdministradora() { }
+		public RetornoWSAdministradora()
+		{
+			this.Mensagens = new List<DrateVio.Virtual.Types.PEF.MensagemRetorno>();
+		}
 
 		public RetornoWSAdministradora(Enums.Adiministradora pAdministradora)
 		{
+			this.Mensagens = new List<DrateVio.Virtual.Types.PEF.MensagemRetorno>();
 			this.Administradora = pAdministradora;
 		}
 		#endregion
@@ -20,8 +24,8 @@ namespace DrateVio.Virtual.Types.PEF
 		public string AnttRntrcSituacao { get; set; }
 		public string AnttRntrcTipo { get; set; }
 		public string AnttRntrcValidade { get; set; }
-		public string ArquivoEnvio { get; set; }
-		public string ArquivoRetorno { get; set; }
+		public System.Xml.XmlDocument ArquivoEnvio { get; set; }
+		public System.Xml.XmlDocument ArquivoRetorno { get; set; }
 		public string DataPagamentoParcela { get; set; }
 		public byte[] EFretePdf { get; set; }
 		public string EFreteToken { get; set; }
@@ -51,5 +55,6 @@ namespace DrateVio.Virtual.Types.PEF
 		public string DigitoViagemAdministradora { get; set; }
 		public long IdParcela { get; set; }
 		public string VersaoServico { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.Tag> TagRetorno { get; set; }
 	}
 }
