@@ -1537,7 +1537,7 @@ alter table gerenciamentorisco add column if not exists numerosequenciadocumento
 
 -- A company's configuration of a freight payment / toll voucher administrator (idadministradorapef,
 -- the code of Types.PEF.Enums.Adiministradora), that BLL.PEF.Configuracao loads; a further column
--- is a custom field of the configuration (e.g. usarwspamcaryantigo, urlwspamcaryantigo).
+-- is a custom field of the configuration.
 create table if not exists administradorapef_configuracao (
     idadministradorapef int4 not null,
     grupo int4 not null,
@@ -1555,5 +1555,8 @@ create table if not exists administradorapef_configuracao (
     ixlanor int4,
     primary key (idadministradorapef, grupo, empresa)
 );
+-- Custom fields that Services.Shared.Pamcard reads: the older Pamcard service and its address.
+alter table administradorapef_configuracao add column if not exists usarwspamcaryantigo bool;
+alter table administradorapef_configuracao add column if not exists urlwspamcaryantigo varchar;
 alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
 alter table valepedagio add column if not exists administradorapef int4;

@@ -1,0 +1,52 @@
+using BLL = DrateVio.Virtual.BLL;
+using DrateVio.Virtual.OpenAccess;
+using Types = DrateVio.Virtual.Types;
+using Xunit;
+
+namespace DrateVio.Tests
+{
+    /// <summary>Freight payment (PEF) on the program's database; its rows use grupo 9108 and administrator 9108.</summary>
+    [Collection("Programa")]
+    public class PEFTests
+    {
+        private static PelvivioConnection Conexao()
+        {
+            return new PelvivioConnection("Npgsql", Programa.ConnectionString);
+        }
+
+        private static void Limpar()
+        {
+            Programa.Sql("delete from administradorapef_configuracao where grupo = 9108");
+            Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9108");
+            Programa.Sql("delete from valepedagio where grupo = 9108");
+        }
+
+        [Fact]
+        public void Configuracao_DoContratoEDoValePedagioDaAdministradora()
+        {
+            Limpar();
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, ambienteemissao, versao, numeroserialcertificadodigital, usuariowebservice, senhawebservice, " +
+                         "numeroserialcertificadodigitalvalepedagio, usuariowebservicevalepedagio, senhawebservicevalepedagio, usarwspamcaryantigo) " +
+                         "values (9108, 9108, 1, 2, '3', 'serial-pef', 'usuario-pef', 'senha-pef', 'serial-vp', 'usuario-vp', 'senha-vp', true)");
+            Programa.Sql("insert into administradorapef_urlwebservice values (9108, 22, 'http://127.0.0.1/pef-prod', 'http://127.0.0.1/pef-homolog'), (9108, 15, 'http://127.0.0.1/vp-prod', 'http://127.0.0.1/vp-homolog')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradorapef) values (9108, 1, 5, 9108)");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, administradorapef) values (9108, 1, 1, 1, 0, 7, 9108)");
+            try
+            {
+                Types.ConfiguracaoIntegracao lPef = BLL.PEF.Configuracao.Carregar(Conexao(), 9108, 1, 5L);
+                Assert.Equal(new[] { "serial-pef", "usuario-pef", "senha-pef", "3", "http://127.0.0.1/pef-homolog" },
+                             new[] { lPef.SerialCertificadoDigital, lPef.Login.Usuario, lPef.Login.Senha, lPef.Versao, lPef.UrlWebService });
+                Assert.True(lPef.GetCustomFieldValue<bool>("UsarWSPamcaryAntigo"));
+
+                Types.ConfiguracaoIntegracao lVale = BLL.IntegracaoValePedagio.Configuracao.Carregar(Conexao(), 9108, 1, 1, 1, 0, 7);
+                Assert.Equal(new[] { "serial-vp", "usuario-vp", "senha-vp", "http://127.0.0.1/vp-homolog" },
+                             new[] { lVale.SerialCertificadoDigital, lVale.Login.Usuario, lVale.Login.Senha, lVale.UrlWebService });
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+    }
+}
