@@ -1,0 +1,12 @@
+namespace DrateVio.Virtual.Services.WS.GNRE.RJ
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.openuri.org/")]
+    public partial class FalhaSessaoLote
+    {
+    }
+}
