@@ -13,7 +13,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Ixlanor;
 using DrateVio.Virtual.Util;
 
-namespace v1_04_00.EFDReinf
+namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
 {
     /// <summary>
     /// Sends EFD-Reinf batches and stores the service's replies and closing totals. Each instance
