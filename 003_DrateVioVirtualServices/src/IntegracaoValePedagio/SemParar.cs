@@ -478,9 +478,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             return client;
         }
 
-        private Ambiente PegarAmbienteEmissao(int pGrupo, int pEmpresa)
+        private DrateVio.Virtual.Types.Enums.Ambiente PegarAmbienteEmissao(int pGrupo, int pEmpresa)
         {
-            Ambiente ambiente = Ambiente.Producao;
+            DrateVio.Virtual.Types.Enums.Ambiente ambiente = DrateVio.Virtual.Types.Enums.Ambiente.Producao;
             var parametroAdmin =
                 new BLL.IxlaNor.PagamentoEletronicoFrete_Parametro_Administradora(conexao)
                 .SelectByGrupoEmpresaDocumento(pGrupo, pEmpresa, 76);
