@@ -1,6 +1,5 @@
 namespace DrateVio.Virtual.Services.WS.SolriRa.OpenTech {
     using System.Data;
-    using DrateVio.Virtual.Services.WS.Entities;
     
     
     public partial class sgrOpentech : System.Web.Services.Protocols.SoapHttpClientProtocol {

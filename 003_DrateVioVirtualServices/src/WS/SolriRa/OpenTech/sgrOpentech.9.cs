@@ -2,14 +2,6 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.OpenTech {
     using DrateVio.Virtual.Services.WS;
     
     
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="sgrOpentechSoap", Namespace="http://tempuri.org/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Pessoa))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Veiculo))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Wslog))]
     public partial class sgrOpentech : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
