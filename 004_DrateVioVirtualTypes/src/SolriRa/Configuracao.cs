@@ -17,5 +17,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteIntegracao { get; set; }
 		public long IdContaGerenciadoraRisco { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Configuracao_LoginWS LoginWS { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Enums.GerenciadoraRisco GerenciadoraRisco { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Enums.VersaoLayout VersaoLayout { get; set; }
 	}
 }

@@ -14,8 +14,8 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
-		public string GerenciadoraRisco { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Enums.GerenciadoraRisco GerenciadoraRisco { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR SituacaoEnvioGR { get; set; }
-		public int VersaoLayout { get; set; }
+		public DrateVio.Virtual.Types.SolriRa.Enums.VersaoLayout VersaoLayout { get; set; }
 	}
 }
