@@ -1534,3 +1534,33 @@ alter table gerenciamentorisco add column if not exists unidadedocumentoorigem i
 alter table gerenciamentorisco add column if not exists diferenciadornumerodocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists seriedocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists numerosequenciadocumentoorigem int4;
+
+-- SimConsulta: a company's lookup settings and the XML of the documents it imports
+create table if not exists empresa_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    chaveacessosim varchar,
+    urlsimconsultasnfe varchar,
+    urlsimconsultassincrona varchar,
+    utilizarcertificadodigitalsimconsulta int4 not null default 0,
+    certificadodigitalconteudoarquivo bytea,
+    certificadodigitalsenha varchar,
+    numeroserialcertificadodigital varchar,
+    enderecoservidorproxy varchar,
+    portaservidorproxy int4,
+    usuarioservidorproxy varchar,
+    senhaservidorproxy varchar,
+    prazocteaguardandoprocessarchaveacesso varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists xmldocumentoeletronico (
+    id bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    chaveacesso varchar(44) not null,
+    nomearquivo varchar,
+    conteudoxml text not null,
+    origem int4 not null
+);
+create index if not exists xmldocumentoeletronico_chaveacesso on xmldocumentoeletronico (chaveacesso);

@@ -15,7 +15,7 @@ namespace DrateVio.Virtual.Types
 		private int _UtilizarCertificadoDigitalsimConsulta;
 		private string _SenhaServidorProxy;
 		private string _UsuarioServidorProxy;
-		private string _CertificadoDigitalConteudoArquivo;
+		private byte[] _CertificadoDigitalConteudoArquivo;
 		private string _NumeroSerialCertificadoDigital;
 		private int? _PortaServidorProxy;
 
@@ -127,8 +127,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "certificadodigitalconteudoarquivo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string CertificadoDigitalConteudoArquivo
+		[AtributoCampo(NomeCampo = "certificadodigitalconteudoarquivo", TipoSql = "bytea", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Binary)]
+		public byte[] CertificadoDigitalConteudoArquivo
 		{
 			get { return _CertificadoDigitalConteudoArquivo; }
 			set

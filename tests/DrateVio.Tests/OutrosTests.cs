@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
 using DrateVio.Virtual.Services.WebRPT;
 using DrateVio.Virtual.Util.Structs.WebRPT;
 using Xunit;
@@ -36,6 +38,42 @@ namespace DrateVio.Tests
             var lSemArquivo = new ImpRPT().SolicitarRPT(new SolicImp { RptList = new List<Rpt> { new Rpt { Nome = "x.rpt", caminhoRPT = "/nao/existe.rpt", ImpList = lItens } } });
             Assert.Equal(Situacaoprocessamento.Erro, lSemArquivo.SituacaoProcessamento);
             Assert.Empty(lSemArquivo.retimplist);
+        }
+    }
+
+    /// <summary>SimConsulta: its WSDL, and an NF-e's XML answered from the database before the provider is asked.</summary>
+    [Collection("Programa")]
+    public class SimConsultaTests
+    {
+        private static readonly XNamespace ns = "DrateVio";
+        private const string Chave = "97100000000000000000000000000000000000000001";
+        private readonly Programa programa;
+
+        public SimConsultaTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Programa.Sql("delete from xmldocumentoeletronico where grupo = 9710");
+            Programa.Sql("insert into xmldocumentoeletronico (grupo, empresa, filial, chaveacesso, conteudoxml, origem) values (9710, 1, 1, '" + Chave + "', '<nfeProc/>', 3)");
+        }
+
+        private string Consultar(string pChave, bool pForcar)
+        {
+            XDocument lResposta = programa.Get("SimConsulta.asmx/ConsultaSimNFeCompleta?pGrupo=9710&pEmpresa=1&pFilial=1&pChaveAcesso=" + pChave + "&pForcarDownload=" + pForcar.ToString().ToLower());
+            return (string)lResposta.Root.Element(ns + "mensagem") + "|" + (string)lResposta.Root.Element(ns + "conteudoxml");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "ConsultaANTT", "ConsultaSimNFeCompleta", "ConsultaSimNFeResumida", "ConsultaSimSeguroDesemprego", "ConsultaSimSeguroDesempregoCPF" }, programa.Operacoes("SimConsulta"));
+        }
+
+        [Fact]
+        public void ConsultaSimNFeCompleta_XmlJaImportadoOuConfiguracaoAusente()
+        {
+            Assert.Equal("Processo Abortado! Chave de acesso inválida.|", Consultar("123", false));
+            Assert.Equal("XML já importado.|<nfeProc/>", Consultar(Chave, false));
+            Assert.Equal("Processo Abortado! Configurações da Empresa não definidas.|", Consultar(Chave, true));
         }
     }
 }
