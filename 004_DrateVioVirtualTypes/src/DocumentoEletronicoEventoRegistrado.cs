@@ -15,12 +15,15 @@ namespace DrateVio.Virtual.Types
 		private int? _GrupoDocumento;
 		private string _IDEvento;
 		private long? _NumeroLote;
-		private string _NumeroSequenciaDocumento;
-		private int _Sequencia;
+		private int? _NumeroSequenciaDocumento;
+		private long _Sequencia;
 		private int _SequenciaEvento;
 		private int? _SerieDocumento;
 		private int? _TipoDocumento;
 		private int? _UnidadeDocumento;
+		private DrateVio.Virtual.Types.Enums.Ambiente _AmbienteEmissao;
+		private string _Descricao;
+		private int? _CodigoUsuario;
 
 		[AtributoCampo(NomeCampo = "cnpjcpfcodigoemissordocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CnpjCpfCodigoEmissorDocumento
@@ -130,8 +133,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string NumeroSequenciaDocumento
+		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? NumeroSequenciaDocumento
 		{
 			get { return _NumeroSequenciaDocumento; }
 			set
@@ -142,8 +145,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int Sequencia
+		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long Sequencia
 		{
 			get { return _Sequencia; }
 			set
@@ -199,6 +202,42 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("UnidadeDocumento", _UnidadeDocumento, value);
 				this._UnidadeDocumento = value;
 				OnPropertyChanged("UnidadeDocumento");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao
+		{
+			get { return _AmbienteEmissao; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissao", _AmbienteEmissao, value);
+				this._AmbienteEmissao = value;
+				OnPropertyChanged("AmbienteEmissao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "descricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Descricao
+		{
+			get { return _Descricao; }
+			set
+			{
+				OnPropertyChanging("Descricao", _Descricao, value);
+				this._Descricao = value;
+				OnPropertyChanged("Descricao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoUsuario
+		{
+			get { return _CodigoUsuario; }
+			set
+			{
+				OnPropertyChanging("CodigoUsuario", _CodigoUsuario, value);
+				this._CodigoUsuario = value;
+				OnPropertyChanged("CodigoUsuario");
 			}
 		}
 	}
