@@ -1564,3 +1564,25 @@ create table if not exists xmldocumentoeletronico (
     origem int4 not null
 );
 create index if not exists xmldocumentoeletronico_chaveacesso on xmldocumentoeletronico (chaveacesso);
+
+-- CotacaoEletronica: the quotation portals (address and token), quotations, proposals and portal buyers
+create table if not exists administradoracotacaoeletronica (
+    id int4 primary key,
+    nome varchar,
+    urlwebservice varchar,
+    token varchar
+);
+create table if not exists cotacaoeletronica (
+    id bigserial primary key,
+    situacao int4 not null default 0,
+    idadministradoracotacaoeletronica int8 not null
+);
+create table if not exists cotacaoeletronica_proposta (
+    id bigserial primary key,
+    idcotacaoeletronica int8 not null,
+    situacaoproposta int4 not null default 0
+);
+create table if not exists usuariocompradorportal_cotacaoeletronica (
+    id bigserial primary key,
+    idadministradoracotacaoeletronica int8 not null
+);

@@ -76,4 +76,39 @@ namespace DrateVio.Tests
             Assert.Equal("Processo Abortado! Configurações da Empresa não definidas.|", Consultar(Chave, true));
         }
     }
+
+    /// <summary>CotacaoEletronica: its WSDL, and a quotation sent or closed only from its state.</summary>
+    [Collection("Programa")]
+    public class CotacaoEletronicaTests
+    {
+        private static readonly XNamespace ns = "DrateVio";
+        private readonly Programa programa;
+
+        public CotacaoEletronicaTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Programa.Sql("delete from cotacaoeletronica where id between 971000 and 971099");
+            Programa.Sql("insert into cotacaoeletronica (id, situacao, idadministradoracotacaoeletronica) values (971001, 2, 1)");
+        }
+
+        private string Chamar(string pMetodo, long pId)
+        {
+            XElement lRaiz = programa.Get("CotacaoEletronica.asmx/" + pMetodo + "?pGrupo=1&pEmpresa=1&pIDCotacaoEletronica=" + pId).Root;
+            return (string)lRaiz.Element(ns + "SituacaoEnvio") + ": " + (string)lRaiz.Element(ns + "Mensagem");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "AprovarCotacaoEletronica", "AtualizarPedidoParaEntregue", "CadastrarAtualizarUsuarioPortal", "ConsultarCotacaoEletronica", "EnviarCotacaoEletronica", "FecharCotacaoEletronica" }, programa.Operacoes("CotacaoEletronica"));
+        }
+
+        [Fact]
+        public void EnviarEFechar_RecusamCotacaoForaDaSituacao()
+        {
+            Assert.Equal("ErroNoEnvio: Processo Abortado! Cotação Eletrônica de Id 971099 não encontrada.", Chamar("EnviarCotacaoEletronica", 971099));
+            Assert.Equal("ErroNoEnvio: Processo Abortado! Cotação Eletrônica de Id 971001 situação diferente pendente.", Chamar("EnviarCotacaoEletronica", 971001));
+            Assert.Equal("ErroNoEnvio: Processo Abortado! Cotação Eletrônica de Id 971001 situação diferente pendente.", Chamar("FecharCotacaoEletronica", 971001));
+        }
+    }
 }

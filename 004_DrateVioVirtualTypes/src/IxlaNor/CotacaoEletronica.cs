@@ -3,7 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types.IxlaNor
 {
 	[Serializable]
-	public class CotacaoEletronica
+	public class CotacaoEletronica : BaseTypes
 	{
 		public int Situacao { get; set; }
 		public int id { get; set; }
