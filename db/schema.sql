@@ -1586,3 +1586,26 @@ create table if not exists usuariocompradorportal_cotacaoeletronica (
     id bigserial primary key,
     idadministradoracotacaoeletronica int8 not null
 );
+
+-- Averbacao: a company's AT&M login and address, and its CT-e registration requests with the insurer's answer
+create table if not exists averbacao_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    usuario varchar,
+    senha varchar,
+    codatm varchar,
+    urlwebservice varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists averbacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    chaveacessodocumento varchar(44) not null,
+    averbado boolean not null default false,
+    protocolo varchar,
+    numeroaverbacao varchar,
+    mensagem varchar,
+    dataretorno timestamp,
+    primary key (grupo, empresa, sequencia)
+);

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.Services.Averbacao;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Exceptions;
 using DrateVio.Virtual.BLL;
 
 namespace DrateVio.EDIWS

@@ -111,4 +111,41 @@ namespace DrateVio.Tests
             Assert.Equal("ErroNoEnvio: Processo Abortado! Cotação Eletrônica de Id 971001 situação diferente pendente.", Chamar("FecharCotacaoEletronica", 971001));
         }
     }
+
+    /// <summary>Averbacao: its WSDL, and a request refused by the access key or without its CT-e's XML.</summary>
+    [Collection("Programa")]
+    public class AverbacaoTests
+    {
+        private static readonly XNamespace ns = "DrateVio";
+        private readonly Programa programa;
+
+        public AverbacaoTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Programa.Sql("delete from chaveacessows where grupo = 9710");
+            Programa.Sql("delete from averbacao where grupo = 9710");
+            Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9710, 1, 'chave9710')");
+            Programa.Sql("insert into averbacao (grupo, empresa, sequencia, chaveacessodocumento) values (9710, 1, 1, '97100000000000000000000000000000000000000099')");
+        }
+
+        private string Averbar(string pChave, long pSequencia)
+        {
+            XElement lRaiz = programa.Get("Averbacao.asmx/Averbar?pChaveAcesso=" + pChave + "&pGrupo=9710&pEmpresa=1&pSequenciaAverbacao=" + pSequencia).Root;
+            return (string)lRaiz.Element(ns + "Sucesso") + ": " + (string)lRaiz.Element(ns + "Mensagem");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "Averbar" }, programa.Operacoes("Averbacao"));
+        }
+
+        [Fact]
+        public void Averbar_RecusaChaveErradaPedidoAusenteEXmlAusente()
+        {
+            Assert.Equal("false: Chave de acesso inválida para o grupo 9710, empresa 1.", Averbar("outra", 1));
+            Assert.Equal("false: Averbação de sequência 2 não encontrada.", Averbar("chave9710", 2));
+            Assert.Equal("false: XML do CT-e 97100000000000000000000000000000000000000099 não encontrado.", Averbar("chave9710", 1));
+        }
+    }
 }
