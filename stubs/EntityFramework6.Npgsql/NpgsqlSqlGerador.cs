@@ -199,7 +199,7 @@ namespace Npgsql
 
         public override string Visit(DbConstantExpression e)
         {
-            string lNome = "p" + comando.Parameters.Count;
+            string lNome = "pc" + comando.Parameters.Count;
             comando.Parameters.AddWithValue(lNome, e.Value);
             return "@" + lNome;
         }
