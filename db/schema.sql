@@ -15,6 +15,17 @@ create table if not exists correios.endereco (
     uf varchar(2)
 );
 
+-- Queries sent to the tax authorities, with their origin (BLL.LogSistema.GeraLogConsultas).
+create table if not exists logsistema (
+    id bigserial primary key,
+    tipoconsulta int4 not null,
+    metodo varchar(500),
+    parametros text,
+    mensagem text,
+    erro boolean not null default false,
+    dtinc timestamp not null default localtimestamp
+);
+
 create schema if not exists manutencao;
 
 -- The services and their parameters, edited by QuickConfigParametro (006). A parameter with
@@ -43,3 +54,1483 @@ create table if not exists manutencao.gerenciamentoservico_parametro_lista (
     valorparametro varchar(4000) not null,
     primary key (codigoservico, nomeparametro, valorparametro)
 );
+
+-- The key each company (grupo/empresa) sends to the web methods (BLL.Valida.VerificaChaveAcesso).
+create table if not exists chaveacessows (
+    grupo int4 not null,
+    empresa int4 not null,
+    chave varchar(100) not null,
+    primary key (grupo, empresa)
+);
+
+-- The lists of each risk manager as imported from its web service (BLL.GerenciadoraRisco_*):
+-- one row a code of the manager idgerenciadorarisco, keyed by our own id.
+create table if not exists gerenciadorarisco_produto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoprodutogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipoveiculogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rota (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigorotagerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_carroceria (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipocargerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cidade (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocidade varchar(50),
+    codigoibge int4,
+    descricao varchar(200),
+    pais varchar(50),
+    uf varchar(2),
+    nrddd varchar(5)
+);
+create table if not exists gerenciadorarisco_marcaveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    descricao varchar(200),
+    tipomarcaveiculo int4,
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_modeloveiculo (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigomarcagerenciadora varchar(50),
+    codigomodelogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_empresarastreamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoempresarastgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_cor (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigocorgerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_estado (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestado int4,
+    siglauf varchar(2)
+);
+create table if not exists gerenciadorarisco_estadocivil (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoestadocivil varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_orgaoemissorrg (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoorgaogerenciadora varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_pais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigopaisgerenciadora varchar(50),
+    siglapaisgerenciadora varchar(10),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiposituacaoresidencia (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiposituacaoresidencia varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tiporelacionamento (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotiporelacionamento varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_rastreadoramodelorastreador (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    codigoexternorastreadora varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_apolice (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    seguradora varchar(200),
+    corretora varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipoendereco (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtalt timestamp,
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_tipooperacao (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    codigotipooperacaogerenciadorarisco varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_projeto (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+create table if not exists gerenciadorarisco_filiais (
+    id int4 not null primary key,
+    idgerenciadorarisco int4 not null,
+    grupo int4,
+    empresa int4,
+    codigoexterno varchar(50),
+    descricao varchar(200),
+    dtinc timestamp
+);
+
+-- People and companies by their code (CNPJ/CPF or other), and the rest of a person's record
+-- (BLL.Cadastro, BLL.Cadastro_Continua).
+create table if not exists cadastro (
+    codigo varchar(20) not null primary key,
+    tipo int4, classificacao int4,
+    razaosocial varchar(200), nomefantasia varchar(200),
+    endereco varchar(200), complemento varchar(100), bairro varchar(100), cep int4,
+    cidade varchar(100), uf varchar(2), pais varchar(50),
+    inscricaoestadual varchar(30), inscricaomunicipal varchar(30), numerorntrc varchar(20),
+    email varchar(200), fone varchar(20), dddfone varchar(5), fonesemddd varchar(20),
+    celular varchar(20), dddcelular varchar(5), celularsemddd varchar(20),
+    dddfax varchar(5), faxsemddd varchar(20),
+    identidade varchar(30), orgaoexpedicaoidentidade varchar(30),
+    nomemae varchar(200), nomepai varchar(200), sexo int4, estadocivil int4,
+    paisnaturalidade varchar(50), tipocontabancaria int4
+);
+create table if not exists cadastro_continua (
+    codigo varchar(20) not null primary key,
+    numeroregistrocarteirahabilitacao varchar(20),
+    categoriacarteirahabilitacao varchar(5),
+    numeropis varchar(20)
+);
+
+-- Cities by country, state and name with their IBGE code (BLL.Cidade_Parametro).
+create table if not exists cidade_parametro (
+    pais varchar(50) not null,
+    uf varchar(2) not null,
+    cidade varchar(100) not null,
+    codigoibge int4,
+    primary key (pais, uf, cidade)
+);
+
+-- Vehicle makes and models (BLL.MarcaVeiculo, BLL.MarcaVeiculo_Modelo).
+create table if not exists marcaveiculo (
+    codigo varchar(20) not null primary key,
+    descricao varchar(100)
+);
+create table if not exists marcaveiculo_modelo (
+    marcaveiculo varchar(20) not null,
+    codigo varchar(20) not null,
+    descricao varchar(100),
+    primary key (marcaveiculo, codigo)
+);
+
+-- The users (BLL.Usuario).
+create table if not exists usuario (
+    codigo int4 not null primary key,
+    nome varchar(100),
+    emailretornopesquisagerenciadorarisco varchar(500)
+);
+
+-- The XML of each batch exchanged with the tax authority (BLL.XmlDocumentoEletronicoLote).
+create table if not exists xmldocumentoeletronicolote (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    xmlenvio text,
+    xmlretornoenvio text,
+    xmlretornoprocessamento text,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote)
+);
+
+-- The XML exchanged with a risk manager for a risk management, and what its web service
+-- answered to a query (BLL.GerenciamentoRisco_Xml, BLL.GerenciadoraRisco_Retornows).
+create table if not exists gerenciamentorisco_xml (
+    id int4 not null primary key,
+    sequencia int8,
+    operacao int4,
+    complemento varchar(100),
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists gerenciadorarisco_retornows (
+    id int4 not null primary key,
+    grupo int4,
+    empresa int4,
+    idgerenciadorarisco int4,
+    operacao int4,
+    complemento varchar(100),
+    codigopesquisa varchar(50),
+    codigosituacaopesquisa varchar(50),
+    dtexpiracaopesquisa timestamp,
+    codigousuario int4,
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp
+);
+-- The tables of the DAL classes of 002 (columns from the AtributoCampo of their Types) and the
+-- tables their SQL joins (the columns that SQL names).
+create schema if not exists ixlanor;
+
+create table if not exists ixlanor.reinf_declaracao_evento_r1070 (
+    idreinfdeclaracaoeventor1070 int8,
+    idreinfdeclaracaoevento int8,
+    dtinc timestamp,
+    dtalt timestamp,
+    tpproc int4,
+    nrproc varchar,
+    inivalid varchar,
+    fimvalid varchar,
+    indautoria int4,
+    ufvara varchar,
+    codmunic int4,
+    idvara varchar,
+    primary key (idreinfdeclaracaoeventor1070)
+);
+
+create table if not exists ixlanor.reinf_declaracao_evento_r1070_processo (
+    id int8,
+    idprocesso int8,
+    dtinc timestamp,
+    dtalt timestamp,
+    codsusp varchar,
+    indsusp int4,
+    dtdecisao date,
+    inddeposito varchar,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_beneficiario (
+    id int8,
+    idreinfdeclaracaoevento int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    cnpjcpfcodigo varchar,
+    nome varchar,
+    isenimun int4,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_beneficiario_dependente (
+    id int8,
+    idbeneficiario int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    cpfdep varchar,
+    reldep int4,
+    descrdep varchar,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_deducoes (
+    id int8,
+    idpagamento int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    indtpdeducao int4,
+    vlrdeducao numeric,
+    infoentid bpchar,
+    nrinscprevcomp varchar,
+    vlrpatrocfunp numeric,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_isento (
+    id int8,
+    idpagamento int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    tpisencao int4,
+    vlrisento numeric,
+    descrendimento varchar,
+    dtlaudo date,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_pagamento (
+    id int8,
+    idbeneficiario int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    natrend int4,
+    observ varchar,
+    dtfg date,
+    compfp varchar,
+    inddecterc bpchar,
+    vlrbruto numeric,
+    vlrtrib numeric,
+    vlrir numeric,
+    indrra bpchar,
+    indjud bpchar,
+    paisresidext bpchar,
+    vlrbaseagreg numeric,
+    vlragreg numeric,
+    vlrbasecsll numeric,
+    vlrcsll numeric,
+    vlrbasecofins numeric,
+    vlrcofins numeric,
+    vlrbasepp numeric,
+    vlrpp numeric,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao_r4000_processos (
+    id int8,
+    idpagamento int8,
+    datainclusao timestamp,
+    dataalteracao timestamp,
+    tpprocret int4,
+    nrprocret varchar,
+    codsusp varchar,
+    vlrnretido numeric,
+    vlrdepjud numeric,
+    vlrcmpanocal numeric,
+    vlrcmpanoant numeric,
+    vlrrendsusp numeric,
+    vlrbasesuspir numeric,
+    vlrnir numeric,
+    vlrdepir numeric,
+    vlrbasesuspcsll numeric,
+    vlrncsll numeric,
+    vlrdepcsll numeric,
+    vlrbasesuspcofins numeric,
+    vlrncofins numeric,
+    vlrdepcofins numeric,
+    vlrbasesusppp numeric,
+    vlrnpp numeric,
+    vlrdeppp numeric,
+    nrproc numeric,
+    indorigrec int4,
+    primary key (id)
+);
+
+create table if not exists manutencao.produtodistribuicao (
+    id int4,
+    nome varchar,
+    tipolicenca int4,
+    ativo int4,
+    dtinc timestamp,
+    primary key (id)
+);
+
+create table if not exists ixlanor.reinf_declaracao (
+    idreinfdeclaracao int8 primary key,
+    grupo int4,
+    empresa int4
+);
+
+create table if not exists ixlanor.reinf_declaracao_evento (
+    idreinfdeclaracaoevento int8 primary key,
+    idreinfdeclaracao int8,
+    tipoevento varchar
+);
+
+-- Further tables of the DAL classes of 002: the columns of their Types and those their SQL names.
+create table if not exists veiculo (
+    placa varchar primary key,
+    bitrem int4,
+    capacidadecarga int4,
+    capacidadem3 int4,
+    codigorenavam varchar,
+    combustivelalcool int4,
+    combustiveldiesel int4,
+    combustivelgas int4,
+    combustivelgasolina int4,
+    corcabine varchar,
+    numerofrota varchar,
+    proprietario varchar,
+    proprietariocnpj_cpf float8,
+    tara int4,
+    ufemplacamento varchar,
+    tipoveiculo varchar
+);
+
+create table if not exists tipoveiculo (
+    codigo varchar primary key
+);
+
+create table if not exists tipoveiculo_eixo (
+    tipoveiculo varchar not null,
+    tipoeixo int4
+);
+
+create table if not exists veiculo_motorista (
+    veiculo varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    padrao int4,
+    primary key (veiculo, grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+
+create table if not exists valepedagio (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    dtemissao timestamp,
+    dtcancelamento timestamp,
+    dtliberacaoviagem timestamp,
+    eixolevantado int4,
+    formapagamento int4,
+    ixlanor int4,
+    situacaointerno int4,
+    situacaoadministradora varchar,
+    tiporodagemveiculo int4,
+    trajeto int4,
+    veiculo varchar,
+    carreta1 varchar,
+    carreta2 varchar,
+    carreta3 varchar,
+    motorista varchar,
+    valorcartao numeric,
+    numerocartao varchar,
+    numerocartaoparte1 varchar,
+    numerocartaoparte2 varchar,
+    numerocartaoparte3 varchar,
+    numerocartaoparte4 varchar,
+    numerotag varchar,
+    idviagemadministradora varchar,
+    idviageminterno varchar,
+    paisorigem varchar,
+    uforigem varchar,
+    cidadeorigem varchar,
+    paisdestino varchar,
+    ufdestino varchar,
+    cidadedestino varchar,
+    idavolta int4,
+    caminho varchar,
+    solucao varchar,
+    tipofavorecido int4,
+    roteirizar int4,
+    integracaoadministradora int4,
+    valepedagioimpressaautomatica int4,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia)
+);
+
+create table if not exists documentoeletronicoevento (
+    codigo int4 primary key
+);
+
+create table if not exists documentoeletronicoeventoregistrado (
+    sequencia int8 primary key,
+    idevento varchar,
+    tipodocumento int4,
+    grupodocumento int4,
+    empresadocumento int4,
+    filialdocumento int4,
+    unidadedocumento int4,
+    ufemissordocumento varchar,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    documentoeletronicoevento int4,
+    sequenciaevento int4,
+    numerolote int8,
+    hash varchar,
+    datahash timestamp
+);
+
+create table if not exists documentoeletronicocontingencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    tipodocumento int4 not null,
+    sequencia int4 not null,
+    dtinicial timestamp,
+    dtfinal timestamp,
+    primary key (grupo, empresa, filial, tipodocumento, sequencia)
+);
+
+create table if not exists servicovirtualcontingencia_ufhabilitada (
+    codigo varchar not null,
+    tipodocumento int4 not null,
+    uf varchar not null,
+    ativoinativo int4
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklist (
+    id int4 primary key
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklistresultado (
+    id int4 primary key
+);
+
+create table if not exists gerenciadorarisco_solicitarchecklistresultadoproduto (
+    id int4 primary key,
+    idgrsolicchecklistresult int4
+);
+
+create table if not exists gerenciamentorisco_opentechalerta (
+    id int8 primary key,
+    sequencia int8,
+    cdnconf int8,
+    dtnconf timestamp
+);
+
+create table if not exists rastreadora_gerenciadorarisco (
+    idgerenciadorarisco int4 not null,
+    cnpjcpfcodigo varchar not null,
+    primary key (idgerenciadorarisco, cnpjcpfcodigo)
+);
+
+create table if not exists transporte_escolta (
+    grupo int4 not null,
+    empresa int4 not null,
+    diferenciadornumero int4 not null,
+    numero int8 not null,
+    sequencia int4 not null,
+    primary key (grupo, empresa, diferenciadornumero, numero, sequencia)
+);
+
+create table if not exists ixlanor.reinf_declaracao_evento_r4099 (
+    id int8 primary key
+);
+
+create table if not exists manutencao.produtodistribuicao_licenca (
+    id int4 primary key,
+    idproddist int4,
+    grupo int4,
+    empresa int4,
+    filial int4,
+    token varchar
+);
+
+-- The numbers that GeraSequencia hands out: the next one for each table name (the other
+-- arguments narrow nothing here).
+create table if not exists sequencia (
+    tabela varchar primary key,
+    valor int8 not null
+);
+
+create or replace function fnc_sequence(ptabela varchar, p2 varchar, p3 varchar, p4 varchar, p5 varchar, p6 varchar, p7 varchar)
+returns int8 language sql as $$
+    insert into sequencia (tabela, valor) values (lower(ptabela), 1)
+    on conflict (tabela) do update set valor = sequencia.valor + 1
+    returning valor;
+$$;
+
+-- The code under which a route was registered at a risk manager (BLL.Trajeto_GerenciadoraRisco).
+create table if not exists trajeto_gerenciadorarisco (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    idgerenciadorarisco int4 not null,
+    codigo varchar(100),
+    dtinc timestamp,
+    dtalt timestamp,
+    dtintegracao timestamp,
+    primary key (grupo, empresa, trajeto, idgerenciadorarisco)
+);
+
+-- The login, password and platform token of a risk manager for a company, and the addresses of
+-- its web service (DAL.GerenciadoraRisco_Configuracao, DAL.GerenciadoraRisco_URLWebService).
+create table if not exists gerenciadorarisco_configuracao (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    idgerenciadorarisco int4 not null,
+    usuariogerenciadorarisco varchar,
+    senhagerenciadorarisco varchar,
+    tokenplataforma varchar,
+    validadetokenplataforma timestamp,
+    chaveacessoopentech varchar
+);
+
+create table if not exists gerenciadorarisco_urlwebservice (
+    id int4 primary key,
+    idgerenciadorarisco int4 not null,
+    urlhomologacao varchar,
+    urlproducao varchar
+);
+
+-- A risk management request (SM) of a trip sent to a risk manager, its deliveries and the
+-- products of their invoices (BLL.GerenciamentoRisco).
+create table if not exists gerenciamentorisco (
+    sequencia int8 primary key,
+    grupodocumentoorigem int4,
+    empresadocumentoorigem int4,
+    idgerenciadorarisco int4,
+    ambienteintegracaogerenciadorarisco varchar(20),
+    veiculo varchar(10),
+    carreta1 varchar(10),
+    carreta2 varchar(10),
+    carreta3 varchar(10),
+    motorista varchar(20),
+    motoristatipo int4,
+    trajeto int4,
+    atualizartrajetointegracao boolean,
+    integracaotrajetoutilizarrotograma int4,
+    numerogerenciamentorisco varchar(50),
+    anogerenciamentorisco int4,
+    codigopregerenciamentorisco varchar(50),
+    situacao int4,
+    situacaopregerenciamentorisco int4,
+    datainicioviagem timestamp,
+    datafimviagem timestamp,
+    origemviagem varchar(100),
+    uforigemviagem varchar(2),
+    destinoviagem varchar(100),
+    cnpjembarcador varchar(20),
+    cnpjtransportadora varchar(20),
+    codigoperfil varchar(50),
+    codigoprocedimentoembarque varchar(50),
+    numerocontroleinterno varchar(50),
+    observacao varchar(1000),
+    usuariocodigoinclusao int4
+);
+create table if not exists gerenciamentorisco_entrega (
+    sequencia int8 not null,
+    item int4 not null,
+    cnpjcpfcodigocliente varchar(20),
+    dtprevisaoinicio timestamp,
+    valortotalmercadoria numeric,
+    primary key (sequencia, item)
+);
+create table if not exists gerenciamentorisco_produto (
+    sequencia int8 not null,
+    item int4 not null,
+    itementrega int4,
+    cnpjcpfcodigocliente varchar(20),
+    grupodocumento int4,
+    empresadocumento int4,
+    filialdocumento int4,
+    serienotafiscal varchar(5),
+    numeronotafiscal int8,
+    idproduto int4,
+    codigoexternomoeda varchar(10),
+    quantidadeproduto int8,
+    pesoproduto numeric,
+    valorproduto numeric,
+    primary key (sequencia, item)
+);
+
+-- The make, model and body of a vehicle and whether its type pulls (tractor, tracao 1), that a
+-- risk manager is sent in its own codes (BLL.GerenciamentoRisco.SelectGerenciamentoRiscoVeiculo).
+alter table veiculo add column if not exists marcaveiculo varchar(20);
+alter table veiculo add column if not exists modeloveiculo varchar(20);
+alter table veiculo add column if not exists carroceria varchar(100);
+alter table tipoveiculo add column if not exists tracao int4;
+alter table tipoveiculo add column if not exists descricao varchar(100);
+
+-- The addresses of each operation of a freight-payment or toll administrator's web service
+-- (BLL.AdministradoraPEF_URLWebService); ambiente 2 (homologation) takes the homologation one.
+create table if not exists administradorapef_urlwebservice (
+    idadministradorapef int4 not null,
+    operacao int4 not null,
+    urlwebserviceproducao varchar(500),
+    urlwebservicehomologacao varchar(500),
+    primary key (idadministradorapef, operacao)
+);
+-- The tables beside the SQL of the 002 classes that no other part creates: the branch (its CNPJ,
+-- state and time zone), the cities, a voucher's route, the company and IxlaNor parameters that
+-- name the default toll administrator, and the categories of vehicles of each administrator.
+create table if not exists filial (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    primary key (grupo, empresa, codigo)
+);
+alter table filial add column if not exists cnpj varchar;
+alter table filial add column if not exists uf varchar(2);
+alter table filial add column if not exists matriz int4;
+alter table filial add column if not exists fusohorario varchar;
+
+create table if not exists cidade (
+    pais varchar not null,
+    uf varchar(2) not null,
+    nome varchar not null,
+    codigoibge int4,
+    latitude numeric,
+    longitude numeric,
+    primary key (pais, uf, nome)
+);
+
+create table if not exists trajeto (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    descricao varchar,
+    codigoexterno varchar,
+    atualizarcadastro bool not null default false,
+    primary key (grupo, empresa, codigo)
+);
+
+create table if not exists trajeto_parada (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    ordem int4 not null,
+    pais varchar not null,
+    uf varchar(2) not null,
+    cidade varchar not null,
+    codigoexterno varchar,
+    primary key (grupo, empresa, trajeto, ordem)
+);
+
+create table if not exists empresa_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, tipodocumento)
+);
+alter table empresa_parametro add column if not exists cnpjcpfcodigoadministradoraintegracaopadrao varchar;
+alter table empresa_parametro add column if not exists vinculoadministradoraintegracaopadrao int4;
+alter table empresa_parametro add column if not exists liberarvalepedagioautomaticamente int4;
+
+create table if not exists ixlanor.valepedagio_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    cnpjcpfcodigoadministradoraintegracaopadrao varchar,
+    vinculoadministradoraintegracaopadrao int4,
+    liberarvalepedagioautomaticamente int4,
+    primary key (grupo, empresa, filial, unidade)
+);
+
+create table if not exists cadastro_vinculo_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+alter table cadastro_vinculo_parametro add column if not exists codigoadministradoravalepedagio int4;
+
+create table if not exists ixlanor.pagamentoeletronicofrete_parametro_administradora (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    codigoadministradora int4,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+
+-- The category of a vehicle set for an administrator (idadministradorapef, the code of
+-- Types.PEF.Enums.Adiministradora): by its total number of axles and whether the tractor runs on
+-- dual wheels (an axle of type 3).
+create table if not exists administradorapef_categoriaveiculo (
+    idadministradorapef int4 not null,
+    quantidadeeixos int4 not null,
+    rodadoduplo bool not null,
+    categoriaveiculo varchar not null,
+    primary key (idadministradorapef, quantidadeeixos, rodadoduplo)
+);
+
+-- The voucher's own columns that its select and its transmission read and write.
+alter table valepedagio add column if not exists cnpjcpfcodigoremetente varchar;
+alter table valepedagio add column if not exists dtpartida timestamp;
+alter table valepedagio add column if not exists modalidadelocalimpressao int4;
+alter table valepedagio add column if not exists idroteirizacaoadministradora varchar;
+alter table valepedagio add column if not exists dttransmissao timestamp;
+alter table valepedagio add column if not exists numerocomprovante varchar;
+alter table valepedagio add column if not exists valoradministradora numeric;
+alter table valepedagio add column if not exists tipoprocessamento int4;
+
+-- The axles of a plate: the axles of its vehicle type; of a set of plates, their sum ('' or
+-- null plates count nothing).
+create or replace function fnc_somaqtdeeixos_veiculos(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar)
+returns int4 language sql stable as $$
+    select count(tipoveiculo_eixo.tipoeixo)::int4
+    from unnest(array[pveiculo, pcarreta1, pcarreta2, pcarreta3]) as placas(placa)
+    join veiculo on veiculo.placa = placas.placa
+    join tipoveiculo_eixo on tipoveiculo_eixo.tipoveiculo = veiculo.tipoveiculo;
+$$;
+
+-- The administrator's category of the set: by its axles and the dual wheels of the tractor; null
+-- when the administrator has none for them.
+create or replace function fnc_busca_categoria_veiculo(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar, pidadministradorapef int4)
+returns varchar language sql stable as $$
+    select categoriaveiculo
+    from administradorapef_categoriaveiculo
+    where idadministradorapef = pidadministradorapef
+      and quantidadeeixos = fnc_somaqtdeeixos_veiculos(pveiculo, pcarreta1, pcarreta2, pcarreta3)
+      and rodadoduplo = exists (select 1 from veiculo
+                                join tipoveiculo_eixo on tipoveiculo_eixo.tipoveiculo = veiculo.tipoveiculo
+                                where veiculo.placa = pveiculo and tipoveiculo_eixo.tipoeixo = 3);
+$$;
+
+-- The category for GPS Pamcary (Adiministradora.GPSPamcary = 13).
+create or replace function fnc_tipoveiculo_pamcary(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar)
+returns varchar language sql stable as $$
+    select fnc_busca_categoria_veiculo(pveiculo, pcarreta1, pcarreta2, pcarreta3, 13);
+$$;
+
+-- The local time of a branch: pdatahora (now when null) in the branch's time zone, else in the
+-- server's.
+create or replace function fnc_define_horariolocal(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdatahora timestamptz, p6 int4, p7 int4, p8 int4)
+returns timestamp language sql stable as $$
+    select coalesce(pdatahora, now()) at time zone coalesce(
+        (select fusohorario from filial where grupo = pgrupo and empresa = pempresa and codigo = pfilial),
+        current_setting('TimeZone'));
+$$;
+
+-- A voucher with what its transmission needs: its plates and their owners, the CNPJ of its
+-- branch and of the company's head office, the IBGE code and position of its origin and
+-- destination, its route, its axles and the category of the set for the default administrator.
+-- An unknown voucher gives one row with erro and its mensagem.
+create or replace function fnc_valepedagio_select(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4)
+returns table(grupo int4, empresa int4, filial int4, unidade int4, diferenciadorsequencia int4, sequencia int4,
+              veiculo varchar, carreta1 varchar, carreta2 varchar, carreta3 varchar, motorista varchar,
+              numerocartao varchar, valorcartao numeric, formapagamento int4, roteirizar int4, caminho varchar,
+              paisorigem varchar, trajeto int4, idviagemadministradora varchar, idroteirizacaoadministradora varchar,
+              dtpartida timestamp, modalidadelocalimpressao int4, cnpjcpfcodigoremetente varchar,
+              cnpjcpfcodigoproprietarioveiculo varchar, cnpjcpfcodigoproprietariocarreta1 varchar,
+              cnpjcpfcodigoproprietariocarreta2 varchar, cnpjcpfcodigoproprietariocarreta3 varchar,
+              cnpjfilialcontratante varchar, cnpjfilialmatriz varchar,
+              codigoibgeorigem int4, latitudeorigem numeric, longitudeorigem numeric,
+              codigoibgedestino int4, latitudedestino numeric, longitudedestino numeric,
+              codigoexternotrajeto varchar, atualizarcadastrotrajeto bool, qtdtotaleixos int4, veiculocategoria varchar,
+              erro bool, mensagem varchar)
+language sql stable as $$
+    select vp.grupo, vp.empresa, vp.filial, vp.unidade, vp.diferenciadorsequencia, vp.sequencia,
+           vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3, vp.motorista,
+           vp.numerocartao, vp.valorcartao, vp.formapagamento, vp.roteirizar, vp.caminho,
+           vp.paisorigem, vp.trajeto, vp.idviagemadministradora, vp.idroteirizacaoadministradora,
+           vp.dtpartida, vp.modalidadelocalimpressao, vp.cnpjcpfcodigoremetente,
+           (select v.proprietario from veiculo v where v.placa = vp.veiculo),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta1),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta2),
+           (select v.proprietario from veiculo v where v.placa = vp.carreta3),
+           fc.cnpj,
+           (select fm.cnpj from filial fm where fm.grupo = vp.grupo and fm.empresa = vp.empresa and fm.matriz = 1 limit 1),
+           co.codigoibge, co.latitude, co.longitude,
+           cd.codigoibge, cd.latitude, cd.longitude,
+           t.codigoexterno, coalesce(t.atualizarcadastro, false),
+           fnc_somaqtdeeixos_veiculos(vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3),
+           fnc_busca_categoria_veiculo(vp.veiculo, vp.carreta1, vp.carreta2, vp.carreta3,
+               case when vp.ixlanor = 1
+                    then (select a.codigoadministradora
+                          from ixlanor.valepedagio_parametro p
+                          join ixlanor.pagamentoeletronicofrete_parametro_administradora a
+                            on a.grupo = p.grupo and a.empresa = p.empresa
+                           and a.cnpjcpfcodigo = p.cnpjcpfcodigoadministradoraintegracaopadrao
+                           and a.vinculo = p.vinculoadministradoraintegracaopadrao
+                          where p.grupo = vp.grupo and p.empresa = vp.empresa and p.filial = vp.filial and p.unidade = vp.unidade)
+                    else (select c.codigoadministradoravalepedagio
+                          from empresa_parametro p
+                          join cadastro_vinculo_parametro c
+                            on c.grupo = p.grupo and c.empresa = p.empresa
+                           and c.cnpjcpfcodigo = p.cnpjcpfcodigoadministradoraintegracaopadrao
+                           and c.vinculo = p.vinculoadministradoraintegracaopadrao
+                          where p.grupo = vp.grupo and p.empresa = vp.empresa and p.tipodocumento = 76)
+               end),
+           false, null::varchar
+    from valepedagio vp
+    left join filial fc on fc.grupo = vp.grupo and fc.empresa = vp.empresa and fc.codigo = vp.filial
+    left join cidade co on co.pais = vp.paisorigem and co.uf = vp.uforigem and co.nome = vp.cidadeorigem
+    left join cidade cd on cd.pais = vp.paisdestino and cd.uf = vp.ufdestino and cd.nome = vp.cidadedestino
+    left join trajeto t on t.grupo = vp.grupo and t.empresa = vp.empresa and t.codigo = vp.trajeto
+    where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+      and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia
+    union all
+    select pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia,
+           null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+           null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+           true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar
+    where not exists (select 1 from valepedagio vp
+                      where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+                        and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia);
+$$;
+
+-- The stops of a voucher's route in their order, with the IBGE code and position of each city.
+create or replace function fnc_valepedagio_select_trajeto(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4)
+returns table(codigoexterno varchar, codigoibge int4, latitude numeric, longitude numeric, erro bool, mensagem varchar)
+language sql stable as $$
+    select tp.codigoexterno, c.codigoibge, c.latitude, c.longitude, false, null::varchar
+    from valepedagio vp
+    join trajeto_parada tp on tp.grupo = vp.grupo and tp.empresa = vp.empresa and tp.trajeto = vp.trajeto
+    left join cidade c on c.pais = tp.pais and c.uf = tp.uf and c.nome = tp.cidade
+    where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+      and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia
+    order by tp.ordem;
+$$;
+
+-- One step of a voucher's transmission: the values the administrator gave (a null keeps the
+-- stored one) and the step (IntegracaoValePedagio.Enums.TipoProcessamento).
+create or replace function ixlanor.fnc_valepedagio_processar_transmitir(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4,
+    ptipoprocessamento int4, pidviagemadministradora varchar, pdttransmissao timestamp, pnumerocomprovante varchar, psituacaointerno int4,
+    psituacaoadministradora varchar, pvaloradministradora numeric, pnumerotag varchar, pidadministradoraroteirizacao varchar)
+returns table(erro bool, mensagem varchar) language plpgsql as $$
+begin
+    update valepedagio vp
+       set tipoprocessamento = ptipoprocessamento,
+           idviagemadministradora = coalesce(pidviagemadministradora, vp.idviagemadministradora),
+           dttransmissao = coalesce(pdttransmissao, vp.dttransmissao),
+           numerocomprovante = coalesce(pnumerocomprovante, vp.numerocomprovante),
+           situacaointerno = coalesce(psituacaointerno, vp.situacaointerno),
+           situacaoadministradora = coalesce(psituacaoadministradora, vp.situacaoadministradora),
+           valoradministradora = coalesce(pvaloradministradora, vp.valoradministradora),
+           numerotag = coalesce(pnumerotag, vp.numerotag),
+           idroteirizacaoadministradora = coalesce(pidadministradoraroteirizacao, vp.idroteirizacaoadministradora)
+     where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+       and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia;
+    if found then
+        return query select false, null::varchar;
+    else
+        return query select true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar;
+    end if;
+end;
+$$;
+
+-- The batches of electronic documents sent to the tax authority.
+create table if not exists documentoeletronicolote (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote)
+);
+alter table documentoeletronicolote add column if not exists filial int4;
+alter table documentoeletronicolote add column if not exists situacao int4;
+alter table documentoeletronicolote add column if not exists codigostatusenvio int4;
+alter table documentoeletronicolote add column if not exists codigostatusresposta int4;
+alter table documentoeletronicolote add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicolote add column if not exists dtenvio timestamp;
+alter table documentoeletronicolote add column if not exists dtresposta timestamp;
+alter table documentoeletronicolote add column if not exists numeroreciboentrega int8;
+alter table documentoeletronicolote add column if not exists qtdtentativatransmissao int4;
+alter table documentoeletronicolote add column if not exists ambienteemissao int4;
+
+-- The events registered against documents: who registered them and how the authority answered.
+alter table documentoeletronicoeventoregistrado add column if not exists dtemissaodocumento date;
+alter table documentoeletronicoeventoregistrado add column if not exists operacao int4;
+alter table documentoeletronicoeventoregistrado add column if not exists origem int4;
+alter table documentoeletronicoeventoregistrado add column if not exists codigousuario int4;
+alter table documentoeletronicoeventoregistrado add column if not exists descricao varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists situacaoevento int4;
+alter table documentoeletronicoeventoregistrado add column if not exists ambienteemissao int4;
+alter table documentoeletronicoeventoregistrado add column if not exists codigostatusresposta int4;
+alter table documentoeletronicoeventoregistrado add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists numeroprotocolo int8;
+alter table documentoeletronicoeventoregistrado add column if not exists dhregistroevento timestamp;
+alter table documentoeletronicoeventoregistrado add column if not exists origemalteracao varchar;
+alter table documentoeletronicoeventoregistrado add column if not exists dtinc timestamp default localtimestamp;
+
+-- Registers an event of a known type (documentoeletronicoevento) against a document: the next
+-- sequencia of the table, and the next sequenciaevento of that event on that document. An
+-- unknown event type is refused through mensagemusuario, with no row.
+create or replace function fnc_documentoeletronicoeventoregistrado_incluir(ptipodocumento int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    pdiferenciadornumero int4, pserie int4, pnumero int4, pcnpjcpfcodigoemissor varchar, pdtemissao date, poperacao int4, porigem int4,
+    pcodigousuario int4, pdocumentoeletronicoevento int4, pdescricao varchar, psituacaoevento int4, pambienteemissao int4)
+returns table(mensagemusuario varchar, sequencia int8) language plpgsql as $$
+declare
+    vsequencia int8;
+begin
+    if not exists (select 1 from documentoeletronicoevento e where e.codigo = pdocumentoeletronicoevento) then
+        return query select format('Evento %s não cadastrado.', pdocumentoeletronicoevento)::varchar, null::int8;
+        return;
+    end if;
+    vsequencia := fnc_sequence('documentoeletronicoeventoregistrado', null, null, null, null, null, null);
+    insert into documentoeletronicoeventoregistrado (sequencia, tipodocumento, grupodocumento, empresadocumento, filialdocumento, unidadedocumento,
+        diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, cnpjcpfcodigoemissordocumento, dtemissaodocumento,
+        operacao, origem, codigousuario, documentoeletronicoevento, descricao, situacaoevento, ambienteemissao, sequenciaevento)
+    select vsequencia, ptipodocumento, pgrupo, pempresa, pfilial, punidade, pdiferenciadornumero, pserie, pnumero, pcnpjcpfcodigoemissor, pdtemissao,
+        poperacao, porigem, pcodigousuario, pdocumentoeletronicoevento, pdescricao, psituacaoevento, pambienteemissao,
+        coalesce(max(r.sequenciaevento), 0) + 1
+    from documentoeletronicoeventoregistrado r
+    where r.tipodocumento = ptipodocumento and r.grupodocumento = pgrupo and r.empresadocumento = pempresa
+      and r.filialdocumento = pfilial and r.unidadedocumento = punidade and r.diferenciadornumerodocumento = pdiferenciadornumero
+      and r.seriedocumento is not distinct from pserie and r.numerosequenciadocumento = pnumero
+      and r.documentoeletronicoevento = pdocumentoeletronicoevento;
+    return query select null::varchar, vsequencia;
+end;
+$$;
+
+-- The authority's answer to an event; with patualizarlote, also to the batch it was sent in.
+create or replace function fnc_atualiza_documentoeletronicoeventoregistrado(psequencia int8, psituacao int4, pcodigostatusresposta int4,
+    pdescricaostatusresposta varchar, pnumeroprotocolo int8, pdhregistroevento timestamp, pcodigousuario int4, porigem varchar, patualizarlote boolean)
+returns void language plpgsql as $$
+declare
+    r documentoeletronicoeventoregistrado%rowtype;
+begin
+    update documentoeletronicoeventoregistrado
+       set situacaoevento = psituacao, codigostatusresposta = pcodigostatusresposta, descricaostatusresposta = pdescricaostatusresposta,
+           numeroprotocolo = pnumeroprotocolo, dhregistroevento = pdhregistroevento, codigousuario = pcodigousuario, origemalteracao = porigem
+     where sequencia = psequencia
+    returning * into r;
+    if patualizarlote and r.numerolote is not null then
+        update documentoeletronicolote
+           set situacao = psituacao, codigostatusresposta = pcodigostatusresposta, descricaostatusresposta = pdescricaostatusresposta,
+               dtresposta = coalesce(pdhregistroevento, localtimestamp)
+         where grupo = r.grupodocumento and empresa = r.empresadocumento and uf = r.ufemissordocumento and numerolote = r.numerolote;
+    end if;
+end;
+$$;
+
+-- An event given as JSON (the columns of documentoeletronicoeventoregistrado) registered as by
+-- fnc_documentoeletronicoeventoregistrado_incluir: erro and mensagem when it was refused.
+create or replace function ixlanor.fnc_documentoeletronicoeventoregistrado_processar(pacao varchar, pcodigousuario int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4,
+    p7 varchar, pevento varchar, p9 varchar, p10 boolean, p11 varchar)
+returns table(erro bool, mensagem varchar, sequencia int8) language plpgsql as $$
+declare
+    e json := pevento::json;
+    vmensagem varchar;
+    vsequencia int8;
+begin
+    select i.mensagemusuario, i.sequencia into vmensagem, vsequencia
+    from fnc_documentoeletronicoeventoregistrado_incluir((e->>'tipodocumento')::int4, (e->>'grupodocumento')::int4, (e->>'empresadocumento')::int4,
+        (e->>'filialdocumento')::int4, (e->>'unidadedocumento')::int4, (e->>'diferenciadornumerodocumento')::int4, (e->>'seriedocumento')::int4,
+        (e->>'numerosequenciadocumento')::int4, e->>'cnpjcpfcodigoemissordocumento', null, null, (e->>'origem')::int4,
+        coalesce((e->>'codigousuario')::int4, pcodigousuario), (e->>'documentoeletronicoevento')::int4, e->>'descricao',
+        (e->>'situacaoevento')::int4, null) i;
+    return query select vmensagem is not null, vmensagem, vsequencia;
+end;
+$$;
+
+-- The contingency periods of a branch: what opened them (motive, numbering, the authority's
+-- status) and the service that stands in for the authority meanwhile.
+alter table documentoeletronicocontingencia add column if not exists modalidadecontingencia int4;
+alter table documentoeletronicocontingencia add column if not exists diferenciadornumero int4;
+alter table documentoeletronicocontingencia add column if not exists serie int4;
+alter table documentoeletronicocontingencia add column if not exists numeroinicial int4;
+alter table documentoeletronicocontingencia add column if not exists numerofinal int4;
+alter table documentoeletronicocontingencia add column if not exists descricaomotivo varchar;
+alter table documentoeletronicocontingencia add column if not exists informacoesadicionais varchar;
+alter table documentoeletronicocontingencia add column if not exists dtrecebimento date;
+alter table documentoeletronicocontingencia add column if not exists dtprevisaoativacaoservico date;
+alter table documentoeletronicocontingencia add column if not exists ambienteconsulta int4;
+alter table documentoeletronicocontingencia add column if not exists codigostatusresposta int4;
+alter table documentoeletronicocontingencia add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicocontingencia add column if not exists mensagemobservacao varchar;
+alter table documentoeletronicocontingencia add column if not exists servicovirtualcontingencia varchar;
+
+-- Opens a contingency period for the branch and document type (the next sequencia unless one is
+-- given); with pbuscarservicoufhabilitada and no service given, the active service of the
+-- branch's state. A branch already in contingency is refused.
+create or replace function fnc_documentoeletronicocontingencia_filial_entrar(pgrupo int4, pempresa int4, pfilial int4, ptipodocumento int4, psequencia int4,
+    pmodalidadecontingencia int4, pdtinicial timestamp, pdiferenciadornumero int4, pserie int4, pnumeroinicial int4, pdescricaomotivo varchar,
+    pinformacoesadicionais varchar, pdtrecebimento date, pdtprevisaoativacaoservico date, pambienteconsulta int4, pcodigostatusresposta int4,
+    pdescricaostatusresposta varchar, pmensagemobservacao varchar, pservicovirtualcontingencia varchar, pbuscarservicoufhabilitada boolean)
+returns table(erro bool, mensagem varchar, sequencia int4) language plpgsql as $$
+declare
+    vsequencia int4 := psequencia;
+    vservico varchar := pservicovirtualcontingencia;
+begin
+    if exists (select 1 from documentoeletronicocontingencia c where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial
+               and c.tipodocumento = ptipodocumento and c.dtfinal is null) then
+        return query select true, 'A filial já está em contingência.'::varchar, null::int4;
+        return;
+    end if;
+    if vsequencia is null then
+        select coalesce(max(c.sequencia), 0) + 1 into vsequencia from documentoeletronicocontingencia c
+        where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.tipodocumento = ptipodocumento;
+    end if;
+    if vservico is null and pbuscarservicoufhabilitada then
+        select s.codigo into vservico from servicovirtualcontingencia_ufhabilitada s
+        join filial f on f.uf = s.uf and f.grupo = pgrupo and f.empresa = pempresa and f.codigo = pfilial
+        where s.tipodocumento = ptipodocumento and s.ativoinativo = 1 limit 1;
+    end if;
+    insert into documentoeletronicocontingencia (grupo, empresa, filial, tipodocumento, sequencia, dtinicial, modalidadecontingencia,
+        diferenciadornumero, serie, numeroinicial, descricaomotivo, informacoesadicionais, dtrecebimento, dtprevisaoativacaoservico,
+        ambienteconsulta, codigostatusresposta, descricaostatusresposta, mensagemobservacao, servicovirtualcontingencia)
+    values (pgrupo, pempresa, pfilial, ptipodocumento, vsequencia, coalesce(pdtinicial, fnc_define_horariolocal(pgrupo, pempresa, pfilial, 1, null, 1, 1, 1)),
+        pmodalidadecontingencia, pdiferenciadornumero, pserie, pnumeroinicial, pdescricaomotivo, pinformacoesadicionais, pdtrecebimento,
+        pdtprevisaoativacaoservico, pambienteconsulta, pcodigostatusresposta, pdescricaostatusresposta, pmensagemobservacao, vservico);
+    return query select false, format('Contingência %s aberta.', vsequencia)::varchar, vsequencia;
+end;
+$$;
+
+-- Closes the open period (or period psequencia) of the branch and document type at pdtfinal
+-- (the branch's time when null), with the number the normal issue goes on from.
+create or replace function fnc_documentoeletronicocontingencia_filial_sair(pgrupo int4, pempresa int4, pfilial int4, ptipodocumento int4, psequencia int4,
+    pdtfinal timestamp, pnumeroinicial int4)
+returns table(erro bool, mensagem varchar, sequencia int4) language plpgsql as $$
+declare
+    vsequencia int4;
+begin
+    update documentoeletronicocontingencia c
+       set dtfinal = coalesce(pdtfinal, fnc_define_horariolocal(pgrupo, pempresa, pfilial, 1, null, 1, 1, 1)), numerofinal = pnumeroinicial
+     where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.tipodocumento = ptipodocumento
+       and c.dtfinal is null and (psequencia is null or c.sequencia = psequencia)
+    returning c.sequencia into vsequencia;
+    if vsequencia is null then
+        return query select true, 'A filial não está em contingência.'::varchar, null::int4;
+    else
+        return query select false, format('Contingência %s encerrada.', vsequencia)::varchar, vsequencia;
+    end if;
+end;
+$$;
+
+-- The fuel supplies imported from the suppliers' systems (PelvivioImportacao), one row for each
+-- supply of a supplier (porigem) and its own id: imported again, the row is updated.
+create table if not exists notafiscalsimples_temporaria (
+    id bigserial primary key,
+    origem int4,
+    idintegracao int8,
+    codigoproduto varchar,
+    descricaoproduto varchar,
+    cnpjposto varchar,
+    datasituacao timestamp,
+    veiculo varchar,
+    cpfmotorista varchar,
+    frentistacodigo varchar,
+    bombacombustivel varchar,
+    marcadoranterior int4,
+    marcador int4,
+    dataintegracao timestamp,
+    valordesconto numeric,
+    precolitro numeric,
+    qtdelitros numeric,
+    valoroperacao numeric,
+    tiponotafiscal int4,
+    codigoprodutointerno int4,
+    dadosadicionais json,
+    dtinc timestamp not null default localtimestamp
+);
+
+create or replace function fnc_notafiscalsimples_temporaria_processar_importacao(pcodigoproduto varchar, pdescricaoproduto varchar, pcnpjposto varchar,
+    pdatasituacao timestamp, pveiculo varchar, pcpfmotorista varchar, pfrentistacodigo varchar, pbombacombustivel varchar, pmarcadoranterior int4,
+    pmarcador int4, pidintegracao int8, pdataintegracao timestamp, pvalordesconto numeric, pprecolitro numeric, pqtdelitros numeric,
+    pvaloroperacao numeric, ptiponotafiscal int4, pcodigoprodutointerno int4, porigem int4, pdadosadicionais varchar)
+returns table(id int8) language plpgsql as $$
+declare
+    vid int8;
+begin
+    update notafiscalsimples_temporaria n
+       set codigoproduto = pcodigoproduto, descricaoproduto = pdescricaoproduto, cnpjposto = pcnpjposto, datasituacao = pdatasituacao,
+           veiculo = pveiculo, cpfmotorista = pcpfmotorista, frentistacodigo = pfrentistacodigo, bombacombustivel = pbombacombustivel,
+           marcadoranterior = pmarcadoranterior, marcador = pmarcador, dataintegracao = pdataintegracao, valordesconto = pvalordesconto,
+           precolitro = pprecolitro, qtdelitros = pqtdelitros, valoroperacao = pvaloroperacao, tiponotafiscal = ptiponotafiscal,
+           codigoprodutointerno = pcodigoprodutointerno, dadosadicionais = pdadosadicionais::json
+     where n.origem = porigem and n.idintegracao = pidintegracao
+    returning n.id into vid;
+    if vid is null then
+        insert into notafiscalsimples_temporaria (origem, idintegracao, codigoproduto, descricaoproduto, cnpjposto, datasituacao, veiculo, cpfmotorista,
+            frentistacodigo, bombacombustivel, marcadoranterior, marcador, dataintegracao, valordesconto, precolitro, qtdelitros, valoroperacao,
+            tiponotafiscal, codigoprodutointerno, dadosadicionais)
+        values (porigem, pidintegracao, pcodigoproduto, pdescricaoproduto, pcnpjposto, pdatasituacao, pveiculo, pcpfmotorista, pfrentistacodigo,
+            pbombacombustivel, pmarcadoranterior, pmarcador, pdataintegracao, pvalordesconto, pprecolitro, pqtdelitros, pvaloroperacao,
+            ptiponotafiscal, pcodigoprodutointerno, pdadosadicionais::json)
+        returning notafiscalsimples_temporaria.id into vid;
+    end if;
+    return query select vid;
+end;
+$$;
+
+-- the risk manager's last answer to a request (BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco)
+alter table gerenciamentorisco add column if not exists mensagemretornogerenciadorarisco varchar;
+alter table gerenciamentorisco add column if not exists codigoretornogerenciadorarisco varchar;
+
+-- The documents of a batch (an EFD-Reinf one names its event) and the occurrences the authority
+-- reported for a batch and for each of its documents.
+create table if not exists documentoeletronicolote_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+alter table documentoeletronicolote_documento add column if not exists idreinfdeclaracaoevento int8;
+alter table documentoeletronicolote_documento add column if not exists chaveacesso varchar;
+alter table documentoeletronicolote_documento add column if not exists cnpjcpfcodigoemissordocumento varchar;
+alter table documentoeletronicolote_documento add column if not exists codigostatusresposta int4;
+alter table documentoeletronicolote_documento add column if not exists descricaostatusresposta varchar;
+alter table documentoeletronicolote_documento add column if not exists diferenciadornumerodocumento int4;
+alter table documentoeletronicolote_documento add column if not exists filialdocumento int4;
+alter table documentoeletronicolote_documento add column if not exists numerosequenciadocumento int8;
+alter table documentoeletronicolote_documento add column if not exists seriedocumento int4;
+alter table documentoeletronicolote_documento add column if not exists situacao int4;
+alter table documentoeletronicolote_documento add column if not exists tipoprocessamento int4;
+alter table documentoeletronicolote_documento add column if not exists unidadedocumento int4;
+
+create table if not exists documentoeletronicolote_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+
+create table if not exists documentoeletronicolote_documento_ocorrencia (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequenciadocumento int4 not null,
+    sequencia int4 not null,
+    codigoretorno varchar,
+    descricaoretorno varchar,
+    informacoesadicionais varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
+);
+
+-- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.
+create table if not exists estado_parametrodocumentoeletronico (
+    pais varchar not null,
+    uf varchar(2) not null,
+    empresa int4 not null,
+    servicodocumentoeletronico int4 not null,
+    versaolayout int4 not null,
+    urlwebservicedocumentoeletronicohomologacao varchar,
+    urlwebservicedocumentoeletronicoproducao varchar,
+    primary key (pais, uf, empresa, servicodocumentoeletronico, versaolayout)
+);
+
+-- The electronic freight payments.
+create table if not exists pagamentoeletronicofrete (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    primary key (grupo, empresa, sequencia)
+);
+alter table pagamentoeletronicofrete add column if not exists integracao int4;
+alter table pagamentoeletronicofrete add column if not exists situacaopef int4;
+alter table pagamentoeletronicofrete add column if not exists situacaointerno int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists idviagemadministradora varchar;
+alter table pagamentoeletronicofrete add column if not exists numerociot varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloabertura varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocolocancelamento varchar;
+alter table pagamentoeletronicofrete add column if not exists numeroprotocoloencerramento varchar;
+
+-- The bills of lading and the files stored for a document, that the hash of a CT-e event reads.
+create table if not exists conhecimento (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento)
+);
+alter table conhecimento add column if not exists chaveacessocte varchar;
+
+create schema if not exists arquivo;
+
+create table if not exists arquivo.arquivobinario (
+    tipodocumento int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numerosequencia int4 not null,
+    chaveacesso varchar not null,
+    tipoarquivo int4 not null,
+    conteudoarquivo bytea,
+    primary key (tipodocumento, grupo, empresa, filial, unidade, diferenciadornumero, serie, numerosequencia, chaveacesso, tipoarquivo)
+);
+
+-- The further columns of the batch types.
+alter table documentoeletronicolote add column if not exists descricaostatusenvio varchar;
+alter table documentoeletronicolote add column if not exists usuario varchar;
+alter table documentoeletronicolote add column if not exists versaolayout int4;
+alter table documentoeletronicolote_documento add column if not exists observacao varchar;
+
+-- The totals that the EFD-Reinf closing event (R-2099) returned (DAL.Reinf.*_R2099_Sumario_*).
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcoml (
+    idreinfdeclaracaoeventor2099rcoml int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcoml varchar,
+    vlrcrcoml numeric,
+    vlrcrcomlsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rcprb (
+    idreinfdeclaracaoeventor2099rcprb int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crcprb varchar,
+    vlrcrcprb numeric,
+    vlrcrcprbsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rprest (
+    idreinfdeclaracaoeventor2099rprest int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    tpinsctomador int4,
+    nrinsctomador varchar,
+    vlrtotalbaseret numeric,
+    vlrtotalretprinc numeric,
+    vlrtotalretadic numeric,
+    vlrtotalnretprinc numeric,
+    vlrtotalnretadic numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rrecrepad (
+    idreinfdeclaracaoeventor2099rrecrepad int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    crrecrepad varchar,
+    vlrcrrecrepad numeric,
+    vlrcrrecrepadsusp numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom (
+    idreinfdeclaracaoeventor2099rtom int8 primary key,
+    idreinfdeclaracaoeventor2099 int8,
+    cnpjprestador varchar,
+    vlrtotalbaseret numeric,
+    dtinc timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_info (
+    idreinfdeclaracaoeventor2099rtominfo int8 primary key,
+    idreinfdeclaracaoeventor2099rtom int8,
+    crtom varchar,
+    vlrcrtom numeric,
+    vlrcrtomsusp numeric,
+    dtinc timestamp
+);
+
+-- What an electronic freight payment holds for the administrators (BLL.PEF.ContratoFrete.CarregarDadosGenericos):
+-- its branch, administrator, vehicles, parties (cadastro codes), dates and totals; and its instalments.
+alter table pagamentoeletronicofrete add column if not exists filial int4;
+alter table pagamentoeletronicofrete add column if not exists unidade int4;
+alter table pagamentoeletronicofrete add column if not exists administradora int4;
+alter table pagamentoeletronicofrete add column if not exists agregado boolean;
+alter table pagamentoeletronicofrete add column if not exists ixlanor int4;
+alter table pagamentoeletronicofrete add column if not exists dtvencimentociot timestamp;
+alter table pagamentoeletronicofrete add column if not exists cnpjfilialmatriz varchar;
+alter table pagamentoeletronicofrete add column if not exists cnpjfilialcontratante varchar;
+alter table pagamentoeletronicofrete add column if not exists placaveiculo varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta1 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta2 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists placacarreta3 varchar(10);
+alter table pagamentoeletronicofrete add column if not exists categoriaveiculo varchar;
+alter table pagamentoeletronicofrete add column if not exists tipocarga int4;
+alter table pagamentoeletronicofrete add column if not exists dtprevisaosaida timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtprevisaochegada timestamp;
+alter table pagamentoeletronicofrete add column if not exists pesototalcarga numeric;
+alter table pagamentoeletronicofrete add column if not exists freteretorno int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalfrete int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalinss int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalirrf int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalsestsenat int4;
+alter table pagamentoeletronicofrete add column if not exists valortotalpedagio int4;
+alter table pagamentoeletronicofrete add column if not exists valortotaltarifasaque int4;
+alter table pagamentoeletronicofrete add column if not exists valortotaltarifatransferencia int4;
+alter table pagamentoeletronicofrete add column if not exists qtdtransacaotarifasaque int4;
+alter table pagamentoeletronicofrete add column if not exists qtdtransacaotarifatransferencia int4;
+alter table pagamentoeletronicofrete add column if not exists contratado varchar(20);
+alter table pagamentoeletronicofrete add column if not exists contratante varchar(20);
+alter table pagamentoeletronicofrete add column if not exists motorista varchar(20);
+alter table pagamentoeletronicofrete add column if not exists proprietarioveiculo varchar(20);
+alter table pagamentoeletronicofrete add column if not exists remetente varchar(20);
+alter table pagamentoeletronicofrete add column if not exists destinatario varchar(20);
+create table if not exists pagamentoeletronicofrete_parcela (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    idparcelapef int4 not null,
+    filial int4,
+    unidade int4,
+    dtvencimento timestamp,
+    valor numeric,
+    idparcelaadministradora varchar,
+    tipoefetivacaoparcela int4,
+    sequenciacontaapagar int4,
+    tipocalculo varchar,
+    primary key (grupo, empresa, sequencia, idparcelapef)
+);
+
+-- A company's options for a risk manager and the rest of its login (BLL.SolriRa.SolriRa.ObterConfiguracao),
+-- and the origin document of a request.
+alter table gerenciadorarisco_configuracao add column if not exists ambienteintegracao int4;
+alter table gerenciadorarisco_configuracao add column if not exists idcontagerenciadorarisco int8;
+alter table gerenciadorarisco_configuracao add column if not exists codigocliente int4;
+alter table gerenciadorarisco_configuracao add column if not exists token int4;
+alter table gerenciadorarisco_configuracao add column if not exists urlintegracaorota varchar;
+alter table gerenciadorarisco_configuracao add column if not exists dominio varchar;
+alter table gerenciadorarisco_configuracao add column if not exists urlcomplementar varchar;
+alter table gerenciadorarisco_configuracao add column if not exists codigoclienteopentech int4;
+alter table gerenciadorarisco_configuracao add column if not exists codigopasopentech int4;
+alter table gerenciadorarisco_configuracao add column if not exists utilizarpesquisamotorista int4;
+alter table gerenciadorarisco_configuracao add column if not exists utilizarpesquisaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists tipopesquisamotorista int4;
+alter table gerenciadorarisco_configuracao add column if not exists tipopesquisaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviarcadastromotoristaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviaranexoscadastromotoristaveiculo int4;
+alter table gerenciadorarisco_configuracao add column if not exists enviarcadastrotrajeto int4;
+alter table gerenciadorarisco_configuracao add column if not exists autorizacaosmpatraveseventoaprovacao int4;
+alter table gerenciadorarisco_configuracao add column if not exists emailretornopesquisa varchar;
+alter table gerenciamentorisco add column if not exists tipodocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists filialdocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists unidadedocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists diferenciadornumerodocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists seriedocumentoorigem int4;
+alter table gerenciamentorisco add column if not exists numerosequenciadocumentoorigem int4;

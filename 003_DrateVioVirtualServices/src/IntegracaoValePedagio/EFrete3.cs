@@ -58,7 +58,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             var fsHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.Year_Month_Day,
+                DirectoryStyle = DirectoryStyle.YearMonthDay,
                 ServiceName = "ValePedagio",
                 PartnerName = "EFrete",
                 PartnerServiceName = pContext.ToString()
@@ -92,7 +92,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             using (var ws = new Services.WS.PEF.efrete3.logonservice.LogonService())
             {
-                ws.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                ws.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                 // Login uses its own endpoint, separate from the voucher service URL set in the
                 // constructor.
                 ws.Url = ContratoFrete.PegaUrlWebService(conexao, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Login);
@@ -183,7 +183,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             // The integrator hash is read from the row with key 1 and sent as Integrador in every
             // request.
-            efreteHash = new Aboutjetclass(pConexao).Select(1).eFretehash;
+            efreteHash = new DrateVio.Virtual.BLL.Aboutjetclass(pConexao).Select(1).eFretehash;
 
             this.Configuracao = pConfiguracao;
 
@@ -243,7 +243,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     // 300000 ms is five minutes. Issuing, cancelling and fetching a receipt set
                     // this, while the two query calls keep the client default.
@@ -365,7 +365,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             // The wheel type comes from the vehicle's registration. The same rule is used when
             // quoting, so the quote and the issue describe the same vehicle.
-            if (Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
+            if (DrateVio.Virtual.BLL.Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
                 reqAdicionarValePedagio.TipoRodagem = EnumTipoRodagem.Dupla;
             else
                 reqAdicionarValePedagio.TipoRodagem = EnumTipoRodagem.Simples;
@@ -501,7 +501,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     wsValePedagioParceiro.Timeout = 300000;
 
@@ -633,7 +633,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -739,7 +739,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             if (pValePedagioSelect.QtdTotalEixos.HasValue)
                 reqConsultarPedagios.NumeroEixos = pValePedagioSelect.QtdTotalEixos.Value;
 
-            if (Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
+            if (DrateVio.Virtual.BLL.Veiculo.VeiculoRodadoDuplo(conexao, pValePedagioSelect.Veiculo))
                 reqConsultarPedagios.TipoRodagem = EnumTipoRodagem.Dupla;
             else
                 reqConsultarPedagios.TipoRodagem = EnumTipoRodagem.Simples;
@@ -910,7 +910,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -1029,7 +1029,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         wsValePedagioParceiro.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
-                    wsValePedagioParceiro.Proxy = Helpers.Network.CreateWebProxy(proxy);
+                    wsValePedagioParceiro.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
                     wsValePedagioParceiro.Url = Configuracao.UrlWebService;
                     wsValePedagioParceiro.Timeout = 300000;
 

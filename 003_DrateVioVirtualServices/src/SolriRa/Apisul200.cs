@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, retornoWS.NumeroSMP.ToString(), (int)retornoWS.AnoSMP, Types.SolriRa.Enums.SituacaoEnvioGR.Autorizado,
                                     "Autorizado com sucesso.", "", "");
                             else
-                                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Reprovado,
+                                BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado,
                                     String.Join(",", retorno.Select(x => x.Mensagem)), "", "");
                         }
 
@@ -141,7 +141,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                         string msg = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", message, innerException, stackTrace);
 
-                        DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Error);
+                        DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
                         // The error is logged in full first, because the rethrown exception
                         // carries only the message. Inner exception and stack trace are lost to
@@ -368,7 +368,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         {
             using (DrateVio.Virtual.Util.FileSystemHelper fs = new DrateVio.Virtual.Util.FileSystemHelper())
             {
-                fs.DirectoryStyle = Util.Enums.DirectoryStyle.OneDirectoryPerDayByService;
+                fs.DirectoryStyle = Util.Enums.DirectoryStyle.ByDay;
                 fs.ServiceName = Shared.Enums.TipoIntegracao.SolriRa.ToString();
                 fs.PartnerName = "APISUL";
                 fs.PartnerServiceName = pNomeServicoApisul;

@@ -354,7 +354,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroMotorista, pComplemento, (xmlCadastroMotorista != null ? xmlCadastroMotorista.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 // Only the request is written to disk here, and the reply argument is always null.
                 // The reply is kept only in the database record.
@@ -414,7 +414,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroMotorista, pComplemento, (xmlCadastroMotorista != null ? xmlCadastroMotorista.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 // A query has no request body, so the disk file receives null for both request and
                 // reply. Only the database record holds the serialized reply.
@@ -734,7 +734,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroVeiculo, pComplemento, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 this.SaveXml("CadastrarVeiculo", cComplementoArquivo, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), null);
             }
@@ -786,7 +786,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Types.SolriRa.Enums.Operacao.EnvioCadastroVeiculo, pComplemento, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), (xmlRetorno != null ? xmlRetorno.OuterXml : null), cMensagemRetornoDetalhada, pCodigoUsuario);
                 }
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 this.SaveXml("ConsultarStatusVeiculo", cComplementoArquivo, (xmlCadastroVeiculo != null ? xmlCadastroVeiculo.OuterXml : null), null);
             }
@@ -826,7 +826,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             try
             {
-                gerenciamentoRiscoSelect = new GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGerenciamentoRisco);
+                gerenciamentoRiscoSelect = new DrateVio.Virtual.BLL.GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGerenciamentoRisco);
             }
             catch (Exception ex)
             {
@@ -1059,7 +1059,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // other's row.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.EnvioBuscarCancelaSM, "GerenciamentoRisco", (xmlSendCancelaSM != null ? xmlSendCancelaSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null), cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 SaveXml("CancelaSM", pSequenciaGerenciamentoRisco.ToString(), (xmlSendCancelaSM != null ? xmlSendCancelaSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null));
             }
@@ -1117,7 +1117,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // into an error result.
                 cSequenciaGR = pDUVList.FirstOrDefault().SequenciaGR;
 
-                gerenciamentoRiscoSelect = new GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGR);
+                gerenciamentoRiscoSelect = new DrateVio.Virtual.BLL.GerenciamentoRisco(this.conexao).SelectGerenciamentoRisco(cSequenciaGR);
 
                 configuracaoIntegracao = BLL.SolriRa.SolriRa.ObterConfiguracao(this.conexao, cSequenciaGR);
             }
@@ -1419,7 +1419,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             FileSystemHelper fileSystemHelper = new FileSystemHelper();
             // Files are grouped by integration type, partner "ATLASCONNECT" and the service name
             // passed in. The complement becomes part of the file name.
-            fileSystemHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.WEB;
+            fileSystemHelper.DirectoryStyle = DrateVio.Virtual.Util.Enums.DirectoryStyle.Default;
             fileSystemHelper.ServiceName = DrateVio.Virtual.Services.Shared.Enums.TipoIntegracao.SolriRa.ToString();
             fileSystemHelper.PartnerName = "ATLASCONNECT";
             fileSystemHelper.PartnerServiceName = pNomeServico;
@@ -1551,7 +1551,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // sequence, and the reverse.
                 SaveXmlBD(pSequenciaGerenciamentoRisco, Types.SolriRa.Enums.Operacao.EnvioBuscarCancelaSM, "GerenciamentoRisco", (xmlSendSM != null ? xmlSendSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null), cMensagemRetornoDetalhada);
 
-                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informativo);
+                LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Informacao);
 
                 SaveXml("SendSM", pSequenciaGerenciamentoRisco.ToString(), (xmlSendSM != null ? xmlSendSM.OuterXml : null), (xmlRetornoWS != null ? xmlRetornoWS.OuterXml : null));
             }

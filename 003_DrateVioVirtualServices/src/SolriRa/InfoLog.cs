@@ -555,7 +555,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia,
                       ""
                       , 0
-                      , SituacaoEnvioGR.RejeitadoRetorno
+                      , SituacaoEnvioGR.Rejeitado
                       , vRetorno.Mensagem
                       , ""
                       , ""
@@ -597,7 +597,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // shipment sequence is passed as the name complement.
             FileSystemHelper lFileSystemHelper = new FileSystemHelper()
             {
-                DirectoryStyle = DirectoryStyle.PorData,
+                DirectoryStyle = DirectoryStyle.ByDay,
                 ServiceName = TipoIntegracao.SolriRa.ToString(),
                 PartnerName = "INFOLOG",
                 PartnerServiceName = pNomeServico

@@ -42,8 +42,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (String.IsNullOrEmpty(efretetoken))
 						client.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
-					client.Proxy = Helpers.Network.CreateWebProxy(proxy);
-					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
+					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
+					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
 					// Kept in the configuration because ProcessarRetornoAdicionarPagamento writes
 					// this URL into the stored request and response files.
 					Configuracao.UrlWebService = client.Url;
@@ -96,8 +96,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				// Console.Read blocks until console input arrives before the error is logged.
 				Console.Read();
 
-				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retornoWSDrateVio;
@@ -265,7 +265,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 		/// </summary>
 		private RetornoWSAdministradora ProcessarRetornoAdicionarPagamento(AdicionarPagamentoRequest envio, AdicionarPagamentoResponse retorno)
 		{
-			RetornoWSAdministradora retornoAdm = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.eFrete);
+			RetornoWSAdministradora retornoAdm = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
 
 			MensagemRetorno mensagem = new MensagemRetorno();
 			mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
@@ -282,8 +282,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			// certificate serial and URL were in use.
 			string[] itensEnvio = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
 
-			retornoAdm.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, itensEnvio);
-			retornoAdm.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, itensEnvio);
+			retornoAdm.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, itensEnvio);
+			retornoAdm.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, itensEnvio);
 			retornoAdm.TagRetorno = null;
 
 			return retornoAdm;
@@ -320,10 +320,10 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (String.IsNullOrEmpty(efretetoken))
 						client.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
 
-					client.Proxy = Helpers.Network.CreateWebProxy(proxy);
+					client.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
 					// The URL is looked up with the AdicionarPagamento operation even though this
 					// method calls AdicionarViagem.
-					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.eFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
+					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Types.PEF.Enums.Adiministradora.EFrete, Configuracao.AmbienteEmissao, Types.PEF.Enums.Operacao.AdicionarPagamento);
 					Configuracao.UrlWebService = client.Url;
 					client.Timeout = 300000;
 					System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -361,8 +361,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
 				Console.Read();
 
-				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erros);
-				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erros);
+				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
+				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
 			}
 
 			return retornoWSDrateVio;

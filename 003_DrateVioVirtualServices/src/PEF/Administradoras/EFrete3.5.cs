@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoCancelarOperacaoTransporte(CancelarOperacaoTransporteRequest envio, CancelarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             // This reads Excecao unconditionally, so the response is expected always to carry that
             // object, even when Sucesso is true.
@@ -43,8 +43,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             retornoWSContratoFrete.Mensagens.Add(mensagemRetorno);
             retornoWSContratoFrete.NumeroProtocoloCancelamento = retorno.Protocolo;
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             // TagRetorno is cleared because this provider's answers are carried in the serialized
             // files, not in a tag.
             retornoWSContratoFrete.TagRetorno = null;
@@ -82,8 +82,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // methods), so the two ways of authenticating never apply together.
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     // The resolved URL is stored in Configuracao before the call, because the
                     // ProcessarRetorno methods write it into the header of the saved request and
                     // response files. Moving this after the processing step would record a stale
@@ -158,7 +158,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoConsultarTipoCarga
         private RetornoWSAdministradora ProcessarRetornoConsultarTipoCarga(ConsultarTipoCargaRequest envio, ConsultarTipoCargaResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -170,8 +170,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             retornoWSContratoFrete.Mensagens.Add(mensagemRetorno);
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -205,8 +205,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -276,7 +276,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoEncerrarOperacaoTransporte
         private RetornoWSAdministradora ProcessarRetornoEncerrarOperacaoTransporte(EncerrarOperacaoTransporteRequest envio, EncerrarOperacaoTransporteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -292,8 +292,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             retornoWSContratoFrete.NumeroProtocoloEncerramento = retorno.Protocolo;
             retornoWSContratoFrete.NumeroCIOT = retorno.CodigoIdentificacaoOperacao;
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -325,8 +325,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -400,7 +400,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region ProcessarRetornoObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente
         private RetornoWSAdministradora ProcessarRetornoObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente(ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoClienteRequest envio, ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoClienteResponse retorno)
         {
-            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.eFrete3);
+            RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
             mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
@@ -428,8 +428,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSContratoFrete.NumeroProtocoloEncerramento = retorno.Protocolo;
 
             string[] cabecalho = { "Serial do Certificado: " + Configuracao.SerialCertificadoDigital, "URL Web Service: " + Configuracao.UrlWebService };
-            retornoWSContratoFrete.ArquivoEnvio = Helpers.Serializacao.Serialize(envio, cabecalho);
-            retornoWSContratoFrete.ArquivoRetorno = Helpers.Serializacao.Serialize(retorno, cabecalho);
+            retornoWSContratoFrete.ArquivoEnvio = Util.Helpers.Serializacao.Serialize(envio, cabecalho);
+            retornoWSContratoFrete.ArquivoRetorno = Util.Helpers.Serializacao.Serialize(retorno, cabecalho);
             retornoWSContratoFrete.TagRetorno = null;
             return retornoWSContratoFrete;
         }
@@ -461,8 +461,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
-                    efreteExterno.Proxy = Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.eFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
+                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace DrateVio.Virtual.Types.PEF.PagBem
+{
+	[Serializable]
+	public class retConciliacaoFinanceira
+	{
+		public bool isSucesso { get; set; }
+		public int? resultado { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
+	}
+}

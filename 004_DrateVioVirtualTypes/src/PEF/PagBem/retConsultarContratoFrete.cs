@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace DrateVio.Virtual.Types.PEF.PagBem
+{
+	[Serializable]
+	public class retConsultarContratoFrete
+	{
+		public bool isSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
+		public DrateVio.Virtual.Types.PEF.PagBem.retContratoFreteResultado resultado { get; set; }
+	}
+}

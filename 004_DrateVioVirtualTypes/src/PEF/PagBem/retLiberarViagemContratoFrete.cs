@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace DrateVio.Virtual.Types.PEF.PagBem
+{
+	[Serializable]
+	public class retLiberarViagemContratoFrete
+	{
+		public bool isSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa.Enums
+{
+	public enum Operacao
+	{
+		CadastraVeiculo = 1,
+		CadastrarEmbarcador = 2,
+		CadastrarMotorista = 3,
+		CadastrarProprietario = 4,
+		CadastrarRota = 5,
+		CadastrarTransportador = 6,
+		CadastrarVeiculo = 7,
+		Cadastro = 8,
+		CadastroMotorista = 9,
+		CadastroProprietario = 10,
+		Cancelar = 11,
+		CancelarEnvio = 12,
+		CancelarGR = 13,
+		CancelarMonitoramento = 14,
+		CancelarPreSM = 15,
+		CancelarSMP = 16,
+		CancelarViagem = 17,
+		ConsultaGerenciamentoRisco = 18,
+		ConsultarMotorista = 19,
+		ConsultarResultadoSegurançaMotorista = 20,
+		ConsultarSMP = 21,
+		ConsultarVeiculo = 22,
+		Enviar = 23,
+		EnviarMonitoramento = 24,
+		EnviarParaGerenciadora = 25,
+		EnviarSMP = 26,
+		EnviarVeiculo = 27,
+		EnviarViagem = 28,
+		EnvioBuscarCancelaSM = 29,
+		EnvioCadastroMotorista = 30,
+		EnvioCadastroVeiculo = 31,
+		EnvioMotorista = 32,
+		GER_RISCO = 33,
+		GRIdentificador = 34,
+		GerenciamentoRisco = 35,
+		Incluir = 36,
+		IncluirSM = 37,
+		Motorista = 38,
+		PREGR_ENVIO = 39,
+		PesquisaMotorista = 40,
+		PesquisaVeiculo = 41,
+		RASTREAMENTO = 42,
+		RetornarDocumentoPesquisa = 43,
+		SolicitarMonitoramento = 44,
+		Veiculo = 45
+	}
+}

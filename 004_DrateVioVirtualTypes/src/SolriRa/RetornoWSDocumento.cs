@@ -1,0 +1,13 @@
+using System;
+
+namespace DrateVio.Virtual.Types.SolriRa
+{
+	[Serializable]
+	public class RetornoWSDocumento
+	{
+		public byte[] ConteudoArquivo { get; set; }
+		public string Mensagem { get; set; }
+		public int SituacaoEnvio { get; set; }
+		public string UrlImpressaoGR { get; set; }
+	}
+}
