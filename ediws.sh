@@ -81,6 +81,7 @@ stop_all() {
         kill "$(cat "$STATE/fastcgi.pid")" 2>/dev/null || true
         rm -f "$STATE/fastcgi.pid"
     fi
+    pkill -f "fastcgi-mono-server4.exe .*/socket=tcp:127.0.0.1:9000" 2>/dev/null || true
     pg_ctlcluster "$PGVER" main stop 2>/dev/null || true
 }
 
