@@ -48,6 +48,10 @@ start_web() {
     MONO_IOMAP=all nohup fastcgi-mono-server4 "/applications=/:$WEBROOT/" /socket=tcp:127.0.0.1:9000 \
         > "$STATE/fastcgi.log" 2>&1 &
     echo $! > "$STATE/fastcgi.pid"
+    for _ in $(seq 1 60); do
+        (echo > /dev/tcp/127.0.0.1/9000) 2>/dev/null && break
+        sleep 1
+    done
     cat > "$STATE/nginx.conf" <<CONF
 worker_processes 1;
 pid $STATE/nginx.pid;
@@ -82,6 +86,10 @@ stop_all() {
         rm -f "$STATE/fastcgi.pid"
     fi
     pkill -f "fastcgi-mono-server4.exe .*/socket=tcp:127.0.0.1:9000" 2>/dev/null || true
+    for _ in $(seq 1 30); do
+        pgrep -f "fastcgi-mono-server4.exe .*/socket=tcp:127.0.0.1:9000" >/dev/null || break
+        sleep 1
+    done
     pg_ctlcluster "$PGVER" main stop 2>/dev/null || true
 }
 
