@@ -1634,3 +1634,23 @@ create table if not exists averbacao (
     dataretorno timestamp,
     primary key (grupo, empresa, sequencia)
 );
+
+-- PEF web service (Services.PEF.ContratoFrete/Parcela): who issued a contract and what waits to be
+-- sent (BLL.PEF.ContratoFrete.Carregar*Pendentes), how far its trip data and instalments reached the
+-- administrator; an instalment's state at the administrator; the accounts payable a user marked.
+alter table pagamentoeletronicofrete add column if not exists usuarioemissor int4;
+alter table pagamentoeletronicofrete add column if not exists transmissaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists retificacaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosviagem int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosparcelas int4;
+alter table pagamentoeletronicofrete add column if not exists viagem int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
+create table if not exists contaapagar (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    sequencia int4 not null,
+    usuariomark int4,
+    primary key (grupo, empresa, filial, unidade, sequencia)
+);

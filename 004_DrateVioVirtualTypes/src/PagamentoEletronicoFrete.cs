@@ -3,7 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types
 {
 	[Serializable]
-	public class PagamentoEletronicoFrete
+	public class PagamentoEletronicoFrete : BaseTypes
 	{
 		public int Empresa { get; set; }
 		public int Grupo { get; set; }

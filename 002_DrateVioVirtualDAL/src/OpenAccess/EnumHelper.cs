@@ -42,7 +42,7 @@ namespace DrateVio.Virtual.OpenAccess
 
         #region DescriptionOf
         /// <summary>The Description of the member, or its name when it has none.</summary>
-        public static string DescriptionOf(Enum pValor)
+        public static string DescriptionOf(this Enum pValor)
         {
             FieldInfo lCampo = pValor.GetType().GetField(pValor.ToString());
             var lDescricao = lCampo == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(lCampo, typeof(DescriptionAttribute));

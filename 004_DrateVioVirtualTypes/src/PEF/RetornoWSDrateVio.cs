@@ -49,6 +49,6 @@ namespace DrateVio.Virtual.Types.PEF
 			this.SequenciaPEF = pArgumentos.SequenciaPEF;
 		}
 		public DateTime? DataObject { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

@@ -23,5 +23,19 @@ namespace System
             return pLista.Contains(pValor);
         }
         #endregion
+
+        #region RemoveDiacritics
+        /// <summary>O texto sem acentos nem cedilhas (as letras com diacríticos viram a letra base); nulo fica nulo.</summary>
+        public static string RemoveDiacritics(this string pTexto)
+        {
+            if (pTexto == null)
+                return null;
+            var lTexto = new System.Text.StringBuilder();
+            foreach (char lCaractere in pTexto.Normalize(System.Text.NormalizationForm.FormD))
+                if (Globalization.CharUnicodeInfo.GetUnicodeCategory(lCaractere) != Globalization.UnicodeCategory.NonSpacingMark)
+                    lTexto.Append(lCaractere);
+            return lTexto.ToString().Normalize(System.Text.NormalizationForm.FormC);
+        }
+        #endregion
     }
 }

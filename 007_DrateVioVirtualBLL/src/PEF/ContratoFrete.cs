@@ -35,6 +35,18 @@ namespace DrateVio.Virtual.BLL.PEF
             using (var lContrato = new ContratoFrete(pConexao))
                 return lContrato.Carregar(pGrupo, pEmpresa, pSequenciaPEF);
         }
+
+        /// <summary>The contracts of the company that the user issued and that wait to be sent to their administrator.</summary>
+        public static List<long> CarregarTransmissoesPendentes(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            return CarregarPendentes(pConexao, "transmissaopendente", pGrupo, pEmpresa, pCodigoUsuario);
+        }
+
+        /// <summary>The contracts of the company that the user issued and whose rectification waits to be sent.</summary>
+        public static List<long> CarregarRetificacoesPendentes(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            return CarregarPendentes(pConexao, "retificacaopendente", pGrupo, pEmpresa, pCodigoUsuario);
+        }
         #endregion
 
         #region Métodos Privados
@@ -71,6 +83,15 @@ namespace DrateVio.Virtual.BLL.PEF
                 "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
             return lPef;
+        }
+
+        private static List<long> CarregarPendentes(PelvivioConnection pConexao, string pPendencia, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            using (var lContrato = new ContratoFrete(pConexao))
+                return lContrato.Consultar<long>(
+                    "select sequencia from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and usuarioemissor = @usuario and coalesce("
+                    + pPendencia + ", false) order by sequencia",
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("usuario", pCodigoUsuario));
         }
 
         private class Parte

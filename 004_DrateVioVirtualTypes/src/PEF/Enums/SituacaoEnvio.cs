@@ -1,0 +1,14 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	/// <summary>Outcome of a call to a freight payment administrator, as RetornoWSDrateVio carries it.</summary>
+	public enum SituacaoEnvio
+	{
+		Sucesso = 0,
+		Falha = 1,
+		ERRO = 2,
+		ErroGenerico = 3,
+		EmProcessamento = 4
+	}
+}
