@@ -1654,3 +1654,29 @@ create table if not exists contaapagar (
     usuariomark int4,
     primary key (grupo, empresa, filial, unidade, sequencia)
 );
+-- What each freight contract exchanged with its administrator and the messages its integration left
+-- (BLL.PagamentoEletronicoFrete_Arquivo/_Retorno.Gravar).
+create table if not exists pagamentoeletronicofrete_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaarquivo int4 not null,
+    administradora int4,
+    tipoprocessamento int4,
+    complemento varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    sucesso boolean,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaarquivo)
+);
+create table if not exists pagamentoeletronicofrete_retorno (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaretorno int4 not null,
+    tipoprocessamento int4,
+    mensagem text,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaretorno)
+);

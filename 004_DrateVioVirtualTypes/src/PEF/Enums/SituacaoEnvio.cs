@@ -9,6 +9,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Falha = 1,
 		ERRO = 2,
 		ErroGenerico = 3,
-		EmProcessamento = 4
+		EmProcessamento = 4,
+		Problema = 5
 	}
 }
