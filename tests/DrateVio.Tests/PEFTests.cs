@@ -14,11 +14,23 @@ namespace DrateVio.Tests
             return new PelvivioConnection("Npgsql", Programa.ConnectionString);
         }
 
+        private static string Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+            {
+                lConexao.Open();
+                return System.Convert.ToString(lComando.ExecuteScalar());
+            }
+        }
+
         private static void Limpar()
         {
             Programa.Sql("delete from administradorapef_configuracao where grupo = 9108");
             Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9108");
             Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete_parcela where grupo = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete_retorno where grupo = 9108");
             Programa.Sql("delete from valepedagio where grupo = 9108");
         }
 
@@ -42,6 +54,53 @@ namespace DrateVio.Tests
                 Types.ConfiguracaoIntegracao lVale = BLL.IntegracaoValePedagio.Configuracao.Carregar(Conexao(), 9108, 1, 1, 1, 0, 7);
                 Assert.Equal(new[] { "serial-vp", "usuario-vp", "senha-vp", "http://127.0.0.1/vp-homolog" },
                              new[] { lVale.SerialCertificadoDigital, lVale.Login.Usuario, lVale.Login.Senha, lVale.UrlWebService });
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+
+        [Fact]
+        public void RetornoDaAdministradora_ErroGravadoEFalha_SucessoGravaSoOQueTraz()
+        {
+            Limpar();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, numerociot, idviagemadministradora) values (9108, 1, 6, 'ciot-antigo', 'viagem-1')");
+            var lArgumentos = new Types.PEF.ArgumentContainter(9108, 1, 6L);
+            try
+            {
+                var lErro = new Types.PEF.RetornoWSAdministradora();
+                lErro.NumeroCIOT = "ciot-erro";
+                lErro.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Rejeitado, "E12", "Placa inválida"));
+                var lFalha = Assert.Throws<System.Exception>(() => BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lErro, true));
+                Assert.Equal("Placa inválida", lFalha.Message);
+                Assert.Equal("E12 - Placa inválida", Valor("select mensagem from pagamentoeletronicofrete_retorno where grupo = 9108 and sequencia = 6"));
+
+                var lSucesso = new Types.PEF.RetornoWSAdministradora();
+                lSucesso.NumeroCIOT = "ciot-novo";
+                lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lSucesso, true);
+                Assert.Equal("ciot-novo|viagem-1", Valor("select numerociot || '|' || idviagemadministradora from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+
+        [Fact]
+        public void ParcelaDoContrato_AdministradoraESequenciaPelaContaAPagar()
+        {
+            Limpar();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9108, 1, 8, 19)");
+            Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, filial, unidade, sequenciacontaapagar) values (9108, 1, 8, 1, 2, 3, 44)");
+            try
+            {
+                Assert.Equal(Types.PEF.Enums.Adiministradora.Repom, BLL.PEF.Parcela.ObterAdministradoraParcela(Conexao(), 9108, 1, 2, 3, 44));
+                Assert.Equal(8L, BLL.ContaAPagar.ObterSequenciaPEF(Conexao(), 9108, 1, 2, 3, 44));
+                Assert.Equal((Types.PEF.Enums.Adiministradora)0, BLL.PEF.Parcela.ObterAdministradoraParcela(Conexao(), 9108, 1, 3, 2, 44));
+                var lParcela = Assert.Single(BLL.ContaAPagar.CarregarParcelasDoPEF(Conexao(), 9108, 1, 8L));
+                Assert.Equal(new[] { 2, 3, 44 }, new[] { lParcela.Filial, lParcela.Unidade, lParcela.Sequencia });
             }
             finally
             {

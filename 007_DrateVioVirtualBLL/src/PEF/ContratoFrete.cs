@@ -47,6 +47,54 @@ namespace DrateVio.Virtual.BLL.PEF
         {
             return CarregarPendentes(pConexao, "retificacaopendente", pGrupo, pEmpresa, pCodigoUsuario);
         }
+
+        /// <summary>
+        /// Checks an administrator's answer for the contract: every error message it holds is stored as
+        /// a return of the contract (pagamentoeletronicofrete_retorno) for the step pTipoProcessamento,
+        /// and the call fails with the answer's full message when there is any. MensagemCompleta is
+        /// filled from the messages when the answer has none.
+        /// </summary>
+        public static void ValidarRetornoAdministradora(Types.PEF.RetornoWSAdministradora pRetorno, PelvivioConnection pConexao, PEFEnums.TipoProcessamento pTipoProcessamento, int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            if (string.IsNullOrEmpty(pRetorno.MensagemCompleta))
+                pRetorno.MensagemCompleta = string.Join(" ", pRetorno.Mensagens.Select(m => m.Descricao));
+            List<Types.PEF.MensagemRetorno> lErros = pRetorno.Mensagens.Where(m => TiposErro.Contains(m.Tipo)).ToList();
+            foreach (Types.PEF.MensagemRetorno lErro in lErros)
+                PagamentoEletronicoFrete_Retorno.Gravar(pConexao, pGrupo, pEmpresa, pSequenciaPEF, pTipoProcessamento,
+                    string.IsNullOrEmpty(lErro.CodigoErroAdministradora) ? lErro.Descricao : lErro.CodigoErroAdministradora + " - " + lErro.Descricao);
+            if (lErros.Count > 0)
+                throw new System.Exception(pRetorno.MensagemCompleta);
+        }
+
+        /// <summary>
+        /// Applies an administrator's answer to the contract pArgumentos names: with pValidar it is
+        /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT and protocols that the
+        /// answer brings are written on the contract (what it leaves empty stays as it was).
+        /// </summary>
+        public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar)
+        {
+            if (pValidar)
+                ValidarRetornoAdministradora(pRetorno, pConexao, pTipoProcessamento, pArgumentos.Grupo, pArgumentos.Empresa, pArgumentos.SequenciaPEF);
+            System.Func<string, object> lValor = v => string.IsNullOrEmpty(v) ? null : v;
+            using (var lContrato = new ContratoFrete(pConexao))
+                lContrato.Executar(
+                    @"update pagamentoeletronicofrete set idviagemadministradora = coalesce(@idviagem, idviagemadministradora), numerociot = coalesce(@ciot, numerociot),
+                             numeroprotocoloabertura = coalesce(@abertura, numeroprotocoloabertura), numeroprotocolocancelamento = coalesce(@cancelamento, numeroprotocolocancelamento),
+                             numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento)
+                       where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                    Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)),
+                    Parametro("abertura", lValor(pRetorno.NumeroProtocolo)), Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento)),
+                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)),
+                    Parametro("grupo", pArgumentos.Grupo), Parametro("empresa", pArgumentos.Empresa), Parametro("sequencia", pArgumentos.SequenciaPEF));
+        }
+
+        /// <summary>The kinds of administrator message that make an answer a failure.</summary>
+        private static readonly PEFEnums.TipoMensagemRetorno[] TiposErro =
+        {
+            PEFEnums.TipoMensagemRetorno.Erro, PEFEnums.TipoMensagemRetorno.ErroAdministradora, PEFEnums.TipoMensagemRetorno.ErroProcessamento,
+            PEFEnums.TipoMensagemRetorno.ErroSemRetorno, PEFEnums.TipoMensagemRetorno.Excecao, PEFEnums.TipoMensagemRetorno.Falha,
+            PEFEnums.TipoMensagemRetorno.Rejeitado, PEFEnums.TipoMensagemRetorno.Reprovado
+        };
         #endregion
 
         #region Métodos Privados
