@@ -213,7 +213,7 @@ namespace DrateVio.EDIWS
             {
                 ConnectionStringSettings conSQL = new ConnectionStringSettings("connDB", "Server=" + pServidor + ";port=" + pPorta + ";Database=" + pBancoDados + ";User Id=postgres;", "Npgsql");
                 ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap();
-                fileMap.ExeConfigFilename = Path.Combine(pDiretorio, "QuickParametroConfig", "EDIWS.exe.Config");
+                fileMap.ExeConfigFilename = Path.Combine(pDiretorio, "QuickParametroConfig", "EDIWS.exe.config");
                 Configuration con1 = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);
                 con1.ConnectionStrings.ConnectionStrings.Remove("ConnDB");
                 con1.ConnectionStrings.ConnectionStrings.Add(conSQL);

@@ -56,7 +56,7 @@ namespace DrateVio.Tests
 
             XElement lDefault = XDocument.Load(Path.Combine(webRoot, "Web.config")).Descendants("add").First(a => (string)a.Attribute("name") == "default");
             Assert.DoesNotContain("Host=", (string)lDefault.Attribute("connectionString"));
-            Assert.Contains("Database=dratevio", File.ReadAllText(Path.Combine(webRoot, "QuickParametroConfig", "EDIWS.exe.Config")));
+            Assert.Contains("Database=dratevio", File.ReadAllText(Path.Combine(webRoot, "QuickParametroConfig", "EDIWS.exe.config")));
 
             try
             {
