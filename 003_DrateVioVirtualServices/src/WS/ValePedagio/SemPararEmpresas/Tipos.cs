@@ -972,4 +972,2090 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public enum ExcecaoTypeTipoExcecao {
     }
+
+    // from WS/PEF/SemPararEmpresas2/CancelarViagemRequest.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public class CancelarViagemRequest {
+        
+        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
+        
+        private int idClienteResponsavelField;
+        
+        private bool idClienteResponsavelFieldSpecified;
+        
+        private string numeroViagemField;
+        
+        private string motivoCancelamentoField;
+        
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
+            get {
+                return this.identificacaoIntegracaoField;
+            }
+            set {
+                this.identificacaoIntegracaoField = value;
+            }
+        }
+        
+        public int IdClienteResponsavel {
+            get {
+                return this.idClienteResponsavelField;
+            }
+            set {
+                this.idClienteResponsavelField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IdClienteResponsavelSpecified {
+            get {
+                return this.idClienteResponsavelFieldSpecified;
+            }
+            set {
+                this.idClienteResponsavelFieldSpecified = value;
+            }
+        }
+        
+        public string NumeroViagem {
+            get {
+                return this.numeroViagemField;
+            }
+            set {
+                this.numeroViagemField = value;
+            }
+        }
+        
+        public string MotivoCancelamento {
+            get {
+                return this.motivoCancelamentoField;
+            }
+            set {
+                this.motivoCancelamentoField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/CancelarViagemResponse.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public class CancelarViagemResponse {
+        
+        private CancelarViagemResponseRetornoMensagem retornoMensagemField;
+        
+        private string numeroViagemField;
+        
+        private CancelarViagemResponseSituacaoViagem situacaoViagemField;
+        
+        private bool situacaoViagemFieldSpecified;
+        
+        public CancelarViagemResponseRetornoMensagem RetornoMensagem {
+            get {
+                return this.retornoMensagemField;
+            }
+            set {
+                this.retornoMensagemField = value;
+            }
+        }
+        
+        public string NumeroViagem {
+            get {
+                return this.numeroViagemField;
+            }
+            set {
+                this.numeroViagemField = value;
+            }
+        }
+        
+        public CancelarViagemResponseSituacaoViagem SituacaoViagem {
+            get {
+                return this.situacaoViagemField;
+            }
+            set {
+                this.situacaoViagemField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SituacaoViagemSpecified {
+            get {
+                return this.situacaoViagemFieldSpecified;
+            }
+            set {
+                this.situacaoViagemFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ConsultarLocalidadesRequest {
+        
+        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
+        
+        private TipoLocalidadeType tipoLocalidadeField;
+        
+        private string localidadeField;
+        
+        private Estado ufField;
+        
+        /// <remarks/>
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
+            get {
+                return this.identificacaoIntegracaoField;
+            }
+            set {
+                this.identificacaoIntegracaoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TipoLocalidadeType TipoLocalidade {
+            get {
+                return this.tipoLocalidadeField;
+            }
+            set {
+                this.tipoLocalidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Localidade {
+            get {
+                return this.localidadeField;
+            }
+            set {
+                this.localidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Estado UF {
+            get {
+                return this.ufField;
+            }
+            set {
+                this.ufField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ConsultarLocalidadesResponse {
+        
+        private ConsultarLocalidadesResponseRetornoMensagem retornoMensagemField;
+        
+        private LocalidadesType[] listaLocalidadesField;
+        
+        /// <remarks/>
+        public ConsultarLocalidadesResponseRetornoMensagem RetornoMensagem {
+            get {
+                return this.retornoMensagemField;
+            }
+            set {
+                this.retornoMensagemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Localidades", IsNullable=false)]
+        public LocalidadesType[] ListaLocalidades {
+            get {
+                return this.listaLocalidadesField;
+            }
+            set {
+                this.listaLocalidadesField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/DadosTransportadorType.cs
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public class DadosTransportadorType
+    {
+
+        private DadosTransportadorTypeTransportador transportadorField;
+
+        private TipoTransportadorType tipoTransportadorField;
+
+        private ContatoType contatoField;
+
+        private EnderecoType enderecoField;
+
+        private VeiculoType[] veiculoField;
+
+        private MotoristaType[] motoristaField;
+
+        private string numeroCartaoField;
+
+        private TransportadorPFType transportadorPFField;
+
+        private TransportadorPJType transportadorPJField;
+
+        public DadosTransportadorTypeTransportador Transportador
+        {
+            get
+            {
+                return this.transportadorField;
+            }
+            set
+            {
+                this.transportadorField = value;
+            }
+        }
+
+        public TipoTransportadorType TipoTransportador
+        {
+            get
+            {
+                return this.tipoTransportadorField;
+            }
+            set
+            {
+                this.tipoTransportadorField = value;
+            }
+        }
+
+        public ContatoType Contato
+        {
+            get
+            {
+                return this.contatoField;
+            }
+            set
+            {
+                this.contatoField = value;
+            }
+        }
+
+        public EnderecoType Endereco
+        {
+            get
+            {
+                return this.enderecoField;
+            }
+            set
+            {
+                this.enderecoField = value;
+            }
+        }
+
+        [XmlElementAttribute("Veiculo")]
+        public VeiculoType[] Veiculo
+        {
+            get
+            {
+                return this.veiculoField;
+            }
+            set
+            {
+                this.veiculoField = value;
+            }
+        }
+
+        [XmlElementAttribute("Motorista")]
+        public MotoristaType[] Motorista
+        {
+            get
+            {
+                return this.motoristaField;
+            }
+            set
+            {
+                this.motoristaField = value;
+            }
+        }
+
+        public string NumeroCartao
+        {
+            get
+            {
+                return this.numeroCartaoField;
+            }
+            set
+            {
+                this.numeroCartaoField = value;
+            }
+        }
+
+        public TransportadorPFType TransportadorPF
+        {
+            get
+            {
+                return this.transportadorPFField;
+            }
+            set
+            {
+                this.transportadorPFField = value;
+            }
+        }
+        
+        public TransportadorPJType TransportadorPJ
+        {
+            get
+            {
+                return this.transportadorPJField;
+            }
+            set
+            {
+                this.transportadorPJField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/DadosTransportadorTypeTransportador.cs
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public class DadosTransportadorTypeTransportador
+    {
+        
+        private string cNPJCPFTransportadorField;
+        
+        private string rNTRCField;
+        
+        private string nomeTransportadorField;
+        
+        public string CNPJCPFTransportador
+        {
+            get
+            {
+                return this.cNPJCPFTransportadorField;
+            }
+            set
+            {
+                this.cNPJCPFTransportadorField = value;
+            }
+        }
+        
+        public string RNTRC
+        {
+            get
+            {
+                return this.rNTRCField;
+            }
+            set
+            {
+                this.rNTRCField = value;
+            }
+        }
+        
+        public string NomeTransportador
+        {
+            get
+            {
+                return this.nomeTransportadorField;
+            }
+            set
+            {
+                this.nomeTransportadorField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaRequest {
+        
+        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
+        
+        private int idClienteResponsavelField;
+        
+        private bool idClienteResponsavelFieldSpecified;
+        
+        private TipoOperacaoType operacaoField;
+        
+        private int codigoRotaField;
+        
+        private bool codigoRotaFieldSpecified;
+        
+        private string nomeRotaField;
+        
+        private string descricaoRotaField;
+        
+        private string codigoCentroCustoField;
+        
+        private int resolucaoCidadesField;
+        
+        private ManterRotaRequestOrigemRota origemRotaField;
+        
+        private ManterRotaRequestDestinoRota destinoRotaField;
+        
+        private int[] listaPontosIntermediariosField;
+        
+        public ManterRotaRequest() {
+            this.resolucaoCidadesField = ((int)(1));
+        }
+        
+        /// <remarks/>
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
+            get {
+                return this.identificacaoIntegracaoField;
+            }
+            set {
+                this.identificacaoIntegracaoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int IdClienteResponsavel {
+            get {
+                return this.idClienteResponsavelField;
+            }
+            set {
+                this.idClienteResponsavelField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IdClienteResponsavelSpecified {
+            get {
+                return this.idClienteResponsavelFieldSpecified;
+            }
+            set {
+                this.idClienteResponsavelFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public TipoOperacaoType Operacao {
+            get {
+                return this.operacaoField;
+            }
+            set {
+                this.operacaoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CodigoRota {
+            get {
+                return this.codigoRotaField;
+            }
+            set {
+                this.codigoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodigoRotaSpecified {
+            get {
+                return this.codigoRotaFieldSpecified;
+            }
+            set {
+                this.codigoRotaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string NomeRota {
+            get {
+                return this.nomeRotaField;
+            }
+            set {
+                this.nomeRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string DescricaoRota {
+            get {
+                return this.descricaoRotaField;
+            }
+            set {
+                this.descricaoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CodigoCentroCusto {
+            get {
+                return this.codigoCentroCustoField;
+            }
+            set {
+                this.codigoCentroCustoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.ComponentModel.DefaultValueAttribute(1)]
+        public int ResolucaoCidades {
+            get {
+                return this.resolucaoCidadesField;
+            }
+            set {
+                this.resolucaoCidadesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaRequestOrigemRota OrigemRota {
+            get {
+                return this.origemRotaField;
+            }
+            set {
+                this.origemRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaRequestDestinoRota DestinoRota {
+            get {
+                return this.destinoRotaField;
+            }
+            set {
+                this.destinoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("CodigoLocalidade", IsNullable=false)]
+        public int[] ListaPontosIntermediarios {
+            get {
+                return this.listaPontosIntermediariosField;
+            }
+            set {
+                this.listaPontosIntermediariosField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaRequestDestinoRota {
+        
+        private Estado uFDestinoField;
+        
+        private bool uFDestinoFieldSpecified;
+        
+        private string localidadeDestinoField;
+        
+        private string codigoIBGEDestinoField;
+        
+        private int codigoLocalidadeField;
+        
+        private bool codigoLocalidadeFieldSpecified;
+        
+        private decimal latitudeField;
+        
+        private bool latitudeFieldSpecified;
+        
+        private decimal longitudeField;
+        
+        private bool longitudeFieldSpecified;
+        
+        /// <remarks/>
+        public Estado UFDestino {
+            get {
+                return this.uFDestinoField;
+            }
+            set {
+                this.uFDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UFDestinoSpecified {
+            get {
+                return this.uFDestinoFieldSpecified;
+            }
+            set {
+                this.uFDestinoFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string LocalidadeDestino {
+            get {
+                return this.localidadeDestinoField;
+            }
+            set {
+                this.localidadeDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CodigoIBGEDestino {
+            get {
+                return this.codigoIBGEDestinoField;
+            }
+            set {
+                this.codigoIBGEDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CodigoLocalidade {
+            get {
+                return this.codigoLocalidadeField;
+            }
+            set {
+                this.codigoLocalidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodigoLocalidadeSpecified {
+            get {
+                return this.codigoLocalidadeFieldSpecified;
+            }
+            set {
+                this.codigoLocalidadeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Latitude {
+            get {
+                return this.latitudeField;
+            }
+            set {
+                this.latitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LatitudeSpecified {
+            get {
+                return this.latitudeFieldSpecified;
+            }
+            set {
+                this.latitudeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Longitude {
+            get {
+                return this.longitudeField;
+            }
+            set {
+                this.longitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LongitudeSpecified {
+            get {
+                return this.longitudeFieldSpecified;
+            }
+            set {
+                this.longitudeFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaRequestOrigemRota {
+        
+        private Estado uFOrigemField;
+        
+        private bool uFOrigemFieldSpecified;
+        
+        private string localidadeOrigemField;
+        
+        private string codigoIBGEOrigemField;
+        
+        private int codigoLocalidadeField;
+        
+        private bool codigoLocalidadeFieldSpecified;
+        
+        private decimal latitudeField;
+        
+        private bool latitudeFieldSpecified;
+        
+        private decimal longitudeField;
+        
+        private bool longitudeFieldSpecified;
+        
+        /// <remarks/>
+        public Estado UFOrigem {
+            get {
+                return this.uFOrigemField;
+            }
+            set {
+                this.uFOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UFOrigemSpecified {
+            get {
+                return this.uFOrigemFieldSpecified;
+            }
+            set {
+                this.uFOrigemFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string LocalidadeOrigem {
+            get {
+                return this.localidadeOrigemField;
+            }
+            set {
+                this.localidadeOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CodigoIBGEOrigem {
+            get {
+                return this.codigoIBGEOrigemField;
+            }
+            set {
+                this.codigoIBGEOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CodigoLocalidade {
+            get {
+                return this.codigoLocalidadeField;
+            }
+            set {
+                this.codigoLocalidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodigoLocalidadeSpecified {
+            get {
+                return this.codigoLocalidadeFieldSpecified;
+            }
+            set {
+                this.codigoLocalidadeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Latitude {
+            get {
+                return this.latitudeField;
+            }
+            set {
+                this.latitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LatitudeSpecified {
+            get {
+                return this.latitudeFieldSpecified;
+            }
+            set {
+                this.latitudeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Longitude {
+            get {
+                return this.longitudeField;
+            }
+            set {
+                this.longitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LongitudeSpecified {
+            get {
+                return this.longitudeFieldSpecified;
+            }
+            set {
+                this.longitudeFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaResponse {
+        
+        private ManterRotaResponseRetornoMensagem retornoMensagemField;
+        
+        private ManterRotaResponseRota rotaField;
+        
+        /// <remarks/>
+        public ManterRotaResponseRetornoMensagem RetornoMensagem {
+            get {
+                return this.retornoMensagemField;
+            }
+            set {
+                this.retornoMensagemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaResponseRota Rota {
+            get {
+                return this.rotaField;
+            }
+            set {
+                this.rotaField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/TransportadorPFType.cs
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public class TransportadorPFType
+    {
+
+        private System.DateTime dataNascimentoField;
+
+        private string identidadeField;
+
+        private string orgaoExpedidorField;
+
+        private string pISPASEPField;
+
+        private TransportadorPFTypeSexo sexoField;
+
+        private bool sexoFieldSpecified;
+
+        private string nomeMaeField;
+
+        [XmlElementAttribute(DataType = "date")]
+        public System.DateTime DataNascimento
+        {
+            get
+            {
+                return this.dataNascimentoField;
+            }
+            set
+            {
+                this.dataNascimentoField = value;
+            }
+        }
+
+        public string Identidade
+        {
+            get
+            {
+                return this.identidadeField;
+            }
+            set
+            {
+                this.identidadeField = value;
+            }
+        }
+
+        public string OrgaoExpedidor
+        {
+            get
+            {
+                return this.orgaoExpedidorField;
+            }
+            set
+            {
+                this.orgaoExpedidorField = value;
+            }
+        }
+
+        public string PISPASEP
+        {
+            get
+            {
+                return this.pISPASEPField;
+            }
+            set
+            {
+                this.pISPASEPField = value;
+            }
+        }
+
+        public TransportadorPFTypeSexo Sexo
+        {
+            get
+            {
+                return this.sexoField;
+            }
+            set
+            {
+                this.sexoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool SexoSpecified
+        {
+            get
+            {
+                return this.sexoFieldSpecified;
+            }
+            set
+            {
+                this.sexoFieldSpecified = value;
+            }
+        }
+
+        public string NomeMae
+        {
+            get
+            {
+                return this.nomeMaeField;
+            }
+            set
+            {
+                this.nomeMaeField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/TransportadorPJType.cs
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public class TransportadorPJType
+    {
+
+        private string inscricaoMunicipalField;
+
+        private string inscricaoEstadualField;
+
+        private string nomeReduzidoField;
+
+        private string tipoAtividadeField;
+
+        private int formaConstituicaoField;
+
+        private bool formaConstituicaoFieldSpecified;
+
+        private System.DateTime dataConstituicaoField;
+
+        private bool dataConstituicaoFieldSpecified;
+
+        public string InscricaoMunicipal
+        {
+            get
+            {
+                return this.inscricaoMunicipalField;
+            }
+            set
+            {
+                this.inscricaoMunicipalField = value;
+            }
+        }
+
+        public string InscricaoEstadual
+        {
+            get
+            {
+                return this.inscricaoEstadualField;
+            }
+            set
+            {
+                this.inscricaoEstadualField = value;
+            }
+        }
+
+        public string NomeReduzido
+        {
+            get
+            {
+                return this.nomeReduzidoField;
+            }
+            set
+            {
+                this.nomeReduzidoField = value;
+            }
+        }
+
+        public string TipoAtividade
+        {
+            get
+            {
+                return this.tipoAtividadeField;
+            }
+            set
+            {
+                this.tipoAtividadeField = value;
+            }
+        }
+
+        public int FormaConstituicao
+        {
+            get
+            {
+                return this.formaConstituicaoField;
+            }
+            set
+            {
+                this.formaConstituicaoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool FormaConstituicaoSpecified
+        {
+            get
+            {
+                return this.formaConstituicaoFieldSpecified;
+            }
+            set
+            {
+                this.formaConstituicaoFieldSpecified = value;
+            }
+        }
+
+        public System.DateTime DataConstituicao
+        {
+            get
+            {
+                return this.dataConstituicaoField;
+            }
+            set
+            {
+                this.dataConstituicaoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool DataConstituicaoSpecified
+        {
+            get
+            {
+                return this.dataConstituicaoFieldSpecified;
+            }
+            set
+            {
+                this.dataConstituicaoFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/CancelarViagemResponseRetornoMensagem.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public class CancelarViagemResponseRetornoMensagem {
+        
+        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
+        
+        private CancelarViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
+        
+        private ExcecaoType excecaoField;
+        
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
+            get {
+                return this.identificacaoIntegracaoField;
+            }
+            set {
+                this.identificacaoIntegracaoField = value;
+            }
+        }
+        
+        public CancelarViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
+            get {
+                return this.statusRetornoField;
+            }
+            set {
+                this.statusRetornoField = value;
+            }
+        }
+        
+        public ExcecaoType Excecao {
+            get {
+                return this.excecaoField;
+            }
+            set {
+                this.excecaoField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas1/Enums.cs
+    /// <summary>
+    /// Situation returned after a cancel request uses the full trip situation set, so a reply need
+    /// not carry the cancelled code.
+    /// </summary>
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
+    public enum CancelarViagemResponseSituacaoViagem
+    {
+        ABE,
+        AGE,
+        AND,
+        CAN,
+        ENC,
+        PRO,
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaResponseRetornoMensagem {
+        
+        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
+        
+        private ManterRotaResponseRetornoMensagemStatusRetorno statusRetornoField;
+        
+        private ExcecaoType excecaoField;
+        
+        /// <remarks/>
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
+            get {
+                return this.identificacaoIntegracaoField;
+            }
+            set {
+                this.identificacaoIntegracaoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaResponseRetornoMensagemStatusRetorno StatusRetorno {
+            get {
+                return this.statusRetornoField;
+            }
+            set {
+                this.statusRetornoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ExcecaoType Excecao {
+            get {
+                return this.excecaoField;
+            }
+            set {
+                this.excecaoField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaResponseRota {
+        
+        private int codigoRotaField;
+        
+        private string nomeRotaField;
+        
+        private string descricaoRotaField;
+        
+        private ManterRotaResponseRotaOrigemRota origemRotaField;
+        
+        private ManterRotaResponseRotaDestinoRota destinoRotaField;
+        
+        private decimal distanciaTotalField;
+        
+        private bool distanciaTotalFieldSpecified;
+        
+        private string tempoTotalField;
+        
+        /// <remarks/>
+        public int CodigoRota {
+            get {
+                return this.codigoRotaField;
+            }
+            set {
+                this.codigoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string NomeRota {
+            get {
+                return this.nomeRotaField;
+            }
+            set {
+                this.nomeRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string DescricaoRota {
+            get {
+                return this.descricaoRotaField;
+            }
+            set {
+                this.descricaoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaResponseRotaOrigemRota OrigemRota {
+            get {
+                return this.origemRotaField;
+            }
+            set {
+                this.origemRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ManterRotaResponseRotaDestinoRota DestinoRota {
+            get {
+                return this.destinoRotaField;
+            }
+            set {
+                this.destinoRotaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal DistanciaTotal {
+            get {
+                return this.distanciaTotalField;
+            }
+            set {
+                this.distanciaTotalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DistanciaTotalSpecified {
+            get {
+                return this.distanciaTotalFieldSpecified;
+            }
+            set {
+                this.distanciaTotalFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string TempoTotal {
+            get {
+                return this.tempoTotalField;
+            }
+            set {
+                this.tempoTotalField = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/VeiculoType.cs
+    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public class VeiculoType
+    {
+        private VeiculoTypeTipoTransporteVeiculo tipoTransporteVeiculoField;
+
+        private string rNTRCField;
+
+        private string cNPJCPFField;
+
+        private int tipoVeiculoField;
+
+        private string qtdeEixosField;
+
+        private TipoRodagemType tipoRodagemField;
+
+        private string placaVeiculoField;
+
+        private Nullable<Estado> ufPlacaVeiculoField;
+
+        private string numeroFrotaVeiculoField;
+
+        private int tipoCombustivelVeiculoField;
+
+        private decimal capacidadeTanqueVeiculoField;
+
+        private bool capacidadeTanqueVeiculoFieldSpecified;
+
+        private decimal mediaConsumoVeiculoField;
+
+        private bool mediaConsumoVeiculoFieldSpecified;
+
+        private string renavamField;
+
+        private CorType corField;
+
+        private bool corFieldSpecified;
+
+        private int categoriaCRLVField;
+
+        private bool categoriaCRLVFieldSpecified;
+
+        private string codigoFIPEField;
+
+        private int codigoMarcaVeiculoField;
+
+        private bool codigoMarcaVeiculoFieldSpecified;
+
+        private long codigoModeloVeiculoField;
+
+        private bool codigoModeloVeiculoFieldSpecified;
+
+        public VeiculoTypeTipoTransporteVeiculo TipoTransporteVeiculo
+        {
+            get
+            {
+                return this.tipoTransporteVeiculoField;
+            }
+            set
+            {
+                this.tipoTransporteVeiculoField = value;
+            }
+        }
+
+        public string RNTRC
+        {
+            get
+            {
+                return this.rNTRCField;
+            }
+            set
+            {
+                this.rNTRCField = value;
+            }
+        }
+
+        [XmlElementAttribute(IsNullable = true)]
+        public string CNPJCPF
+        {
+            get
+            {
+                return this.cNPJCPFField;
+            }
+            set
+            {
+                this.cNPJCPFField = value;
+            }
+        }
+
+        public int TipoVeiculo
+        {
+            get
+            {
+                return this.tipoVeiculoField;
+            }
+            set
+            {
+                this.tipoVeiculoField = value;
+            }
+        }
+
+        [XmlElementAttribute(DataType = "integer")]
+        public string QtdeEixos
+        {
+            get
+            {
+                return this.qtdeEixosField;
+            }
+            set
+            {
+                this.qtdeEixosField = value;
+            }
+        }
+
+        public TipoRodagemType TipoRodagem
+        {
+            get
+            {
+                return this.tipoRodagemField;
+            }
+            set
+            {
+                this.tipoRodagemField = value;
+            }
+        }
+
+        public string PlacaVeiculo
+        {
+            get
+            {
+                return this.placaVeiculoField;
+            }
+            set
+            {
+                this.placaVeiculoField = value;
+            }
+        }
+
+        [XmlElementAttribute(IsNullable = true)]
+        public Nullable<Estado> UfPlacaVeiculo
+        {
+            get
+            {
+                return this.ufPlacaVeiculoField;
+            }
+            set
+            {
+                this.ufPlacaVeiculoField = value;
+            }
+        }
+
+        [XmlElementAttribute(DataType = "integer", IsNullable = true)]
+        public string NumeroFrotaVeiculo
+        {
+            get
+            {
+                return this.numeroFrotaVeiculoField;
+            }
+            set
+            {
+                this.numeroFrotaVeiculoField = value;
+            }
+        }
+
+        public int TipoCombustivelVeiculo
+        {
+            get
+            {
+                return this.tipoCombustivelVeiculoField;
+            }
+            set
+            {
+                this.tipoCombustivelVeiculoField = value;
+            }
+        }
+
+        public decimal CapacidadeTanqueVeiculo
+        {
+            get
+            {
+                return this.capacidadeTanqueVeiculoField;
+            }
+            set
+            {
+                this.capacidadeTanqueVeiculoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CapacidadeTanqueVeiculoSpecified
+        {
+            get
+            {
+                return this.capacidadeTanqueVeiculoFieldSpecified;
+            }
+            set
+            {
+                this.capacidadeTanqueVeiculoFieldSpecified = value;
+            }
+        }
+
+        public decimal MediaConsumoVeiculo
+        {
+            get
+            {
+                return this.mediaConsumoVeiculoField;
+            }
+            set
+            {
+                this.mediaConsumoVeiculoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool MediaConsumoVeiculoSpecified
+        {
+            get
+            {
+                return this.mediaConsumoVeiculoFieldSpecified;
+            }
+            set
+            {
+                this.mediaConsumoVeiculoFieldSpecified = value;
+            }
+        }
+
+        public string Renavam
+        {
+            get
+            {
+                return this.renavamField;
+            }
+            set
+            {
+                this.renavamField = value;
+            }
+        }
+
+        public CorType Cor
+        {
+            get
+            {
+                return this.corField;
+            }
+            set
+            {
+                this.corField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CorSpecified
+        {
+            get
+            {
+                return this.corFieldSpecified;
+            }
+            set
+            {
+                this.corFieldSpecified = value;
+            }
+        }
+
+        public int CategoriaCRLV
+        {
+            get
+            {
+                return this.categoriaCRLVField;
+            }
+            set
+            {
+                this.categoriaCRLVField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CategoriaCRLVSpecified
+        {
+            get
+            {
+                return this.categoriaCRLVFieldSpecified;
+            }
+            set
+            {
+                this.categoriaCRLVFieldSpecified = value;
+            }
+        }
+
+        public string CodigoFIPE
+        {
+            get
+            {
+                return this.codigoFIPEField;
+            }
+            set
+            {
+                this.codigoFIPEField = value;
+            }
+        }
+
+        public int CodigoMarcaVeiculo
+        {
+            get
+            {
+                return this.codigoMarcaVeiculoField;
+            }
+            set
+            {
+                this.codigoMarcaVeiculoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CodigoMarcaVeiculoSpecified
+        {
+            get
+            {
+                return this.codigoMarcaVeiculoFieldSpecified;
+            }
+            set
+            {
+                this.codigoMarcaVeiculoFieldSpecified = value;
+            }
+        }
+
+        public long CodigoModeloVeiculo
+        {
+            get
+            {
+                return this.codigoModeloVeiculoField;
+            }
+            set
+            {
+                this.codigoModeloVeiculoField = value;
+            }
+        }
+
+        [XmlIgnoreAttribute()]
+        public bool CodigoModeloVeiculoSpecified
+        {
+            get
+            {
+                return this.codigoModeloVeiculoFieldSpecified;
+            }
+            set
+            {
+                this.codigoModeloVeiculoFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas1/Enums.cs
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
+    public enum CancelarViagemResponseRetornoMensagemStatusRetorno
+    {
+        SUCESSO,
+        ERRO,
+    }
+
+    // from WS/PEF/SemPararEmpresas1/Enums.cs
+    /// <summary>
+    /// Colour names are the exact uppercase strings the service accepts; a colour outside this list
+    /// cannot be sent or received.
+    /// </summary>
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public enum CorType
+    {
+        AMARELA,
+        AZUL,
+        BEGE,
+        BRANCA,
+        CINZA,
+        DOURADO,
+        GRENA,
+        LARANJA,
+        MARRON,
+        PRATA,
+        PRETA,
+        ROSA,
+        ROXA,
+        VERDE,
+        VERMELHA,
+        /// <summary>
+        /// Position matters only for numeric casts and the default, which is AMARELA; the XML uses
+        /// the name.
+        /// </summary>
+        FANTASIA,
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaResponseRotaDestinoRota {
+        
+        private Estado uFDestinoField;
+        
+        private bool uFDestinoFieldSpecified;
+        
+        private string localidadeDestinoField;
+        
+        private string codigoIBGEDestinoField;
+        
+        private int codigoLocalidadeField;
+        
+        private bool codigoLocalidadeFieldSpecified;
+        
+        private decimal latitudeField;
+        
+        private bool latitudeFieldSpecified;
+        
+        private decimal longitudeField;
+        
+        private bool longitudeFieldSpecified;
+        
+        /// <remarks/>
+        public Estado UFDestino {
+            get {
+                return this.uFDestinoField;
+            }
+            set {
+                this.uFDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UFDestinoSpecified {
+            get {
+                return this.uFDestinoFieldSpecified;
+            }
+            set {
+                this.uFDestinoFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string LocalidadeDestino {
+            get {
+                return this.localidadeDestinoField;
+            }
+            set {
+                this.localidadeDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CodigoIBGEDestino {
+            get {
+                return this.codigoIBGEDestinoField;
+            }
+            set {
+                this.codigoIBGEDestinoField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CodigoLocalidade {
+            get {
+                return this.codigoLocalidadeField;
+            }
+            set {
+                this.codigoLocalidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodigoLocalidadeSpecified {
+            get {
+                return this.codigoLocalidadeFieldSpecified;
+            }
+            set {
+                this.codigoLocalidadeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Latitude {
+            get {
+                return this.latitudeField;
+            }
+            set {
+                this.latitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LatitudeSpecified {
+            get {
+                return this.latitudeFieldSpecified;
+            }
+            set {
+                this.latitudeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Longitude {
+            get {
+                return this.longitudeField;
+            }
+            set {
+                this.longitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LongitudeSpecified {
+            get {
+                return this.longitudeFieldSpecified;
+            }
+            set {
+                this.longitudeFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/SemPararEmpresas2/Reference.2.cs
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ManterRotaResponseRotaOrigemRota {
+        
+        private Estado uFOrigemField;
+        
+        private bool uFOrigemFieldSpecified;
+        
+        private string localidadeOrigemField;
+        
+        private string codigoIBGEOrigemField;
+        
+        private int codigoLocalidadeField;
+        
+        private bool codigoLocalidadeFieldSpecified;
+        
+        private decimal latitudeField;
+        
+        private bool latitudeFieldSpecified;
+        
+        private decimal longitudeField;
+        
+        private bool longitudeFieldSpecified;
+        
+        /// <remarks/>
+        public Estado UFOrigem {
+            get {
+                return this.uFOrigemField;
+            }
+            set {
+                this.uFOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool UFOrigemSpecified {
+            get {
+                return this.uFOrigemFieldSpecified;
+            }
+            set {
+                this.uFOrigemFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string LocalidadeOrigem {
+            get {
+                return this.localidadeOrigemField;
+            }
+            set {
+                this.localidadeOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CodigoIBGEOrigem {
+            get {
+                return this.codigoIBGEOrigemField;
+            }
+            set {
+                this.codigoIBGEOrigemField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CodigoLocalidade {
+            get {
+                return this.codigoLocalidadeField;
+            }
+            set {
+                this.codigoLocalidadeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool CodigoLocalidadeSpecified {
+            get {
+                return this.codigoLocalidadeFieldSpecified;
+            }
+            set {
+                this.codigoLocalidadeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Latitude {
+            get {
+                return this.latitudeField;
+            }
+            set {
+                this.latitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LatitudeSpecified {
+            get {
+                return this.latitudeFieldSpecified;
+            }
+            set {
+                this.latitudeFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        public decimal Longitude {
+            get {
+                return this.longitudeField;
+            }
+            set {
+                this.longitudeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool LongitudeSpecified {
+            get {
+                return this.longitudeFieldSpecified;
+            }
+            set {
+                this.longitudeFieldSpecified = value;
+            }
+        }
+    }
+
+    // from WS/PEF/DbTrans/Enums.cs
+    /// <summary>
+    /// Member names are written to and read from the XML exactly as spelled, so renaming one breaks
+    /// the exchange with the service; an unlisted incoming value makes deserialization throw.
+    /// </summary>
+    [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
+    public enum TipoTransportadorType
+    {
+        /// <summary>
+        /// Being the first member (value 0), TAC is what an unset field of this type holds and
+        /// sends.
+        /// </summary>
+        TAC,
+        ETC,
+        CTC,
+    }
+
+    // from WS/PEF/DbTrans/Enums.cs
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
+    public enum VeiculoTypeTipoTransporteVeiculo
+    {
+        P,
+        T,
+    }
+
+    // Written from IntegracaoValePedagio/SemPararEmpresas.cs (ConsultarLocalidades, ManterMotorista,
+    // ManterRota, ManterTransportador): the members and codes it uses.
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public enum ManterRotaResponseRetornoMensagemStatusRetorno {
+        SUCESSO,
+        ERRO,
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
+    public enum TipoOperacaoType {
+        INC,
+        EXC,
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public enum TransportadorPFTypeSexo {
+        F,
+        M,
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
+    public partial class TipoLocalidadeType {
+        
+        public bool Cidades { get; set; }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
+    public partial class ConsultarLocalidadesResponseRetornoMensagem {
+        
+        public ConsultarLocalidadesResponseRetornoMensagemStatusRetorno StatusRetorno { get; set; }
+        
+        public ExcecaoType Excecao { get; set; }
+    }
+
+    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
+    public partial class LocalidadesType {
+        
+        public Estado UF { get; set; }
+        
+        public string Localidade { get; set; }
+        
+        public int CodigoLocalidade { get; set; }
+        
+        public string CodigoIBGELocalidade { get; set; }
+        
+        public System.Nullable<decimal> Longitude { get; set; }
+        
+        public System.Nullable<decimal> Latitude { get; set; }
+    }
+
+    // from WS/PEF/SemPararEmpresas1/Enums.cs
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
+    public enum ConsultarLocalidadesResponseRetornoMensagemStatusRetorno
+    {
+        SUCESSO,
+        ERRO,
+    }
 }
