@@ -444,7 +444,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         /// </summary>
         private ValePedagioClient GetClient(int pGrupo, int pEmpresa)
         {
-            Ambiente ambiente = PegarAmbienteEmissao(pGrupo, pEmpresa);
+            DrateVio.Virtual.Types.Enums.Ambiente ambiente = PegarAmbienteEmissao(pGrupo, pEmpresa);
 
             string url = new BLL.AdministradoraPEF_URLWebService(conexao)
                 .PegaUrlWebService(Adiministradora.SemParar, ambiente, Operacao.ValePedagio);
@@ -488,7 +488,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // parameter, means production.
             if (parametroAdmin?.AmbienteIntegracaoAdministradora == 2)
             {
-                ambiente = Ambiente.Teste;
+                ambiente = DrateVio.Virtual.Types.Enums.Ambiente.Teste;
             }
 
             return ambiente;
