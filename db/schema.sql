@@ -1534,3 +1534,100 @@ alter table gerenciamentorisco add column if not exists unidadedocumentoorigem i
 alter table gerenciamentorisco add column if not exists diferenciadornumerodocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists seriedocumentoorigem int4;
 alter table gerenciamentorisco add column if not exists numerosequenciadocumentoorigem int4;
+
+-- A company's configuration of a freight payment / toll voucher administrator (idadministradorapef,
+-- the code of Types.PEF.Enums.Adiministradora), that BLL.PEF.Configuracao loads; a further column
+-- is a custom field of the configuration (e.g. usarwspamcaryantigo, urlwspamcaryantigo).
+create table if not exists administradorapef_configuracao (
+    idadministradorapef int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    ambienteemissao int4,
+    versao varchar,
+    numeroserialcertificadodigital varchar,
+    usuariowebservice varchar,
+    senhawebservice varchar,
+    numeroserialcertificadodigitalvalepedagio varchar,
+    usuariowebservicevalepedagio varchar,
+    senhawebservicevalepedagio varchar,
+    idwebservice varchar,
+    ativarresolucao58672019 bool,
+    ixlanor int4,
+    primary key (idadministradorapef, grupo, empresa)
+);
+alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
+alter table valepedagio add column if not exists administradorapef int4;
+-- SimConsulta: a company's lookup settings and the XML of the documents it imports
+create table if not exists empresa_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    chaveacessosim varchar,
+    urlsimconsultasnfe varchar,
+    urlsimconsultassincrona varchar,
+    utilizarcertificadodigitalsimconsulta int4 not null default 0,
+    certificadodigitalconteudoarquivo bytea,
+    certificadodigitalsenha varchar,
+    numeroserialcertificadodigital varchar,
+    enderecoservidorproxy varchar,
+    portaservidorproxy int4,
+    usuarioservidorproxy varchar,
+    senhaservidorproxy varchar,
+    prazocteaguardandoprocessarchaveacesso varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists xmldocumentoeletronico (
+    id bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    chaveacesso varchar(44) not null,
+    nomearquivo varchar,
+    conteudoxml text not null,
+    origem int4 not null
+);
+create index if not exists xmldocumentoeletronico_chaveacesso on xmldocumentoeletronico (chaveacesso);
+
+-- CotacaoEletronica: the quotation portals (address and token), quotations, proposals and portal buyers
+create table if not exists administradoracotacaoeletronica (
+    id int4 primary key,
+    nome varchar,
+    urlwebservice varchar,
+    token varchar
+);
+create table if not exists cotacaoeletronica (
+    id bigserial primary key,
+    situacao int4 not null default 0,
+    idadministradoracotacaoeletronica int8 not null
+);
+create table if not exists cotacaoeletronica_proposta (
+    id bigserial primary key,
+    idcotacaoeletronica int8 not null,
+    situacaoproposta int4 not null default 0
+);
+create table if not exists usuariocompradorportal_cotacaoeletronica (
+    id bigserial primary key,
+    idadministradoracotacaoeletronica int8 not null
+);
+
+-- Averbacao: a company's AT&M login and address, and its CT-e registration requests with the insurer's answer
+create table if not exists averbacao_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    usuario varchar,
+    senha varchar,
+    codatm varchar,
+    urlwebservice varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists averbacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    chaveacessodocumento varchar(44) not null,
+    averbado boolean not null default false,
+    protocolo varchar,
+    numeroaverbacao varchar,
+    mensagem varchar,
+    dataretorno timestamp,
+    primary key (grupo, empresa, sequencia)
+);
