@@ -1631,3 +1631,23 @@ create table if not exists averbacao (
     dataretorno timestamp,
     primary key (grupo, empresa, sequencia)
 );
+-- Toll vouchers: the files exchanged with the administrator, numbered per voucher
+create table if not exists valepedagio_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    sequenciaarquivo int4 not null,
+    administradorapef int4,
+    operacao int4,
+    referencia varchar,
+    codigousuario int4,
+    codigoretornooperacao int4,
+    descricaoretornooperacao varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    dtinc timestamp,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, sequenciaarquivo)
+);

@@ -3,7 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types
 {
 	[Serializable]
-	public class AdministradoraPEF_Configuracao
+	public class AdministradoraPEF_Configuracao : BaseTypes
 	{
 		public string NumeroSerialCertificadoDigital { get; set; }
 		public string NumeroSerialCertificadoDigitalValePedagio { get; set; }

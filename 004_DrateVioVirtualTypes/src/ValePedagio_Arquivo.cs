@@ -5,6 +5,7 @@ namespace DrateVio.Virtual.Types
 	[Serializable]
 	public class ValePedagio_Arquivo
 	{
+		public int AdministradoraPEF { get; set; }
 		public string ArquivoEnvio { get; set; }
 		public string ArquivoRetorno { get; set; }
 		public int Codigoretornooperacao { get; set; }
@@ -16,6 +17,7 @@ namespace DrateVio.Virtual.Types
 		public int Filial { get; set; }
 		public int Grupo { get; set; }
 		public int Operacao { get; set; }
+		public string Referencia { get; set; }
 		public int Sequencia { get; set; }
 		public int SequenciaArquivo { get; set; }
 		public int Unidade { get; set; }

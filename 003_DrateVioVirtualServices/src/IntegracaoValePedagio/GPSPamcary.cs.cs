@@ -12,7 +12,8 @@ using DrateVio.Virtual.Types.PEF.GPSPamcary;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos;
 using DrateVio.Virtual.Services.Shared;
-using DrateVio.Virtual.BLL.Pef;
+using static DrateVio.Virtual.Services.Shared.Enums;
+//TMPPEF using DrateVio.Virtual.BLL.Pef;
 using DrateVio.Virtual.BLL.IntegracaoValePedagio;
 
 namespace DrateVio.Virtual.Services.IntegracaoValePedagio
@@ -99,7 +100,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     // tag lookup does not stop the insert; cardNumber stays null.
                     if (valePedagio.FormaPagamento == 2) // Cartão
                     {
-                        RetornoWSTag tagReturn = ConsultarTagPedagio(
+                        Types.IntegracaoValePedagio.RetornoWSTag tagReturn = ConsultarTagPedagio(
                             pGrupo, pEmpresa, null, valePedagio.Veiculo, null, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia);
 
                         // Only the first tag returned is used, and only when its number is not
@@ -964,9 +965,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         /// <summary>
         /// Consulta informações do cartão
         /// </summary>
-        public RetornoWSTag ConsultarTagPedagio(int pGrupo, int pEmpresa, string pNumeroTag, string pPlaca, string pCodigoCadastro, int? pFilial=null, int? pUnidade=null, int? pDiferenciadorSequencia = null, int? pSequencia = null)
+        public Types.IntegracaoValePedagio.RetornoWSTag ConsultarTagPedagio(int pGrupo, int pEmpresa, string pNumeroTag, string pPlaca, string pCodigoCadastro, int? pFilial=null, int? pUnidade=null, int? pDiferenciadorSequencia = null, int? pSequencia = null)
         {
-            RetornoWSTag retornoWS = new RetornoWSTag();
+            Types.IntegracaoValePedagio.RetornoWSTag retornoWS = new Types.IntegracaoValePedagio.RetornoWSTag();
 
 
             // Created without using, so this BLL instance is never disposed here.

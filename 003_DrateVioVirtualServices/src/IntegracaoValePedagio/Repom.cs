@@ -10,6 +10,7 @@ using DrateVio.Virtual.Util;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
+using DrateVio.Virtual.Types.IntegracaoValePedagio;
 using DrateVio.Virtual.OpenAccess;
 using System.Web.Script.Serialization;
 

@@ -30,6 +30,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		public string RotaID { get; set; }
 		public bool Sucesso { get; set; }
 		public int CodigoMensagemAdministradora { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

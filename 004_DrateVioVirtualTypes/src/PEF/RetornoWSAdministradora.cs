@@ -24,8 +24,8 @@ namespace DrateVio.Virtual.Types.PEF
 		public string AnttRntrcSituacao { get; set; }
 		public string AnttRntrcTipo { get; set; }
 		public string AnttRntrcValidade { get; set; }
-		public System.Xml.XmlDocument ArquivoEnvio { get; set; }
-		public System.Xml.XmlDocument ArquivoRetorno { get; set; }
+		public dynamic ArquivoEnvio { get; set; }
+		public dynamic ArquivoRetorno { get; set; }
 		public string DataPagamentoParcela { get; set; }
 		public byte[] EFretePdf { get; set; }
 		public string EFreteToken { get; set; }

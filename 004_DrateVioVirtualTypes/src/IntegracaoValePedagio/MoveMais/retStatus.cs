@@ -5,7 +5,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 	[Serializable]
 	public class retStatus
 	{
-		public string code { get; set; }
+		public int code { get; set; }
 		public string message { get; set; }
 	}
 }
