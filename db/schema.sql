@@ -1651,3 +1651,46 @@ create table if not exists valepedagio_arquivo (
     dtinc timestamp,
     primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, sequenciaarquivo)
 );
+-- Toll vouchers: routes as the administrators know them, their points, the plazas of a voucher
+alter table trajeto add column if not exists paisorigem varchar;
+alter table trajeto add column if not exists uforigem varchar;
+alter table trajeto add column if not exists cidadeorigem varchar;
+alter table trajeto add column if not exists paisdestino varchar;
+alter table trajeto add column if not exists ufdestino varchar;
+alter table trajeto add column if not exists cidadedestino varchar;
+create table if not exists trajeto_percurso (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    sequencia int4 not null,
+    latitude numeric,
+    longitude numeric,
+    primary key (grupo, empresa, trajeto, sequencia)
+);
+create table if not exists trajeto_administradorapef (
+    id int4 not null primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    administradorapef int4 not null,
+    codigoexterno varchar,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists valepedagio_pracapedagio (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    ordem int4 not null,
+    idpracapedagio varchar not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, ordem)
+);
+create table if not exists pracapedagio_depara (
+    administradorapef int4 not null,
+    idpracapedagio varchar not null,
+    codigodepara varchar not null,
+    primary key (administradorapef, idpracapedagio, codigodepara)
+);

@@ -6,10 +6,10 @@ namespace DrateVio.Virtual.Types
 	[Serializable()]
 	public class PracaPedagio_DePara : BaseTypes
 	{
-		private int _CodigodePara;
+		private string _CodigodePara;
 
-		[AtributoCampo(NomeCampo = "codigodepara", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigodePara
+		[AtributoCampo(NomeCampo = "codigodepara", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public string CodigodePara
 		{
 			get { return _CodigodePara; }
 			set

@@ -13,6 +13,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
     using Helpers;
     using BLL;
     using DrateVio.Virtual.BLL.IntegracaoValePedagio;
+    using Enums = DrateVio.Virtual.Types.IntegracaoValePedagio.Enums;
 
     public class MoveMais : BaseObject
     {

@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 	{
 		public int idIntern { get; set; }
 		public string placaVeiculo { get; set; }
-		public long idProtocolo { get; set; }
+		public string idProtocolo { get; set; }
 		public string login { get; set; }
 		public string senha { get; set; }
 	}

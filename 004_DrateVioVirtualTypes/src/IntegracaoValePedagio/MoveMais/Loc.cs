@@ -5,7 +5,7 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.MoveMais
 	[Serializable]
 	public class Loc
 	{
-		public int lat { get; set; }
-		public int lng { get; set; }
+		public decimal lat { get; set; }
+		public decimal lng { get; set; }
 	}
 }
