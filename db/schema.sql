@@ -1694,3 +1694,35 @@ create table if not exists pracapedagio_depara (
     codigodepara varchar not null,
     primary key (administradorapef, idpracapedagio, codigodepara)
 );
+-- Sem Parar: credit statement, toll plazas, trip receipts and their plazas
+create table if not exists semparar_extratooperacoes (
+    numero int4 not null primary key,
+    acao int4, cnpjcpftransp varchar, nometransp varchar, placa varchar, tag varchar, tipovp varchar, status varchar,
+    datacompra timestamp, datafatura timestamp, datafimvigencia timestamp, datainiciovigencia timestamp,
+    dataoperacao timestamp, datapassagem timestamp, descricao varchar, fatura varchar,
+    itemfinanceiro1 varchar, itemfinanceiro2 varchar, itemfinanceiro3 varchar,
+    nomeconcessionaria varchar, nomepraca varchar, nomerodovia varchar, nomerota varchar,
+    numeroviagem int8, saldodia varchar, valoroperacao numeric, dtinc timestamp, dtalt timestamp,
+    grupo int4, empresa int4, filial int4, unidade int4, diferenciadorsequencia int4, sequencia int4
+);
+create table if not exists semparar_pracapedagio (
+    id int4 not null primary key,
+    praca varchar(40), concessionaria varchar(40), rodovia varchar(20), km numeric, status varchar,
+    dtinc timestamp, dtalt timestamp
+);
+create table if not exists semparar_reciboviagem (
+    grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null,
+    diferenciadorsequencia int4 not null, sequencia int4 not null, numeroviagem int8 not null,
+    status int4, chaveexterna varchar, catveiculo varchar, cnpjemissor varchar, cnpjtransp varchar,
+    datacompra timestamp, dataviagem timestamp, dataexp varchar, nomeemissor varchar, nomerota varchar,
+    nometransp varchar, obs varchar, tipo int4, total varchar,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem)
+);
+create table if not exists semparar_reciboviagem_pracas (
+    grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null,
+    diferenciadorsequencia int4 not null, sequencia int4 not null, numeroviagem int8 not null,
+    sequenciapraca int4 not null, nomeconcessionaria varchar, nomepraca varchar, nomerodovia varchar,
+    placa varchar, tag varchar, tarifa varchar,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem, sequenciapraca)
+);
+alter table ixlanor.pagamentoeletronicofrete_parametro_administradora add column if not exists ambienteintegracaoadministradora int4;

@@ -23,5 +23,13 @@ namespace DrateVio.Virtual.Util
             }
         }
         #endregion
+
+        #region Left
+        /// <summary>Os primeiros pTamanho caracteres de pTexto (o texto todo quando é mais curto).</summary>
+        public static string Left(this string pTexto, int pTamanho)
+        {
+            return pTexto.Length <= pTamanho ? pTexto : pTexto.Substring(0, pTamanho);
+        }
+        #endregion
     }
 }

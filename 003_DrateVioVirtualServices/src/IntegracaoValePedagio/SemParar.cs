@@ -135,7 +135,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             RetornoValePedagio retorno = new RetornoValePedagio();
 
-            ValePedagio valePedagio = new BLL.ValePedagio(conexao).Select(pGrupo, pEmpresa, pFilial, pUnidade,
+            Types.ValePedagio valePedagio = new BLL.ValePedagio(conexao).Select(pGrupo, pEmpresa, pFilial, pUnidade,
                 pDiferenciadorSequencia, pSequencia);
             if (valePedagio == null)
             {
@@ -488,7 +488,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // parameter, means production.
             if (parametroAdmin?.AmbienteIntegracaoAdministradora == 2)
             {
-                ambiente = DrateVio.Virtual.Types.Enums.Ambiente.Teste;
+                ambiente = DrateVio.Virtual.Types.Enums.Ambiente.Homologacao;
             }
 
             return ambiente;
