@@ -1,7 +1,7 @@
 using DrateVio.Helpers.BLL;
-//TMPEX using DrateVio.Virtual.BLL.IntegracaoValePedagio.Extratta;
+using DrateVio.Virtual.BLL.IntegracaoValePedagio.Extratta;
 using DrateVio.Virtual.BLL.PEF;
-//TMPEX using DrateVio.Virtual.BLL.PEF.Extratta.Versao1;
+using DrateVio.Virtual.BLL.PEF.Extratta.Versao1;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;

@@ -13,7 +13,7 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos;
 using DrateVio.Virtual.Services.Shared;
 using static DrateVio.Virtual.Services.Shared.Enums;
-//TMPPEF using DrateVio.Virtual.BLL.Pef;
+using DrateVio.Virtual.BLL.Pef;
 using DrateVio.Virtual.BLL.IntegracaoValePedagio;
 
 namespace DrateVio.Virtual.Services.IntegracaoValePedagio
