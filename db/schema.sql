@@ -1631,3 +1631,35 @@ create table if not exists averbacao (
     dataretorno timestamp,
     primary key (grupo, empresa, sequencia)
 );
+
+-- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
+-- that the selection filters on, the issue, cancel and export dates; each system's address and login.
+alter table conhecimento add column if not exists remetente varchar;
+alter table conhecimento add column if not exists destinatario varchar;
+alter table conhecimento add column if not exists consignatario varchar;
+alter table conhecimento add column if not exists expedidor varchar;
+alter table conhecimento add column if not exists recebedor varchar;
+alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
+alter table conhecimento add column if not exists dtemissao timestamp;
+alter table conhecimento add column if not exists dtexportacaocliente timestamp;
+alter table conhecimento add column if not exists cancelado boolean not null default false;
+create table if not exists integracaocliente_configuracao (
+    sistema varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuario varchar,
+    senha varchar,
+    primary key (sistema, grupo, empresa)
+);
+
+-- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
+-- and the instant up to which it was imported.
+create table if not exists importacao (
+    id bigserial primary key,
+    origem int4 not null,
+    urlwebservice varchar not null,
+    usuario varchar,
+    senha varchar,
+    dtultimaimportacao timestamp
+);

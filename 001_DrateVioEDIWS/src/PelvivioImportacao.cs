@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.Services.PelvivioImportacao;
-using DrateVio.Virtual.Types.PelvivioImportacao;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services;
-using DrateVio.Virtual.Exceptions;
 
 namespace DrateVio.EDIWS
 {
