@@ -117,7 +117,7 @@ namespace DrateVio.Tests
             {
                 Programa.Sql("insert into importacao (id, origem, urlwebservice, dtultimaimportacao) values (972001, 12, '" + lServidor.Url + "abastecimentos', '2020-01-09 08:00')");
                 Assert.True(programa.Http.GetAsync("PelvivioImportacao.asmx/ExecutaImportacao?idImportacao=972001").Result.IsSuccessStatusCode);
-                Assert.StartsWith("GET /abastecimentos?dataInicial=2020-01-09T08%3a00%3a00&dataFinal=", lServidor.Recebidos.Single(), StringComparison.OrdinalIgnoreCase);
+                Assert.StartsWith("GET /abastecimentos?dataInicial=2020-01-09T08:00:00&dataFinal=", Uri.UnescapeDataString(lServidor.Recebidos.Single()));
             }
             using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
             {
