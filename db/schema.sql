@@ -1663,3 +1663,38 @@ create table if not exists importacao (
     senha varchar,
     dtultimaimportacao timestamp
 );
+
+-- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
+-- tables they fill, and the fields of a document's schema that a correction letter may name.
+create table if not exists pelvivioedi_importacao (
+    id bigserial primary key,
+    codigoeditipo int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    usuario int4 not null,
+    lote int8,
+    linha int4 not null,
+    conteudo varchar not null,
+    dtinc timestamp not null default localtimestamp
+);
+create table if not exists pais (
+    codigo int4 primary key,
+    sigla varchar,
+    nome varchar not null
+);
+create table if not exists estado (
+    pais varchar not null,
+    uf varchar(2) not null,
+    nome varchar not null,
+    codigoibge int4,
+    primary key (pais, uf)
+);
+create table if not exists correcao (
+    tipodocumento int4 not null,
+    grupo varchar not null,
+    campo varchar not null,
+    descricao varchar,
+    primary key (tipodocumento, grupo, campo)
+);

@@ -132,3 +132,39 @@ namespace DrateVio.Tests
         }
     }
 }
+
+namespace DrateVio.Tests
+{
+    /// <summary>Interno: its WSDL, and the country codes of the shipped EDI file loaded and applied.</summary>
+    [Collection("Programa")]
+    public class InternoTests
+    {
+        private readonly Programa programa;
+
+        public InternoTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "GetCertificados", "ImportarCidades", "ImportarCorrecoes", "ImportarEstados", "ImportarPaises", "ValidarDimeSC" }, programa.Operacoes("Interno"));
+        }
+
+        [Fact]
+        public void ImportarPaises_AplicaOsCodigosDoArquivo()
+        {
+            Programa.Sql("delete from pais");
+            Assert.Equal("6 país(es) importado(s).", programa.Get("Interno.asmx/ImportarPaises").Root.Value);
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand("select string_agg(sigla || ' ' || nome, ',' order by codigo) from pais where codigo in (1058, 8451)", lConexao))
+                    Assert.Equal("BR Brasil,UY Uruguai", lComando.ExecuteScalar());
+                using (var lComando = new Npgsql.NpgsqlCommand("select count(*) from pelvivioedi_importacao where codigoeditipo = 50", lConexao))
+                    Assert.Equal(0L, lComando.ExecuteScalar());
+            }
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.Interno
 {
@@ -6,5 +7,6 @@ namespace DrateVio.Virtual.Types.Interno
 	public class RetornoWSDrateVio
 	{
 		public string Status { get; set; }
+		public List<MensagemRetorno> Mensagens { get; set; } = new List<MensagemRetorno>();
 	}
 }
