@@ -1698,3 +1698,51 @@ create table if not exists correcao (
     descricao varchar,
     primary key (tipodocumento, grupo, campo)
 );
+
+-- Fusion: each company's address and login, the loads downloaded, the deliveries to send and what
+-- was sent and answered.
+create schema if not exists manutencao;
+create table if not exists manutencao.integracaofusion_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuariowebservice varchar,
+    senhawebservice varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists manutencao.integracaofusion_carga (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    situacao int4,
+    situacaoconfirmacaofusion int4,
+    codigoexternocarga varchar,
+    tipocargafusion varchar,
+    dtcarga timestamp,
+    dtvinculacao timestamp,
+    numerovinculado int4,
+    veiculo varchar,
+    retornows varchar,
+    dtinc timestamp
+);
+create table if not exists manutencao.integracaofusion_entrega (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    situacaointegracao int4,
+    cnpjcpfcodigocliente varchar,
+    descricaorespostaws varchar,
+    dtenviows timestamp,
+    dtalt timestamp
+);
+create table if not exists manutencao.integracaofusion_retornows (
+    id int4 primary key,
+    operacao int4 not null,
+    idintegracaofusion int8 not null,
+    complemento varchar,
+    xmlenvio varchar,
+    xmlretorno varchar,
+    mensagemretornodetalhada varchar,
+    dtinc timestamp,
+    dtalt timestamp
+);

@@ -168,3 +168,35 @@ namespace DrateVio.Tests
         }
     }
 }
+
+namespace DrateVio.Tests
+{
+    /// <summary>Fusion: its WSDL, and a delivery sent only while pending.</summary>
+    [Collection("Programa")]
+    public class FusionTests
+    {
+        private static readonly XNamespace ns = "DrateVio";
+        private readonly Programa programa;
+
+        public FusionTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Programa.Sql("delete from manutencao.integracaofusion_entrega where id between 972000 and 972099");
+            Programa.Sql("insert into manutencao.integracaofusion_entrega (id, grupo, empresa, situacaointegracao) values (972001, 9720, 1, 3)");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "BuscarCargas", "ConfirmarUtilizacaoCarga", "EnviarCliente", "EnviarEntrega", "EnviarMotorista", "EnviarVeiculo" }, programa.Operacoes("Fusion"));
+        }
+
+        [Fact]
+        public void EnviarEntrega_SoPendenteEExistente()
+        {
+            string Enviar(long pID) => (string)programa.Get("Fusion.asmx/EnviarEntrega?pID=" + pID).Root.Element(ns + "mensagem");
+            Assert.Equal("Processo Abortado! Entrega de ID 972099 não encontrada.", Enviar(972099));
+            Assert.Equal("Processo Abortado! Registro encontra-se em situação diferente de pendente.", Enviar(972001));
+        }
+    }
+}

@@ -11,5 +11,6 @@ namespace DrateVio.Virtual.Types.Fusion
 		public int? Empresa { get; set; }
 		public int? Grupo { get; set; }
 		public int? SituacaoIntegracao { get; set; }
+		public long Id { get; set; }
 	}
 }

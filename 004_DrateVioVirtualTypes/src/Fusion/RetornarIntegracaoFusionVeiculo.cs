@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.Fusion
 	{
 		public bool Erro { get; set; }
 		public string Mensagem { get; set; }
+		public string Placa { get; set; }
 	}
 }

@@ -5,5 +5,6 @@ namespace DrateVio.Virtual.Types.Fusion
 	[Serializable]
 	public class SendVeiculos
 	{
+		public string placa { get; set; }
 	}
 }

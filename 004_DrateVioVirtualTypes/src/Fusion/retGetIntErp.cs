@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types.Fusion
 {
@@ -9,5 +10,6 @@ namespace DrateVio.Virtual.Types.Fusion
 		public string placa { get; set; }
 		public DateTime t10_data_grava { get; set; }
 		public int? CODIGO_INT { get; set; }
+		public List<Dictionary<string, object>> entregas { get; set; }
 	}
 }

@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.Fusion
 	public class retSaveEntregaServico
 	{
 		public List<DrateVio.Virtual.Types.Fusion.errodetalhe> erro_detalhes { get; set; }
+		public List<object> success { get; set; }
 	}
 }

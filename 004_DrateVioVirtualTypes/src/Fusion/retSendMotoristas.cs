@@ -7,5 +7,6 @@ namespace DrateVio.Virtual.Types.Fusion
 	public class retSendMotoristas
 	{
 		public List<string> errors { get; set; }
+		public List<object> success { get; set; }
 	}
 }
