@@ -1646,6 +1646,46 @@ alter table pagamentoeletronicofrete add column if not exists situacaoenviodados
 alter table pagamentoeletronicofrete add column if not exists viagem int4;
 alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
 create table if not exists contaapagar (
+-- Toll vouchers: the files exchanged with the administrator, numbered per voucher
+create table if not exists valepedagio_arquivo (
+
+-- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
+-- that the selection filters on, the issue, cancel and export dates; each system's address and login.
+alter table conhecimento add column if not exists remetente varchar;
+alter table conhecimento add column if not exists destinatario varchar;
+alter table conhecimento add column if not exists consignatario varchar;
+alter table conhecimento add column if not exists expedidor varchar;
+alter table conhecimento add column if not exists recebedor varchar;
+alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
+alter table conhecimento add column if not exists dtemissao timestamp;
+alter table conhecimento add column if not exists dtexportacaocliente timestamp;
+alter table conhecimento add column if not exists cancelado boolean not null default false;
+create table if not exists integracaocliente_configuracao (
+    sistema varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuario varchar,
+    senha varchar,
+    primary key (sistema, grupo, empresa)
+);
+
+-- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
+-- and the instant up to which it was imported.
+create table if not exists importacao (
+    id bigserial primary key,
+    origem int4 not null,
+    urlwebservice varchar not null,
+    usuario varchar,
+    senha varchar,
+    dtultimaimportacao timestamp
+);
+
+-- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
+-- tables they fill, and the fields of a document's schema that a correction letter may name.
+create table if not exists pelvivioedi_importacao (
+    id bigserial primary key,
+    codigoeditipo int4 not null,
     grupo int4 not null,
     empresa int4 not null,
     filial int4 not null,
@@ -1679,4 +1719,165 @@ create table if not exists pagamentoeletronicofrete_retorno (
     mensagem text,
     dtinc timestamp,
     primary key (grupo, empresa, sequencia, sequenciaretorno)
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    sequenciaarquivo int4 not null,
+    administradorapef int4,
+    operacao int4,
+    referencia varchar,
+    codigousuario int4,
+    codigoretornooperacao int4,
+    descricaoretornooperacao varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    dtinc timestamp,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, sequenciaarquivo)
+);
+-- Toll vouchers: routes as the administrators know them, their points, the plazas of a voucher
+alter table trajeto add column if not exists paisorigem varchar;
+alter table trajeto add column if not exists uforigem varchar;
+alter table trajeto add column if not exists cidadeorigem varchar;
+alter table trajeto add column if not exists paisdestino varchar;
+alter table trajeto add column if not exists ufdestino varchar;
+alter table trajeto add column if not exists cidadedestino varchar;
+create table if not exists trajeto_percurso (
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    sequencia int4 not null,
+    latitude numeric,
+    longitude numeric,
+    primary key (grupo, empresa, trajeto, sequencia)
+);
+create table if not exists trajeto_administradorapef (
+    id int4 not null primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    trajeto int4 not null,
+    administradorapef int4 not null,
+    codigoexterno varchar,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists valepedagio_pracapedagio (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadorsequencia int4 not null,
+    sequencia int4 not null,
+    ordem int4 not null,
+    idpracapedagio varchar not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, ordem)
+);
+create table if not exists pracapedagio_depara (
+    administradorapef int4 not null,
+    idpracapedagio varchar not null,
+    codigodepara varchar not null,
+    primary key (administradorapef, idpracapedagio, codigodepara)
+);
+-- Sem Parar: credit statement, toll plazas, trip receipts and their plazas
+create table if not exists semparar_extratooperacoes (
+    numero int4 not null primary key,
+    acao int4, cnpjcpftransp varchar, nometransp varchar, placa varchar, tag varchar, tipovp varchar, status varchar,
+    datacompra timestamp, datafatura timestamp, datafimvigencia timestamp, datainiciovigencia timestamp,
+    dataoperacao timestamp, datapassagem timestamp, descricao varchar, fatura varchar,
+    itemfinanceiro1 varchar, itemfinanceiro2 varchar, itemfinanceiro3 varchar,
+    nomeconcessionaria varchar, nomepraca varchar, nomerodovia varchar, nomerota varchar,
+    numeroviagem int8, saldodia varchar, valoroperacao numeric, dtinc timestamp, dtalt timestamp,
+    grupo int4, empresa int4, filial int4, unidade int4, diferenciadorsequencia int4, sequencia int4
+);
+create table if not exists semparar_pracapedagio (
+    id int4 not null primary key,
+    praca varchar(40), concessionaria varchar(40), rodovia varchar(20), km numeric, status varchar,
+    dtinc timestamp, dtalt timestamp
+);
+create table if not exists semparar_reciboviagem (
+    grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null,
+    diferenciadorsequencia int4 not null, sequencia int4 not null, numeroviagem int8 not null,
+    status int4, chaveexterna varchar, catveiculo varchar, cnpjemissor varchar, cnpjtransp varchar,
+    datacompra timestamp, dataviagem timestamp, dataexp varchar, nomeemissor varchar, nomerota varchar,
+    nometransp varchar, obs varchar, tipo int4, total varchar,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem)
+);
+create table if not exists semparar_reciboviagem_pracas (
+    grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null,
+    diferenciadorsequencia int4 not null, sequencia int4 not null, numeroviagem int8 not null,
+    sequenciapraca int4 not null, nomeconcessionaria varchar, nomepraca varchar, nomerodovia varchar,
+    placa varchar, tag varchar, tarifa varchar,
+    primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem, sequenciapraca)
+);
+alter table ixlanor.pagamentoeletronicofrete_parametro_administradora add column if not exists ambienteintegracaoadministradora int4;
+    usuario int4 not null,
+    lote int8,
+    linha int4 not null,
+    conteudo varchar not null,
+    dtinc timestamp not null default localtimestamp
+);
+create table if not exists pais (
+    codigo int4 primary key,
+    sigla varchar,
+    nome varchar not null
+);
+create table if not exists estado (
+    pais varchar not null,
+    uf varchar(2) not null,
+    nome varchar not null,
+    codigoibge int4,
+    primary key (pais, uf)
+);
+create table if not exists correcao (
+    tipodocumento int4 not null,
+    grupo varchar not null,
+    campo varchar not null,
+    descricao varchar,
+    primary key (tipodocumento, grupo, campo)
+);
+
+-- Fusion: each company's address and login, the loads downloaded, the deliveries to send and what
+-- was sent and answered.
+create schema if not exists manutencao;
+create table if not exists manutencao.integracaofusion_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuariowebservice varchar,
+    senhawebservice varchar,
+    primary key (grupo, empresa)
+);
+create table if not exists manutencao.integracaofusion_carga (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    situacao int4,
+    situacaoconfirmacaofusion int4,
+    codigoexternocarga varchar,
+    tipocargafusion varchar,
+    dtcarga timestamp,
+    dtvinculacao timestamp,
+    numerovinculado int4,
+    veiculo varchar,
+    retornows varchar,
+    dtinc timestamp
+);
+create table if not exists manutencao.integracaofusion_entrega (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    situacaointegracao int4,
+    cnpjcpfcodigocliente varchar,
+    descricaorespostaws varchar,
+    dtenviows timestamp,
+    dtalt timestamp
+);
+create table if not exists manutencao.integracaofusion_retornows (
+    id int4 primary key,
+    operacao int4 not null,
+    idintegracaofusion int8 not null,
+    complemento varchar,
+    xmlenvio varchar,
+    xmlretorno varchar,
+    mensagemretornodetalhada varchar,
+    dtinc timestamp,
+    dtalt timestamp
 );

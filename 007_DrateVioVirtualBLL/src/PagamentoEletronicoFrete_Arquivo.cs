@@ -7,7 +7,8 @@ namespace DrateVio.Virtual.BLL
 {
     /// <summary>
     /// The files a freight contract exchanged with its administrator (pagamentoeletronicofrete_arquivo):
-    /// one row per call, numbered within the contract, with what was sent and what came back.
+    /// one row per call, numbered within the contract, with what was sent and what came back (an XML
+    /// document or the text of a JSON exchange).
     /// </summary>
     public class PagamentoEletronicoFrete_Arquivo : BaseBLL
     {
@@ -18,7 +19,7 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Gravar
-        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, PEFEnums.Adiministradora pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, XmlDocument pArquivoEnvio, XmlDocument pArquivoRetorno, bool pSucesso)
+        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, PEFEnums.Adiministradora pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso)
         {
             Gravar(pConexao, pGrupo, pEmpresa, pSequenciaPEF, (int)pAdministradora, pTipoProcessamento, pComplemento, pArquivoEnvio, pArquivoRetorno, pSucesso);
         }
@@ -27,7 +28,7 @@ namespace DrateVio.Virtual.BLL
         /// Stores the exchange as the contract's next file. pComplemento tells apart several calls of
         /// one kind (a party's document, an instalment); pSucesso is whether the administrator accepted it.
         /// </summary>
-        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, XmlDocument pArquivoEnvio, XmlDocument pArquivoRetorno, bool pSucesso)
+        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso)
         {
             using (var lArquivo = new PagamentoEletronicoFrete_Arquivo(pConexao))
                 lArquivo.Executar(
@@ -36,8 +37,14 @@ namespace DrateVio.Virtual.BLL
                         from pagamentoeletronicofrete_arquivo where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF), Parametro("administradora", pAdministradora),
                     Parametro("tipo", (int)pTipoProcessamento), Parametro("complemento", pComplemento),
-                    Parametro("envio", pArquivoEnvio == null ? null : pArquivoEnvio.OuterXml), Parametro("retorno", pArquivoRetorno == null ? null : pArquivoRetorno.OuterXml),
+                    Parametro("envio", Texto(pArquivoEnvio)), Parametro("retorno", Texto(pArquivoRetorno)),
                     Parametro("sucesso", pSucesso));
+        }
+
+        private static string Texto(object pArquivo)
+        {
+            XmlDocument lXml = pArquivo as XmlDocument;
+            return lXml != null ? lXml.OuterXml : (pArquivo == null ? null : pArquivo.ToString());
         }
         #endregion
     }

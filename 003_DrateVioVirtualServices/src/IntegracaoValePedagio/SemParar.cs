@@ -135,7 +135,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             RetornoValePedagio retorno = new RetornoValePedagio();
 
-            ValePedagio valePedagio = new BLL.ValePedagio(conexao).Select(pGrupo, pEmpresa, pFilial, pUnidade,
+            Types.ValePedagio valePedagio = new BLL.ValePedagio(conexao).Select(pGrupo, pEmpresa, pFilial, pUnidade,
                 pDiferenciadorSequencia, pSequencia);
             if (valePedagio == null)
             {
@@ -444,7 +444,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         /// </summary>
         private ValePedagioClient GetClient(int pGrupo, int pEmpresa)
         {
-            Ambiente ambiente = PegarAmbienteEmissao(pGrupo, pEmpresa);
+            DrateVio.Virtual.Types.Enums.Ambiente ambiente = PegarAmbienteEmissao(pGrupo, pEmpresa);
 
             string url = new BLL.AdministradoraPEF_URLWebService(conexao)
                 .PegaUrlWebService(Adiministradora.SemParar, ambiente, Operacao.ValePedagio);
@@ -488,7 +488,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // parameter, means production.
             if (parametroAdmin?.AmbienteIntegracaoAdministradora == 2)
             {
-                ambiente = Ambiente.Teste;
+                ambiente = DrateVio.Virtual.Types.Enums.Ambiente.Homologacao;
             }
 
             return ambiente;
