@@ -1881,3 +1881,13 @@ create table if not exists manutencao.integracaofusion_retornows (
     dtinc timestamp,
     dtalt timestamp
 );
+-- The operations an administrator allows the company, imported from it (BLL.PEF.AdministradoraPEF_Operacao).
+create table if not exists administradorapef_operacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    idadministradorapef int4 not null,
+    codigo varchar not null,
+    descricao varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, idadministradorapef, codigo)
+);

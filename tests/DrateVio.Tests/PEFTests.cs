@@ -42,7 +42,7 @@ namespace DrateVio.Tests
                          "numeroserialcertificadodigitalvalepedagio, usuariowebservicevalepedagio, senhawebservicevalepedagio, usarwspamcaryantigo) " +
                          "values (9108, 9108, 1, 2, '3', 'serial-pef', 'usuario-pef', 'senha-pef', 'serial-vp', 'usuario-vp', 'senha-vp', true)");
             Programa.Sql("insert into administradorapef_urlwebservice values (9108, 22, 'http://127.0.0.1/pef-prod', 'http://127.0.0.1/pef-homolog'), (9108, 15, 'http://127.0.0.1/vp-prod', 'http://127.0.0.1/vp-homolog')");
-            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradorapef) values (9108, 1, 5, 9108)");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9108, 1, 5, 9108)");
             Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, administradorapef) values (9108, 1, 1, 1, 0, 7, 9108)");
             try
             {

@@ -24,7 +24,7 @@ namespace DrateVio.Virtual.BLL.PEF
             using (var lConfiguracao = new Configuracao(pConexao))
             {
                 object lAdministradora = lConfiguracao.Escalar(
-                    "select administradorapef from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                    "select administradora from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
                 return lConfiguracao.CarregarAdministradora(pGrupo, pEmpresa, lAdministradora is int ? (int)lAdministradora : 0, false);
             }

@@ -10,6 +10,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ERRO = 2,
 		ErroGenerico = 3,
 		EmProcessamento = 4,
-		Problema = 5
+		Problema = 5,
+		Nao = 6,
+		Sim = 7
 	}
 }

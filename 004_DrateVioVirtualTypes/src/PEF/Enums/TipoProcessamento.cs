@@ -12,6 +12,9 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Viagem = 4,
 		FinalizarFrete = 5,
 		QuitarParcelaIndividual = 6,
-		ConsultarStatus = 7
+		ConsultarStatus = 7,
+		CancelarViagem = 8,
+		InterromperViagem = 9,
+		Pagamento = 10
 	}
 }
