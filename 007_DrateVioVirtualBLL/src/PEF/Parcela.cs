@@ -53,6 +53,17 @@ namespace DrateVio.Virtual.BLL.PEF
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                     Parametro("situacao", (int)PEFEnums.SituacaoEnvio.EmProcessamento));
         }
+
+        /// <summary>Writes the state at the administrator of the contract's instalment that is the branch's account payable pSequencia.</summary>
+        public static void AtualizarSituacaoEnvio(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia, PEFEnums.SituacaoEnvio pSituacaoEnvio)
+        {
+            using (var lParcela = new Parcela(pConexao))
+                lParcela.Executar(
+                    @"update pagamentoeletronicofrete_parcela set situacaoenvio = @situacao
+                       where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and sequenciacontaapagar = @sequencia",
+                    Parametro("situacao", (int)pSituacaoEnvio), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa),
+                    Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("sequencia", pSequencia));
+        }
         #endregion
     }
 }
