@@ -1891,3 +1891,15 @@ create table if not exists administradorapef_operacao (
     dtinc timestamp,
     primary key (grupo, empresa, idadministradorapef, codigo)
 );
+-- An instalment's own sequence within its contract (BLL.PagamentoEletronicoFrete_Parcela) and the cards
+-- of a registration at the administrators (BLL.Cadastro_Cartao).
+alter table pagamentoeletronicofrete_parcela add column if not exists sequenciaparcela int4;
+create table if not exists cadastro_cartao (
+    cnpjcpfcodigo varchar not null,
+    numero varchar not null,
+    administradora int4 not null,
+    padrao int4,
+    ativoinativo int4,
+    utilizacao int4,
+    primary key (cnpjcpfcodigo, administradora, numero)
+);

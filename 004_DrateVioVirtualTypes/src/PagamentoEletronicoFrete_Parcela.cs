@@ -19,5 +19,61 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("IdParcelaAdministradora");
 			}
 		}
+
+		private int _Grupo;
+
+		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Grupo
+		{
+			get { return _Grupo; }
+			set
+			{
+				OnPropertyChanging("Grupo", _Grupo, value);
+				this._Grupo = value;
+				OnPropertyChanged("Grupo");
+			}
+		}
+
+		private int _Empresa;
+
+		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Empresa
+		{
+			get { return _Empresa; }
+			set
+			{
+				OnPropertyChanging("Empresa", _Empresa, value);
+				this._Empresa = value;
+				OnPropertyChanged("Empresa");
+			}
+		}
+
+		private long _Sequencia;
+
+		[AtributoCampo(NomeCampo = "sequencia", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
+		public long Sequencia
+		{
+			get { return _Sequencia; }
+			set
+			{
+				OnPropertyChanging("Sequencia", _Sequencia, value);
+				this._Sequencia = value;
+				OnPropertyChanged("Sequencia");
+			}
+		}
+
+		private int _SequenciaParcela;
+
+		[AtributoCampo(NomeCampo = "sequenciaparcela", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int SequenciaParcela
+		{
+			get { return _SequenciaParcela; }
+			set
+			{
+				OnPropertyChanging("SequenciaParcela", _SequenciaParcela, value);
+				this._SequenciaParcela = value;
+				OnPropertyChanged("SequenciaParcela");
+			}
+		}
 	}
 }

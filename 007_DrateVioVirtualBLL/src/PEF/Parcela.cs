@@ -64,6 +64,15 @@ namespace DrateVio.Virtual.BLL.PEF
                     Parametro("situacao", (int)pSituacaoEnvio), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa),
                     Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("sequencia", pSequencia));
         }
+
+        /// <summary>Takes the account payable out of its user's marking (once it went to the administrator).</summary>
+        public static void Desmarcar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia)
+        {
+            using (var lParcela = new Parcela(pConexao))
+                lParcela.Executar(
+                    "update contaapagar set usuariomark = null where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and sequencia = @sequencia",
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("sequencia", pSequencia));
+        }
         #endregion
     }
 }

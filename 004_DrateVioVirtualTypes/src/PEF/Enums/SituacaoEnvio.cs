@@ -12,6 +12,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		EmProcessamento = 4,
 		Problema = 5,
 		Nao = 6,
-		Sim = 7
+		Sim = 7,
+		Processado = 8,
+		FalhaProcessamento = 9
 	}
 }

@@ -15,6 +15,16 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ConsultarStatus = 7,
 		CancelarViagem = 8,
 		InterromperViagem = 9,
-		Pagamento = 10
+		Pagamento = 10,
+		Cliente_Integrar = 11,
+		IntegarFilial = 12,
+		Motorista_Integrar = 13,
+		IntegarVeiculo = 14,
+		PreAutorizarCartao = 15,
+		ListarViagens = 16,
+		IntegarParcela = 17,
+		IntegarViagem_FinalizarViagem = 18,
+		Adiantamento_SolicitarPagamento = 19,
+		Adiantamento_BaixarViagem = 20
 	}
 }

@@ -10,5 +10,6 @@ namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
 	{
 		public string Mensagem { get; set; }
 		public int Resultado { get; set; }
+		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemCIOTDados Dados { get; set; }
 	}
 }

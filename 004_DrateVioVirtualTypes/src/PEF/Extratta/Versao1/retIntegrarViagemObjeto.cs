@@ -5,7 +5,7 @@ namespace DrateVio.Virtual.Types.PEF.Extratta.Versao1
 	[Serializable]
 	public class retIntegrarViagemObjeto
 	{
-		public DrateVio.Virtual.Types.EFDReinf.v1_01_01.EnvioLoteEventos.ReinfEnvioLoteEventosEventos Eventos { get; set; }
+		public System.Collections.Generic.List<DrateVio.Virtual.Types.PEF.Extratta.Versao1.retEventos> Eventos { get; set; }
 		public long? Idviagem { get; set; }
 		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemCIOT CIOT { get; set; }
 		public DrateVio.Virtual.Types.PEF.Extratta.Versao1.retIntegrarViagemPedagio Pedagio { get; set; }
