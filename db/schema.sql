@@ -1633,44 +1633,6 @@ create table if not exists averbacao (
 );
 -- Toll vouchers: the files exchanged with the administrator, numbered per voucher
 create table if not exists valepedagio_arquivo (
-
--- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
--- that the selection filters on, the issue, cancel and export dates; each system's address and login.
-alter table conhecimento add column if not exists remetente varchar;
-alter table conhecimento add column if not exists destinatario varchar;
-alter table conhecimento add column if not exists consignatario varchar;
-alter table conhecimento add column if not exists expedidor varchar;
-alter table conhecimento add column if not exists recebedor varchar;
-alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
-alter table conhecimento add column if not exists dtemissao timestamp;
-alter table conhecimento add column if not exists dtexportacaocliente timestamp;
-alter table conhecimento add column if not exists cancelado boolean not null default false;
-create table if not exists integracaocliente_configuracao (
-    sistema varchar not null,
-    grupo int4 not null,
-    empresa int4 not null,
-    urlwebservice varchar,
-    usuario varchar,
-    senha varchar,
-    primary key (sistema, grupo, empresa)
-);
-
--- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
--- and the instant up to which it was imported.
-create table if not exists importacao (
-    id bigserial primary key,
-    origem int4 not null,
-    urlwebservice varchar not null,
-    usuario varchar,
-    senha varchar,
-    dtultimaimportacao timestamp
-);
-
--- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
--- tables they fill, and the fields of a document's schema that a correction letter may name.
-create table if not exists pelvivioedi_importacao (
-    id bigserial primary key,
-    codigoeditipo int4 not null,
     grupo int4 not null,
     empresa int4 not null,
     filial int4 not null,
@@ -1764,6 +1726,48 @@ create table if not exists semparar_reciboviagem_pracas (
     primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem, sequenciapraca)
 );
 alter table ixlanor.pagamentoeletronicofrete_parametro_administradora add column if not exists ambienteintegracaoadministradora int4;
+
+-- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
+-- that the selection filters on, the issue, cancel and export dates; each system's address and login.
+alter table conhecimento add column if not exists remetente varchar;
+alter table conhecimento add column if not exists destinatario varchar;
+alter table conhecimento add column if not exists consignatario varchar;
+alter table conhecimento add column if not exists expedidor varchar;
+alter table conhecimento add column if not exists recebedor varchar;
+alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
+alter table conhecimento add column if not exists dtemissao timestamp;
+alter table conhecimento add column if not exists dtexportacaocliente timestamp;
+alter table conhecimento add column if not exists cancelado boolean not null default false;
+create table if not exists integracaocliente_configuracao (
+    sistema varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuario varchar,
+    senha varchar,
+    primary key (sistema, grupo, empresa)
+);
+
+-- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
+-- and the instant up to which it was imported.
+create table if not exists importacao (
+    id bigserial primary key,
+    origem int4 not null,
+    urlwebservice varchar not null,
+    usuario varchar,
+    senha varchar,
+    dtultimaimportacao timestamp
+);
+
+-- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
+-- tables they fill, and the fields of a document's schema that a correction letter may name.
+create table if not exists pelvivioedi_importacao (
+    id bigserial primary key,
+    codigoeditipo int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
     usuario int4 not null,
     lote int8,
     linha int4 not null,
