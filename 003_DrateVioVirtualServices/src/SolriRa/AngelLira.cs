@@ -4,14 +4,9 @@ using DrateVio.Virtual.BLL.SolriRa.AngelLira;
 using DrateVio.Virtual.DAL;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.Shared;
-using DrateVio.Virtual.Services.Shared.Entities;
-using DrateVio.Virtual.Services.Shared.Integracao;
-using DrateVio.Virtual.Services.Shared.Util;
 using DrateVio.Virtual.Util;
-using DrateVio.Virtual.Util.Attributes;
 using DrateVio.Virtual.Util.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Util.Models;
 using Newtonsoft.Json;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.SolriRa;
@@ -96,7 +91,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -143,7 +138,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -220,7 +215,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -236,7 +231,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             var Aceitos = retornoWS.Where(x => x.status == 0).FirstOrDefault();
             if (Aceitos != null)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
 
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
@@ -260,7 +255,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Rejeitados.ToList().ForEach(x =>
                 cMensagemRejeicao += x.motivo);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
             }
             return retornoWSDrateVio;
@@ -300,7 +295,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -328,7 +323,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -372,7 +367,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -443,7 +438,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -460,7 +455,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             var Aceitos = retornoWS.Where(x => x.status == 0).FirstOrDefault();
             if (Aceitos != null)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
 
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
@@ -485,7 +480,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Rejeitados.ToList().ForEach(x =>
                 cMensagemRejeicao += x.motivo);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 // An empty reason string, either from no entries or from empty motivos, falls back
                 // to the generic message.
                 if (!string.IsNullOrEmpty(cMensagemRejeicao))
@@ -555,7 +550,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -588,7 +583,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -651,7 +646,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     if (retornoWS.Where(x => x.status == 11).FirstOrDefault() != null)
                     {
                         RetornoWSDrateVio retCadCliente = CadastrarCliente(lSequenciaGR, configuracao, gerenciamentoRiscoSelect.OrigemViagem);
-                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Autorizado)
+                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Sucesso)
                         {
                             // The resend uses the same xmlEnvio document built before the first
                             // send. Only the customer record on the service side changes between
@@ -673,7 +668,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     if (retornoWS.Where(x => x.status == 13).FirstOrDefault() != null)
                     {
                         RetornoWSDrateVio retCadCliente = CadastrarCliente(lSequenciaGR, configuracao, gerenciamentoRiscoSelect.DestinoViagem);
-                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Autorizado)
+                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Sucesso)
                         {
                             retornoWS = TransmitirViagem(configuracao, xmlEnvio);
                         }
@@ -704,7 +699,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
 
@@ -772,7 +767,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -792,7 +787,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (Aceitos != null)
             {
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
                     retornoWSDrateVio.Mensagem = "Arquivo enviado com sucesso! " + Aceitos.motivo;
@@ -818,7 +813,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemAdicional = "";
                 pMensagemAdicional.ForEach(x => { cMensagemAdicional += x; });
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 // Additional messages from failed customer registrations are appended after a
                 // newline with no separator between them. Their order is origin first, then
                 // destination.

@@ -395,11 +395,11 @@ namespace DrateVio.Virtual.Services.SolriRa
                         // lowercase, is NaoEnviado. A null DS_SALVO throws here.
                         if (retorno.DS_SALVO.Equals("S"))
                         {
-                            duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso;
+                            duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                             duvRetorno.NumeroSMP = viagem.NU_SMP;
                         }
                         else
-                            duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                            duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
 
                         listaRetorno.Add(duvRetorno);
                         Console.WriteLine(duvRetorno.Mensagem);
@@ -425,7 +425,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         NumeroSequencia = pDuv.NumeroSequencia
                     };
                     duvRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + erro.Value;
-                    duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                    duvRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     listaRetorno.Add(duvRetorno);
                     Console.WriteLine(duvRetorno.Mensagem);
                 }
@@ -446,7 +446,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Serie = pDuv.Serie,
                 NumeroSequencia = pDuv.NumeroSequencia,
 
-                SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado,
+                SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha,
                 Mensagem = string.Format("{0}\t{1}", pEx.Message, pEx.InnerException)
             };
 
@@ -469,7 +469,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     Serie = pDuv.Serie,
                     NumeroSequencia = pDuv.NumeroSequencia,
 
-                    SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado,
+                    SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha,
                     Mensagem = string.Format("{0} {1}", loteLog.Descricao, loteLog.Complemento)
                 };
 
@@ -493,7 +493,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     var retornoWsDrateVio = new DrateVio.Virtual.Types.SolriRa.RetornoWSDrateVio() { CodigoTecnologia = pCodigoTecnologia, NumeroIdenticacaoRastreador = pNumeroIdentificacaoRastreador };
                     retornoWsDrateVio.Mensagem = evento.Value;
-                    retornoWsDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                    retornoWsDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     listaRetorno.Add(retornoWsDrateVio);
                     Console.WriteLine(retornoWsDrateVio.Mensagem);
                     isError = true;
@@ -506,7 +506,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     var retornoWsDrateVio = new DrateVio.Virtual.Types.SolriRa.RetornoWSDrateVio() { CodigoTecnologia = pCodigoTecnologia, NumeroIdenticacaoRastreador = pNumeroIdentificacaoRastreador };
                     retornoWsDrateVio.Mensagem = evento.Value;
-                    retornoWsDrateVio.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso);
+                    retornoWsDrateVio.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso);
                     listaRetorno.Add(retornoWsDrateVio);
                     Console.WriteLine(retornoWsDrateVio.Mensagem);
                 }
@@ -526,7 +526,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     var retornoWsDrateVio = new DrateVio.Virtual.Types.SolriRa.RetornoWSDrateVio() { PlacaVeiculo = pPlacaVeiculo };
                     retornoWsDrateVio.Mensagem = evento.Value;
-                    retornoWsDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                    retornoWsDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     listaRetorno.Add(retornoWsDrateVio);
                     Console.WriteLine(retornoWsDrateVio.Mensagem);
                     isError = true;
@@ -539,7 +539,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     var retornoWsDrateVio = new DrateVio.Virtual.Types.SolriRa.RetornoWSDrateVio() { PlacaVeiculo = pPlacaVeiculo };
                     retornoWsDrateVio.Mensagem = evento.Value;
-                    retornoWsDrateVio.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso);
+                    retornoWsDrateVio.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso);
                     listaRetorno.Add(retornoWsDrateVio);
                     Console.WriteLine(retornoWsDrateVio.Mensagem);
                 }
@@ -571,7 +571,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 foreach (CancelSMPResultERROSEVENTO evento in pCancelResult.ERROS.EVENTO)
                 {
-                    retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                    retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem += "[ERRO] " + evento.Value + Environment.NewLine;
                     Console.WriteLine(retorno.Mensagem);
                     isError = true;
@@ -583,7 +583,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 foreach (CancelSMPResultAVISOSEVENTO evento in pCancelResult.AVISOS.EVENTO)
                 {
                     retorno.Mensagem += "[AVISO] " + evento.Value + Environment.NewLine;
-                    retorno.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso);
+                    retorno.SituacaoEnvio = (isError ? DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha : DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso);
                     Console.WriteLine(retorno.Mensagem);
                 }
             }
@@ -595,7 +595,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     foreach (ArrayOfAPISUL_RETORNOSetSMPNovoVIAGENSVIAGEMRETORNOSRETORNORETORNO viagemRetorno in pCancelResult.VIAGENS[0].RETORNOS)
                     {
                         if (viagemRetorno.DS_SALVO == "S")
-                            retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso;
+                            retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
 
                         retorno.Mensagem += viagemRetorno.DS_MENSAGEM + Environment.NewLine;
                         // Writes the whole accumulated message each time, so earlier lines are
@@ -612,7 +612,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (retorno.Mensagem.Length == 0)
             {
                 retorno.Mensagem = "SMP cancelada com sucesso!";
-                retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso;
+                retorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
 
                 #region Grava GR
 
@@ -696,7 +696,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // One successful entry is enough to confirm the send, even if other entries
                     // for the same call were rejected. The SMP number is always taken from the
                     // first VIAGEM.
-                    if (retornoWsDrateVioCorpList.Exists(x => x.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso))
+                    if (retornoWsDrateVioCorpList.Exists(x => x.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso))
                     {
                         DrateVio.Virtual.BLL.SolriRa.SolriRa.ConfirmarEnvioArquivo(conexao,
                                                       duv.TipoDocumento,
@@ -714,7 +714,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     // Envio com GR
                     // Houve sucesso na integração
-                    if (retornoWsDrateVioCorpList.Exists(x => x.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.EnviadoSucesso))
+                    if (retornoWsDrateVioCorpList.Exists(x => x.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso))
                     {
                         int anoViagem;
                         // A missing or non-numeric NU_ANO_SMP is stored as year 0 rather than

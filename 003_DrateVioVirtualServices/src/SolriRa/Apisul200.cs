@@ -1,5 +1,4 @@
 using DrateVio.Virtual.BLL.SolriRa;
-using DrateVio.Virtual.BLL.Observacao;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.IntegracaoSMP;
 using DrateVio.Virtual.Types;
@@ -222,7 +221,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             mensagem = "Não foi possível cancelar a viagem!";
                         }
-                        retorno = new RetornoWSDrateVio { Grupo = pGrupo, Empresa = pEmpresa, Filial = pFilial, Unidade = pUnidade, DiferenciadorNumero = pDiferenciador, Serie = pSerie, SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro, NumeroSequencia = pNumero, Mensagem = mensagem };
+                        retorno = new RetornoWSDrateVio { Grupo = pGrupo, Empresa = pEmpresa, Filial = pFilial, Unidade = pUnidade, DiferenciadorNumero = pDiferenciador, Serie = pSerie, SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha, NumeroSequencia = pNumero, Mensagem = mensagem };
                     }
                 }
             }
@@ -291,7 +290,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 foreach (RetornoMensagem alerta in retorno.MensagensAviso)
                 {
-                    retornoWSInternal.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retornoWSInternal.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retornoWSInternal.NumeroSMP = retorno.NumeroSMP.ToString();
                     retornoWSInternal.AnoSMP = retorno.AnoSMP;
                     retornoWSInternal.Grupo = pGrupo;
@@ -306,7 +305,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 foreach (RetornoMensagem erro in retorno.MensagensErro)
                 {
-                    retornoWSInternal.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retornoWSInternal.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retornoWSInternal.NumeroSMP = retorno.NumeroSMP.ToString();
                     retornoWSInternal.AnoSMP = retorno.AnoSMP;
                     retornoWSInternal.Grupo = pGrupo;
@@ -352,7 +351,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = "Não foi possível cancelar o arquivo!";
             }
 

@@ -14,7 +14,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.SolriRa;
 using DrateVio.Virtual.Services;
-using DrateVio.Virtual.Services.Shared.Enums;
+using static DrateVio.Virtual.Services.Shared.Enums;
 
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.SolriRa;
@@ -41,7 +41,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         /// <summary>
         /// Registers a route or route plan with the provider in three stages: build the payload,
         /// transmit, then process the reply. Each stage catches its own exceptions, logs them and
-        /// returns SituacaoEnvio.Erro, so this method never throws to the caller. The exchange is
+        /// returns SituacaoEnvio.Falha, so this method never throws to the caller. The exchange is
         /// recorded after transmission even when the send fails, with pRetornoWS passed as null in
         /// that case.
         /// </summary>
@@ -75,7 +75,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSRota.Mensagem = pErro;
 
                 return pRetornoWSRota;
@@ -100,7 +100,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSRota.Mensagem = pErro;
 
                 return pRetornoWSRota;
@@ -127,7 +127,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSRota.Mensagem = pErro;
 
                 return pRetornoWSRota;
@@ -161,7 +161,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSRota.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -273,7 +273,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         pRetorno.MensagensAviso.ForEach(x => cMensagemRejeicao += Environment.NewLine + x.Codigo + "-" + x.Mensagem);
                     }
 
-                    pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Erro;
+                    pRetornoWSRota.SituacaoEnvio = SituacaoEnvio.Falha;
                     pRetornoWSRota.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -436,7 +436,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -462,7 +462,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -487,7 +487,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -577,7 +577,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     pRetornoWS.MensagensErro.ToList().ForEach(x => cMensagemRejeicao += x.Mensagem);
                 }
                 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 if (!string.IsNullOrEmpty(cMensagemRejeicao))
                 {
                     pRetornoWSDrateVio.Mensagem = string.Format("Não foi possível cancelar a viagem: {0}", cMensagemRejeicao);
@@ -723,7 +723,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -747,7 +747,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -770,7 +770,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -829,7 +829,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     pRetornoWS.MensagensErro.ToList().ForEach(x => cMensagemRejeicao += x.Mensagem);
                 }
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 // With no error messages, the text is just "Rejeição: " with nothing after it.
                 pRetornoWSDrateVio.Mensagem = string.Format("Rejeição: {0}", cMensagemRejeicao);
             }
@@ -980,7 +980,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -1002,7 +1002,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                                           , pGerenciamentoRiscoSelect.UsuarioCodigoInclusao
                                                                           , pGerenciamentoRiscoSelect.IntegracaoTrajetoUtilizarRotograma != null ? (int)pGerenciamentoRiscoSelect.IntegracaoTrajetoUtilizarRotograma : 2);
 
-                    if (pRetornoWSRota.SituacaoEnvio == SituacaoEnvio.Erro)
+                    if (pRetornoWSRota.SituacaoEnvio == SituacaoEnvio.Falha)
                     {
                         pMensagemAdicional.Add("[CADASTRO ROTA]: " + pRetornoWSRota.Mensagem);
                     }
@@ -1042,7 +1042,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -1064,7 +1064,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -1089,7 +1089,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -1112,7 +1112,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(pLog, TipoMensagemLog.Erro);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = pErro;
 
                 return pRetornoWSDrateVio;
@@ -1545,7 +1545,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // Route messages are joined with no separator.
                 pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                pRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 pRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco.";
 
                 if (!string.IsNullOrEmpty(cMensagemErro))

@@ -56,7 +56,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -76,7 +76,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -95,7 +95,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -126,7 +126,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -151,7 +151,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -211,7 +211,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -225,7 +225,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 else
                 {
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = string.Format("Rejeitado pela gerenciadora de risco. Código: {0}, Mensagem: {1}", pRetornoWS.responseCode, pRetornoWS.responseMessage);
                 }
             }
@@ -244,7 +244,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -269,21 +269,21 @@ namespace DrateVio.Virtual.Services.SolriRa
                         else
                         {
                             //Rejeitado pela corretora GR
-                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                             retorno.Mensagem = "Motorista não encontrado.";
                         }
                     }
                     else
                     {
                         //Rejeitado pela corretora GR
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Motorista não encontrado.";
                     }
                 }
                 else
                 {
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = string.Format("Rejeitado pela gerenciadora de risco. Código: {0}, Mensagem: {1}", pRetornoWS.responseCode, pRetornoWS.responseMessage);
                 }
 
@@ -467,7 +467,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -487,7 +487,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -504,7 +504,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -531,7 +531,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -556,7 +556,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -607,7 +607,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -621,7 +621,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 else
                 {
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = string.Format("Rejeitado pela gerenciadora de risco. Código: {0}, Mensagem: {1}", pRetornoWS.responseCode, pRetornoWS.responseMessage);
                 }
             }
@@ -636,7 +636,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -661,21 +661,21 @@ namespace DrateVio.Virtual.Services.SolriRa
                         else
                         {
                             //Rejeitado pela corretora GR
-                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                             retorno.Mensagem = "Motorista não encontrado.";
                         }
                     }
                     else
                     {
                         //Rejeitado pela corretora GR
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Motorista não encontrado.";
                     }
                 }
                 else
                 {
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = string.Format("Rejeitado pela gerenciadora de risco. Código: {0}, Mensagem: {1}", pRetornoWS.responseCode, pRetornoWS.responseMessage);
                 }
 
@@ -837,7 +837,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -884,7 +884,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 this.GravarXMLCancelaSM(cSequenciaGerenciamentoRisco, cancelaRequest, null);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -911,7 +911,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -928,7 +928,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -960,7 +960,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     string cMensagemRetorno = string.Format("Código {0}, Mensagem {1}.", pRetornoWS.responseCode, pRetornoWS.responseMessage);
 
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRetorno;
                 }
             }
@@ -1130,7 +1130,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -1155,7 +1155,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
                 //Valida o retorno do motorista
-                if (retornoMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                if (retornoMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO MOTORISTA]: " + retornoMotorista.Mensagem);
                 }
@@ -1171,7 +1171,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
                 //Valida o retorno do veiculo
-                if (retornoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                if (retornoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO VEÍCULO CAVALO]: " + retornoCavalo.Mensagem);
                 }
@@ -1191,7 +1191,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
                     //Valida o retorno do veiculo
-                    if (retornoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (retornoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA1]: " + retornoCarreta1.Mensagem);
                     }
@@ -1209,7 +1209,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
                     //Valida o retorno do veiculo
-                    if (retornoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (retornoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA2]: " + retornoCarreta2.Mensagem);
                     }
@@ -1228,7 +1228,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
                     //Valida o retorno do veiculo
-                    if (retornoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (retornoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA3]: " + retornoCarreta3.Mensagem);
                     }
@@ -1265,7 +1265,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -1288,7 +1288,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 this.GravarXMLSendSM(cSequenciaGR, request, null);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -1315,7 +1315,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagem = string.Format("{0}", cMessage);
                 string cMensagemLog = string.Format(@"Message: {0}," + System.Environment.NewLine + " InnerException: {1}," + System.Environment.NewLine + " StackTrace: {2}", cMessage, cInnerException, cStackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagemLog, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagem;
                 return retorno;
             }
@@ -1332,7 +1332,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (pRetornoWS == null)
             {
                 //Erro na Integracao
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else
@@ -1382,7 +1382,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     string cMensagemRetorno = string.Format("Código {0}, Mensagem {1}.", pRetornoWS.responseCode, pRetornoWS.responseMessage);
 
                     //Rejeitado pela corretora GR
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRetorno;
 
                     // A rejection is stored with status Erro and the provider's code and message,
@@ -1598,7 +1598,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1638,7 +1638,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1667,7 +1667,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1703,7 +1703,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1735,7 +1735,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1774,7 +1774,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1803,7 +1803,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1840,7 +1840,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1871,7 +1871,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1908,7 +1908,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1937,7 +1937,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -1982,7 +1982,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -2015,7 +2015,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -2055,7 +2055,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -2084,7 +2084,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -2121,7 +2121,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -2150,7 +2150,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -2187,7 +2187,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -2223,7 +2223,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -2261,7 +2261,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -2294,7 +2294,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     if (retornoWS.responseCode != 200)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = string.Format("Ocorreu erro ao consumir o webservice, código: {0}, mensagem: {1}.", retornoWS.responseCode, retornoWS.responseMessage);
                     }
                     else
@@ -2308,7 +2308,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 

@@ -52,7 +52,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // lookup whose transmission threw, so a network failure here leads straight to a
             // CadastrarMotorista call.
             if (ConsultarMotorista(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco,
-                pSequenciaGerenciamentoRisco, pMotorista, pCodigoUsuario).SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                pSequenciaGerenciamentoRisco, pMotorista, pCodigoUsuario).SituacaoEnvio == Enums.SituacaoEnvio.Falha)
             {
                 bEnviar = true;
             }
@@ -111,7 +111,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -140,7 +140,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -173,7 +173,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -215,7 +215,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -253,7 +253,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -344,7 +344,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
             }
             else {
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + pRetornoWS.Mensagem;
             }
             return oRetorno;
@@ -371,7 +371,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
             }
             oRetorno.Mensagem = pRetornoWS.Mensagem;
 
@@ -603,7 +603,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Any SemSucesso from the lookup, including a transmission exception, leads to a
             // CadastrarVeiculo attempt for the same plate.
             if (ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco,
-                pSequenciaGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                pSequenciaGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == Enums.SituacaoEnvio.Falha)
             {
                 bEnviar = true;
             }
@@ -659,7 +659,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -688,7 +688,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -721,7 +721,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -763,7 +763,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -799,7 +799,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cResult;
                 return oRetorno;
             }
@@ -888,7 +888,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + pRetornoWS.Mensagem;
             }
             return oRetorno;
@@ -915,7 +915,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                oRetorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
             }
             oRetorno.Mensagem = pRetornoWS.Mensagem;
 
@@ -1133,7 +1133,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " StackTrace: {2}", message, innerException, stackTrace);
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1160,7 +1160,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " StackTrace: {2}", message, innerException, stackTrace);
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1194,7 +1194,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1264,7 +1264,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             else
             {
                 var xml = retornoWS.Mensagem;
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 if (!string.IsNullOrEmpty(xml))
                 {
                     retornoServices.Mensagem =
@@ -1378,7 +1378,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1400,7 +1400,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // Failures are kept as tagged text so the rejection message can show which
                 // document failed.
-                if (oRetornoMotorista.SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                if (oRetornoMotorista.SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                 {
                     listaMensagemAdicional.Add("[CADASTRO MOTORISTA]: " + oRetornoMotorista.Mensagem);
                 }
@@ -1411,7 +1411,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.Veiculo,
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                if (oRetornoVeiculo.SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                if (oRetornoVeiculo.SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                 {
                     listaMensagemAdicional.Add("[CADASTRO VEÍCULO CAVALO]: " + oRetornoVeiculo.Mensagem);
                 }
@@ -1424,7 +1424,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, 
                         gerenciamentoRiscoSelect.Carreta1, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                    if (oRetornoCarreta1.SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                    if (oRetornoCarreta1.SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                     {
                         listaMensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA1]: " + oRetornoCarreta1.Mensagem);
                     }
@@ -1438,7 +1438,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, 
                         gerenciamentoRiscoSelect.Carreta2, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                    if (oRetornoCarreta2.SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                    if (oRetornoCarreta2.SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                     {
                         listaMensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA2]: " + oRetornoCarreta2.Mensagem);
                     }
@@ -1452,7 +1452,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, 
                         gerenciamentoRiscoSelect.Carreta3, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                    if (oRetornoCarreta3.SituacaoEnvio == Enums.SituacaoEnvio.SemSucesso)
+                    if (oRetornoCarreta3.SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                     {
                         listaMensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA3]: " + oRetornoCarreta3.Mensagem);
                     }
@@ -1494,7 +1494,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1518,7 +1518,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1552,7 +1552,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     " InnerException: {1}," + Environment.NewLine +
                     " StackTrace: {2}", message, innerException, stackTrace);
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoServices.Mensagem = cResult;
                 return retornoServices;
             }
@@ -1605,7 +1605,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     cMensagemAdicional += x;
                 });
 
-                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.SemSucesso;
+                retornoServices.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 // The service message comes first, followed by any driver and vehicle registration
                 // problems gathered earlier.
                 retornoServices.Mensagem = "Rejeitado pela gerenciadora de risco: " + mensagem + Environment.NewLine + cMensagemAdicional;

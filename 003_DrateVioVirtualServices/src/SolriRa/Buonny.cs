@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -85,7 +85,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -116,7 +116,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -148,7 +148,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -166,12 +166,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS == null)
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else if (String.IsNullOrEmpty(pRetornoWS.erro))
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.OK;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetorno.Mensagem = "SM cancelada com sucesso!!";
 
                 // The empty code and zero are passed for a cancellation. Only the status and the
@@ -184,7 +184,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: ";
 
                 if (!String.IsNullOrEmpty(pRetornoWS.erro))
@@ -206,12 +206,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS == null)
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else if (String.IsNullOrEmpty(pRetornoWS.erro))
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.OK;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetorno.Mensagem = "SM cancelada com sucesso!!";
 
                 // The empty code and zero are passed for a cancellation. Only the status and the
@@ -224,7 +224,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: ";
 
                 if (!String.IsNullOrEmpty(pRetornoWS.erro))
@@ -389,7 +389,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -412,7 +412,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -457,7 +457,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 else
                     GravarXMLIncluirSM_Homolog(vSequenciaGR, _sm_v2_homolog, null);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -488,7 +488,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMessageLog, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMessageRetorno;
 
                 return vRetorno;
@@ -506,12 +506,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS == null)
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else if (!String.IsNullOrEmpty(pRetornoWS.codigo_sm))
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.OK;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetorno.Mensagem = "SM gerada com sucesso!!";
 
                 // The returned SM code is stored. A later cancel reads it back as
@@ -523,7 +523,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
 
                 if (!String.IsNullOrEmpty(pRetornoWS.erro))
                     vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + pRetornoWS.erro;
@@ -552,12 +552,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS == null)
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetorno.Mensagem = "Ocorreu erro ao consumir o webservice.";
             }
             else if (!String.IsNullOrEmpty(pRetornoWS.codigo_sm))
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.OK;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetorno.Mensagem = "SM gerada com sucesso!!";
 
                 // The returned SM code is stored. A later cancel reads it back as
@@ -569,7 +569,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
 
                 if (!String.IsNullOrEmpty(pRetornoWS.erro))
                     vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + pRetornoWS.erro;

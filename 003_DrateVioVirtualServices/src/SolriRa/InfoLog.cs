@@ -1,9 +1,8 @@
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.SolriRa;
-using DrateVio.Virtual.BLL.GerenciadoraRisco;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.WS.SolriRa.InfoLog;
-using DrateVio.Virtual.Services.Shared.Enums;
+using static DrateVio.Virtual.Services.Shared.Enums;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Util;
@@ -77,7 +76,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -111,7 +110,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -146,7 +145,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
 
                 return vRetorno;
@@ -185,7 +184,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -205,7 +204,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // shipment.
             if (pRetornoWS == null || pRetornoWS.Resultado == null)
             {
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = string.Concat("Ocorreu erro ao consumir o webservice.");
             }
             else
@@ -215,7 +214,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // leaves the stored state untouched and returns an error.
                 if (pRetornoWS.Resultado.Codigo == "00")
                 {
-                    vRetorno.SituacaoEnvio = SituacaoEnvio.Enviado;
+                    vRetorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     vRetorno.Mensagem = pRetornoWS.Resultado.Mensagem;
                     DrateVio.Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao,
                         pGerenciamentoRiscoSelect.Sequencia,
@@ -229,7 +228,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                    vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: ";
                     if (!string.IsNullOrEmpty(pRetornoWS.Resultado.Mensagem))
                     {
@@ -409,7 +408,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -441,7 +440,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -480,7 +479,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // keeps a record of what was sent even though the service never answered.
                 GravarXMLCriarPlanoViagem(vSequenciaGR, planEntregaParam, null);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
 
                 return vRetorno;
@@ -516,7 +515,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(vMensagemComplementar, TipoMensagemLog.Erro);
 
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = vMensagemBasica;
                 return vRetorno;
             }
@@ -537,7 +536,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // shipment.
             if (pRetornoWS == null || pRetornoWS.Resultado == null)
             {
-                vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 vRetorno.Mensagem = string.Concat("Ocorreu erro ao consumir o webservice.");
             }
             else
@@ -548,7 +547,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (pRetornoWS.Resultado.Codigo != "00"
                         || (pRetornoWS.Resultado.idValidacaoRisco != "01" && pRetornoWS.Resultado.idValidacaoRisco != "02"))
                 {
-                    vRetorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                    vRetorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     vRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + pRetornoWS.Resultado.Mensagem;
 
                     // Gravar Retorno
@@ -567,7 +566,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // The plan identifier returned here is stored on the shipment. Later sends
                     // find it in NumeroGerenciamentoRisco, which makes GerarCriarPlanoViagem issue
                     // an UPDATE instead of an INSERT, and lets a cancel address the same plan.
-                    vRetorno.SituacaoEnvio = SituacaoEnvio.Enviado;
+                    vRetorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     vRetorno.Mensagem = pRetornoWS.Resultado.Mensagem;
 
                     // Gravar Retorno

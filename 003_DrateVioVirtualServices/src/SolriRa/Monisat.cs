@@ -50,7 +50,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -69,7 +69,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -90,7 +90,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Any error from the lookup triggers a registration attempt. That includes a rejection
             // meaning "not found", but also a failed request or a parse failure. Only a successful
             // lookup skips registration and reports success without sending anything more.
-            if (ConsultarMotorista(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pMotorista, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.seErro)
+            if (ConsultarMotorista(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pMotorista, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.Falha)
             {
                 bExecutarCadastro = true;
             }
@@ -118,7 +118,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 retorno.Mensagem = "Arquivo enviado com sucesso!";
             }
 
@@ -143,7 +143,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -160,7 +160,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -179,7 +179,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -216,7 +216,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -227,7 +227,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // empty one, is treated as a rejection and reads error.msg.
                 if (retCadastroMotorista.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     if (retCadastroMotorista.@return != null && !string.IsNullOrEmpty(retCadastroMotorista.@return.msg))
                     {
                         retorno.Mensagem = string.Format("Sucesso: {0}", retCadastroMotorista.@return.msg);
@@ -250,7 +250,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -264,7 +264,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -273,7 +273,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retBuscaMotorista.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     if (retBuscaMotorista.@return != null && !string.IsNullOrEmpty(retBuscaMotorista.@return.msg))
                     {
                         retorno.Mensagem = string.Format("Sucesso: {0}", retBuscaMotorista.@return.msg);
@@ -294,7 +294,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -479,7 +479,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -505,7 +505,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -524,7 +524,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -538,7 +538,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             // Same rule as for drivers: only a successful lookup avoids the registration call.
             // Every error, whatever its cause, leads to CadastrarVeiculo.
-            if (ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.seErro)
+            if (ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.Falha)
             {
                 bExecutarCadastro = true;
             }
@@ -549,7 +549,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 retorno.Mensagem = "Arquivo enviado com sucesso!";
             }
 
@@ -593,7 +593,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -617,7 +617,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -636,7 +636,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -669,7 +669,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pCavalo)
@@ -678,7 +678,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retCadastroVeiculo.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     if (retCadastroVeiculo.@return != null && !string.IsNullOrEmpty(retCadastroVeiculo.@return.msg))
                     {
                         retorno.Mensagem = string.Format("Sucesso: {0}", retCadastroVeiculo.@return.msg);
@@ -698,7 +698,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -710,7 +710,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // service is not shown, unlike the tractor branch.
                 if (retCadastroSemiReboque.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
@@ -723,7 +723,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -738,7 +738,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pCavalo)
@@ -747,7 +747,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retBuscaVeiculo.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     if (retBuscaVeiculo.@return != null && !string.IsNullOrEmpty(retBuscaVeiculo.@return.msg))
                     {
                         retorno.Mensagem = string.Format("Sucesso: {0}", retBuscaVeiculo.@return.msg);
@@ -767,7 +767,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -777,7 +777,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retBuscaSemiReboque.status.ToUpper() == "SUCCESS")
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
@@ -790,7 +790,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                         });
                     }
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                 }
             }
@@ -1076,7 +1076,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -1089,13 +1089,13 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 // The driver is identified to the service by CPF from the trip record.
                 RetornoWSMotorista retornoWSMotorista = this.ConsultarCadastrarMotorista(configuracao, gerenciamentoRiscoSelect.GrupoDocumentoOrigem, gerenciamentoRiscoSelect.EmpresaDocumentoOrigem, gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.MotoristaCpf, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                if (retornoWSMotorista.SituacaoEnvio == SituacaoEnvio.seErro)
+                if (retornoWSMotorista.SituacaoEnvio == SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO MOTORISTA]: " + retornoWSMotorista.Mensagem);
                 }
 
                 RetornoWSVeiculo retornoWSVeiculo = this.ConsultarCadastrarVeiculo(configuracao, gerenciamentoRiscoSelect.GrupoDocumentoOrigem, gerenciamentoRiscoSelect.EmpresaDocumentoOrigem, gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.Veiculo, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                if (retornoWSVeiculo.SituacaoEnvio == SituacaoEnvio.seErro)
+                if (retornoWSVeiculo.SituacaoEnvio == SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO VEÍCULO CAVALO]: " + retornoWSVeiculo.Mensagem);
                 }
@@ -1104,7 +1104,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (!string.IsNullOrEmpty(gerenciamentoRiscoSelect.Carreta1))
                 {
                     var retornoWSCarreta1 = this.ConsultarCadastrarVeiculo(configuracao, gerenciamentoRiscoSelect.GrupoDocumentoOrigem, gerenciamentoRiscoSelect.EmpresaDocumentoOrigem, gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.Carreta1, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (retornoWSCarreta1.SituacaoEnvio == SituacaoEnvio.seErro)
+                    if (retornoWSCarreta1.SituacaoEnvio == SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA1]: " + retornoWSCarreta1.Mensagem);
                     }
@@ -1113,7 +1113,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (!string.IsNullOrEmpty(gerenciamentoRiscoSelect.Carreta2))
                 {
                     var retornoWSCarreta2 = this.ConsultarCadastrarVeiculo(configuracao, gerenciamentoRiscoSelect.GrupoDocumentoOrigem, gerenciamentoRiscoSelect.EmpresaDocumentoOrigem, gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.Carreta2, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (retornoWSCarreta2.SituacaoEnvio == SituacaoEnvio.seErro)
+                    if (retornoWSCarreta2.SituacaoEnvio == SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA2]: " + retornoWSCarreta2.Mensagem);
                     }
@@ -1121,7 +1121,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (!string.IsNullOrEmpty(gerenciamentoRiscoSelect.Carreta3))
                 {
                     var retornoWSCarreta3 = this.ConsultarCadastrarVeiculo(configuracao, gerenciamentoRiscoSelect.GrupoDocumentoOrigem, gerenciamentoRiscoSelect.EmpresaDocumentoOrigem, gerenciamentoRiscoSelect.IdGerenciadoraRisco, iSequenciaGR, gerenciamentoRiscoSelect.Carreta3, gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (retornoWSCarreta3.SituacaoEnvio == SituacaoEnvio.seErro)
+                    if (retornoWSCarreta3.SituacaoEnvio == SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA3]: " + retornoWSCarreta3.Mensagem);
                     }
@@ -1150,7 +1150,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -1167,7 +1167,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -1188,7 +1188,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemTela = string.Format("{0}", cExceptionMessage);
                 string cMensagemLog = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", cExceptionMessage, iExceptionInnerException, iExceptionStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemLog, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemTela;
                 return retorno;
             }
@@ -1205,7 +1205,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -1218,7 +1218,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // branch.
                 if ((retCadastroSM.@return != null) && !string.IsNullOrEmpty(retCadastroSM.@return.idSm))
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     if ((retCadastroSM.@return != null) && (!string.IsNullOrEmpty(retCadastroSM.@return.msg)))
                     {
                         retorno.Mensagem = string.Format("Sucesso: {0}", retCadastroSM.@return.msg);
@@ -1257,7 +1257,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         cMensagemAdicional = cMensagemAdicional + x;
                     });
 
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao + Environment.NewLine + cMensagemAdicional;
 
                     // Persists the rejection text without the driver/vehicle notes. Those notes
@@ -1413,12 +1413,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                     ImportarLista(pConfiguracao, pGrupo, pEmpresa, pMetodo, rastreadora.CodigoEmpresarastGerenciadora);
                 }
 
-                retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 retorno.Mensagem = "Sucesso!";
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1449,13 +1449,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = retornoWS.mensagem;
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
 
@@ -1521,13 +1521,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = string.Format("Processo Abortado! Lista {0} não homologado.", pMetodo);
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1542,7 +1542,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1551,7 +1551,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         // Upserts each city by the service's ID. An existing row is updated in
@@ -1602,14 +1602,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1625,7 +1625,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1634,7 +1634,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -1668,14 +1668,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1691,7 +1691,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1700,7 +1700,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -1734,14 +1734,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1756,7 +1756,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1765,7 +1765,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -1803,14 +1803,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1827,7 +1827,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1836,7 +1836,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -1872,14 +1872,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1895,7 +1895,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1904,7 +1904,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -1939,14 +1939,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -1962,7 +1962,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -1971,7 +1971,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -2006,14 +2006,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -2029,7 +2029,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -2038,7 +2038,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -2069,14 +2069,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -2092,7 +2092,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -2101,7 +2101,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -2135,14 +2135,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;
@@ -2158,7 +2158,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 if (pRetornoWS.erro)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 }
                 else
@@ -2167,7 +2167,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (retBuscaListas.status.ToUpper() == "SUCCESS")
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.seEnviado;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Sucesso!";
 
                         foreach (var item in retBuscaListas.@return)
@@ -2208,14 +2208,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 cMensagemRejeicao = cMensagemRejeicao + Environment.NewLine + x;
                             });
                         }
-                        retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
                     }
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.seErro;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = ex.Message;
             }
             return retorno;

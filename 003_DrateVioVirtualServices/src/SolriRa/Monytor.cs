@@ -15,7 +15,7 @@ namespace DrateVio.Virtual.Services.SolriRa
     /// Client for the Monytor cargo-monitoring web service. It checks and registers drivers and
     /// vehicles, opens trips, cancels them and queries their status. Each exchange is stored
     /// through the database helpers and written to disk by SaveXml. Public operations do not throw:
-    /// failures come back as SituacaoEnvio.Erro with the exception message.
+    /// failures come back as SituacaoEnvio.Falha with the exception message.
     /// </summary>
     public class Monytor
     {
@@ -45,7 +45,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Any Erro from the query triggers a registration. That covers "not found", a failed
             // request and a failure to build the request, so a transport error also leads to a
             // SavePeople attempt.
-            if (oConsultaMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+            if (oConsultaMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 cadastrarMotoristra = true;
 
             if (cadastrarMotoristra)
@@ -57,7 +57,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 // When the query succeeds, the registration step is skipped entirely and no
                 // further request is sent.
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = "Motorista cadastrado!";
                 return oRetorno;
             }
@@ -96,7 +96,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -120,7 +120,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -148,7 +148,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -249,17 +249,17 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pRetornoWS.AchouCadastro == true)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = "Motorista está cadastrado na administradora Monytor.";
             }
             else
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Motorista não está cadastrado na administradora Monytor.";
             }
             return oRetorno;
@@ -295,7 +295,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -321,7 +321,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -348,7 +348,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -565,17 +565,17 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pRetornoWS.CodigoRetornoCadatro >= 0)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = string.Format("Sucesso: {0}", GetMensagemRetornoCadastroMotorista(pRetornoWS.CodigoRetornoCadatro));
             }
             else
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + GetMensagemRetornoCadastroMotorista(pRetornoWS.CodigoRetornoCadatro);
             }
             return oRetorno;
@@ -598,7 +598,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             Types.SolriRa.RetornoWSVeiculo oConsultaVeiculo = ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pVeiculo, pCodigoUsuario);
             // As with drivers, any query Erro, including a transport failure, leads to a SaveCar
             // attempt.
-            if (oConsultaVeiculo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+            if (oConsultaVeiculo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 cadastrarVeiculo = true;
 
             if (cadastrarVeiculo)
@@ -608,7 +608,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             else
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = "Veículo cadastrado!";
                 return oRetorno;
             }
@@ -643,7 +643,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -665,7 +665,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -693,7 +693,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -782,17 +782,17 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pRetornoWS.AchouCadastro == true)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = "Veículo está cadastrado na administradora Monytor.";
             }
             else
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Veículo não está cadastrado na administradora Monytor.";
             }
             return oRetorno;
@@ -839,7 +839,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -862,7 +862,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -888,7 +888,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = cMensagemRetornoUsuario;
                 return oRetorno;
             }
@@ -975,17 +975,17 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else if (pRetornoWS.CodigoRetornoCadatro == 0)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = string.Format("Sucesso: {0}", GetMensagemRetornoCadastroVeiculo(pRetornoWS.CodigoRetornoCadatro));
             }
             else
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + GetMensagemRetornoCadastroVeiculo(pRetornoWS.CodigoRetornoCadatro);
             }
             return oRetorno;
@@ -1061,7 +1061,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1074,11 +1074,11 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // The driver is identified by MotoristaCpf, and the document-origin group and
                 // company are used for registration.
                 Types.SolriRa.RetornoWSMotorista oRetornoMotorista = this.ConsultarCadastrarMotorista(oConfiguracao, oGerenciamentoRiscoSelect.GrupoDocumentoOrigem, oGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, oGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, oGerenciamentoRiscoSelect.MotoristaCpf, oGerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                if (oRetornoMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                if (oRetornoMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     mensagemList.Add("[CADASTRO MOTORISTA]: " + oRetornoMotorista.Mensagem);
 
                 Types.SolriRa.RetornoWSVeiculo oRetornoVeiculoCavalo = this.ConsultarCadastrarVeiculo(oConfiguracao, oGerenciamentoRiscoSelect.GrupoDocumentoOrigem, oGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, oGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, oGerenciamentoRiscoSelect.Veiculo, oGerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                if (oRetornoVeiculoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                if (oRetornoVeiculoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     mensagemList.Add("[CADASTRO VEÍCULO CAVALO]: " + oRetornoVeiculoCavalo.Mensagem);
 
                 // Trailers are checked only when a plate is present. Carreta1 to Carreta3 are
@@ -1086,21 +1086,21 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (!string.IsNullOrEmpty(oGerenciamentoRiscoSelect.Carreta1))
                 {
                     Types.SolriRa.RetornoWSVeiculo oRetornoVeiculoCarreta1 = this.ConsultarCadastrarVeiculo(oConfiguracao, oGerenciamentoRiscoSelect.GrupoDocumentoOrigem, oGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, oGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, oGerenciamentoRiscoSelect.Carreta1, oGerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (oRetornoVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (oRetornoVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         mensagemList.Add("[CADASTRO VEÍCULO CARRETA1]: " + oRetornoVeiculoCarreta1.Mensagem);
                 }
 
                 if (!string.IsNullOrEmpty(oGerenciamentoRiscoSelect.Carreta2))
                 {
                     Types.SolriRa.RetornoWSVeiculo oRetornoVeiculoCarreta2 = this.ConsultarCadastrarVeiculo(oConfiguracao, oGerenciamentoRiscoSelect.GrupoDocumentoOrigem, oGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, oGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, oGerenciamentoRiscoSelect.Carreta2, oGerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (oRetornoVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (oRetornoVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         mensagemList.Add("[CADASTRO VEÍCULO CARRETA2]: " + oRetornoVeiculoCarreta2.Mensagem);
                 }
 
                 if (!string.IsNullOrEmpty(oGerenciamentoRiscoSelect.Carreta3))
                 {
                     Types.SolriRa.RetornoWSVeiculo oRetornoVeiculoCarreta3 = this.ConsultarCadastrarVeiculo(oConfiguracao, oGerenciamentoRiscoSelect.GrupoDocumentoOrigem, oGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, oGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, oGerenciamentoRiscoSelect.Carreta3, oGerenciamentoRiscoSelect.UsuarioCodigoInclusao);
-                    if (oRetornoVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Erro)
+                    if (oRetornoVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         mensagemList.Add("[CADASTRO VEÍCULO CARRETA3]: " + oRetornoVeiculoCarreta3.Mensagem);
                 }
             }
@@ -1138,7 +1138,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1162,7 +1162,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1188,7 +1188,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1475,7 +1475,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             Types.SolriRa.RetornoWSDrateVio oRetorno = new Types.SolriRa.RetornoWSDrateVio();
             if (pRetornoWS >= 0)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = "Arquivo enviado com sucesso!";
                 // The stored number is what CancelarViagem later sends as
                 // NumeroGerenciamentoRisco.
@@ -1484,7 +1484,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             else
             {
                 string cMensagemRejeicao = GetTratamentoRetornoMonytor(pRetornoWS);
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao + Environment.NewLine + string.Empty;
                 // A rejection is stored with status Enviado, an empty reference and the translated
                 // rejection text, e.g. "StatusService: -10, Mensagem: -10 - Motorista inválido ou
@@ -1866,7 +1866,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
 
@@ -1893,7 +1893,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1915,7 +1915,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -1943,7 +1943,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oCancelaMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oCancelaMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oCancelaMonitoramento;
             }
@@ -2003,7 +2003,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -2013,14 +2013,14 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (xmlRetornoMatch == "34")
                 {
-                    oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                    oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     oRetorno.Mensagem = "Viagem cancelada!";
                     BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Cancelado, pJustificativa);
                 }
                 else
                 {
                     // A refused cancellation leaves the stored status unchanged.
-                    oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     oRetorno.Mensagem = "Não foi possível cancelar a viagem!";
                 }
             }
@@ -2058,7 +2058,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oStatusMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oStatusMonitoramento;
             }
@@ -2080,7 +2080,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oStatusMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oStatusMonitoramento;
             }
@@ -2106,7 +2106,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             " StackTrace: {2}", cMensagemUsuario, cMensagem, cMensagemDetalhada);
                 ;
                 OpenAccess.LogProvider.LogAtual.AddMensagem(cMensagemRetorno, OpenAccess.TipoMensagemLog.Erro);
-                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oStatusMonitoramento.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oStatusMonitoramento.Mensagem = cMensagemRetornoUsuario;
                 return oStatusMonitoramento;
             }
@@ -2180,7 +2180,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 oRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -2197,7 +2197,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // digits.
                 string[] situacoes_cancelado_slaquepicou = { "3", "4", "5", "6" };
 
-                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Autorizado;
+                oRetorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 oRetorno.Mensagem = string.Format("Gerenciamento de risco consultado com sucesso! Status GR: {0}.", string.IsNullOrEmpty(situacaoMatch) ? "Não Enviada." : situacaoMatch);
                 // For situacaoid 3 to 6, the record is written as Autorizado. Other values leave
                 // the stored status unchanged.

@@ -64,7 +64,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -101,12 +101,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                         new BLL.GerenciadoraRisco_filiais(conexao).Update(lfilial);
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem      = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -143,12 +143,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                         new BLL.GerenciadoraRisco_Cidade(conexao).Update(lcidade);
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -184,12 +184,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                     }
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -223,12 +223,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                     }
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -264,12 +264,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                     
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -304,12 +304,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -347,12 +347,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -387,12 +387,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -439,12 +439,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -492,12 +492,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -533,12 +533,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 }
 
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.sucesso;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                 lretorno.Mensagem = "Sucesso";
             }
             catch (Exception ex)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem = ex.Message;
             }
 
@@ -553,7 +553,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // read when erro is set.
             if (pRetornoWS.erro)
             {
-                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 lretorno.Mensagem      = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -593,7 +593,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    lretorno.SituacaoEnvio = Enums.SituacaoEnvio.erro;
+                    lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     lretorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + lRetRotas.MsgErro;
                 }
             }

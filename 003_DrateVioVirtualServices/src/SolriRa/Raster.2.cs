@@ -4,10 +4,8 @@ using DrateVio.Virtual.Types.arquivo;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.Arquivo;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Util.Helpers;
-using Excecoes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -163,7 +161,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
                 // Returned before anything is transmitted, so no request or reply is recorded for
                 // this failure.
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -214,7 +212,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -245,7 +243,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -273,7 +271,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -325,7 +323,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -351,7 +349,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -385,7 +383,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string sbM = String.Format("{0}", strMensagemException);
                 string sbMensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", strMensagemException, strInnerException, strStackTrace);
                 LogProvider.LogAtual.AddMensagem(sbMensagem, TipoMensagemLog.Erro);
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = sbM;
                 return retorno;
             }
@@ -429,7 +427,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -441,12 +439,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (RetFrota.CodErro == 0)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Arquivo enviado com sucesso!";
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetFrota.MsgErro;
                     }
 
@@ -458,12 +456,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (RetFrota.CodErro == 0)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Arquivo enviado com sucesso!";
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetFrota.MsgErro;
                     }
 
@@ -485,7 +483,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -497,12 +495,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (RetFrota.CodErro == 0)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Arquivo enviado com sucesso!";
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetFrota.MsgErro;
                     }
                 }
@@ -513,12 +511,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     if (RetFrota.CodErro == 0)
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                         retorno.Mensagem = "Arquivo enviado com sucesso!";
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.NaoEnviado;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetFrota.MsgErro;
                     }
                 }

@@ -57,7 +57,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem;
 
                 return retornoWSDrateVio;
@@ -81,7 +81,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -103,7 +103,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -130,7 +130,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -161,7 +161,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // a failed call never reaches Deserialize.
             if (pRetornoWS.erro == true)
             {
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -303,7 +303,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // The provider's MsgErro is appended when present, so the user sees the
                     // provider's reason. Otherwise a generic message is used.
                     string sMsgErro = oRetorno.MsgErro;
-                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
 
                     if (!String.IsNullOrEmpty(sMsgErro))
                     {
@@ -431,7 +431,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem;
 
                 return retornoWSDrateVio;
@@ -455,7 +455,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -477,7 +477,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -503,7 +503,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -548,7 +548,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem;
 
                 return retornoWSDrateVio;
@@ -570,7 +570,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -592,7 +592,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -618,7 +618,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(ExMensagem, TipoMensagemLog.Falha);
 
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = Mensagem_V2;
 
                 return retornoWSDrateVio;
@@ -655,7 +655,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // deserialized only when the call itself succeeded.
             if (pRetornoWS.erro == true)
             {
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -689,7 +689,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // A rejection leaves the local trip status unchanged and only reports the
                     // provider's reason, when one is given.
                     string sMsgErro = oRetorno.MsgErro;
-                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ErroTransmissao;
+                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
 
                     if (!String.IsNullOrEmpty(sMsgErro))
                     {

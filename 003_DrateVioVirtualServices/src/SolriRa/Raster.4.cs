@@ -33,7 +33,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // passed through and no database change is made.
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -45,7 +45,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // the error branch.
                 if (retornoWS.CodErro == 0 && retornoWS.Cancelou == "SIM")
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ENVIADO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
 
                     string aCodViagens = "";
                     if (!String.IsNullOrEmpty(aCodViagens))
@@ -66,7 +66,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else if (retornoWS.CodErro == 137)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ENVIADO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "PreSM cancelada!";
 
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else if (retornoWS.CodErro == 138)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ENVIADO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "PreSM cancelada!";
 
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
@@ -92,7 +92,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else if (retornoWS.CodErro == 139)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ENVIADO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "PreSM cancelada!";
 
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
@@ -107,7 +107,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 {
                     string En = retornoWS.MsgErro;
 
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     if (!string.IsNullOrEmpty(En))
                         retorno.Mensagem = "Não foi possível cancelar a PreSM: " + En;
                     else
@@ -347,7 +347,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 // No exchange is recorded when the request cannot be built, since there is nothing
@@ -373,7 +373,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 return retorno;
@@ -398,7 +398,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 return retorno;
@@ -433,7 +433,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -442,7 +442,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retornoWS.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ENVIADO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Consulta Efetuada com Sucesso!";     
 
                     if (!String.IsNullOrEmpty(retornoWS.Situacao))
@@ -503,7 +503,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retornoWS.MsgErro;
                 }
             }
@@ -669,7 +669,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 return retorno;
@@ -693,7 +693,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 return retorno;
@@ -718,7 +718,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(cMensagem, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = cMensagemCompleta;
 
                 return retorno;

@@ -20,7 +20,6 @@ namespace DrateVio.Virtual.Services.SolriRa
 {
     public partial class Raster
     {
-        private SynoVel conexao;
 
         #region CONSULTAR RESULTADO PESQUISA VEICULO
 
@@ -35,7 +34,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             retorno.EfetuarPesquisa = false;
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -46,7 +45,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Types.SolriRa.Raster.retResultadoPesquisaConsulta retornoxml = Types.SolriRa.Raster.retResultadoPesquisaConsulta.Deserialize(pRetornoWS.xmlRetorno);
                 if (retornoxml.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Autorizado;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Consulta Efetuada com Sucesso!";
                     // The status code is appended to the message together with a readable label.
                     // Codes not in the switch appear without a label.
@@ -85,7 +84,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retornoxml.MsgErro;
                 }
             }
@@ -252,7 +251,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -271,7 +270,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -290,7 +289,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -313,7 +312,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -346,7 +345,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             var retorno = new RetornoWSDocumento();
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -356,13 +355,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                 var retornoxml = DrateVio.Virtual.Types.SolriRa.Raster.retImpressaoSM.Deserialize(pRetornoWS.xmlRetorno);
                 if (retornoxml.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Autorizado;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Solicitação obtida com sucesso!!";
                     retorno.UrlImpressaoGR = retornoxml.URL;
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Solicitação rejeitada pela gerenciadora de risco: " + retornoxml.MsgErro;
                 }
             }
@@ -455,7 +454,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -467,26 +466,26 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // and does not stop the send. Zero is passed as the risk-management sequence so
                 // the XML is stored against the pre-registration id instead.
                 var resultadoConsulta = ConsultarCadastrarMotorista(pConfiguracao, preGerenciamentoRiscoSelect.Grupo, preGerenciamentoRiscoSelect.Empresa, preGerenciamentoRiscoSelect.IdGerenciadoraRisco, 0, vID, preGerenciamentoRiscoSelect.Motorista, preGerenciamentoRiscoSelect.CodigoUsuario);
-                if (resultadoConsulta.SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado) { avisosConsultarCadastro.Add("[CADASTRO MOTORISTA]: " + resultadoConsulta.Mensagem); }
+                if (resultadoConsulta.SituacaoEnvio == Enums.SituacaoEnvio.Falha) { avisosConsultarCadastro.Add("[CADASTRO MOTORISTA]: " + resultadoConsulta.Mensagem); }
 
                 var resultadoConsulta1 = ConsultarCadastrarVeiculo(pConfiguracao, preGerenciamentoRiscoSelect.Grupo, preGerenciamentoRiscoSelect.Empresa, preGerenciamentoRiscoSelect.IdGerenciadoraRisco, 0, vID, preGerenciamentoRiscoSelect.Veiculo, preGerenciamentoRiscoSelect.CodigoUsuario);
-                if (resultadoConsulta1.SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CAVALO]: " + resultadoConsulta1.Mensagem); }
+                if (resultadoConsulta1.SituacaoEnvio == Enums.SituacaoEnvio.Falha) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CAVALO]: " + resultadoConsulta1.Mensagem); }
                 // Trailers are only registered when their plate is filled in. A null or empty
                 // Carreta1, Carreta2 or Carreta3 skips that call.
                 if (!String.IsNullOrEmpty(preGerenciamentoRiscoSelect.Carreta1))
                 {
                     var resultadoConsulta2 = ConsultarCadastrarVeiculo(pConfiguracao, preGerenciamentoRiscoSelect.Grupo, preGerenciamentoRiscoSelect.Empresa, preGerenciamentoRiscoSelect.IdGerenciadoraRisco, 0, vID, preGerenciamentoRiscoSelect.Carreta1, preGerenciamentoRiscoSelect.CodigoUsuario);
-                    if (resultadoConsulta2.SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA1]: " + resultadoConsulta2.Mensagem); }
+                    if (resultadoConsulta2.SituacaoEnvio == Enums.SituacaoEnvio.Falha) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA1]: " + resultadoConsulta2.Mensagem); }
                 }
                 if (!String.IsNullOrEmpty(preGerenciamentoRiscoSelect.Carreta2))
                 {
                     var resultadoConsulta3 = ConsultarCadastrarVeiculo(pConfiguracao, preGerenciamentoRiscoSelect.Grupo, preGerenciamentoRiscoSelect.Empresa, preGerenciamentoRiscoSelect.IdGerenciadoraRisco, 0, vID, preGerenciamentoRiscoSelect.Carreta2, preGerenciamentoRiscoSelect.CodigoUsuario);
-                    if (resultadoConsulta3.SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA2]: " + resultadoConsulta3.Mensagem); }
+                    if (resultadoConsulta3.SituacaoEnvio == Enums.SituacaoEnvio.Falha) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA2]: " + resultadoConsulta3.Mensagem); }
                 }
                 if (!String.IsNullOrEmpty(preGerenciamentoRiscoSelect.Carreta3))
                 {
                     var resultadoConsulta4 = ConsultarCadastrarVeiculo(pConfiguracao, preGerenciamentoRiscoSelect.Grupo, preGerenciamentoRiscoSelect.Empresa, preGerenciamentoRiscoSelect.IdGerenciadoraRisco, 0, vID, preGerenciamentoRiscoSelect.Carreta3, preGerenciamentoRiscoSelect.CodigoUsuario);
-                    if (resultadoConsulta4.SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA3]: " + resultadoConsulta4.Mensagem); }
+                    if (resultadoConsulta4.SituacaoEnvio == Enums.SituacaoEnvio.Falha) { avisosConsultarCadastro.Add("[CADASTRO VEÍCULO CARRETA3]: " + resultadoConsulta4.Mensagem); }
                 }
             }
             catch (Exception ex)
@@ -527,7 +526,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // the whole send is rejected. If the provider rejects the lookup, the record
                     // is reloaded so that a situation changed by that call is used when building
                     // SetPreSM.
-                    if (GetPreSM(pConfiguracao, Convert.ToInt32(preGerenciamentoRiscoSelect.NumeroPreGerenciamentoRisco), preGerenciamentoRiscoSelect).SituacaoEnvio == Enums.SituacaoEnvio.Rejeitado)
+                    if (GetPreSM(pConfiguracao, Convert.ToInt32(preGerenciamentoRiscoSelect.NumeroPreGerenciamentoRisco), preGerenciamentoRiscoSelect).SituacaoEnvio == Enums.SituacaoEnvio.Falha)
                     {
                         preGerenciamentoRiscoSelect = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(this.conexao).SelectPreGerenciamentoRisco(vID);
                     }
@@ -542,7 +541,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = msg1;
                     return retorno;
                 }
@@ -563,7 +562,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -582,7 +581,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }
@@ -607,7 +606,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(msg, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = msg1;
                 return retorno;
             }

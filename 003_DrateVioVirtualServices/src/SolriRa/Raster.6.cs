@@ -40,7 +40,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -62,7 +62,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -87,7 +87,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -122,7 +122,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -146,7 +146,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -170,7 +170,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(vMensagemRetornoSql, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = vMensagemRetornoDetalhada;
                 return vRetornoWSDrateVio;
             }
@@ -192,7 +192,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // A transport-level error returns ERRO and leaves the database untouched.
             if (pRetornoWS.erro)
             {
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
 
             }
@@ -201,7 +201,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 DrateVio.Virtual.Types.SolriRa.Raster.retPreSM vretPreSM = DrateVio.Virtual.Types.SolriRa.Raster.retPreSM.Deserialize(pRetornoWS.xmlRetorno);
                 if (vretPreSM.CodErro == 0)
                 {
-                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ENVIADO;
+                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     vRetornoWSDrateVio.Mensagem = "Arquivo enviado com sucesso!";
 
                     // Only a positive code returned by the risk manager leads to the linked row
@@ -319,7 +319,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // The extra messages are joined with no separator, so ["a","b"] becomes "ab".
                     pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     vRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + vMensagemRetornoGerenciadora + Environment.NewLine + cMensagemAdicional;
 
                     using (DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco vGerarDocumentoAutomatico_PreGerenciamentoRisco = new DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(conexao))
@@ -339,7 +339,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     string cMensagemAdicional = "";
                     pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     vRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + vMensagemRetornoGerenciadora + Environment.NewLine + cMensagemAdicional;
 
                     using (DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco vGerarDocumentoAutomatico_PreGerenciamentoRisco = new DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(conexao))
@@ -359,16 +359,16 @@ namespace DrateVio.Virtual.Services.SolriRa
                     string cMensagemAdicional = "";
                     pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                    vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     vRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + vMensagemRetornoGerenciadora + Environment.NewLine + cMensagemAdicional;
 
                     using (DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco vGerarDocumentoAutomatico_PreGerenciamentoRisco = new DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(conexao))
                     {
                         DrateVio.Virtual.Types.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco vRow = vGerarDocumentoAutomatico_PreGerenciamentoRisco.Select(pPreGerenciamentoRiscoSelect.ID);
-                        // Any other error code stores the numeric value of SituacaoEnvio.ERRO as
+                        // Any other error code stores the numeric value of SituacaoEnvio.Falha as
                         // the situation, records the manager's message and marks the document as
                         // cancelled.
-                        vRow.Situacao = (int)DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                        vRow.Situacao = (int)DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         vRow.NumeroPreGerenciamentoRisco = null;
                         vRow.DescricaoRespostaEnvio = vMensagemRetornoGerenciadora;
                         vRow.DtRespostaEnvio = DateTime.Now;
@@ -394,7 +394,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 // Throwing here sends control to the caller's catch, which logs the failure and
                 // returns ERRO with this text. The object built above is not returned.
@@ -404,14 +404,14 @@ namespace DrateVio.Virtual.Services.SolriRa
             DrateVio.Virtual.Types.SolriRa.Raster.retStatusPreSM vretStatusPreSM = DrateVio.Virtual.Types.SolriRa.Raster.retStatusPreSM.Deserialize(pRetornoWS.xmlRetorno);
             if (vretStatusPreSM.CodErro == 0)
             {
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ENVIADO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetornoWSDrateVio.Mensagem = "Arquivo enviado com sucesso!";
             }
             else
             {
                 string vMensagemRetornoGerenciadora = vretStatusPreSM.MsgErro;
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + vMensagemRetornoGerenciadora;
             }
             return vRetornoWSDrateVio;
@@ -429,7 +429,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 throw new Exception(vRetornoWSDrateVio.Mensagem);
             }
@@ -437,14 +437,14 @@ namespace DrateVio.Virtual.Services.SolriRa
             DrateVio.Virtual.Types.SolriRa.Raster.retPreSM vretPreSM = DrateVio.Virtual.Types.SolriRa.Raster.retPreSM.Deserialize(pRetornoWS.xmlRetorno);
             if (vretPreSM.CodErro == 0)
             {
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ENVIADO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                 vRetornoWSDrateVio.Mensagem = "Arquivo enviado com sucesso!";
             }
             else
             {
                 string vMensagemRetornoGerenciadora = vretPreSM.MsgErro;
 
-                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.ERRO;
+                vRetornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 vRetornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + vMensagemRetornoGerenciadora;
 
                 using (DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco vGerarDocumentoAutomatico_PreGerenciamentoRisco = new DrateVio.Virtual.BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(conexao))

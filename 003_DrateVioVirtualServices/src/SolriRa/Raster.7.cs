@@ -66,7 +66,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // Failures before the message is built return ErroEnvio (2) and skip every remote
                 // call that follows. Nothing has been registered or cancelled at this point.
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -92,7 +92,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.MotoristaCpf,
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                if (retornoCadastroMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                if (retornoCadastroMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO MOTORISTA]: " + retornoCadastroMotorista.Mensagem);
                 }
@@ -107,7 +107,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     gerenciamentoRiscoSelect.Veiculo,
                     gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                if (retornoCadastroVeiculoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                if (retornoCadastroVeiculoCavalo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                 {
                     mensagemAdicional.Add("[CADASTRO VEÍCULO CAVALO]: " + retornoCadastroVeiculoCavalo.Mensagem);
                 }
@@ -128,7 +128,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                         gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
 
-                    if (retornoCadastroVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoCadastroVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA1]: " + retornoCadastroVeiculoCarreta1.Mensagem);
                     }
@@ -147,7 +147,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                          gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
 
-                    if (retornoCadastroVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoCadastroVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA2]: " + retornoCadastroVeiculoCarreta2.Mensagem);
                     }
@@ -166,7 +166,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                           gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
 
-                    if (retornoCadastroVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoCadastroVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CADASTRO VEÍCULO CARRETA3]: " + retornoCadastroVeiculoCarreta3.Mensagem);
                     }
@@ -204,7 +204,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                        gerenciamentoRiscoSelect.MotoristaCpf,
                                                        gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                    if (retornoConsultaPesquisaMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoConsultaPesquisaMotorista.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CONSULTA PESQUISA MOTORISTA]: " + retornoConsultaPesquisaMotorista.Mensagem);
                     }
@@ -244,7 +244,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                         gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
 
-                    if (retornoPesquisaVeiculo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoPesquisaVeiculo.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagemAdicional.Add("[CONSULTA PESQUISA VEÍCULO CAVALO]: " + retornoPesquisaVeiculo.Mensagem);
                     }
@@ -277,7 +277,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                             gerenciamentoRiscoSelect.Carreta1,
                                                             gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                        if (retornoPesquisaVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                        if (retornoPesquisaVeiculoCarreta1.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         {
                             mensagemAdicional.Add("[CONSULTA PESQUISA VEÍCULO CARRETA 01]: " + retornoPesquisaVeiculoCarreta1.Mensagem);
                         }
@@ -308,7 +308,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                             gerenciamentoRiscoSelect.Carreta2,
                                                             gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                        if (retornoPesquisaVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                        if (retornoPesquisaVeiculoCarreta2.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         {
                             mensagemAdicional.Add("[CONSULTA PESQUISA VEÍCULO CARRETA 02]: " + retornoPesquisaVeiculoCarreta2.Mensagem);
                         }
@@ -339,7 +339,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                             gerenciamentoRiscoSelect.Carreta3,
                                                             gerenciamentoRiscoSelect.UsuarioCodigoInclusao);
 
-                        if (retornoPesquisaVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                        if (retornoPesquisaVeiculoCarreta3.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                         {
                             mensagemAdicional.Add("[CONSULTA PESQUISA VEÍCULO CARRETA 03]: " + retornoPesquisaVeiculoCarreta3.Mensagem);
                         }
@@ -430,7 +430,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // int. The catch below turns that into ErroEnvio and stops the submission.
                     Types.SolriRa.RetornoWSDrateVio retornoConsultarPreSM = this.GetPreSM(configuracao, Convert.ToInt32(gerenciamentoRiscoSelect.CodigoPreGerenciamentoRisco), gerenciamentoRiscoSelect);
 
-                    if (retornoConsultarPreSM.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio)
+                    if (retornoConsultarPreSM.SituacaoEnvio == Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         // GetPreSM may have changed the stored pre-request data while processing
                         // its reply, so the record is reloaded here. Every later step then uses
@@ -450,7 +450,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                     LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                    retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                    retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                     return retornoWSDrateVio;
@@ -479,7 +479,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -507,7 +507,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -540,7 +540,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -583,7 +583,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -609,7 +609,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -641,7 +641,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -683,7 +683,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -709,7 +709,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -741,7 +741,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -783,7 +783,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -809,7 +809,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;
@@ -841,7 +841,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(log, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.ErroEnvio;
+                retornoWSDrateVio.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = mensagemRetorno;
 
                 return retornoWSDrateVio;

@@ -23,7 +23,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             //
             if (pRetornoWS.erro == true)
             {
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -34,7 +34,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno.CodErro == 0)
                 {
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     cRetorno.Mensagem = "Arquivo enviado com sucesso!";
 
                     // Gravou e que é PreSM
@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // An empty list adds an empty string after the newline.
                     pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;                    
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;                    
                     cRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + strRetorno + Environment.NewLine + cMensagemAdicional;
 
                     // The rejection is recorded for every nonzero CodErro, before the 139 and 138
@@ -111,7 +111,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             //
             if (pRetornoWS.erro == true)
             {
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -120,7 +120,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno.CodErro == 0)
                 {
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     cRetorno.Mensagem = "Arquivo enviado com sucesso!";
 
                     // The authorization is written with the fixed message "Autorizado com
@@ -141,7 +141,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     string cMensagemAdicional = "";
                     pMensagemAdicional.ForEach(x => cMensagemAdicional += x);
 
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     cRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + strRetorno + Environment.NewLine + cMensagemAdicional;
 
                     BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(this.conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR.Erro, strRetorno, "", "", false);
@@ -162,7 +162,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             //
             if (pRetornoWS.erro == true)
             {
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 // cRetorno is filled only to build the exception text. It is never returned on
                 // this path.
@@ -174,14 +174,14 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno.CodErro == 0)
                 {
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     cRetorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
                     string strRetorno = retorno.MsgErro;
 
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     cRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + strRetorno;
                 }
             }
@@ -198,7 +198,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             //
             if (pRetornoWS.erro == true)
             {
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
                 throw new Exception(cRetorno.Mensagem);
             }
@@ -208,14 +208,14 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno.CodErro == 0)
                 {
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     cRetorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
                     string strRetorno = retorno.MsgErro;
 
-                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                    cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     cRetorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + strRetorno;
 
                     // A rejected query resets the shipment to awaiting return with the code "0".
@@ -720,7 +720,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 OpenAccess.LogProvider.LogAtual.AddMensagem(ErrorMessage, OpenAccess.TipoMensagemLog.Erro);
                 
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = cMessageLiberacao;
                 return cRetorno;
             }
@@ -749,7 +749,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 OpenAccess.LogProvider.LogAtual.AddMensagem(ErrorMessage, OpenAccess.TipoMensagemLog.Erro);
 
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = cMessageLiberacao;
                 return cRetorno;
             }
@@ -779,7 +779,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 OpenAccess.LogProvider.LogAtual.AddMensagem(ErrorMessage, OpenAccess.TipoMensagemLog.Erro);
 
-                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Erro;
+                cRetorno.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 cRetorno.Mensagem = cMessageLiberacao;
                 return cRetorno;
 			}

@@ -1,7 +1,4 @@
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.DAL.DAO.Virtual;
-using DrateVio.Virtual.DAL.TOs.Virtual;
-using DrateVio.Virtual.DAL.TOs.Virtual.queryView;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
@@ -43,7 +40,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -54,12 +51,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (objeto.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + objeto.MsgErro;
                 }
             }
@@ -188,7 +185,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -216,7 +213,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -244,7 +241,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -273,7 +270,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -282,12 +279,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (objeto.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + objeto.MsgErro;
                 }
             }
@@ -395,7 +392,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -423,7 +420,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -451,7 +448,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -480,7 +477,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -489,7 +486,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (objeto.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Enviado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Solicitação obtida com sucesso!";
 
                     // The comparison is ordinal and case-sensitive, so only an uppercase "S"
@@ -510,7 +507,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Solicitação rejeitada pela gerenciadora de risco: " + objeto.MsgErro;
                 }
             }
@@ -630,13 +627,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = resultado.Result.mensagem;
                 }
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 // Only the message is kept; the stack trace is dropped.
                 retorno.Mensagem = ex.Message;
             }
@@ -679,7 +676,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -702,7 +699,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }
@@ -727,7 +724,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(erroLog);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = erro;
                 return retorno;
             }

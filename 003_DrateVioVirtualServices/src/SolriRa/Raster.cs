@@ -1,20 +1,13 @@
-using DrateVio.Virtual.BLL.Integracoes;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Types.SolriRa.Raster;
-using DrateVio.Virtual.Types.Integracoes.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Util.Helpers.XML;
 using System;
 using System.Threading.Tasks;
 using System.Web;
 using System.Xml;
 using DrateVio.Virtual.DAL.SolriRa;
-using DrateVio.Virtual.DAL.Integracoes;
-using DrateVio.Virtual.DAL.Seguros;
-using DrateVio.Virtual.OpenAccess.Business.Seguros;
-using DrateVio.Virtual.OpenAccess.Business.Seguros.SolriRa.ConfiguracaoProcessos;
 using SetProprietarioBLO = DrateVio.Virtual.BLL.SolriRa.Raster.SetProprietario;
 using GetProprietarioBLO = DrateVio.Virtual.BLL.SolriRa.Raster.GetProprietario;
 
@@ -53,7 +46,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -81,7 +74,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -109,7 +102,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -141,7 +134,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -164,7 +157,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -196,7 +189,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String msgLog = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", erro, erroDetalhe, pilhaErro);
                 LogProvider.LogAtual.AddMensagem(msgLog, TipoMensagemLog.Erro);
 
-                r.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                r.SituacaoEnvio = SituacaoEnvio.Falha;
                 r.Mensagem = msgRetornoToWS;
                 return r;
             }
@@ -248,7 +241,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // XML is not read at all.
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -259,12 +252,12 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno_xml.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.Aprovado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retorno_xml.MsgErro;
                 }
             }
@@ -280,7 +273,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             if (pRetornoWS.erro)
             {
-                retorno.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -291,13 +284,13 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 if (retorno_xml.CodErro == 0)
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.Aprovado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     // The query reports success with the same text as a registration.
                     retorno.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = SituacaoEnvio.Rejeitado;
+                    retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retorno_xml.MsgErro;
                 }
             }
@@ -501,7 +494,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             Boolean vaiCadastrar = false;
 
             //Consulta de veiculo
-            if (ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pIdPreGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.Rejeitado)
+            if (ConsultarVeiculo(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pIdPreGerenciamentoRisco, pVeiculo, pCodigoUsuario).SituacaoEnvio == SituacaoEnvio.Falha)
             {
                 vaiCadastrar = true;
             }
@@ -516,7 +509,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 // Reached only when the query was approved, so nothing is registered and the
                 // caller gets the same success text as a registration.
-                retorno.SituacaoEnvio = SituacaoEnvio.Aprovado;
+                retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 retorno.Mensagem = "Arquivo enviado com sucesso!";
             }
             #endregion

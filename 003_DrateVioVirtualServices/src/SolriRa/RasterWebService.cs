@@ -6,7 +6,6 @@ namespace DrateVio.Virtual.Services.SolriRa
 {
     public partial class Raster
     {
-        DrateVio.Virtual.OpenAccess.PelvivioConnection conexao;
 
         public DrateVio.Virtual.Types.SolriRa.RetornoWSMotorista ConsultarCadastrarMotorista(DrateVio.Virtual.Types.SolriRa.Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, long pSequenciaGerenciamentoRisco, long pIdPreGerenciamentoRisco, string pMotorista, int pCodigoUsuario)
         {
@@ -18,7 +17,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Any FalhaComunicacao from the lookup triggers registration. This covers a rejection
             // by the risk manager, a failure to build the request and a transport error alike.
             // Only a successful lookup skips registration.
-            if (lReturnWSConsultarMotorista.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao)
+            if (lReturnWSConsultarMotorista.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
             {
                 lEnviarCadastro = true;
             }
@@ -29,7 +28,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // This is reached only when the lookup succeeded. The driver is treated as already
             // known and nothing is sent. The caller still gets the same success text that a
             // completed registration returns.
-            lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.RetornadoSucesso;
+            lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
             lReturnWS.Mensagem = "Arquivo enviado com sucesso!";
             return lReturnWS;
         }
@@ -154,7 +153,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -174,7 +173,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -198,7 +197,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -222,7 +221,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -251,7 +250,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -269,7 +268,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -293,7 +292,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 String lMessageToLogs = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", lMessage, lInnerException, lStackTrace);
                 DrateVio.Virtual.OpenAccess.LogProvider.LogAtual.AddMensagem(lMessageToLogs, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = lMessageReturn;
                 return lReturnWS;
             }
@@ -335,7 +334,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             lReturnWS.EfetuarPesquisa = false;
             if (pRetornoWS.erro)
             {
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -343,12 +342,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                 DrateVio.Virtual.Types.SolriRa.Raster.retMotorista RetWSRetorno = Virtual.Types.SolriRa.Raster.retMotorista.Deserialize(pRetornoWS.xmlRetorno);
                 if (RetWSRetorno.CodErro == 0)
                 {
-                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.RetornadoSucesso;
+                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     lReturnWS.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     lReturnWS.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetWSRetorno.MsgErro;
                 }
             }
@@ -365,7 +364,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             lReturnWS.EfetuarPesquisa = false;
             if (pRetornoWS.erro)
             {
-                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 lReturnWS.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWS.mensagem;
             }
             else
@@ -373,12 +372,12 @@ namespace DrateVio.Virtual.Services.SolriRa
                 DrateVio.Virtual.Types.SolriRa.Raster.retMotorista RetWSRetorno = Virtual.Types.SolriRa.Raster.retMotorista.Deserialize(pRetornoWS.xmlRetorno);
                 if (RetWSRetorno.CodErro == 0)
                 {
-                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.RetornadoSucesso;
+                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
                     lReturnWS.Mensagem = "Arquivo enviado com sucesso!";
                 }
                 else
                 {
-                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao;
+                    lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     lReturnWS.Mensagem = "Rejeitado pela gerenciadora de risco: " + RetWSRetorno.MsgErro;
                 }
             }
@@ -559,7 +558,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             // Unlike the registration call below, the lookup receives no pre-management id.
             DrateVio.Virtual.Types.SolriRa.RetornoWSProprietario lReturnWSConsultarProprietario = ConsultarProprietario(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pProprietario, pCodigoUsuario);
 
-            if (lReturnWSConsultarProprietario.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.FalhaComunicacao)
+            if (lReturnWSConsultarProprietario.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
             {
                 lEnviarCadastro = true;
             }
@@ -567,7 +566,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (lEnviarCadastro)
                 return CadastrarProprietario(pConfiguracao, pGrupo, pEmpresa, pIdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pIdPreGerenciamentoRisco, pProprietario, pCodigoUsuario);
 
-            lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.RetornadoSucesso;
+            lReturnWS.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
             lReturnWS.Mensagem = "Arquivo enviado com sucesso!";
             return lReturnWS;
         }

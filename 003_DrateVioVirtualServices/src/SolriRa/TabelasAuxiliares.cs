@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // configuration rather than the C# member name.
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar paises não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -69,7 +69,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -103,7 +103,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar modelos não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -112,7 +112,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -168,7 +168,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar marcas não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -177,7 +177,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -229,7 +229,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar tipos veículos não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -238,7 +238,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -280,7 +280,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar cores não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -289,7 +289,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -340,7 +340,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar tipo carroceria não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -349,7 +349,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -394,7 +394,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar cidades não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -403,7 +403,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -448,7 +448,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem =
                         string.Format("Importar empresas rastreamento não homologado para gerenciadora de risco {0}.",
                             config.GerenciadoraRisco.GetXmlEnumValue())
@@ -458,7 +458,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -492,7 +492,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar UF não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -501,7 +501,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -552,7 +552,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar rotas não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -561,7 +561,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -610,7 +610,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar produtos não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -619,7 +619,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -652,7 +652,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem =
                         string.Format("Importar orgão emissor RG não homologado para gerenciadora de risco {0}.",
                             config.GerenciadoraRisco.GetXmlEnumValue())
@@ -662,7 +662,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -695,7 +695,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem =
                         string.Format("Importar estado civil não homologado para gerenciadora de risco {0}.",
                             config.GerenciadoraRisco.GetXmlEnumValue())
@@ -705,7 +705,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -738,7 +738,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem =
                         string.Format("Importar tipo situação residencia não homologado para gerenciadora de risco {0}.",
                             config.GerenciadoraRisco.GetXmlEnumValue())
@@ -748,7 +748,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -781,7 +781,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem =
                         string.Format("Importar tipo relacionamento não homologado para gerenciadora de risco {0}.",
                             config.GerenciadoraRisco.GetXmlEnumValue())
@@ -791,7 +791,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -819,7 +819,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar filiais não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -828,7 +828,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -866,7 +866,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar perfil seguranção não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -875,7 +875,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -911,7 +911,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format(
                         "Importar empresas rastreamento modelo não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
@@ -921,7 +921,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -954,7 +954,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar tipo operação não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -963,7 +963,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -990,7 +990,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar apolice não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -999,7 +999,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -1026,7 +1026,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar tipo endereço não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -1035,7 +1035,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }
@@ -1062,7 +1062,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 return new RetornoWSDrateVio()
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = string.Format("Importar moeda não homologado para gerenciadora de risco {0}.",
                         config.GerenciadoraRisco.GetXmlEnumValue())
                 };
@@ -1071,7 +1071,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 return new RetornoWSDrateVio
                 {
-                    SituacaoEnvio = SituacaoEnvio.MensagemErro,
+                    SituacaoEnvio = SituacaoEnvio.Falha,
                     Mensagem = ex.Message
                 };
             }

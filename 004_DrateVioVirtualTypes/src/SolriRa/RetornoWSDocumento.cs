@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 	{
 		public byte[] ConteudoArquivo { get; set; }
 		public string Mensagem { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 		public string UrlImpressaoGR { get; set; }
 	}
 }

@@ -22,6 +22,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public short AnoSMP { get; set; }
 		public string NumeroDocumento { get; set; }
 		public int NumeroSMP { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

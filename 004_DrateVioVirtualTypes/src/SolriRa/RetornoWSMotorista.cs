@@ -15,6 +15,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string DescricaoSituacaoPessoaFisicaGerenciadoraRisco { get; set; }
 		public bool EfetuarPesquisa { get; set; }
 		public string Mensagem { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

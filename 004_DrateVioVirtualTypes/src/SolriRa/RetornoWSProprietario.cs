@@ -6,6 +6,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 	public class RetornoWSProprietario
 	{
 		public string Mensagem { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

@@ -7,6 +7,6 @@ namespace DrateVio.Virtual.Types.SolriRa
 	{
 		public string CodigoExternoRota { get; set; }
 		public string Mensagem { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

@@ -1,5 +1,4 @@
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Programs;
 using DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect;
 using DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect.Enum;
 using DrateVio.Virtual.Types;

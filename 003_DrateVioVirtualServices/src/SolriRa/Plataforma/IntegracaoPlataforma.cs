@@ -56,7 +56,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
             DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retConsulta = this.ConsultarCadastrosMotoristaVeiculos(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco);
             // A failed lookup stops the process at once. Registration failures are collected so
             // that every item is tried before one combined exception is thrown.
-            if (retConsulta.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+            if (retConsulta.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
             {
                 throw new Exception(retConsulta.Mensagem);
             }
@@ -68,7 +68,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 if (retConsulta.CadastrarMotorista)
                 {
                     DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retCadastroMotorista = this.CadastrarMotorista(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco);
-                    if (retCadastroMotorista.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+                    if (retCadastroMotorista.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagensRetErros.Add("[CADASTRO MOTORISTA]: " + retCadastroMotorista.Mensagem);
                     }
@@ -76,7 +76,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 if (retConsulta.CadastrarVeiculo)
                 {
                     DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retCadastroVeiculoVeiculo = this.CadastrarVeiculo(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco, pGerenciamentoRiscoSelect.Veiculo);
-                    if (retCadastroVeiculoVeiculo.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+                    if (retCadastroVeiculoVeiculo.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagensRetErros.Add("[CADASTRO VEÍCULO CAVALO]: " + retCadastroVeiculoVeiculo.Mensagem);
                     }
@@ -84,7 +84,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 if (retConsulta.CadastrarCarreta1)
                 {
                     DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retCadastroVeiculoCarreta1 = this.CadastrarVeiculo(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco, pGerenciamentoRiscoSelect.Carreta1);
-                    if (retCadastroVeiculoCarreta1.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+                    if (retCadastroVeiculoCarreta1.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagensRetErros.Add("[CADASTRO VEÍCULO CARRETA1]: " + retCadastroVeiculoCarreta1.Mensagem);
                     }
@@ -92,7 +92,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 if (retConsulta.CadastrarCarreta2)
                 {
                     DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retCadastroVeiculoCarreta2 = this.CadastrarVeiculo(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco, pGerenciamentoRiscoSelect.Carreta2);
-                    if (retCadastroVeiculoCarreta2.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+                    if (retCadastroVeiculoCarreta2.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagensRetErros.Add("[CADASTRO VEÍCULO CARRETA2]: " + retCadastroVeiculoCarreta2.Mensagem);
                     }
@@ -100,7 +100,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 if (retConsulta.CadastrarCarreta3)
                 {
                     DrateVio.Virtual.Types.SolriRa.Plataforma.RetConsultaCadastrosMotoristaVeiculos retCadastroVeiculoCarreta3 = this.CadastrarVeiculo(pGerenciamentoRiscoSelect, pSequenciaGerenciamentoRisco, pGerenciamentoRiscoSelect.Carreta3);
-                    if (retCadastroVeiculoCarreta3.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.SemSucesso)
+                    if (retCadastroVeiculoCarreta3.SituacaoEnvio == DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha)
                     {
                         mensagensRetErros.Add("[CADASTRO VEÍCULO CARRETA3]: " + retCadastroVeiculoCarreta3.Mensagem);
                     }
@@ -142,7 +142,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -169,7 +169,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -189,7 +189,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -209,7 +209,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                     if (pRetornoWS.erro)
                     {
                         mensagemRet.Mensagem = "Erro: " + pRetornoWS.mensagem;
-                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     }
                     else
                     {
@@ -218,7 +218,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                         if (string.IsNullOrEmpty(pRetornoWS.jsonRetorno) || pRetornoWS.jsonRetorno == "\"\"")
                         {
                             mensagemRet.Mensagem = "Erro não tratado da plataforma. Retorno Vazio";
-                            mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                            mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         }
                         else
                         {
@@ -246,7 +246,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                                     else
                                     {
                                         mensagemRet.Mensagem = string.Format("Sucesso. Situação: {0} - {1}. Identificador: {2}", retornoWS.retorno_plataforma.cod_situacao, retornoWS.retorno_plataforma.desc_situacao, retornoWS.identificador);
-                                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                                     }
                                 }
                             }
@@ -263,7 +263,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 string mensagemRetErroStackTrace = ex.StackTrace == null ? "" : ex.StackTrace.ToString();
 
                 mensagemRet.Mensagem = string.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", mensagemRetErro, mensagemRetErroInterno, mensagemRetErroStackTrace);
-                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 LogProvider.LogAtual.AddMensagem(mensagemRet.Mensagem, TipoMensagemLog.Erro);
             }
 
@@ -417,14 +417,14 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                             if (!string.IsNullOrEmpty(itemDataArray.Erro))
                             {
                                 mensagemRet.Mensagem += string.IsNullOrEmpty(itemDataArray.Erro) ? "" : "Erro: " + itemDataArray.Erro + ". ";
-                                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                             }
                             else
                             {
                                 // If error is also null, this throws, and the caller turns the
                                 // exception into a SemSucesso message.
                                 mensagemRet.Mensagem += string.IsNullOrEmpty(itemDataArray.error.ToString()) ? "" : "Status Erro: " + itemDataArray.error.ToString() + ". ";
-                                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
 
                                 if (itemDataArray.errormsg != null)
                                 {
@@ -435,7 +435,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                             }
 
                             mensagemRet.Mensagem += string.IsNullOrEmpty(retornoWS.identificador) ? "" : "Identificador: " + retornoWS.identificador + " ";
-                            mensagemRet.SituacaoEnvio = SituacaoEnvio.SemSucesso;
+                            mensagemRet.SituacaoEnvio = SituacaoEnvio.Falha;
                             this.GravaJsonConsulta(pGerenciamentoRiscoSelect.GrupoDocumentoOrigem, pGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, pGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pJsonEnvio, pJsonRetorno, mensagemRet.Mensagem, pGerenciamentoRiscoSelect.MotoristaCpf, pGerenciamentoRiscoSelect.UsuarioCodigoInclusao, Enums.Operacao.ConsultarMotorista);
                         }
                     }
@@ -482,7 +482,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 mensagemRet.Mensagem += string.IsNullOrEmpty(retornoWS.retorno_plataforma.desc_situacao) ? "" : "Mensagem erro: " + retornoWS.retorno_plataforma.desc_situacao + " ";
                 mensagemRet.Mensagem += string.IsNullOrEmpty(retornoWS.retorno_plataforma.num_analise) ? "" : "Num. Análise: " + retornoWS.retorno_plataforma.num_analise + " ";
                 mensagemRet.Mensagem += string.IsNullOrEmpty(retornoWS.identificador) ? "" : "Identificador: " + retornoWS.identificador + " ";
-                mensagemRet.SituacaoEnvio = SituacaoEnvio.SemSucesso;
+                mensagemRet.SituacaoEnvio = SituacaoEnvio.Falha;
                 this.GravaJsonConsulta(pGerenciamentoRiscoSelect.GrupoDocumentoOrigem, pGerenciamentoRiscoSelect.EmpresaDocumentoOrigem, pGerenciamentoRiscoSelect.IdGerenciadoraRisco, pSequenciaGerenciamentoRisco, pJsonEnvio, pJsonRetorno, mensagemRet.Mensagem, pGerenciamentoRiscoSelect.MotoristaCpf, pGerenciamentoRiscoSelect.UsuarioCodigoInclusao, Enums.Operacao.ConsultarMotorista);
             }
             return mensagemRet;
@@ -626,7 +626,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -653,7 +653,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -673,7 +673,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -710,7 +710,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -730,7 +730,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -750,7 +750,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -777,7 +777,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -800,7 +800,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -819,14 +819,14 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             if (pRetornoWSPlataforma.erro)
             {
-                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 mensagemRet.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWSPlataforma.mensagem;
             }
             else
             {
                 if (string.IsNullOrEmpty(pRetornoWSPlataforma.jsonRetorno) || pRetornoWSPlataforma.jsonRetorno == "\"\"")
                 {
-                    mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                    mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     mensagemRet.Mensagem = "Rejeitado pela gerenciadora de risco: " + "Erro não tratado da plataforma. Retorno Vazio" + Environment.NewLine;
                     Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, "Erro não tratado da plataforma. Retorno Vazio", "", "");
                 }
@@ -840,7 +840,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                     if (!string.IsNullOrEmpty(retornoWS.body.Erro) || retornoWS.body.error != null || retornoWS.body.erros != null || retornoWS.body.retorno != null)
                     {
                         string cMensagemRejeicao = ProcessaMensagemRetornoCancelamentoSM(retornoWS);
-                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                        mensagemRet.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         mensagemRet.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao + Environment.NewLine;
                         Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, cMensagemRejeicao, "", "");
                     }
@@ -1075,7 +1075,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1097,7 +1097,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1118,7 +1118,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 string logErro = String.Format("Message: {0}," + Environment.NewLine + " InnerException: {1}," + Environment.NewLine + " StackTrace: {2}", mensagemRetErro, mensagemRetErroInterno, mensagemRetErroStackTrace);
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = logErro;
                 return retorno;
             }
@@ -1138,7 +1138,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1168,7 +1168,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 // still null at that point, so the save fails and that failure is only logged.
                 this.GravarJsonIncluirSM(pSequenciaGerenciamentoRisco, retornoWssPlataforma);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1191,7 +1191,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1207,14 +1207,14 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             if (pRetornoWSPlataforma.erro)
             {
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = "Ocorreu erro ao consumir o webservice: " + pRetornoWSPlataforma.mensagem;
             }
             else
             {
                 if (string.IsNullOrEmpty(pRetornoWSPlataforma.jsonRetorno) || pRetornoWSPlataforma.jsonRetorno == "\"\"")
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + "Erro não tratado da plataforma. Retorno Vazio" + Environment.NewLine;
                     Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, "Erro não tratado da plataforma. Retorno Vazio", "", "");
                 }
@@ -1225,7 +1225,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                     // A non-empty Erro takes priority over any success value.
                     if (!string.IsNullOrEmpty(retornoWS.body.Erro))
                     {
-                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                        retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                         retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retornoWS.body.Erro + Environment.NewLine;
                         Virtual.BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, pGerenciamentoRiscoSelect.Sequencia, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado, retorno.Mensagem, "", "");
                     }
@@ -1245,7 +1245,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                         }
                         else
                         {
-                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                            retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
 
                             string cMensagemRejeicao = "";
                             // If erros is null, this throws, and EnviarViagem reports the
@@ -1410,7 +1410,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1437,7 +1437,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1457,7 +1457,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
                 LogProvider.LogAtual.AddMensagem(logErro, TipoMensagemLog.Erro);
 
-                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                 retorno.Mensagem = mensagemErro;
                 return retorno;
             }
@@ -1643,7 +1643,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.SemSucesso;
+                    retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     retorno.Mensagem = "Rejeitado pela gerenciadora de risco: " + retornoWS.msg;
 
                     mensagem = string.Format("Verify: {0}" + Environment.NewLine + "MsgErroWS: {1}", retornoWS.verify.ToLower(), retornoWS.msg);

@@ -11,6 +11,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 		public bool CadastrarMotorista { get; set; }
 		public bool CadastrarVeiculo { get; set; }
 		public string Mensagem { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }
