@@ -1,6 +1,5 @@
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.SolriRa;
-using DrateVio.Virtual.BLL.SolriRa.AngelLira;
 using DrateVio.Virtual.DAL;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.Shared;
@@ -12,7 +11,6 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Types.SolriRa.Gerenciadora;
-using DrateVio.Virtual.Types.SolriRa.Gerenciadora.Enums;
 using DrateVio.Virtual.Types.Enums;
 using System;
 using System.Collections.Generic;
