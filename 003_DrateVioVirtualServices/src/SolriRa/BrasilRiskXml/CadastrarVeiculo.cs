@@ -18,13 +18,13 @@ namespace DrateVio.Virtual.Services.SolriRa.BrasilRiskXml
             conexao = pConexao;
         }
 
-        public Veiculo GerarCadastrarVeiculo(Configuracao pConfiguracao,
+        public WS.SolriRa.BrasilRisk.AnalisePerfil.Veiculo GerarCadastrarVeiculo(Configuracao pConfiguracao,
             int pGrupo,
             int pEmpresa,
             int pIdGerenciadoraRisco,
             string pVeiculo)
         {
-            Veiculo ve = new Veiculo();
+            WS.SolriRa.BrasilRisk.AnalisePerfil.Veiculo ve = new WS.SolriRa.BrasilRisk.AnalisePerfil.Veiculo();
 
             GerenciamentoRiscoSelectVeiculoRetorno gerenciamentoRisco = new BLL.GerenciamentoRisco(conexao).SelectGerenciamentoRiscoVeiculo(pGrupo, pEmpresa, pIdGerenciadoraRisco, pVeiculo);
 
