@@ -7,8 +7,6 @@ using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Services.SolriRa;
 using Configuracao = DrateVio.Virtual.Types.SolriRa.Configuracao;
-using GetExcelRelatorio = DrateVio.Virtual.Types.SolriRa.Raster.GetExcelRelatorio;
-using retExcelRelatorio = DrateVio.Virtual.Types.SolriRa.Raster.retExcelRelatorio;
 using DrateVio.Virtual.BLL.SolriRa;
 using System.Net.Mail;
 using System.Net.Http;

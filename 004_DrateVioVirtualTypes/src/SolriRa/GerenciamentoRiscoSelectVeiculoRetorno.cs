@@ -33,9 +33,9 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string Modelo { get; set; }
 		public string NomeMaeProp { get; set; }
 		public string NomeProp { get; set; }
-		public int NumeroAntena { get; set; }
-		public int NumeroChassi { get; set; }
-		public int NumeroIdentidadeProp { get; set; }
+		public string NumeroAntena { get; set; }
+		public string NumeroChassi { get; set; }
+		public string NumeroIdentidadeProp { get; set; }
 		public int NumeroRenavam { get; set; }
 		public string StatusEquipamentoRastreador { get; set; }
 		public string TipoFrota { get; set; }

@@ -130,5 +130,12 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.BrasilRisk.AnalisePerfil {
         public double ProprietarioCNPJ_CPF { get; set; }
         public string ProprietarioIE_RG { get; set; }
         public string TipoVeiculo { get; set; }
+        public string ProprietarioRG_UF { get; set; }
+        public DateTime ProprietarioDataNascimento { get; set; }
+        public string ProprietarioNomeMae { get; set; }
+        public string TecnologiaRastreamento { get; set; }
+        public string CnpjEmpresaDeVinculo { get; set; }
+        public string CidadeOrigem { get; set; }
+        public string EstadoOrigem { get; set; }
     }
 }
