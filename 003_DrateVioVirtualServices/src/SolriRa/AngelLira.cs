@@ -11,6 +11,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Types.SolriRa.Gerenciadora;
+using DrateVio.Virtual.Types.SolriRa.Gerenciadora.Enums;
 using DrateVio.Virtual.Types.Enums;
 using System;
 using System.Collections.Generic;
