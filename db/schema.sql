@@ -1631,3 +1631,77 @@ create table if not exists averbacao (
     dataretorno timestamp,
     primary key (grupo, empresa, sequencia)
 );
+
+-- DMS-e: the monthly service declarations of a branch and the services taken in each (the batch's
+-- documents name them by filialdocumento and numerosequenciadocumento), the city's web service of a
+-- branch, and the XML exchanged with it (BLL.DmsDeclaracao, BLL.DMSe.DMSe)
+alter table documentoeletronicolote alter column versaolayout type varchar using versaolayout::varchar;
+alter table filial add column if not exists inscricaomunicipal varchar;
+create table if not exists dmse_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    serialcertificadodigital varchar,
+    urlwebservice varchar,
+    primary key (grupo, empresa, filial)
+);
+create table if not exists dmsdeclaracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    anoapuracao int4 not null,
+    mesapuracao int4 not null,
+    numeroprotocolo int8,
+    situacaodmse int4,
+    mensagemretorno text,
+    guia bytea,
+    primary key (grupo, empresa, filial, sequencia)
+);
+create table if not exists dmsdeclaracao_entrada (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    item int4 not null,
+    razaosocialfornecedor varchar,
+    cnpjcpfcodigofornecedor varchar,
+    codigoibgecidadefornecedor varchar,
+    cidadefornecedor varchar,
+    uffornecedor varchar(2),
+    paisfornecedor varchar,
+    inscricaoestadualfornecedor varchar,
+    inscricaomunicipalfornecedor varchar,
+    enderecofornecedor varchar,
+    numeroenderecofornecedor varchar,
+    complementoenderecofornecedor varchar,
+    bairrofornecedor varchar,
+    cepfornecedor varchar,
+    dddfonefornecedor varchar,
+    fonefornecedor varchar,
+    especiedocumento varchar,
+    seriedocumento varchar,
+    numerodocumento int8 not null default 0,
+    dtemissao varchar,
+    statusdocumento varchar,
+    codigomunicipiotributacao varchar,
+    tipoiss varchar,
+    valorservicos numeric(15,2) not null default 0,
+    valordesconto numeric(15,2) not null default 0,
+    valorbasecalculoiss numeric(15,2) not null default 0,
+    aliquotaiss numeric(7,2) not null default 0,
+    valoriss numeric(15,2) not null default 0,
+    primary key (grupo, empresa, filial, sequencia, item)
+);
+create table if not exists dmsdeclaracao_xml (
+    id bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    operacao int4 not null,
+    numeroprotocolo int8,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
+);

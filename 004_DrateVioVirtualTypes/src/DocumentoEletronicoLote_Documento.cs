@@ -13,7 +13,7 @@ namespace DrateVio.Virtual.Types
 		public int Empresa { get; set; }
 		public int? FilialDocumento { get; set; }
 		public int Grupo { get; set; }
-		public string NumeroSequenciaDocumento { get; set; }
+		public long? NumeroSequenciaDocumento { get; set; }
 		public int? SerieDocumento { get; set; }
 		public int Situacao { get; set; }
 		public int TipoDocumento { get; set; }

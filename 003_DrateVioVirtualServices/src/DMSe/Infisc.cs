@@ -82,7 +82,7 @@ namespace DrateVio.Virtual.Services.DMSe {
                     // Building the request XML and loading it into a document are in one try, so
                     // invalid XML is reported the same way as a failure to build it:
                     // Inconsistente, before anything is sent.
-                    lRetornoxml = new DMSe100(conexao).GerarXmlConsultarCriticaLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
+                    lRetornoxml = new DrateVio.Virtual.BLL.DMSe.v100.DMSe100(conexao).GerarXmlConsultarCriticaLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
                     xmlEnvio.LoadXml(lRetornoxml);
                 } catch (Exception ex) {
                     string strMessage = ex.Message == null ? string.Empty : ex.Message.ToString();
@@ -247,7 +247,7 @@ namespace DrateVio.Virtual.Services.DMSe {
                 }
 
                 try {
-                    lensaio = new DMSe100(conexao).GerarXmlConsultaLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
+                    lensaio = new DrateVio.Virtual.BLL.DMSe.v100.DMSe100(conexao).GerarXmlConsultaLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
                     xmlEnvio.LoadXml(lensaio);
                 } catch (Exception ex) {
                     string strMessage = ex.Message == null ? string.Empty : ex.Message.ToString();
@@ -346,7 +346,7 @@ namespace DrateVio.Virtual.Services.DMSe {
                 string lensaio, retornoWS;
 
                 try {
-                    lensaio = new DMSe100(conexao).GerarXmlEnvioLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
+                    lensaio = new DrateVio.Virtual.BLL.DMSe.v100.DMSe100(conexao).GerarXmlEnvioLote(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
                     xmlEnvio.LoadXml(lensaio);
                 } catch (Exception ex) {
                     string strMessage = ex.Message == null ? string.Empty : ex.Message.ToString();
@@ -495,7 +495,7 @@ namespace DrateVio.Virtual.Services.DMSe {
                 }
 
                 try {
-                    lensaio = new DMSe100(conexao).GerarXmlSolicitacaoGuia(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
+                    lensaio = new DrateVio.Virtual.BLL.DMSe.v100.DMSe100(conexao).GerarXmlSolicitacaoGuia(pGrupo, pEmpresa, pUf, pTipodocumento, pNumerolote);
                     xmlEnvio.LoadXml(lensaio);
                 } catch (Exception ex) {
                     string strMessage = ex.Message == null ? string.Empty : ex.Message.ToString();

@@ -5,12 +5,12 @@ namespace DrateVio.Virtual.Types.DMSe
 	[Serializable]
 	public class DMSeSelect1Retorno
 	{
-		public int Anoapuracao { get; set; }
+		public string Anoapuracao { get; set; }
 		public int Empresa { get; set; }
 		public int Filial { get; set; }
 		public int Grupo { get; set; }
 		public string Inscricaomunicipalfilial { get; set; }
-		public int Mesapuracao { get; set; }
+		public string Mesapuracao { get; set; }
 		public long Numerolote { get; set; }
 		public int Sequencia { get; set; }
 	}

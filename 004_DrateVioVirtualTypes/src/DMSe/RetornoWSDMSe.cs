@@ -32,6 +32,6 @@ namespace DrateVio.Virtual.Types.DMSe
 		public int TipoDocumento { get; set; }
 		public long NumeroLote { get; set; }
 		public bool Sucesso { get; set; }
-		public int SituacaoLoteDmse { get; set; }
+		public Enums.SituacaoLoteDmse SituacaoLoteDmse { get; set; }
 	}
 }

@@ -9,5 +9,6 @@ namespace DrateVio.Virtual.Types.IxlaNor
 		public int Filial { get; set; }
 		public int Grupo { get; set; }
 		public int Sequencia { get; set; }
+		public long? Numeroprotocolo { get; set; }
 	}
 }

@@ -6,6 +6,8 @@ namespace DrateVio.Virtual.Types.DMSe.XML.v100.envioXML
 	public class retornoCriticaLoteDms
 	{
 		public string sit { get; set; }
+		[System.Xml.Serialization.XmlElement("servicosTomados")]
+		public ServicosTomados ServicosTomados { get; set; }
 
 		/// <summary>The object that the XML text pXml holds.</summary>
 		public static retornoCriticaLoteDms Deserialize(string pXml)

@@ -6,6 +6,8 @@ namespace DrateVio.Virtual.Types.DMSe.XML.v100.retornoXml
 	public class confirmaLoteDms
 	{
 		public string mensagem { get; set; }
+		public confirmaLoteDmsLotes lotesAceitos { get; set; }
+		public confirmaLoteDmsLotes lotesRejeitados { get; set; }
 
 		/// <summary>The object that the XML text pXml holds.</summary>
 		public static confirmaLoteDms Deserialize(string pXml)

@@ -6,6 +6,8 @@ namespace DrateVio.Virtual.Types.DMSe.XML.v400.retornoXml
 	public class retornoCriticaLoteDms
 	{
 		public string sit { get; set; }
+		[System.Xml.Serialization.XmlElement("servicosTomados")]
+		public ServicosTomados ServicosTomados { get; set; }
 		public string mot { get; set; }
 
 		/// <summary>The object that the XML text pXml holds.</summary>
