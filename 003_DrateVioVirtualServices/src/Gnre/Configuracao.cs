@@ -73,7 +73,7 @@ namespace DrateVio.Virtual.Services.Gnre
         private void CarregarConfiguracaoEmpresa(Int32 pGrupo, Int32 pEmpresa)
         {
             Types.Empresa_Configuracao lEmpresaConfiguracao = new BLL.Empresa_Configuracao(this.conexao)
-                .AddColumn(Types.Enums.Columns.Empresa_Configuracao.CertificadoDigitalBinario)
+                .AddColumn(Types.Enums.Columns.Empresa_Configuracao.NumeroSerialCertificadoDigital)
                 .AddColumn(Types.Enums.Columns.Empresa_Configuracao.EnderecoServidorProxy)
                 .AddColumn(Types.Enums.Columns.Empresa_Configuracao.PortaServidorProxy)
                 .AddColumn(Types.Enums.Columns.Empresa_Configuracao.SenhaServidorProxy)
