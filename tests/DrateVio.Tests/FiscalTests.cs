@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Xml.Linq;
 using Xunit;
 
 namespace DrateVio.Tests
@@ -13,10 +15,37 @@ namespace DrateVio.Tests
             programa = pPrograma;
         }
 
+        private static readonly XNamespace ns = "DrateVio";
+
+        private string[] EnviarLoteDMSe(long pNumeroLote)
+        {
+            XDocument lRetorno = programa.Get("DMSe.asmx/EnviarLoteDMSe?pChaveAcessoWS=chave-9107-1&pGrupo=9107&pEmpresa=1&pUf=RS&pTipodocumento=60&pNumerolote=" + pNumeroLote);
+            return new[] { (string)lRetorno.Descendants(ns + "SituacaoLoteDmse").Single(), (string)lRetorno.Descendants(ns + "Mensagem").Single() };
+        }
+
         [Fact]
         public void DMSe_WsdlListaOsMetodos()
         {
             Assert.Equal(new[] { "ConsultarCriticaLoteDMSe", "ConsultarLoteDMSe", "EnviarLoteDMSe", "SolicitarGuiaLoteDMSe" }, programa.Operacoes("DMSe"));
+        }
+    
+        [Fact]
+        public void DMSe_EnviarLote_SoEnviaLotePendenteOuRejeitadoDeLayoutHomologadoEConfigurado()
+        {
+            Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+            Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9107, 1, 'chave-9107-1')");
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, versaolayout) values " +
+                         "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00')");
+            try
+            {
+                Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero lote 1 está com a situação diferente de pendente ou rejeitado." }, EnviarLoteDMSe(1));
+                Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero Lote 2 está com a versão layout 9.99 não homologada" }, EnviarLoteDMSe(2));
+                Assert.Equal(new[] { "Inconsistente", "Configuração de DMS-e não encontrada para o lote 3." }, EnviarLoteDMSe(3));
+            }
+            finally
+            {
+                Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+            }
         }
     }
 }
