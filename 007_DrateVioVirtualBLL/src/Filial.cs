@@ -24,6 +24,13 @@ namespace DrateVio.Virtual.BLL
                 return lFilial.Consultar<Types.Filial>("select * from filial where grupo = @grupo and empresa = @empresa and matriz = 1 order by codigo",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa)).FirstOrDefault();
         }
+
+        /// <summary>A filial; uma nova quando não existe.</summary>
+        public Types.Filial Select(int pGrupo, int pEmpresa, int pFilial)
+        {
+            return this.ConsultarUm<Types.Filial>("select * from filial where grupo = @grupo and empresa = @empresa and codigo = @filial",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial));
+        }
         #endregion
     }
 }
