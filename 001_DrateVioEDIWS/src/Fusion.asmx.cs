@@ -27,6 +27,8 @@ namespace DrateVio.EDIWS
             if (clienteEncoding.In(new[] { "unicode", "utf8" }) && !strConn.ConnectionString.ToLower().Contains("unicode=true"))
                 strConn.ConnectionString += ";unicode=true";
 
+            // Services.Fusion records what it exchanged through BLL classes built without a connection.
+            Generico.SetDefaultConnection(strConn);
             return strConn;
         }
 
