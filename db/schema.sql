@@ -1648,44 +1648,6 @@ alter table pagamentoeletronicofrete_parcela add column if not exists situacaoen
 create table if not exists contaapagar (
 -- Toll vouchers: the files exchanged with the administrator, numbered per voucher
 create table if not exists valepedagio_arquivo (
-
--- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
--- that the selection filters on, the issue, cancel and export dates; each system's address and login.
-alter table conhecimento add column if not exists remetente varchar;
-alter table conhecimento add column if not exists destinatario varchar;
-alter table conhecimento add column if not exists consignatario varchar;
-alter table conhecimento add column if not exists expedidor varchar;
-alter table conhecimento add column if not exists recebedor varchar;
-alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
-alter table conhecimento add column if not exists dtemissao timestamp;
-alter table conhecimento add column if not exists dtexportacaocliente timestamp;
-alter table conhecimento add column if not exists cancelado boolean not null default false;
-create table if not exists integracaocliente_configuracao (
-    sistema varchar not null,
-    grupo int4 not null,
-    empresa int4 not null,
-    urlwebservice varchar,
-    usuario varchar,
-    senha varchar,
-    primary key (sistema, grupo, empresa)
-);
-
--- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
--- and the instant up to which it was imported.
-create table if not exists importacao (
-    id bigserial primary key,
-    origem int4 not null,
-    urlwebservice varchar not null,
-    usuario varchar,
-    senha varchar,
-    dtultimaimportacao timestamp
-);
-
--- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
--- tables they fill, and the fields of a document's schema that a correction letter may name.
-create table if not exists pelvivioedi_importacao (
-    id bigserial primary key,
-    codigoeditipo int4 not null,
     grupo int4 not null,
     empresa int4 not null,
     filial int4 not null,
@@ -1808,6 +1770,48 @@ create table if not exists semparar_reciboviagem_pracas (
     primary key (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, numeroviagem, sequenciapraca)
 );
 alter table ixlanor.pagamentoeletronicofrete_parametro_administradora add column if not exists ambienteintegracaoadministradora int4;
+
+-- The CT-e of a period sent to a client's system (PointSystem's Gcte, BelreRen): the parties' CNPJ
+-- that the selection filters on, the issue, cancel and export dates; each system's address and login.
+alter table conhecimento add column if not exists remetente varchar;
+alter table conhecimento add column if not exists destinatario varchar;
+alter table conhecimento add column if not exists consignatario varchar;
+alter table conhecimento add column if not exists expedidor varchar;
+alter table conhecimento add column if not exists recebedor varchar;
+alter table conhecimento add column if not exists cnpjcpfcodigotomadorservico varchar;
+alter table conhecimento add column if not exists dtemissao timestamp;
+alter table conhecimento add column if not exists dtexportacaocliente timestamp;
+alter table conhecimento add column if not exists cancelado boolean not null default false;
+create table if not exists integracaocliente_configuracao (
+    sistema varchar not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    urlwebservice varchar,
+    usuario varchar,
+    senha varchar,
+    primary key (sistema, grupo, empresa)
+);
+
+-- The imports of fuel supplies (PelvivioImportacao): the supplier (origem), its address and login,
+-- and the instant up to which it was imported.
+create table if not exists importacao (
+    id bigserial primary key,
+    origem int4 not null,
+    urlwebservice varchar not null,
+    usuario varchar,
+    senha varchar,
+    dtultimaimportacao timestamp
+);
+
+-- Interno: the EDI lines loaded for an import (PelvivioEdi.ImportarEdi), the country and state code
+-- tables they fill, and the fields of a document's schema that a correction letter may name.
+create table if not exists pelvivioedi_importacao (
+    id bigserial primary key,
+    codigoeditipo int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
     usuario int4 not null,
     lote int8,
     linha int4 not null,
@@ -1902,4 +1906,77 @@ create table if not exists cadastro_cartao (
     ativoinativo int4,
     utilizacao int4,
     primary key (cnpjcpfcodigo, administradora, numero)
+
+-- DMS-e: the monthly service declarations of a branch and the services taken in each (the batch's
+-- documents name them by filialdocumento and numerosequenciadocumento), the city's web service of a
+-- branch, and the XML exchanged with it (BLL.DmsDeclaracao, BLL.DMSe.DMSe)
+alter table documentoeletronicolote alter column versaolayout type varchar using versaolayout::varchar;
+alter table filial add column if not exists inscricaomunicipal varchar;
+create table if not exists dmse_configuracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    serialcertificadodigital varchar,
+    urlwebservice varchar,
+    primary key (grupo, empresa, filial)
+);
+create table if not exists dmsdeclaracao (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    anoapuracao int4 not null,
+    mesapuracao int4 not null,
+    numeroprotocolo int8,
+    situacaodmse int4,
+    mensagemretorno text,
+    guia bytea,
+    primary key (grupo, empresa, filial, sequencia)
+);
+create table if not exists dmsdeclaracao_entrada (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    item int4 not null,
+    razaosocialfornecedor varchar,
+    cnpjcpfcodigofornecedor varchar,
+    codigoibgecidadefornecedor varchar,
+    cidadefornecedor varchar,
+    uffornecedor varchar(2),
+    paisfornecedor varchar,
+    inscricaoestadualfornecedor varchar,
+    inscricaomunicipalfornecedor varchar,
+    enderecofornecedor varchar,
+    numeroenderecofornecedor varchar,
+    complementoenderecofornecedor varchar,
+    bairrofornecedor varchar,
+    cepfornecedor varchar,
+    dddfonefornecedor varchar,
+    fonefornecedor varchar,
+    especiedocumento varchar,
+    seriedocumento varchar,
+    numerodocumento int8 not null default 0,
+    dtemissao varchar,
+    statusdocumento varchar,
+    codigomunicipiotributacao varchar,
+    tipoiss varchar,
+    valorservicos numeric(15,2) not null default 0,
+    valordesconto numeric(15,2) not null default 0,
+    valorbasecalculoiss numeric(15,2) not null default 0,
+    aliquotaiss numeric(7,2) not null default 0,
+    valoriss numeric(15,2) not null default 0,
+    primary key (grupo, empresa, filial, sequencia, item)
+);
+create table if not exists dmsdeclaracao_xml (
+    id bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    sequencia int4 not null,
+    operacao int4 not null,
+    numeroprotocolo int8,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
 );

@@ -1,17 +1,11 @@
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.SolriRa;
-using DrateVio.Virtual.BLL.SolriRa.AngelLira;
 using DrateVio.Virtual.DAL;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.Shared;
-using DrateVio.Virtual.Services.Shared.Entities;
-using DrateVio.Virtual.Services.Shared.Integracao;
-using DrateVio.Virtual.Services.Shared.Util;
 using DrateVio.Virtual.Util;
-using DrateVio.Virtual.Util.Attributes;
 using DrateVio.Virtual.Util.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Util.Models;
 using Newtonsoft.Json;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.SolriRa;
@@ -96,7 +90,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -143,7 +137,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -220,7 +214,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -236,7 +230,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             var Aceitos = retornoWS.Where(x => x.status == 0).FirstOrDefault();
             if (Aceitos != null)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
 
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
@@ -260,7 +254,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Rejeitados.ToList().ForEach(x =>
                 cMensagemRejeicao += x.motivo);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = "Rejeitado pela gerenciadora de risco: " + cMensagemRejeicao;
             }
             return retornoWSDrateVio;
@@ -300,7 +294,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -328,7 +322,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -372,7 +366,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -443,7 +437,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                                 " StackTrace: {2}", MsgExcp, MsgInner, MsgStack);
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -460,7 +454,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             var Aceitos = retornoWS.Where(x => x.status == 0).FirstOrDefault();
             if (Aceitos != null)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
 
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
@@ -485,7 +479,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 Rejeitados.ToList().ForEach(x =>
                 cMensagemRejeicao += x.motivo);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 // An empty reason string, either from no entries or from empty motivos, falls back
                 // to the generic message.
                 if (!string.IsNullOrEmpty(cMensagemRejeicao))
@@ -555,7 +549,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -588,7 +582,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -651,7 +645,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     if (retornoWS.Where(x => x.status == 11).FirstOrDefault() != null)
                     {
                         RetornoWSDrateVio retCadCliente = CadastrarCliente(lSequenciaGR, configuracao, gerenciamentoRiscoSelect.OrigemViagem);
-                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Autorizado)
+                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Sucesso)
                         {
                             // The resend uses the same xmlEnvio document built before the first
                             // send. Only the customer record on the service side changes between
@@ -673,7 +667,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     if (retornoWS.Where(x => x.status == 13).FirstOrDefault() != null)
                     {
                         RetornoWSDrateVio retCadCliente = CadastrarCliente(lSequenciaGR, configuracao, gerenciamentoRiscoSelect.DestinoViagem);
-                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Autorizado)
+                        if (retCadCliente.SituacaoEnvio == SituacaoEnvio.Sucesso)
                         {
                             retornoWS = TransmitirViagem(configuracao, xmlEnvio);
                         }
@@ -704,7 +698,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
 
@@ -772,7 +766,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 LogProvider.LogAtual.AddMensagem(StringLogEden, TipoMensagemLog.Erro);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 retornoWSDrateVio.Mensagem = StringLog;
                 return retornoWSDrateVio;
             }
@@ -792,7 +786,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             if (Aceitos != null)
             {
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 if (!string.IsNullOrEmpty(Aceitos.motivo))
                 {
                     retornoWSDrateVio.Mensagem = "Arquivo enviado com sucesso! " + Aceitos.motivo;
@@ -818,7 +812,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 string cMensagemAdicional = "";
                 pMensagemAdicional.ForEach(x => { cMensagemAdicional += x; });
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Rejeicao;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
                 // Additional messages from failed customer registrations are appended after a
                 // newline with no separator between them. Their order is origin first, then
                 // destination.
