@@ -7,7 +7,6 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Types.PEF;
 using System.Net;
-using DrateVio.Virtual.Util.Crypto;
 using DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras.Target

@@ -1,5 +1,5 @@
 // Generated-style SOAP client of the Target TMS freight service (tmsfrete.v2, BasicHttpBinding_FreteTMSService),
-// written from its callers (Services.PEF.Administradoras.Target2): the operations they call and their types.
+// written from its callers (Services.PEF.Administradoras.Target2 and Target.Versao2): the operations they call and their types.
 namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -13,58 +13,317 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarParticipante", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public ParticipanteResponse CadastrarAtualizarParticipante([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ParticipanteRequest participante) {
-            object[] results = this.Invoke("CadastrarAtualizarParticipante", new object[] { auth, participante });
+        public ParticipanteResponse CadastrarAtualizarParticipante([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ParticipanteRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarParticipante", new object[] { auth, requisicao });
             return ((ParticipanteResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarMotorista", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public MotoristaResponse CadastrarAtualizarMotorista([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] MotoristaRequest motorista) {
-            object[] results = this.Invoke("CadastrarAtualizarMotorista", new object[] { auth, motorista });
+        public MotoristaResponse CadastrarAtualizarMotorista([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] MotoristaRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarMotorista", new object[] { auth, requisicao });
             return ((MotoristaResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarTransportador", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public TransportadorResponse CadastrarAtualizarTransportador([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] TransportadorRequest transportador) {
-            object[] results = this.Invoke("CadastrarAtualizarTransportador", new object[] { auth, transportador });
+        public TransportadorResponse CadastrarAtualizarTransportador([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] TransportadorRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarTransportador", new object[] { auth, requisicao });
             return ((TransportadorResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CancelarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public CancelamentoOperacaoResponse CancelarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CancelamentoOperacaoRequest cancelamento) {
-            object[] results = this.Invoke("CancelarOperacaoTransporte", new object[] { auth, cancelamento });
+        public CancelamentoOperacaoResponse CancelarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CancelamentoOperacaoRequest requisicao) {
+            object[] results = this.Invoke("CancelarOperacaoTransporte", new object[] { auth, requisicao });
             return ((CancelamentoOperacaoResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public OperacaoTransporteResponse CadastrarAtualizarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] OperacaoTransporteRequest operacao) {
-            object[] results = this.Invoke("CadastrarAtualizarOperacaoTransporte", new object[] { auth, operacao });
+        public OperacaoTransporteResponse CadastrarAtualizarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] OperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarOperacaoTransporte", new object[] { auth, requisicao });
             return ((OperacaoTransporteResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/DeclararOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public DeclaracaoOperacaoTransporteResponse DeclararOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] DeclaracaoOperacaoTransporteRequest declaracao) {
-            object[] results = this.Invoke("DeclararOperacaoTransporte", new object[] { auth, declaracao });
+        public DeclaracaoOperacaoTransporteResponse DeclararOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] DeclaracaoOperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("DeclararOperacaoTransporte", new object[] { auth, requisicao });
             return ((DeclaracaoOperacaoTransporteResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/EncerrarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public EncerramentoOperacaoTransporteResponse EncerrarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] EncerramentoOperacaoTransporteRequest encerramento) {
-            object[] results = this.Invoke("EncerrarOperacaoTransporte", new object[] { auth, encerramento });
+        public EncerramentoOperacaoTransporteResponse EncerrarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] EncerramentoOperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("EncerrarOperacaoTransporte", new object[] { auth, requisicao });
             return ((EncerramentoOperacaoTransporteResponse)(results[0]));
         }
 
         [SoapDocumentMethod("http://tempuri.org/FreteTMSService/PagarParcelaIndividual", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
         [return: XmlElement(IsNullable=true)]
-        public PagamentoParcelaIndividualResponse PagarParcelaIndividual([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] PagamentoParcelaRequest pagamento) {
-            object[] results = this.Invoke("PagarParcelaIndividual", new object[] { auth, pagamento });
+        public PagamentoParcelaIndividualResponse PagarParcelaIndividual([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] PagamentoParcelaRequest requisicao) {
+            object[] results = this.Invoke("PagarParcelaIndividual", new object[] { auth, requisicao });
             return ((PagamentoParcelaIndividualResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/AssociarSubstituirCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public AssociacaoSubstituicaoCartaoResponse AssociarSubstituirCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] AssociacaoSubstituicaoCartaoRequest requisicao) {
+            object[] results = this.Invoke("AssociarSubstituirCartao", new object[] { auth, requisicao });
+            return ((AssociacaoSubstituicaoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/AtualizarPedagioAvulso", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public AtualizaCompraValePedagioResponse AtualizarPedagioAvulso([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] AtualizaCompraValePedagioRequest requisicao) {
+            object[] results = this.Invoke("AtualizarPedagioAvulso", new object[] { auth, requisicao });
+            return ((AtualizaCompraValePedagioResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarCartoesPortador", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public BuscarCartoesResponse BuscarCartoesPortador([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaCartoesRequest requisicao) {
+            object[] results = this.Invoke("BuscarCartoesPortador", new object[] { auth, requisicao });
+            return ((BuscarCartoesResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarCentroDeCusto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoCentroDeCustoResponse BuscarCentroDeCusto([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaCentroDeCustoRequest requisicao) {
+            object[] results = this.Invoke("BuscarCentroDeCusto", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoCentroDeCustoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarCombustivelAvulsoCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoBuscaCombustivelAvulsoCartaoResponse BuscarCombustivelAvulsoCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaCombustivelAvulsoCartaoRequest requisicao) {
+            object[] results = this.Invoke("BuscarCombustivelAvulsoCartao", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoBuscaCombustivelAvulsoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarCompraValePedagio", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoBuscaCompraValePedagioResponse BuscarCompraValePedagio([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaCompraValePedagioRequest requisicao) {
+            object[] results = this.Invoke("BuscarCompraValePedagio", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoBuscaCompraValePedagioResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarInformacoesContratacao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public BuscaInformacoesContratacaoResponse BuscarInformacoesContratacao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaInformacoesContratacaoRequest requisicao) {
+            object[] results = this.Invoke("BuscarInformacoesContratacao", new object[] { auth, requisicao });
+            return ((BuscaInformacoesContratacaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarMotorista", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoMotoristaResponse BuscarMotorista([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaMotoristaRequest requisicao) {
+            object[] results = this.Invoke("BuscarMotorista", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoMotoristaResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoOperacaoTransporteResponse BuscarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaOperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("BuscarOperacaoTransporte", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoOperacaoTransporteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarPagamentoAvulsoCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoBuscaPagamentoAvulsoCartaoResponse BuscarPagamentoAvulsoCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaPagamentoAvulsoCartaoRequest requisicao) {
+            object[] results = this.Invoke("BuscarPagamentoAvulsoCartao", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoBuscaPagamentoAvulsoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarParticipante", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoParticipanteResponse BuscarParticipante([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaParticipanteRequest requisicao) {
+            object[] results = this.Invoke("BuscarParticipante", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoParticipanteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarRoteiro", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoRoteiroResponse BuscarRoteiro([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaRoteiroRequest requisicao) {
+            object[] results = this.Invoke("BuscarRoteiro", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoRoteiroResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarTerminaisCarregamentoAutorizados", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public BuscaTerminaisCarregamentoAutorizadosResponse BuscarTerminaisCarregamentoAutorizados([XmlElement(IsNullable=true)] AutenticacaoRequest auth) {
+            object[] results = this.Invoke("BuscarTerminaisCarregamentoAutorizados", new object[] { auth });
+            return ((BuscaTerminaisCarregamentoAutorizadosResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarTransacoesFinanceiras", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoBuscaTransacoesFinanceirasResponse BuscarTransacoesFinanceiras([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaTransacoesFinanceirasRequest requisicao) {
+            object[] results = this.Invoke("BuscarTransacoesFinanceiras", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoBuscaTransacoesFinanceirasResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/BuscarTransportador", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public TransportadorResponse BuscarTransportador([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] BuscaTransportadorRequest requisicao) {
+            object[] results = this.Invoke("BuscarTransportador", new object[] { auth, requisicao });
+            return ((TransportadorResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarCentroDeCusto", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CentroDeCustoResponse CadastrarAtualizarCentroDeCusto([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CentroDeCustoRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarCentroDeCusto", new object[] { auth, requisicao });
+            return ((CentroDeCustoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarAtualizarDadosQuitacaoOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CadastroAtualizacaoDadosQuitacaoResponse CadastrarAtualizarDadosQuitacaoOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CadastroAtualizacaoDadosQuitacaoRequest requisicao) {
+            object[] results = this.Invoke("CadastrarAtualizarDadosQuitacaoOperacaoTransporte", new object[] { auth, requisicao });
+            return ((CadastroAtualizacaoDadosQuitacaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarRoteiro", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public RoteiroResponse CadastrarRoteiro([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] RoteiroRequest requisicao) {
+            object[] results = this.Invoke("CadastrarRoteiro", new object[] { auth, requisicao });
+            return ((RoteiroResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CadastrarRoteiroCustomizado", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CadastroRoteiroCustomizadoResponse CadastrarRoteiroCustomizado([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CadastroRoteiroCustomizadoRequest requisicao) {
+            object[] results = this.Invoke("CadastrarRoteiroCustomizado", new object[] { auth, requisicao });
+            return ((CadastroRoteiroCustomizadoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CalcularValorTabelaFrete", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CalculoValorTabelaFreteResponse CalcularValorTabelaFrete([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CalculoValorTabelaFreteRequest requisicao) {
+            object[] results = this.Invoke("CalcularValorTabelaFrete", new object[] { auth, requisicao });
+            return ((CalculoValorTabelaFreteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/CancelarCompraValePedagio", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CancelaCompraValePedagioResponse CancelarCompraValePedagio([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CancelaCompraValePedagioRequest requisicao) {
+            object[] results = this.Invoke("CancelarCompraValePedagio", new object[] { auth, requisicao });
+            return ((CancelaCompraValePedagioResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ComprarPedagioAvulso", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CompraValePedagioResponse ComprarPedagioAvulso([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CompraValePedagioRequest requisicao) {
+            object[] results = this.Invoke("ComprarPedagioAvulso", new object[] { auth, requisicao });
+            return ((CompraValePedagioResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ConfirmarPedagioTAG", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ConfirmarPedagioResponse ConfirmarPedagioTAG([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ConfirmacaoPedagioRequest requisicao) {
+            object[] results = this.Invoke("ConfirmarPedagioTAG", new object[] { auth, requisicao });
+            return ((ConfirmarPedagioResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ConsultarSituacaoEmpresaTransportadorAntt", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ConsultaSituacaoEmpresaTransportadorAnttResponse ConsultarSituacaoEmpresaTransportadorAntt([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ConsultaSituacaoEmpresaTransportadorAnttRequest requisicao) {
+            object[] results = this.Invoke("ConsultarSituacaoEmpresaTransportadorAntt", new object[] { auth, requisicao });
+            return ((ConsultaSituacaoEmpresaTransportadorAnttResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ConsultarSituacaoTransportadorAntt", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ConsultaSituacaoTransportadorAnttResponse ConsultarSituacaoTransportadorAntt([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ConsultaSituacaoTransportadorAnttRequest requisicao) {
+            object[] results = this.Invoke("ConsultarSituacaoTransportadorAntt", new object[] { auth, requisicao });
+            return ((ConsultaSituacaoTransportadorAnttResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/EmitirDocumento", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public EmissaoDocumentoResponse EmitirDocumento([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] EmissaoDocumentoRequest requisicao) {
+            object[] results = this.Invoke("EmitirDocumento", new object[] { auth, requisicao });
+            return ((EmissaoDocumentoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/FinalizarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public FinalizacaoOperacaoTransporteResponse FinalizarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] FinalizacaoOperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("FinalizarOperacaoTransporte", new object[] { auth, requisicao });
+            return ((FinalizacaoOperacaoTransporteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/GerarTokenParaAcesso", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public GeraTokenParaAcessoResponse GerarTokenParaAcesso([XmlElement(IsNullable=true)] AutenticacaoRequest auth) {
+            object[] results = this.Invoke("GerarTokenParaAcesso", new object[] { auth });
+            return ((GeraTokenParaAcessoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ListarRotas", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ResultadoPaginadoListarRotasClienteResponse ListarRotas([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ListarRotaClienteRequest requisicao) {
+            object[] results = this.Invoke("ListarRotas", new object[] { auth, requisicao });
+            return ((ResultadoPaginadoListarRotasClienteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ObterCustoRota", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ObtencaoCustoRotaResponse ObterCustoRota([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ObtencaoCustoRotaRequest requisicao) {
+            object[] results = this.Invoke("ObterCustoRota", new object[] { auth, requisicao });
+            return ((ObtencaoCustoRotaResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ObterDetalhesQuitacao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public DetalhesQuitacaoResponse ObterDetalhesQuitacao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ObterDetalhesQuitacaoRequest requisicao) {
+            object[] results = this.Invoke("ObterDetalhesQuitacao", new object[] { auth, requisicao });
+            return ((DetalhesQuitacaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/ObterInformacaoCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public InformacaoCartaoResponse ObterInformacaoCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] InformacaoCartaoRequest requisicao) {
+            object[] results = this.Invoke("ObterInformacaoCartao", new object[] { auth, requisicao });
+            return ((InformacaoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/RealizarPagamentoAvulsoCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public PagamentoAvulsoCartaoResponse RealizarPagamentoAvulsoCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] PagamentoAvulsoCartaoRequest requisicao) {
+            object[] results = this.Invoke("RealizarPagamentoAvulsoCartao", new object[] { auth, requisicao });
+            return ((PagamentoAvulsoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/RealizarPagamentoCombustivelAvulsoCartao", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public CombustivelAvulsoCartaoResponse RealizarPagamentoCombustivelAvulsoCartao([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] CombustivelAvulsoCartaoRequest requisicao) {
+            object[] results = this.Invoke("RealizarPagamentoCombustivelAvulsoCartao", new object[] { auth, requisicao });
+            return ((CombustivelAvulsoCartaoResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/RegistrarParcelaAdicional", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public ParcelaAdicionalResponse RegistrarParcelaAdicional([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] ParcelaAdicionalRequest requisicao) {
+            object[] results = this.Invoke("RegistrarParcelaAdicional", new object[] { auth, requisicao });
+            return ((ParcelaAdicionalResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/RetificarOperacaoTransporte", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public RetificacaoOperacaoTransporteResponse RetificarOperacaoTransporte([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] RetificacaoOperacaoTransporteRequest requisicao) {
+            object[] results = this.Invoke("RetificarOperacaoTransporte", new object[] { auth, requisicao });
+            return ((RetificacaoOperacaoTransporteResponse)(results[0]));
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/FreteTMSService/TrocarPlacaCompraValePedagioTAG", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        [return: XmlElement(IsNullable=true)]
+        public TrocaPlacaCompraValePedagioTAGResponse TrocarPlacaCompraValePedagioTAG([XmlElement(IsNullable=true)] AutenticacaoRequest auth, [XmlElement(IsNullable=true)] TrocaPlacaCompraValePedagioTAGRequest requisicao) {
+            object[] results = this.Invoke("TrocarPlacaCompraValePedagioTAG", new object[] { auth, requisicao });
+            return ((TrocaPlacaCompraValePedagioTAGResponse)(results[0]));
         }
     }
 
@@ -754,6 +1013,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class OperacaoTransporteParcelasResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -932,5 +1194,713 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class AssociacaoSubstituicaoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class AssociacaoSubstituicaoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class AtualizaCompraValePedagioRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class AtualizaCompraValePedagioResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaCartoesRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscarCartoesResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaCentroDeCustoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoCentroDeCustoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaCombustivelAvulsoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoBuscaCombustivelAvulsoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaCompraValePedagioRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoBuscaCompraValePedagioResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaInformacoesContratacaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaInformacoesContratacaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaMotoristaRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoMotoristaResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaOperacaoTransporteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoOperacaoTransporteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaPagamentoAvulsoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoBuscaPagamentoAvulsoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaParticipanteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoParticipanteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaRoteiroRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoRoteiroResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaTerminaisCarregamentoAutorizadosResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaTransacoesFinanceirasRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoBuscaTransacoesFinanceirasResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class BuscaTransportadorRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CentroDeCustoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CentroDeCustoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CadastroAtualizacaoDadosQuitacaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CadastroAtualizacaoDadosQuitacaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class RoteiroRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class RoteiroResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CadastroRoteiroCustomizadoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CadastroRoteiroCustomizadoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CalculoValorTabelaFreteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CalculoValorTabelaFreteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CancelaCompraValePedagioRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CancelaCompraValePedagioResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CompraValePedagioRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CompraValePedagioResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConfirmacaoPedagioRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConfirmarPedagioResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConsultaSituacaoEmpresaTransportadorAnttRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConsultaSituacaoEmpresaTransportadorAnttResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConsultaSituacaoTransportadorAnttRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ConsultaSituacaoTransportadorAnttResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class EmissaoDocumentoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class EmissaoDocumentoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class FinalizacaoOperacaoTransporteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class FinalizacaoOperacaoTransporteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class GeraTokenParaAcessoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ListarRotaClienteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ResultadoPaginadoListarRotasClienteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ObtencaoCustoRotaRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ObtencaoCustoRotaResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ObterDetalhesQuitacaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class DetalhesQuitacaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class InformacaoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class InformacaoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class PagamentoAvulsoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class PagamentoAvulsoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CombustivelAvulsoCartaoRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CombustivelAvulsoCartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ParcelaAdicionalRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ParcelaAdicionalResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class RetificacaoOperacaoTransporteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class RetificacaoOperacaoTransporteResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class TrocaPlacaCompraValePedagioTAGRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class TrocaPlacaCompraValePedagioTAGResponse {
+
+        [XmlElement(IsNullable=true)]
+        public ErroResponse Erro { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class ParticipanteDestinatarioAdicionalRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class DadosQuitacaoFreteRequest {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class Request {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class Requisicao {
     }
 }

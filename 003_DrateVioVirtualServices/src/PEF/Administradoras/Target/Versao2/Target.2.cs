@@ -1,12 +1,10 @@
 using Newtonsoft.Json;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.Administradoras.GeraArquivoOperacaoAgregado;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.WS.PEF.TARGET2;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Types.PEF.Return;
 using DrateVio.Virtual.Util;
 using System;
 using System.Linq;

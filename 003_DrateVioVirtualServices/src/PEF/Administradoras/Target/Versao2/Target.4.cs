@@ -1,10 +1,8 @@
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Services.WS.PEF.TARGET2;
 using DrateVio.Virtual.Types;
-using DrateVio.Virtual.Types.ConfiguracaoIntegracao;
+using static DrateVio.Virtual.Types.ConfiguracaoIntegracao;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.PEF.TARGET;
-using DrateVio.Virtual.Types.PEF.Target.Enum;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 using System;

@@ -7,7 +7,6 @@ using DrateVio.Virtual.DAL;
 using DrateVio.Virtual.Services.WS.PEF.TARGET2;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.PEF.PelvivioNet;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;

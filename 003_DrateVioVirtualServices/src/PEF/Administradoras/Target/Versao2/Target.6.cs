@@ -1,7 +1,6 @@
 using DrateVio.Virtual.Services.WS.PEF.TARGET2;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.ViewModel;
 using BLL = DrateVio.Virtual.BLL;
 using Util = DrateVio.Virtual.Util;
 using Request = DrateVio.Virtual.Services.WS.PEF.TARGET2.Request;
