@@ -1980,3 +1980,14 @@ create table if not exists dmsdeclaracao_xml (
     xmlretorno text,
     dtinc timestamp
 );
+-- The system's vehicle category an administrator's category stands for (BLL.AdministradoraPEF_CategoriaVeiculo.Select).
+alter table administradorapef_categoriaveiculo add column if not exists categoria varchar;
+-- What the administrators' answers leave on a contract (Services.PEF.Administradoras.Target.Versao2,
+-- BLL.PagamentoEletronicoFrete.CancelarIxlaNor).
+alter table pagamentoeletronicofrete add column if not exists situacao int4;
+alter table pagamentoeletronicofrete add column if not exists motivocancelamento varchar;
+alter table pagamentoeletronicofrete add column if not exists dttransmissao timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtcancelamento timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtencerramento timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtalt timestamp;
+alter table pagamentoeletronicofrete add column if not exists situacaoenvio int4;

@@ -20,5 +20,11 @@ namespace DrateVio.Virtual.Types
 		public int SituacaoEnvioDadosParcelas { get; set; }
 		public int SituacaoEnvioDadosViagem { get; set; }
 		public int Viagem { get; set; }
+		public int Situacao { get; set; }
+		public string MotivoCancelamento { get; set; }
+		public DateTime? DtTransmissao { get; set; }
+		public DateTime? DtCancelamento { get; set; }
+		public DateTime? DtEncerramento { get; set; }
+		public DateTime? DtAlt { get; set; }
 	}
 }

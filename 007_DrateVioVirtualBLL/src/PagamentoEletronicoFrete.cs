@@ -11,11 +11,40 @@ namespace DrateVio.Virtual.BLL
         }
         #endregion
 
+        #region Select
+        /// <summary>The contract; Sequencia 0 when there is none.</summary>
+        public Types.PagamentoEletronicoFrete Select(int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            return new DAL.PagamentoEletronicoFrete(this.Conexao).Select(pGrupo, pEmpresa, pSequenciaPEF);
+        }
+        #endregion
+
         #region Update
         /// <summary>Writes every field of the contract to its row (grupo, empresa, sequencia).</summary>
         public int Update(Types.PagamentoEletronicoFrete pPagamentoEletronicoFrete)
         {
             return this.Atualizar("pagamentoeletronicofrete", pPagamentoEletronicoFrete, "grupo", "empresa", "sequencia");
+        }
+        #endregion
+
+        #region CancelarIxlaNor
+        /// <summary>
+        /// Records in the system a cancellation the administrator accepted: the contract's situation
+        /// at the administrator, the reason, the protocol, its internal situation and the state of its
+        /// sending; pSituacaoAdministradora replaces the administrator's status text when given.
+        /// </summary>
+        public int CancelarIxlaNor(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pSituacaoPEF, string pMotivoCancelamento,
+            string pNumeroProtocoloCancelamento, int pSituacaoInterno, string pSituacaoAdministradora, int pSituacaoEnvio)
+        {
+            using (var lContrato = new PagamentoEletronicoFrete(pConexao))
+                return lContrato.Executar(
+                    @"update pagamentoeletronicofrete set situacaopef = @situacaopef, motivocancelamento = @motivo, numeroprotocolocancelamento = @protocolo,
+                             situacaointerno = @interno, situacaoadministradora = coalesce(nullif(@administradora, ''), situacaoadministradora),
+                             situacaoenvio = @envio, dtcancelamento = coalesce(dtcancelamento, now())
+                       where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                    Parametro("situacaopef", pSituacaoPEF), Parametro("motivo", pMotivoCancelamento), Parametro("protocolo", pNumeroProtocoloCancelamento),
+                    Parametro("interno", pSituacaoInterno), Parametro("administradora", pSituacaoAdministradora), Parametro("envio", pSituacaoEnvio),
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
         }
         #endregion
     }

@@ -16,7 +16,7 @@ namespace DrateVio.Virtual.Types.PEF
 		public string AgenciaComDigito { get; set; }
 		public int? Banco { get; set; }
 		public string ContaComDigito { get; set; }
-		public int FormaPagamento { get; set; }
-		public string TipoConta { get; set; }
+		public Enums.FormaPagamento FormaPagamento { get; set; }
+		public Enums.TipoContaDepositoFrete TipoConta { get; set; }
 	}
 }

@@ -15,7 +15,7 @@ namespace DrateVio.Virtual.Types.PEF
 		public int Grupo { get; set; }
 		public int SequenciaContaAPagar { get; set; }
 		public int Unidade { get; set; }
-		public string TipoCalculo { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoCalculo TipoCalculo { get; set; }
 		public int? sequenciaparcela { get; set; }
 		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesPagto { get; set; }
 	}

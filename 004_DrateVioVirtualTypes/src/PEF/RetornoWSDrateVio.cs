@@ -48,7 +48,7 @@ namespace DrateVio.Virtual.Types.PEF
 			this.EmpresaPEF = pArgumentos.Empresa;
 			this.SequenciaPEF = pArgumentos.SequenciaPEF;
 		}
-		public DateTime? DataObject { get; set; }
+		public object DataObject { get; set; }
 		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

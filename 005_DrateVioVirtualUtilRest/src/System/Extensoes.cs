@@ -37,5 +37,13 @@ namespace System
             return lTexto.ToString().Normalize(System.Text.NormalizationForm.FormC);
         }
         #endregion
+
+        #region Right
+        /// <summary>Os últimos pTamanho caracteres de pTexto (o texto todo quando é mais curto).</summary>
+        public static string Right(this string pTexto, int pTamanho)
+        {
+            return pTexto.Length <= pTamanho ? pTexto : pTexto.Substring(pTexto.Length - pTamanho);
+        }
+        #endregion
     }
 }

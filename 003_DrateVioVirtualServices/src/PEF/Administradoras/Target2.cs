@@ -1145,11 +1145,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 par.NumeroParcela = 0;
                 par.DataVencimento = item.DtVencimento;
                 // Transfer maps to form 1. Any other payment form is sent as 2.
-                par.FormaPagamento = item.InformacoesPagto.FormaPagamento == FormaPagamento.Transferencia ? 1 : 2;//Enum<FormasPagamentoENUM>(1)
+                par.FormaPagamento = item.InformacoesPagto.FormaPagamento == FormaPagamento.ContaBancariaAssociada ? 1 : 2;//Enum<FormasPagamentoENUM>(1)
                 if (item.InformacoesPagto.NumeroCartao != null)
                     par.CartaoPagamento = item.InformacoesPagto.NumeroCartao;
                 par.CodigoBanco = item.InformacoesPagto.Banco.HasValue ? item.InformacoesPagto.Banco.ToString() : null;
-                par.FlagContaPoupanca = item.InformacoesPagto.TipoConta == DrateVio.Virtual.Types.PEF.Enums.TipoContaDepositoFrete.Poupanca;
+                par.FlagContaPoupanca = item.InformacoesPagto.TipoConta == DrateVio.Virtual.Types.PEF.Enums.TipoContaDepositoFrete.ContaPoupanca;
                 par.AgenciaDeposito = item.InformacoesPagto.Agencia;
                 par.ContaDeposito = item.InformacoesPagto.Conta;
                 par.DigitoContaDeposito = item.InformacoesPagto.DigitoConta;

@@ -14,6 +14,10 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Nao = 6,
 		Sim = 7,
 		Processado = 8,
-		FalhaProcessamento = 9
+		FalhaProcessamento = 9,
+		Aprovado = 10,
+		NaoAprovado = 11,
+		Cancelado = 12,
+		Encerrado = 13
 	}
 }

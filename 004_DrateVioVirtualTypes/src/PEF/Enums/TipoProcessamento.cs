@@ -25,6 +25,21 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		IntegarParcela = 17,
 		IntegarViagem_FinalizarViagem = 18,
 		Adiantamento_SolicitarPagamento = 19,
-		Adiantamento_BaixarViagem = 20
+		Adiantamento_BaixarViagem = 20,
+		Autorizacao = 21,
+		Backlog = 22,
+		CadastrarMotorista = 23,
+		CadastrarTransportador = 24,
+		Cancelar = 25,
+		CriarViagem = 26,
+		EncerrarViagem = 27,
+		Envio = 28,
+		Geracao = 29,
+		OperacaoGeral = 30,
+		PagarParcelaIndividual = 31,
+		Processar = 32,
+		Query = 33,
+		RegistrarParcelaAdicional = 34,
+		WSProcessarOperacaoTransporte = 35
 	}
 }

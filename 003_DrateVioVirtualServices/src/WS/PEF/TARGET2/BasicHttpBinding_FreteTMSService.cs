@@ -770,6 +770,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public string ProtocoloCancelamento { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? DataCancelamento { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -850,7 +853,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
         public string ItemFinanceiro { get; set; }
 
         [XmlArray(IsNullable=true)]
-        public string[] ListaDestinatariosAdicionais { get; set; }
+        public ParticipanteDestinatarioAdicionalRequest[] ListaDestinatariosAdicionais { get; set; }
 
         [XmlElement(IsNullable=true)]
         public int? ModoCompraValePedagio { get; set; }
@@ -1137,6 +1140,8 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public string NumeroCIOT { get; set; }
+
+        public int IdOperacaoTransporte { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1175,6 +1180,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public string ProtocoloEncerramento { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? DataEncerramento { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1183,6 +1191,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class PagamentoParcelaRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1202,6 +1216,21 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class AssociacaoSubstituicaoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CnpjCartaoEmpresarial { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string CpfPortadorCartao { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MotivoCancelamento { get; set; }
+
+        [XmlIgnore()]
+        public bool MotivoCancelamentoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroNovoCartao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1221,6 +1250,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class AtualizaCompraValePedagioRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Placa { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1240,6 +1278,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaCartoesRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CPFCNPJ { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1251,6 +1292,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public CartaoResponse[] ListaCartoesAtivos { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1259,6 +1303,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaCentroDeCustoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1278,6 +1334,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaCombustivelAvulsoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1297,6 +1365,24 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaCompraValePedagioRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1316,6 +1402,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaInformacoesContratacaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CpfCnpj { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1335,6 +1424,33 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaMotoristaRequest {
+
+        [XmlElement(IsNullable=true)]
+        public bool? Ativo { get; set; }
+
+        [XmlIgnore()]
+        public bool AtivoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string CPF { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? IdMotorista { get; set; }
+
+        [XmlIgnore()]
+        public bool IdMotoristaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1354,6 +1470,33 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaOperacaoTransporteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CIOT { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacao { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? StatusOperacao { get; set; }
+
+        [XmlIgnore()]
+        public bool StatusOperacaoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1365,6 +1508,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public OperacaoTransporteItemResponse[] Itens { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1373,6 +1519,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaPagamentoAvulsoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1392,6 +1550,33 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaParticipanteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public bool? Ativo { get; set; }
+
+        [XmlIgnore()]
+        public bool AtivoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? IdParticipante { get; set; }
+
+        [XmlIgnore()]
+        public bool IdParticipanteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string CPFCNPJ { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1411,6 +1596,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaRoteiroRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1441,6 +1638,53 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaTransacoesFinanceirasRequest {
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? DataFimPeriodo { get; set; }
+
+        [XmlIgnore()]
+        public bool DataFimPeriodoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? DataInicioPeriodo { get; set; }
+
+        [XmlIgnore()]
+        public bool DataInicioPeriodoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? IdEntidadeTransacaoFinanceira { get; set; }
+
+        [XmlIgnore()]
+        public bool IdEntidadeTransacaoFinanceiraSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public bool? Pago { get; set; }
+
+        [XmlIgnore()]
+        public bool PagoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? TipoBuscaUnitaria { get; set; }
+
+        [XmlIgnore()]
+        public bool TipoBuscaUnitariaSpecified { get; set; }
+
+        public int TipoTransacaoFinanceira { get; set; }
+
+        [XmlIgnore()]
+        public bool TipoTransacaoFinanceiraSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1460,6 +1704,21 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class BuscaTransportadorRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CPFCNPJ { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1468,6 +1727,14 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CentroDeCustoRequest {
+
+        public int Instrucao { get; set; }
+
+        [XmlIgnore()]
+        public bool InstrucaoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Descricao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1487,6 +1754,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CadastroAtualizacaoDadosQuitacaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public DadosQuitacaoFreteRequest DadosQuitacao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1506,6 +1782,21 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class RoteiroRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string Nome { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioOrigemCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioDestinoCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1525,6 +1816,21 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CadastroRoteiroCustomizadoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string Nome { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioOrigemCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioDestinoCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1544,6 +1850,30 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CalculoValorTabelaFreteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioOrigemCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioDestinoCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? CategoriaVeiculo { get; set; }
+
+        [XmlIgnore()]
+        public bool CategoriaVeiculoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public decimal? PesoCarga { get; set; }
+
+        [XmlIgnore()]
+        public bool PesoCargaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1563,6 +1893,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CancelaCompraValePedagioRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1582,6 +1918,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CompraValePedagioRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Placa { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1601,6 +1946,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ConfirmacaoPedagioRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1620,6 +1971,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ConsultaSituacaoEmpresaTransportadorAnttRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CPFCNPJ { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string RNTRC { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1639,6 +1996,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ConsultaSituacaoTransportadorAnttRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string CPFCNPJ { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string RNTRC { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1658,6 +2021,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class EmissaoDocumentoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1677,6 +2046,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class FinalizacaoOperacaoTransporteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1707,6 +2082,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ListarRotaClienteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? NumeroPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool NumeroPaginaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? QuantidadeItensPorPagina { get; set; }
+
+        [XmlIgnore()]
+        public bool QuantidadeItensPorPaginaSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1726,6 +2113,24 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ObtencaoCustoRotaRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioOrigemCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioDestinoCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? CategoriaVeiculo { get; set; }
+
+        [XmlIgnore()]
+        public bool CategoriaVeiculoSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1745,6 +2150,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ObterDetalhesQuitacaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1764,6 +2175,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class InformacaoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroCartao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1775,6 +2189,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public InformacaoPortadorResponse InfoPortador { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public bool? Vinculado { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1783,6 +2203,47 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class PagamentoAvulsoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string Comentario { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? IdCentroDeCusto { get; set; }
+
+        [XmlIgnore()]
+        public bool IdCentroDeCustoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string IdIntegrador { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string ItemFinanceiro { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public long? NSU { get; set; }
+
+        [XmlIgnore()]
+        public bool NSUSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroCartao { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroDocumentoEmbarque { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Placa { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public bool? ProcessarManualmente { get; set; }
+
+        [XmlIgnore()]
+        public bool ProcessarManualmenteSpecified { get; set; }
+
+        public decimal Valor { get; set; }
+
+        [XmlIgnore()]
+        public bool ValorSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1802,6 +2263,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CombustivelAvulsoCartaoRequest {
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroCartao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1821,6 +2285,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ParcelaAdicionalRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public OperacaoTransporteParcelaRequest[] Parcelas { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1840,6 +2313,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class RetificacaoOperacaoTransporteRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public OperacaoTransporteParcelaRequest[] Parcelas { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public OperacaoTransporteVeiculoRequest[] Veiculos { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1859,6 +2344,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class TrocaPlacaCompraValePedagioTAGRequest {
+
+        [XmlElement(IsNullable=true)]
+        public int? IdOperacaoTransporte { get; set; }
+
+        [XmlIgnore()]
+        public bool IdOperacaoTransporteSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Placa { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1902,5 +2396,49 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class Requisicao {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class CartaoResponse {
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroCartao { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class InformacaoPortadorResponse {
+
+        [XmlElement(IsNullable=true)]
+        public string Cpf { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NomeCompleto { get; set; }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
+    public partial class OperacaoTransporteItemResponse {
+
+        [XmlElement(IsNullable=true)]
+        public string CIOT { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string StatusOperacao { get; set; }
+
+        public int IdOperacaoTransporte { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string MensagemRetorno { get; set; }
     }
 }

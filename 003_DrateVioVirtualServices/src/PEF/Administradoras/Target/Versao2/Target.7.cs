@@ -442,7 +442,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
         /// </summary>
         private AutenticacaoRequest ObtemAutenticacaoRequest()
         {
-            AdministradoraPEF_Configuracao administradoraPEF = new DrateVio.Virtual.BLL.AdministradoraPEF_Configuracao(Conexao).Select((int)Types.PEF.Enums.Adiministradora.Ticket_Log, PEF.Grupo, PEF.Empresa);
+            Types.AdministradoraPEF_Configuracao administradoraPEF = new DrateVio.Virtual.BLL.AdministradoraPEF_Configuracao(Conexao).Select((int)Types.PEF.Enums.Adiministradora.Ticket_Log, PEF.Grupo, PEF.Empresa);
 
             // With no configuration row there are no credentials to send. Throwing here stops the
             // call instead of signing in with empty values.

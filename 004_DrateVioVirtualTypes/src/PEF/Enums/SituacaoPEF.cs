@@ -1,0 +1,11 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	/// <summary>Where a freight contract stands in the system (pagamentoeletronicofrete.situacaointerno).</summary>
+	public enum SituacaoPEF
+	{
+		Aberto = 1,
+		Cancelado = 2
+	}
+}
