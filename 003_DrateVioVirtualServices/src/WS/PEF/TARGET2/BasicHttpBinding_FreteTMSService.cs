@@ -526,6 +526,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public string VariacaoContaPoupanca { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string DigitoContaCorrente { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1784,19 +1787,30 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     public partial class RoteiroRequest {
 
         [XmlElement(IsNullable=true)]
-        public string Nome { get; set; }
+        public string NomeRoteiro { get; set; }
 
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioOrigemCodigoIBGE { get; set; }
-
-        [XmlIgnore()]
-        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
-
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioDestinoCodigoIBGE { get; set; }
+        public int CategoriaVeiculo { get; set; }
 
         [XmlIgnore()]
-        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+        public bool CategoriaVeiculoSpecified { get; set; }
+
+        public int CodigoIBGEMunicipioOrigem { get; set; }
+
+        [XmlIgnore()]
+        public bool CodigoIBGEMunicipioOrigemSpecified { get; set; }
+
+        public int CodigoIBGEMunicipioDestino { get; set; }
+
+        [XmlIgnore()]
+        public bool CodigoIBGEMunicipioDestinoSpecified { get; set; }
+
+        public bool RotaOtimizada { get; set; }
+
+        [XmlIgnore()]
+        public bool RotaOtimizadaSpecified { get; set; }
+
+        [XmlArray(IsNullable=true)]
+        public int[] CodigosIBGEMunicipioParadas { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1808,6 +1822,8 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        public int IdRoteiro { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1818,19 +1834,17 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     public partial class CadastroRoteiroCustomizadoRequest {
 
         [XmlElement(IsNullable=true)]
-        public string Nome { get; set; }
+        public string NomeRoteiro { get; set; }
 
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioOrigemCodigoIBGE { get; set; }
-
-        [XmlIgnore()]
-        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
-
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioDestinoCodigoIBGE { get; set; }
+        public int CodigoIBGEMunicipioOrigem { get; set; }
 
         [XmlIgnore()]
-        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+        public bool CodigoIBGEMunicipioOrigemSpecified { get; set; }
+
+        public int CodigoIBGEMunicipioDestino { get; set; }
+
+        [XmlIgnore()]
+        public bool CodigoIBGEMunicipioDestinoSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1894,11 +1908,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CancelaCompraValePedagioRequest {
 
-        [XmlElement(IsNullable=true)]
-        public int? IdOperacaoTransporte { get; set; }
+        public int IdCompraValePedagio { get; set; }
 
         [XmlIgnore()]
-        public bool IdOperacaoTransporteSpecified { get; set; }
+        public bool IdCompraValePedagioSpecified { get; set; }
+
+        public bool ViaFacil { get; set; }
+
+        [XmlIgnore()]
+        public bool ViaFacilSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1919,14 +1937,90 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class CompraValePedagioRequest {
 
+        public int IdModoCompraValePedagio { get; set; }
+
+        [XmlIgnore()]
+        public bool IdModoCompraValePedagioSpecified { get; set; }
+
+        public int IdRotaModelo { get; set; }
+
+        [XmlIgnore()]
+        public bool IdRotaModeloSpecified { get; set; }
+
+        public int CodigoCategoriaVeiculo { get; set; }
+
+        [XmlIgnore()]
+        public bool CodigoCategoriaVeiculoSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioOrigemCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public int? MunicipioDestinoCodigoIBGE { get; set; }
+
+        [XmlIgnore()]
+        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroCartao { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string MotoristaNome { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string MotoristaCPF { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string MotoristaRNTRC { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string IdIntegrador { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string CodigoCentroDeCusto { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string NumeroDocumentoEmbarque { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string ItemFinanceiro { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? InicioVigencia { get; set; }
+
+        [XmlIgnore()]
+        public bool InicioVigenciaSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public System.DateTime? FimVigencia { get; set; }
+
+        [XmlIgnore()]
+        public bool FimVigenciaSpecified { get; set; }
+
+        public decimal ValorPrevioCalculado { get; set; }
+
+        [XmlIgnore()]
+        public bool ValorPrevioCalculadoSpecified { get; set; }
+
+        public bool CompraSimples { get; set; }
+
+        [XmlIgnore()]
+        public bool CompraSimplesSpecified { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string DadosComplementares { get; set; }
+
+        [XmlElement(IsNullable=true)]
+        public string Placa { get; set; }
+
         [XmlElement(IsNullable=true)]
         public int? IdOperacaoTransporte { get; set; }
 
         [XmlIgnore()]
         public bool IdOperacaoTransporteSpecified { get; set; }
-
-        [XmlElement(IsNullable=true)]
-        public string Placa { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1938,6 +2032,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        public int IdCompraValePedagio { get; set; }
+
+        public long CodigoRegistroValePedagio { get; set; }
+
+        public decimal ValorCompra { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -1947,11 +2047,10 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ConfirmacaoPedagioRequest {
 
-        [XmlElement(IsNullable=true)]
-        public int? IdOperacaoTransporte { get; set; }
+        public int IdCompraValePedagioViaFacil { get; set; }
 
         [XmlIgnore()]
-        public bool IdOperacaoTransporteSpecified { get; set; }
+        public bool IdCompraValePedagioViaFacilSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -2114,20 +2213,17 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
     [XmlType(Namespace="http://tmsfrete.v2.targetmp.com.br")]
     public partial class ObtencaoCustoRotaRequest {
 
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioOrigemCodigoIBGE { get; set; }
+        public int IdRotaModelo { get; set; }
 
         [XmlIgnore()]
-        public bool MunicipioOrigemCodigoIBGESpecified { get; set; }
+        public bool IdRotaModeloSpecified { get; set; }
 
-        [XmlElement(IsNullable=true)]
-        public int? MunicipioDestinoCodigoIBGE { get; set; }
+        public int ModoPagamentoRota { get; set; }
 
         [XmlIgnore()]
-        public bool MunicipioDestinoCodigoIBGESpecified { get; set; }
+        public bool ModoPagamentoRotaSpecified { get; set; }
 
-        [XmlElement(IsNullable=true)]
-        public int? CategoriaVeiculo { get; set; }
+        public int CategoriaVeiculo { get; set; }
 
         [XmlIgnore()]
         public bool CategoriaVeiculoSpecified { get; set; }
@@ -2142,6 +2238,8 @@ namespace DrateVio.Virtual.Services.WS.PEF.TARGET2 {
 
         [XmlElement(IsNullable=true)]
         public ErroResponse Erro { get; set; }
+
+        public decimal ValorPedagioTotal { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]

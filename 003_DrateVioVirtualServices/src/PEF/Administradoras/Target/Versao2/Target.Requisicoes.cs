@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
     /// The requests of the operations that no other piece of this class builds: lists go page by
     /// page (the first page, of ItensPorPagina items); an operation on the contract's transport
     /// operation names it by its id at Target; a route goes by the contract's origin and
-    /// destination; a card, by the contract's toll card.
+    /// destination; a toll purchase, by the contract's trip id at Target; a card, by the contract's toll card.
     /// </summary>
     public partial class Target
     {
@@ -63,14 +63,32 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
         private CompraValePedagioRequest ObtemCompraValePedagioRequest()
         {
-            int? id = ObtemIdOperacaoTransporte();
-            return new CompraValePedagioRequest() { IdOperacaoTransporte = id, IdOperacaoTransporteSpecified = id.HasValue, Placa = PEF.PlacaVeiculo };
+            CompraValePedagioRequest request = new CompraValePedagioRequest()
+            {
+                IdModoCompraValePedagio = 1, IdModoCompraValePedagioSpecified = true,
+                CodigoCategoriaVeiculo = ObtemCategoriaVeiculo(), CodigoCategoriaVeiculoSpecified = true,
+                NumeroCartao = PEF.numerocartaovalepedagio,
+                Placa = PEF.PlacaVeiculo,
+                MotoristaNome = PEF.Motorista == null ? null : PEF.Motorista.RazaoSocial,
+                MotoristaCPF = PEF.Motorista == null ? null : PEF.Motorista.Codigo,
+                IdIntegrador = string.Format("{0}-{1}-{2}-{3}-{4}", PEF.Grupo, PEF.Empresa, PEF.Filial, PEF.Unidade, PEF.SequenciaPEF),
+                InicioVigencia = PEF.DtPrevisaoSaida, InicioVigenciaSpecified = PEF.DtPrevisaoSaida.HasValue,
+                FimVigencia = PEF.DtPrevisaoChegada, FimVigenciaSpecified = PEF.DtPrevisaoChegada.HasValue,
+                CompraSimples = false, CompraSimplesSpecified = true
+            };
+            request.MunicipioOrigemCodigoIBGE = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
+            request.MunicipioOrigemCodigoIBGESpecified = request.MunicipioOrigemCodigoIBGE.HasValue;
+            request.MunicipioDestinoCodigoIBGE = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
+            request.MunicipioDestinoCodigoIBGESpecified = request.MunicipioDestinoCodigoIBGE.HasValue;
+            return request;
         }
 
+        /// <summary>The contract's toll purchase (its id at Target is the contract's trip id there).</summary>
         private CancelaCompraValePedagioRequest ObtemCancelaCompraValePedagioRequest()
         {
-            int? id = ObtemIdOperacaoTransporte();
-            return new CancelaCompraValePedagioRequest() { IdOperacaoTransporte = id, IdOperacaoTransporteSpecified = id.HasValue };
+            int id;
+            bool temId = int.TryParse(PEF.IDViagemAdministradora, out id);
+            return new CancelaCompraValePedagioRequest() { IdCompraValePedagio = id, IdCompraValePedagioSpecified = temId, ViaFacil = false, ViaFacilSpecified = true };
         }
 
         private TrocaPlacaCompraValePedagioTAGRequest ObtemTrocaPlacaCompraValePedagioTAGRequest()
@@ -81,8 +99,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
         private ConfirmacaoPedagioRequest ObtemConfirmacaoPedagioRequest()
         {
-            int? id = ObtemIdOperacaoTransporte();
-            return new ConfirmacaoPedagioRequest() { IdOperacaoTransporte = id, IdOperacaoTransporteSpecified = id.HasValue };
+            int id;
+            bool temId = int.TryParse(PEF.IDViagemAdministradora, out id);
+            return new ConfirmacaoPedagioRequest() { IdCompraValePedagioViaFacil = id, IdCompraValePedagioViaFacilSpecified = temId };
         }
 
         private FinalizacaoOperacaoTransporteRequest ObtemFinalizacaoOperacaoTransporteRequest()
@@ -131,33 +150,34 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
         private RoteiroRequest ObtemRoteiroRequest()
         {
-            RoteiroRequest request = new RoteiroRequest() { Nome = PEF.extensaotrajeto };
-            request.MunicipioOrigemCodigoIBGE = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
-            request.MunicipioOrigemCodigoIBGESpecified = request.MunicipioOrigemCodigoIBGE.HasValue;
-            request.MunicipioDestinoCodigoIBGE = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
-            request.MunicipioDestinoCodigoIBGESpecified = request.MunicipioDestinoCodigoIBGE.HasValue;
+            RoteiroRequest request = new RoteiroRequest() { NomeRoteiro = PEF.extensaotrajeto };
+            int? origem = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
+            int? destino = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
+            request.CodigoIBGEMunicipioOrigem = origem ?? 0;
+            request.CodigoIBGEMunicipioOrigemSpecified = origem.HasValue;
+            request.CodigoIBGEMunicipioDestino = destino ?? 0;
+            request.CodigoIBGEMunicipioDestinoSpecified = destino.HasValue;
+            request.CategoriaVeiculo = ObtemCategoriaVeiculo();
+            request.CategoriaVeiculoSpecified = true;
             return request;
         }
 
         private CadastroRoteiroCustomizadoRequest ObtemCadastroRoteiroCustomizadoRequest()
         {
-            CadastroRoteiroCustomizadoRequest request = new CadastroRoteiroCustomizadoRequest() { Nome = PEF.extensaotrajeto };
-            request.MunicipioOrigemCodigoIBGE = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
-            request.MunicipioOrigemCodigoIBGESpecified = request.MunicipioOrigemCodigoIBGE.HasValue;
-            request.MunicipioDestinoCodigoIBGE = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
-            request.MunicipioDestinoCodigoIBGESpecified = request.MunicipioDestinoCodigoIBGE.HasValue;
+            CadastroRoteiroCustomizadoRequest request = new CadastroRoteiroCustomizadoRequest() { NomeRoteiro = PEF.extensaotrajeto };
+            int? origem = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
+            int? destino = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
+            request.CodigoIBGEMunicipioOrigem = origem ?? 0;
+            request.CodigoIBGEMunicipioOrigemSpecified = origem.HasValue;
+            request.CodigoIBGEMunicipioDestino = destino ?? 0;
+            request.CodigoIBGEMunicipioDestinoSpecified = destino.HasValue;
             return request;
         }
 
-        /// <summary>The toll cost of the contract's route for its vehicle's category at Target.</summary>
+        /// <summary>The toll cost at Target of the route for the contract's vehicle category, paid by card.</summary>
         private ObtencaoCustoRotaRequest ObtemObtencaoCustoRotaRequest()
         {
-            ObtencaoCustoRotaRequest request = new ObtencaoCustoRotaRequest() { CategoriaVeiculo = ObtemCategoriaVeiculo(), CategoriaVeiculoSpecified = true };
-            request.MunicipioOrigemCodigoIBGE = PEF.EnderecoOrigem == null ? null : PEF.EnderecoOrigem.CodigoIbgeCidade;
-            request.MunicipioOrigemCodigoIBGESpecified = request.MunicipioOrigemCodigoIBGE.HasValue;
-            request.MunicipioDestinoCodigoIBGE = PEF.EnderecoDestino == null ? null : PEF.EnderecoDestino.CodigoIbgeCidade;
-            request.MunicipioDestinoCodigoIBGESpecified = request.MunicipioDestinoCodigoIBGE.HasValue;
-            return request;
+            return new ObtencaoCustoRotaRequest() { ModoPagamentoRota = 1, ModoPagamentoRotaSpecified = true, CategoriaVeiculo = ObtemCategoriaVeiculo(), CategoriaVeiculoSpecified = true };
         }
 
         /// <summary>The freight of the contract's route, vehicle category and load by the ANTT table.</summary>
