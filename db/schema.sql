@@ -1991,3 +1991,25 @@ alter table pagamentoeletronicofrete add column if not exists dtcancelamento tim
 alter table pagamentoeletronicofrete add column if not exists dtencerramento timestamp;
 alter table pagamentoeletronicofrete add column if not exists dtalt timestamp;
 alter table pagamentoeletronicofrete add column if not exists situacaoenvio int4;
+-- An administrator's financial reconciliation records, one per call, as the company imported them
+-- (BLL.PagamentoEletronicoFrete.SelectFncPEFProcConciliacaoFinanceira).
+create table if not exists pagamentoeletronicofrete_conciliacao (
+    id serial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    administradora int4 not null,
+    usuario int4,
+    registro text,
+    dtinc timestamp
+);
+create or replace function fnc_pef_proc_conciliacao_financeira(pusuario int4, pgrupo int4, pempresa int4, padministradora int4, pjson text)
+returns table (erro boolean, mensagem varchar) language sql as $$
+    insert into pagamentoeletronicofrete_conciliacao (grupo, empresa, administradora, usuario, registro, dtinc)
+    values (pgrupo, pempresa, padministradora, pusuario, pjson, now());
+    select false, null::varchar;
+$$;
+-- The cards a contract's carrier and driver are paid on, and the person responsible for a company
+-- carrier (BLL.PEF.ContratoFrete.CarregarDadosGenericos; PagBem associates the cards).
+alter table pagamentoeletronicofrete add column if not exists numerocartao_contratado varchar;
+alter table pagamentoeletronicofrete add column if not exists numerocartao_motorista varchar;
+alter table pagamentoeletronicofrete add column if not exists contratadoresponsavel varchar(20);

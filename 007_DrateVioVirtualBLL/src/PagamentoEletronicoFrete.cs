@@ -27,6 +27,16 @@ namespace DrateVio.Virtual.BLL
         }
         #endregion
 
+        #region SelectFncPEFProcConciliacaoFinanceira
+        /// <summary>Hands one reconciliation record (JSON) of the administrator to the database, which keeps it for the company.</summary>
+        public Types.PEF.FncPEFProcConciliacaoFinanceira SelectFncPEFProcConciliacaoFinanceira(int pUsuario, int pGrupo, int pEmpresa, int pAdministradoraPEF, string pJson)
+        {
+            return this.ConsultarUm<Types.PEF.FncPEFProcConciliacaoFinanceira>(
+                "select erro, mensagem from fnc_pef_proc_conciliacao_financeira(@usuario, @grupo, @empresa, @administradora, @json)",
+                Parametro("usuario", pUsuario), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("administradora", pAdministradoraPEF), Parametro("json", pJson));
+        }
+        #endregion
+
         #region CancelarIxlaNor
         /// <summary>
         /// Records in the system a cancellation the administrator accepted: the contract's situation

@@ -19,7 +19,7 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Gravar
-        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, PEFEnums.Adiministradora pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso)
+        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, PEFEnums.Adiministradora pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso = true)
         {
             Gravar(pConexao, pGrupo, pEmpresa, pSequenciaPEF, (int)pAdministradora, pTipoProcessamento, pComplemento, pArquivoEnvio, pArquivoRetorno, pSucesso);
         }
@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.BLL
         /// Stores the exchange as the contract's next file. pComplemento tells apart several calls of
         /// one kind (a party's document, an instalment); pSucesso is whether the administrator accepted it.
         /// </summary>
-        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso)
+        public static void Gravar(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF, int pAdministradora, PEFEnums.TipoProcessamento pTipoProcessamento, string pComplemento, object pArquivoEnvio, object pArquivoRetorno, bool pSucesso = true)
         {
             using (var lArquivo = new PagamentoEletronicoFrete_Arquivo(pConexao))
                 lArquivo.Executar(

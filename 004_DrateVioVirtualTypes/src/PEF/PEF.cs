@@ -57,6 +57,9 @@ namespace DrateVio.Virtual.Types.PEF
 		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesContratado { get; set; }
 		public string extensaotrajeto { get; set; }
 		public string numerocartaovalepedagio { get; set; }
+		public string Numerocartao_contratado { get; set; }
+		public string Numerocartao_motorista { get; set; }
+		public DrateVio.Virtual.Types.Cadastro ContratadoResponsavel { get; set; }
 		public int? tipocarga { get; set; }
 		public string tipoembalagemefrete { get; set; }
 		public DrateVio.Virtual.Types.PEF.InformacoesPagtoParcela InformacoesSaldoFrete { get; set; }

@@ -71,7 +71,7 @@ namespace DrateVio.Virtual.BLL.PEF
         /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT and protocols that the
         /// answer brings are written on the contract (what it leaves empty stays as it was).
         /// </summary>
-        public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar)
+        public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar = true)
         {
             if (pValidar)
                 ValidarRetornoAdministradora(pRetorno, pConexao, pTipoProcessamento, pArgumentos.Grupo, pArgumentos.Empresa, pArgumentos.SequenciaPEF);
@@ -109,13 +109,14 @@ namespace DrateVio.Virtual.BLL.PEF
                          coalesce(valortotalinss, 0) as valortotalinss, coalesce(valortotalirrf, 0) as valortotalirrf, coalesce(valortotalsestsenat, 0) as valortotalsestsenat,
                          coalesce(valortotalpedagio, 0) as valortotalpedagio, coalesce(valortotaltarifasaque, 0) as valortotaltarifasaque,
                          coalesce(valortotaltarifatransferencia, 0) as valortotaltarifatransferencia, coalesce(qtdtransacaotarifasaque, 0) as qtdtransacaotarifasaque,
-                         coalesce(qtdtransacaotarifatransferencia, 0) as qtdtransacaotarifatransferencia
+                         coalesce(qtdtransacaotarifatransferencia, 0) as qtdtransacaotarifatransferencia, numerocartao_contratado, numerocartao_motorista
                     from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia", lChave);
 
             Dictionary<string, string> lPartes = this.Consultar<Parte>(
                 @"select p.papel, p.codigo from pagamentoeletronicofrete f,
                          lateral (values ('contratado', f.contratado), ('contratante', f.contratante), ('motorista', f.motorista),
-                                         ('proprietarioveiculo', f.proprietarioveiculo), ('remetente', f.remetente), ('destinatario', f.destinatario)) p(papel, codigo)
+                                         ('proprietarioveiculo', f.proprietarioveiculo), ('remetente', f.remetente), ('destinatario', f.destinatario),
+                                         ('contratadoresponsavel', f.contratadoresponsavel)) p(papel, codigo)
                    where f.grupo = @grupo and f.empresa = @empresa and f.sequencia = @sequencia and p.codigo is not null",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF)).ToDictionary(p => p.Papel, p => p.Codigo);
             var lCadastro = new Cadastro(this.Conexao);
@@ -126,6 +127,7 @@ namespace DrateVio.Virtual.BLL.PEF
             lPef.ProprietarioVeiculo = lParte("proprietarioveiculo");
             lPef.Remetente = lParte("remetente");
             lPef.Destinatario = lParte("destinatario");
+            lPef.ContratadoResponsavel = lParte("contratadoresponsavel");
 
             lPef.Parcelas = this.Consultar<Types.PEF.Parcela>(
                 "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",

@@ -141,7 +141,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_altera_plastico_portador, pCnpjCpfCodigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_altera_plastico_portador, pCnpjCpfCodigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -171,7 +171,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The error text is recorded against the trip with the prefix "DRATEVIO:",
                     // which marks it as raised locally and not by the administrator. The fields
                     // grupo and empresa are used here, not pPef's.
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_altera_plastico_portador, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_altera_plastico_portador, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -285,7 +285,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_consulta_plastico_cpf, pCnpjCpfCodigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_consulta_plastico_cpf, pCnpjCpfCodigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -308,7 +308,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_consulta_plastico_cpf, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_plastico_cpf, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -565,7 +565,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_inclui_contratado, pCnpjCpfCodigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_inclui_contratado, pCnpjCpfCodigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -587,7 +587,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -685,7 +685,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_consulta_contratado, pCnpjCpfCodigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_consulta_contratado, pCnpjCpfCodigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -707,7 +707,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -1135,7 +1135,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (pRetornoAdministradora.ArquivoRetorno != null)
                         {
                             PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pViagem.Grupo, pViagem.Empresa, pViagem.SequenciaPEF,
-                                 pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_cancela_viagem, null,
+                                 pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_cancela_viagem, null,
                                  pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                         }
                     }
@@ -1280,7 +1280,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // The result is checked and recorded under the reconciliation processing type,
                 // against trip 0.
                 ContratoFrete.ValidarRetornoAdministradora(pRetornoAdministradora, pelvivioConnection,
-                                                           PEFProcessamentoTipo.PagBem_conciliacao_financeira, grupo, empresa, 0);
+                                                           TipoProcessamento.PagBem_conciliacao_financeira, grupo, empresa, 0);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
                 {
@@ -1829,7 +1829,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_inclui_motorista, pPef.Motorista.Codigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_inclui_motorista, pPef.Motorista.Codigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -1851,7 +1851,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_inclui_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -1947,7 +1947,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_consulta_motorista, pPef.Motorista.Codigo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_consulta_motorista, pPef.Motorista.Codigo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -1969,7 +1969,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_consulta_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -2197,7 +2197,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_inclui_veiculo, pPlacaVeiculo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_inclui_veiculo, pPlacaVeiculo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -2219,7 +2219,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_inclui_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -2316,7 +2316,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (pRetornoAdministradora.ArquivoRetorno != null)
                     {
                         PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF,
-                            pRetornoAdministradora.AdministradoraPEF, PEFProcessamentoTipo.PagBem_consulta_veiculo, pPlacaVeiculo,
+                            pRetornoAdministradora.AdministradoraPEF, TipoProcessamento.PagBem_consulta_veiculo, pPlacaVeiculo,
                             pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                     }
                 }
@@ -2338,7 +2338,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
                 try
                 {
-                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, PEFProcessamentoTipo.PagBem_consulta_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
+                    PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
                 }
                 catch { }
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);

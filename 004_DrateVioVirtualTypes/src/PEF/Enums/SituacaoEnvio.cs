@@ -18,6 +18,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Aprovado = 10,
 		NaoAprovado = 11,
 		Cancelado = 12,
-		Encerrado = 13
+		Encerrado = 13,
+		Realizada = 14,
+		NaoRealizada = 15
 	}
 }

@@ -40,6 +40,21 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Processar = 32,
 		Query = 33,
 		RegistrarParcelaAdicional = 34,
-		WSProcessarOperacaoTransporte = 35
+		WSProcessarOperacaoTransporte = 35,
+		CANCELAMENTO = 36,
+		CONSULTA = 37,
+		ENCERRAMENTO = 38,
+		INCLUSAO = 39,
+		LIBERACAO = 40,
+		PagBem_altera_plastico_portador = 41,
+		PagBem_cancela_viagem = 42,
+		PagBem_conciliacao_financeira = 43,
+		PagBem_consulta_contratado = 44,
+		PagBem_consulta_motorista = 45,
+		PagBem_consulta_plastico_cpf = 46,
+		PagBem_consulta_veiculo = 47,
+		PagBem_inclui_contratado = 48,
+		PagBem_inclui_motorista = 49,
+		PagBem_inclui_veiculo = 50
 	}
 }

@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Types.PEF.PagBem
 	public class retConciliacaoFinanceira
 	{
 		public bool isSucesso { get; set; }
-		public int? resultado { get; set; }
+		public List<Dictionary<string, object>> resultado { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
 	}

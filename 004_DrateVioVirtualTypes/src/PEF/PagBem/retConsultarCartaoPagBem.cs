@@ -7,6 +7,7 @@ namespace DrateVio.Virtual.Types.PEF.PagBem
 	public class retConsultarCartaoPagBem
 	{
 		public bool isSucesso { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.PagBem.retCartaoPagBem> resultado { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> avisos { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.PagBem.retMensagem> erros { get; set; }
 	}
