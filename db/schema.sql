@@ -1646,8 +1646,6 @@ alter table pagamentoeletronicofrete add column if not exists situacaoenviodados
 alter table pagamentoeletronicofrete add column if not exists viagem int4;
 alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
 create table if not exists contaapagar (
--- Toll vouchers: the files exchanged with the administrator, numbered per voucher
-create table if not exists valepedagio_arquivo (
     grupo int4 not null,
     empresa int4 not null,
     filial int4 not null,
@@ -1681,6 +1679,13 @@ create table if not exists pagamentoeletronicofrete_retorno (
     mensagem text,
     dtinc timestamp,
     primary key (grupo, empresa, sequencia, sequenciaretorno)
+);
+-- Toll vouchers: the files exchanged with the administrator, numbered per voucher
+create table if not exists valepedagio_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
     diferenciadorsequencia int4 not null,
     sequencia int4 not null,
     sequenciaarquivo int4 not null,
@@ -1906,6 +1911,7 @@ create table if not exists cadastro_cartao (
     ativoinativo int4,
     utilizacao int4,
     primary key (cnpjcpfcodigo, administradora, numero)
+);
 
 -- DMS-e: the monthly service declarations of a branch and the services taken in each (the batch's
 -- documents name them by filialdocumento and numerosequenciadocumento), the city's web service of a

@@ -107,5 +107,19 @@ namespace DrateVio.Tests
                 Limpar();
             }
         }
+
+        [Fact]
+        public void PedidoGPSPamcary_SoOsCamposPreenchidos_ListasNumeradas()
+        {
+            var lDados = new Types.PEF.GPSPamcary.ContratoFrete { Id = "77", FreteValor = 1234.5m };
+            lDados.Parcelas = new System.Collections.Generic.List<Types.PEF.GPSPamcary.ContratoFreteParcela>
+            {
+                new Types.PEF.GPSPamcary.ContratoFreteParcela { Numero = 1, Valor = 100m },
+                new Types.PEF.GPSPamcary.ContratoFreteParcela { Numero = 2 }
+            };
+            var lCampos = DrateVio.Virtual.Services.Shared.Pamcard.GetFieldsTO2(lDados, true);
+            Assert.Equal(new[] { "viagem.id=77", "viagem.frete.valor.bruto=1234.50", "viagem.parcela1.numero=1", "viagem.parcela1.valor=100.00", "viagem.parcela2.numero=2" },
+                         System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(lCampos, c => c.key + "=" + c.value)));
+        }
     }
 }
