@@ -1537,7 +1537,7 @@ alter table gerenciamentorisco add column if not exists numerosequenciadocumento
 
 -- A company's configuration of a freight payment / toll voucher administrator (idadministradorapef,
 -- the code of Types.PEF.Enums.Adiministradora), that BLL.PEF.Configuracao loads; a further column
--- is a custom field of the configuration (e.g. usarwspamcaryantigo, urlwspamcaryantigo).
+-- is a custom field of the configuration.
 create table if not exists administradorapef_configuracao (
     idadministradorapef int4 not null,
     grupo int4 not null,
@@ -1557,6 +1557,9 @@ create table if not exists administradorapef_configuracao (
 );
 alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
 alter table valepedagio add column if not exists administradorapef int4;
+-- Custom fields that Services.Shared.Pamcard reads: the older Pamcard service and its address.
+alter table administradorapef_configuracao add column if not exists usarwspamcaryantigo bool;
+alter table administradorapef_configuracao add column if not exists urlwspamcaryantigo varchar;
 -- SimConsulta: a company's lookup settings and the XML of the documents it imports
 create table if not exists empresa_configuracao (
     grupo int4 not null,
@@ -1914,4 +1917,72 @@ create table if not exists dmsdeclaracao_xml (
     xmlenvio text,
     xmlretorno text,
     dtinc timestamp
+);
+
+-- PEF web service (Services.PEF.ContratoFrete/Parcela): who issued a contract and what waits to be
+-- sent (BLL.PEF.ContratoFrete.Carregar*Pendentes), how far its trip data and instalments reached the
+-- administrator; an instalment's state at the administrator; the accounts payable a user marked.
+alter table pagamentoeletronicofrete add column if not exists usuarioemissor int4;
+alter table pagamentoeletronicofrete add column if not exists transmissaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists retificacaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosviagem int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosparcelas int4;
+alter table pagamentoeletronicofrete add column if not exists viagem int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
+create table if not exists contaapagar (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    sequencia int4 not null,
+    usuariomark int4,
+    primary key (grupo, empresa, filial, unidade, sequencia)
+);
+-- What each freight contract exchanged with its administrator and the messages its integration left
+-- (BLL.PagamentoEletronicoFrete_Arquivo/_Retorno.Gravar).
+create table if not exists pagamentoeletronicofrete_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaarquivo int4 not null,
+    administradora int4,
+    tipoprocessamento int4,
+    complemento varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    sucesso boolean,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaarquivo)
+);
+create table if not exists pagamentoeletronicofrete_retorno (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaretorno int4 not null,
+    tipoprocessamento int4,
+    mensagem text,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaretorno)
+);
+-- The operations an administrator allows the company, imported from it (BLL.PEF.AdministradoraPEF_Operacao).
+create table if not exists administradorapef_operacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    idadministradorapef int4 not null,
+    codigo varchar not null,
+    descricao varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, idadministradorapef, codigo)
+);
+-- An instalment's own sequence within its contract (BLL.PagamentoEletronicoFrete_Parcela) and the cards
+-- of a registration at the administrators (BLL.Cadastro_Cartao).
+alter table pagamentoeletronicofrete_parcela add column if not exists sequenciaparcela int4;
+create table if not exists cadastro_cartao (
+    cnpjcpfcodigo varchar not null,
+    numero varchar not null,
+    administradora int4 not null,
+    padrao int4,
+    ativoinativo int4,
+    utilizacao int4,
+    primary key (cnpjcpfcodigo, administradora, numero)
 );

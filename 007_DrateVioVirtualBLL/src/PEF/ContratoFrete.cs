@@ -35,6 +35,66 @@ namespace DrateVio.Virtual.BLL.PEF
             using (var lContrato = new ContratoFrete(pConexao))
                 return lContrato.Carregar(pGrupo, pEmpresa, pSequenciaPEF);
         }
+
+        /// <summary>The contracts of the company that the user issued and that wait to be sent to their administrator.</summary>
+        public static List<long> CarregarTransmissoesPendentes(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            return CarregarPendentes(pConexao, "transmissaopendente", pGrupo, pEmpresa, pCodigoUsuario);
+        }
+
+        /// <summary>The contracts of the company that the user issued and whose rectification waits to be sent.</summary>
+        public static List<long> CarregarRetificacoesPendentes(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            return CarregarPendentes(pConexao, "retificacaopendente", pGrupo, pEmpresa, pCodigoUsuario);
+        }
+
+        /// <summary>
+        /// Checks an administrator's answer for the contract: every error message it holds is stored as
+        /// a return of the contract (pagamentoeletronicofrete_retorno) for the step pTipoProcessamento,
+        /// and the call fails with the answer's full message when there is any. MensagemCompleta is
+        /// filled from the messages when the answer has none.
+        /// </summary>
+        public static void ValidarRetornoAdministradora(Types.PEF.RetornoWSAdministradora pRetorno, PelvivioConnection pConexao, PEFEnums.TipoProcessamento pTipoProcessamento, int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            if (string.IsNullOrEmpty(pRetorno.MensagemCompleta))
+                pRetorno.MensagemCompleta = string.Join(" ", pRetorno.Mensagens.Select(m => m.Descricao));
+            List<Types.PEF.MensagemRetorno> lErros = pRetorno.Mensagens.Where(m => TiposErro.Contains(m.Tipo)).ToList();
+            foreach (Types.PEF.MensagemRetorno lErro in lErros)
+                PagamentoEletronicoFrete_Retorno.Gravar(pConexao, pGrupo, pEmpresa, pSequenciaPEF, pTipoProcessamento,
+                    string.IsNullOrEmpty(lErro.CodigoErroAdministradora) ? lErro.Descricao : lErro.CodigoErroAdministradora + " - " + lErro.Descricao);
+            if (lErros.Count > 0)
+                throw new System.Exception(pRetorno.MensagemCompleta);
+        }
+
+        /// <summary>
+        /// Applies an administrator's answer to the contract pArgumentos names: with pValidar it is
+        /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT and protocols that the
+        /// answer brings are written on the contract (what it leaves empty stays as it was).
+        /// </summary>
+        public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar)
+        {
+            if (pValidar)
+                ValidarRetornoAdministradora(pRetorno, pConexao, pTipoProcessamento, pArgumentos.Grupo, pArgumentos.Empresa, pArgumentos.SequenciaPEF);
+            System.Func<string, object> lValor = v => string.IsNullOrEmpty(v) ? null : v;
+            using (var lContrato = new ContratoFrete(pConexao))
+                lContrato.Executar(
+                    @"update pagamentoeletronicofrete set idviagemadministradora = coalesce(@idviagem, idviagemadministradora), numerociot = coalesce(@ciot, numerociot),
+                             numeroprotocoloabertura = coalesce(@abertura, numeroprotocoloabertura), numeroprotocolocancelamento = coalesce(@cancelamento, numeroprotocolocancelamento),
+                             numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento)
+                       where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                    Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)),
+                    Parametro("abertura", lValor(pRetorno.NumeroProtocolo)), Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento)),
+                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)),
+                    Parametro("grupo", pArgumentos.Grupo), Parametro("empresa", pArgumentos.Empresa), Parametro("sequencia", pArgumentos.SequenciaPEF));
+        }
+
+        /// <summary>The kinds of administrator message that make an answer a failure.</summary>
+        private static readonly PEFEnums.TipoMensagemRetorno[] TiposErro =
+        {
+            PEFEnums.TipoMensagemRetorno.Erro, PEFEnums.TipoMensagemRetorno.ErroAdministradora, PEFEnums.TipoMensagemRetorno.ErroProcessamento,
+            PEFEnums.TipoMensagemRetorno.ErroSemRetorno, PEFEnums.TipoMensagemRetorno.Excecao, PEFEnums.TipoMensagemRetorno.Falha,
+            PEFEnums.TipoMensagemRetorno.Rejeitado, PEFEnums.TipoMensagemRetorno.Reprovado
+        };
         #endregion
 
         #region Métodos Privados
@@ -71,6 +131,15 @@ namespace DrateVio.Virtual.BLL.PEF
                 "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
             return lPef;
+        }
+
+        private static List<long> CarregarPendentes(PelvivioConnection pConexao, string pPendencia, int pGrupo, int pEmpresa, int pCodigoUsuario)
+        {
+            using (var lContrato = new ContratoFrete(pConexao))
+                return lContrato.Consultar<long>(
+                    "select sequencia from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and usuarioemissor = @usuario and coalesce("
+                    + pPendencia + ", false) order by sequencia",
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("usuario", pCodigoUsuario));
         }
 
         private class Parte
