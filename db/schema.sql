@@ -1986,3 +1986,30 @@ create table if not exists cadastro_cartao (
     utilizacao int4,
     primary key (cnpjcpfcodigo, administradora, numero)
 );
+-- Toll vouchers (IntegracaoValePedagio.SemPararEmpresas): the localities an administrator knows, a
+-- registration's links with the company (3 the driver's, funcionario its kind), identity card issuers.
+create table if not exists administradorapef_localidade (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    uf varchar not null,
+    localidade varchar not null,
+    codigolocalidade varchar,
+    codigoibge int4,
+    latitude numeric,
+    longitude numeric,
+    dtinc timestamp,
+    primary key (grupo, empresa, codigo, uf, localidade)
+);
+create table if not exists cadastro_vinculo (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    funcionario int4,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+create table if not exists orgaoexpedidoridentidade (
+    id int8 not null primary key,
+    descricao varchar
+);

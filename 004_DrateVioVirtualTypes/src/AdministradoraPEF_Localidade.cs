@@ -11,7 +11,7 @@ namespace DrateVio.Virtual.Types
 		private DateTime _DtInc;
 		private int _Empresa;
 		private int _Grupo;
-		private int _CodigoLocalidade;
+		private string _CodigoLocalidade;
 		private decimal? _Latitude;
 		private string _Localidade;
 		private decimal? _Longitude;
@@ -77,8 +77,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "codigolocalidade", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigoLocalidade
+		[AtributoCampo(NomeCampo = "codigolocalidade", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public string CodigoLocalidade
 		{
 			get { return _CodigoLocalidade; }
 			set

@@ -34,6 +34,23 @@ namespace DrateVio.Virtual.BLL
                 pTrajeto.id = this.ProximaSequencia("trajeto_administradorapef", "id");
             this.Inserir("trajeto_administradorapef", pTrajeto);
         }
+
+        /// <summary>Writes the row pTrajeto.id.</summary>
+        public void Update(Types.Trajeto_AdministradoraPEF pTrajeto)
+        {
+            this.Atualizar("trajeto_administradorapef", pTrajeto, "id");
+        }
+
+        public void Delete(int pId)
+        {
+            this.Executar("delete from trajeto_administradorapef where id = @id", Parametro("id", pId));
+        }
+
+        /// <summary>The next id of the table.</summary>
+        public int GeraSequencia()
+        {
+            return this.ProximaSequencia("trajeto_administradorapef", "id");
+        }
         #endregion
     }
 }

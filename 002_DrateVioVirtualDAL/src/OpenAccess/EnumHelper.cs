@@ -49,5 +49,15 @@ namespace DrateVio.Virtual.OpenAccess
             return lDescricao != null ? lDescricao.Description : pValor.ToString();
         }
         #endregion
+
+        #region GetXmlEnumValue
+        /// <summary>The XmlEnum name of the member, or its name when it has none.</summary>
+        public static string GetXmlEnumValue(this Enum pValor)
+        {
+            FieldInfo lCampo = pValor.GetType().GetField(pValor.ToString());
+            var lXmlEnum = lCampo == null ? null : (XmlEnumAttribute)Attribute.GetCustomAttribute(lCampo, typeof(XmlEnumAttribute));
+            return lXmlEnum != null ? lXmlEnum.Name : pValor.ToString();
+        }
+        #endregion
     }
 }

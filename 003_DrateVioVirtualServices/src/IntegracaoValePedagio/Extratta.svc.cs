@@ -943,7 +943,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 // In homologation, a dedicated test CNPJ takes precedence when one is filled in;
                 // otherwise the real CNPJ is used. Production always uses the real CNPJ.
-                if (Configuracao.AmbienteEmissao == Ambiente.Homologacao)
+                if (Configuracao.AmbienteEmissao == Virtual.Types.Enums.Ambiente.Homologacao)
                 {
                     if (!string.IsNullOrEmpty(cFilialMatriz.CnpjHomologacaoEfrete))
                     {
@@ -1187,9 +1187,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 this.ProcessaMensagensAdministradora(retornoWSAdm);
 
                 // This runs only for accepted trips. It stores the trip id, protocol and value,
-                // and sets SituacaoInterno to Confirmado. The route identifier argument is null
+                // and sets SituacaoInterno to Emitido. The route identifier argument is null
                 // here.
-                RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.IntegraViagem, pIdViagemAdministradora: retornoWSAdm.IdViagemAdministradora, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: retornoWSAdm.NumeroProtocolo, pSituacaoInterno: (int)SituacaoInterno.Confirmado, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor), pConfirmado: null, pIdRoteirizacaoAdministradora: null);
+                RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.IntegraViagem, pIdViagemAdministradora: retornoWSAdm.IdViagemAdministradora, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: retornoWSAdm.NumeroProtocolo, pSituacaoInterno: (int)SituacaoInterno.Emitido, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor), pConfirmado: null, pIdRoteirizacaoAdministradora: null);
                 // When saving fails after the administrator has accepted the trip, the exception
                 // reports an error to the caller while the trip already exists on the remote side.
                 if (retornoValePedagioSalvar.erro)
@@ -1346,7 +1346,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // inactive cards are ignored.
                 Cadastro_Cartao cCadastroCartao = new DrateVio.Virtual.BLL.Cadastro_Cartao(conexao)
                     .Select(pCnpjCpfCodigo)
-                    .Where(x => x.Administradora == (int)Virtual.Types.Enums.Administradora.Extratta
+                    .Where(x => x.Administradora == (int)Virtual.Types.PEF.Enums.Adiministradora.Extratta
                             && x.Padrao == (int)BOOLEANO.SIM
                             && x.AtivoInativo == (int)Situacao.Ativo
                             && (new List<int> { (int)Virtual.Types.Enums.Utilizacao.ContratoFrete, (int)Virtual.Types.Enums.Utilizacao.ValePedagio }).Contains(x.Utilizacao))

@@ -13,7 +13,6 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos;
 using DrateVio.Virtual.Services.Shared;
 using static DrateVio.Virtual.Services.Shared.Enums;
-using DrateVio.Virtual.BLL.Pef;
 using DrateVio.Virtual.BLL.IntegracaoValePedagio;
 
 namespace DrateVio.Virtual.Services.IntegracaoValePedagio

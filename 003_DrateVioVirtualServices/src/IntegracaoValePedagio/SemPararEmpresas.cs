@@ -14,7 +14,6 @@ using DrateVio.Virtual.Util.Structs;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.Processos;
 using DrateVio.Virtual.Types.IntegracaoValePedagio;
 using DrateVio.Virtual.BLL.IntegracaoValePedagio;
 
@@ -225,7 +224,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     Unidade = pUnidade,
                     DiferenciadorSequencia = pDiferenciadorSequencia,
                     Sequencia = pSequencia,
-                    SituacaoInterno = (int)Types.IntegracaoValePedagio.Enums.EventosViagens.Cancelado,
+                    SituacaoInterno = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Cancelado,
                     DtCancelamento = DateTime.Now,
                     SituacaoAdministradora = null
                 };
@@ -542,7 +541,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     retornoWS.IdViagemAdministradora,
                     BLL.Generico.DataHoraServidor(conexao),
                     retornoWS.NumeroProtocolo,
-                    (int)Types.IntegracaoValePedagio.Enums.EventosViagens.EmAberto,
+                    (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Emitido,
                     null,
                     Convert.ToDecimal(retornoWS.PedagioValor),
                     null,
@@ -976,7 +975,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // Queries cities for every Estado value, one request per state, and stores a file
                 // per state. The first state that fails stops the loop, but states already
                 // imported stay stored.
-                foreach (Estado item in Enum.GetValues(typeof(Estado)))
+                foreach (WS.ValePedagio.SemPararEmpresas.Estado item in Enum.GetValues(typeof(WS.ValePedagio.SemPararEmpresas.Estado)))
                 {
                     ConsultarLocalidadesRequest envio = GerarXMLConsultarLocalidades(item.ToString());
 
@@ -1031,7 +1030,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             ConsultarLocalidadesRequest consultarLocalidades = new ConsultarLocalidadesRequest();
             consultarLocalidades.IdentificacaoIntegracao = IdentificacaoIntegracao("1.00");
-            consultarLocalidades.UF = EnumHelper.EnumValueOf<Estado>(cUF);
+            consultarLocalidades.UF = EnumHelper.EnumValueOf<WS.ValePedagio.SemPararEmpresas.Estado>(cUF);
             consultarLocalidades.Localidade = "";
 
             consultarLocalidades.TipoLocalidade = new TipoLocalidadeType();
@@ -1382,7 +1381,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             else
                 endereco.TipoLogradouro = EnderecoTypeTipoLogradouro.Rua;
 
-            endereco.Estado = EnumHelper.EnumValueOf<Estado>(pCad.Uf);
+            endereco.Estado = EnumHelper.EnumValueOf<WS.ValePedagio.SemPararEmpresas.Estado>(pCad.Uf);
             endereco.EstadoSpecified = true;
 
             endereco.Cidade = pCad.Cidade;
@@ -1598,7 +1597,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     origemRota.CodigoIBGEOrigem = pValePedagioSelect.CodigoIbgeOrigem.Value.ToString();
                 else
                 {
-                    origemRota.UFOrigem = EnumHelper.EnumValueOf<Estado>(pValePedagioSelect.UfOrigem);
+                    origemRota.UFOrigem = EnumHelper.EnumValueOf<WS.ValePedagio.SemPararEmpresas.Estado>(pValePedagioSelect.UfOrigem);
                     origemRota.UFOrigemSpecified = true;
 
                     origemRota.LocalidadeOrigem = pValePedagioSelect.CidadeOrigem;
@@ -1618,7 +1617,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     destinoRota.CodigoIBGEDestino = pValePedagioSelect.CodigoIbgeDestino.Value.ToString();
                 else
                 {
-                    destinoRota.UFDestino = EnumHelper.EnumValueOf<Estado>(pValePedagioSelect.UfDestino);
+                    destinoRota.UFDestino = EnumHelper.EnumValueOf<WS.ValePedagio.SemPararEmpresas.Estado>(pValePedagioSelect.UfDestino);
                     destinoRota.UFDestinoSpecified = true;
 
                     destinoRota.LocalidadeDestino = pValePedagioSelect.CidadeDestino;
@@ -1732,7 +1731,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 using (BLL.Trajeto_AdministradoraPEF bllTAP = new BLL.Trajeto_AdministradoraPEF(this.conexao))
                 {
-                    Types.Trajeto_AdministradoraPEF vlmPef = bllTAP.Select(Grupo, Empresa, pTrajeto, (int)Types.PEF.Enums.Adiministradora.SemParar);
+                    Types.Trajeto_AdministradoraPEF vlmPef = bllTAP.GetIdRotaAdministradora(Grupo, Empresa, pTrajeto, (int)Types.PEF.Enums.Adiministradora.SemParar);
 
                     if (pBoolExcluirRota && !vlmPef.HasRow)
                         bllTAP.Delete(vlmPef.id);
@@ -2102,7 +2101,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 veiculo.TipoCombustivelVeiculo = 1;
 
             if (!string.IsNullOrEmpty(pVeiculo.UfEmplacamento))
-                veiculo.UfPlacaVeiculo = EnumHelper.EnumValueOf<Estado>(pVeiculo.UfEmplacamento);
+                veiculo.UfPlacaVeiculo = EnumHelper.EnumValueOf<WS.ValePedagio.SemPararEmpresas.Estado>(pVeiculo.UfEmplacamento);
 
             if (TpVeic.HasRow && TpVeic.QuantidadeEixos != null)
                 veiculo.QtdeEixos = TpVeic.QuantidadeEixos.Value.ToString();

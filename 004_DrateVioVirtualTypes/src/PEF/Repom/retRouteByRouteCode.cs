@@ -8,5 +8,6 @@ namespace DrateVio.Virtual.Types.PEF.Repom
 	{
 		public List<DrateVio.Virtual.Types.PEF.Repom.retErro> Errors { get; set; }
 		public DrateVio.Virtual.Types.PEF.Repom.retResposta Response { get; set; }
+		public List<DrateVio.Virtual.Types.PEF.Repom.retRouteByRouteCodeResult> Result { get; set; }
 	}
 }

@@ -180,7 +180,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         }
     }
 
-    // from WS/FleetCor/Reference.cs
+    // from WS/FleetCor/Reference.cs; the client id as the Rodocred requests name it (IdClienteRodocred)
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -188,7 +188,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public partial class IdentificacaoIntegracaoType {
         
-        private int idClienteField;
+        private int idClienteRodocredField;
         
         private string tokenAutenticacaoField;
         
@@ -196,12 +196,12 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         
         private string numeroTransacaoField;
         
-        public int IdCliente {
+        public int IdClienteRodocred {
             get {
-                return this.idClienteField;
+                return this.idClienteRodocredField;
             }
             set {
-                this.idClienteField = value;
+                this.idClienteRodocredField = value;
             }
         }
         
