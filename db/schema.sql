@@ -2013,3 +2013,12 @@ create table if not exists orgaoexpedidoridentidade (
     id int8 not null primary key,
     descricao varchar
 );
+-- What the states an administrator reports mean in the system (BLL.PEF.AdministradoraPEF_Situacao):
+-- per kind (ContratoFrete, Pedagio), for one version of its service or every version (versao null).
+create table if not exists administradorapef_situacao (
+    administradorapef int4 not null,
+    tipo varchar not null,
+    situacaoadministradora varchar not null,
+    versao varchar,
+    situacaointerna int4 not null
+);

@@ -10,7 +10,6 @@ using DrateVio.Virtual.Types.IntegracaoValePedagio;
 using DrateVio.Virtual.Types.IntegracaoValePedagio.GPSPamcary;
 using DrateVio.Virtual.Types.PEF.GPSPamcary;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos;
 using DrateVio.Virtual.Services.Shared;
 using static DrateVio.Virtual.Services.Shared.Enums;
 using DrateVio.Virtual.BLL.IntegracaoValePedagio;
@@ -1192,7 +1191,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             new System.Globalization.CultureInfo("pt-BR")) / 100;
                     }
 
-                    // The routing id from the administrator is passed as the extra last argument.
+                    // The routing id from the administrator (viagem.rota.id, RotaID) is passed as the extra last argument.
                     // Only this operation supplies it.
                     RetornoValePedagioProcessarTransmitir retornoLog =
                     BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade,
@@ -1205,7 +1204,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     null,
                     valePedagioValor,
                     null,
-                    retornoWSAdministradora.IdRoteirizacaoAdministradora);
+                    retornoWSAdministradora.RotaID);
 
                     // A failed local update throws, so the Sucesso set above is replaced by Falha
                     // in the catch.
@@ -1230,7 +1229,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 });
 
                 retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
-                retornoWSDrateVio.IdRoteirizacaoAdministradora = retornoWSAdministradora.IdRoteirizacaoAdministradora;
+                retornoWSDrateVio.IdRoteirizacaoAdministradora = retornoWSAdministradora.RotaID;
                 retornoWSDrateVio.ValorPedagio = retornoWSAdministradora.PedagioValor;
                 
             }

@@ -21,6 +21,12 @@ namespace DrateVio.Virtual.BLL.PEF
         {
             return new AdministradoraPEF_URLWebService(pConexao).PegaUrlWebService(pAdministradora, pAmbiente, pOperacao);
         }
+
+        /// <summary>The contract's state in the system for the trip state the administrator reports (see AdministradoraPEF_Situacao).</summary>
+        public static PEFEnums.CodigoSituacaoDrateVio ObterSituacaoInterna(PelvivioConnection pConexao, string pSituacaoAdministradora, PEFEnums.Adiministradora pAdministradora, string pVersao)
+        {
+            return (PEFEnums.CodigoSituacaoDrateVio)new AdministradoraPEF_Situacao(pConexao).ObterSituacaoInterna("ContratoFrete", pSituacaoAdministradora, pAdministradora, pVersao);
+        }
         /// <summary>
         /// The contract pSequenciaPEF of the company as every administrator's integration sends it:
         /// its record (pagamentoeletronicofrete, found through DAL.PagamentoEletronicoFrete), its

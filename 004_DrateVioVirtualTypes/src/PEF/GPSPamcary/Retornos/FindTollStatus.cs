@@ -1,9 +1,0 @@
-using System;
-
-namespace DrateVio.Virtual.Types.PEF.GPSPamcary.Retornos
-{
-	[Serializable]
-	public class FindTollStatus
-	{
-	}
-}
