@@ -59,7 +59,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         /// Cancels a trip with the administrator and then marks the local record as cancelled.
         /// Errors are returned in the result rather than thrown.
         /// </summary>
-        public RetornoValePedagio CancelarViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorSequencia, int pSequencia, string pMotivoCancelamento)
+        public RetornoValePedagio CancelarViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorSequencia, int pSequencia, string pMotivoCancelamento = null)
         {
             RetornoValePedagio retornoWSDrateVio = new RetornoValePedagio(true)
             {

@@ -5,6 +5,7 @@ using DrateVio.Virtual.Types.PEF.Enums;
 using System;
 using System.Linq;
 using DrateVio.Virtual.Types.IntegracaoValePedagio;
+using Enums = DrateVio.Virtual.Types.IntegracaoValePedagio.Enums;
 
 namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 {

@@ -1,0 +1,50 @@
+using System;
+using BLL = DrateVio.Virtual.BLL;
+using DrateVio.Virtual.OpenAccess;
+using Types = DrateVio.Virtual.Types;
+using Xunit;
+
+namespace DrateVio.Tests
+{
+    /// <summary>The toll voucher web service and its rules; its rows use administrator 9208.</summary>
+    [Collection("Programa")]
+    public class ValePedagioTests
+    {
+        private readonly Programa programa;
+
+        public ValePedagioTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "BuscarValorValePedagio", "Cancelar", "ConsultarCartao", "ConsultarTagPedagio", "ImportarCidades", "ImportarExtrato",
+                                 "ImportarPracaPedagio", "IncluirAtualizarCartao", "Liberar", "PagarPedagio", "Sincronizar", "Transmitir" },
+                         programa.Operacoes("ValePedagio"));
+        }
+
+        [Fact]
+        public void SituacaoInterna_DaVersaoAntesDeTodasAsVersoes_SemCorrespondenciaFalha()
+        {
+            Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");
+            Programa.Sql("insert into administradorapef_situacao values (9208, 'Pedagio', '5', null, 5), (9208, 'Pedagio', '5', '2', 6), (9208, 'ContratoFrete', '1', null, 2)");
+            var lAdministradora = (Types.PEF.Enums.Adiministradora)9208;
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    Assert.Equal(Types.IntegracaoValePedagio.Enums.SituacaoInterno.Cancelado, BLL.PEF.Pedagio.ObterSituacaoInterna(lConexao, "5", lAdministradora, "2"));
+                    Assert.Equal(Types.IntegracaoValePedagio.Enums.SituacaoInterno.Liberado, BLL.PEF.Pedagio.ObterSituacaoInterna(lConexao, "5", lAdministradora, "1"));
+                    Assert.Equal(Types.PEF.Enums.CodigoSituacaoDrateVio.Integrada, BLL.PEF.ContratoFrete.ObterSituacaoInterna(lConexao, "1", lAdministradora, null));
+                    Assert.Throws<Exception>(() => BLL.PEF.Pedagio.ObterSituacaoInterna(lConexao, "1", lAdministradora, "2"));
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");
+            }
+        }
+    }
+}
