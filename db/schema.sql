@@ -1555,11 +1555,11 @@ create table if not exists administradorapef_configuracao (
     ixlanor int4,
     primary key (idadministradorapef, grupo, empresa)
 );
+alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
+alter table valepedagio add column if not exists administradorapef int4;
 -- Custom fields that Services.Shared.Pamcard reads: the older Pamcard service and its address.
 alter table administradorapef_configuracao add column if not exists usarwspamcaryantigo bool;
 alter table administradorapef_configuracao add column if not exists urlwspamcaryantigo varchar;
-alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
-alter table valepedagio add column if not exists administradorapef int4;
 -- SimConsulta: a company's lookup settings and the XML of the documents it imports
 create table if not exists empresa_configuracao (
     grupo int4 not null,
@@ -1633,52 +1633,6 @@ create table if not exists averbacao (
     mensagem varchar,
     dataretorno timestamp,
     primary key (grupo, empresa, sequencia)
-);
-
--- PEF web service (Services.PEF.ContratoFrete/Parcela): who issued a contract and what waits to be
--- sent (BLL.PEF.ContratoFrete.Carregar*Pendentes), how far its trip data and instalments reached the
--- administrator; an instalment's state at the administrator; the accounts payable a user marked.
-alter table pagamentoeletronicofrete add column if not exists usuarioemissor int4;
-alter table pagamentoeletronicofrete add column if not exists transmissaopendente boolean;
-alter table pagamentoeletronicofrete add column if not exists retificacaopendente boolean;
-alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosviagem int4;
-alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosparcelas int4;
-alter table pagamentoeletronicofrete add column if not exists viagem int4;
-alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
-create table if not exists contaapagar (
-    grupo int4 not null,
-    empresa int4 not null,
-    filial int4 not null,
-    unidade int4 not null,
-    sequencia int4 not null,
-    usuariomark int4,
-    primary key (grupo, empresa, filial, unidade, sequencia)
-);
--- What each freight contract exchanged with its administrator and the messages its integration left
--- (BLL.PagamentoEletronicoFrete_Arquivo/_Retorno.Gravar).
-create table if not exists pagamentoeletronicofrete_arquivo (
-    grupo int4 not null,
-    empresa int4 not null,
-    sequencia int8 not null,
-    sequenciaarquivo int4 not null,
-    administradora int4,
-    tipoprocessamento int4,
-    complemento varchar,
-    arquivoenvio text,
-    arquivoretorno text,
-    sucesso boolean,
-    dtinc timestamp,
-    primary key (grupo, empresa, sequencia, sequenciaarquivo)
-);
-create table if not exists pagamentoeletronicofrete_retorno (
-    grupo int4 not null,
-    empresa int4 not null,
-    sequencia int8 not null,
-    sequenciaretorno int4 not null,
-    tipoprocessamento int4,
-    mensagem text,
-    dtinc timestamp,
-    primary key (grupo, empresa, sequencia, sequenciaretorno)
 );
 -- Toll vouchers: the files exchanged with the administrator, numbered per voucher
 create table if not exists valepedagio_arquivo (
@@ -1890,28 +1844,6 @@ create table if not exists manutencao.integracaofusion_retornows (
     dtinc timestamp,
     dtalt timestamp
 );
--- The operations an administrator allows the company, imported from it (BLL.PEF.AdministradoraPEF_Operacao).
-create table if not exists administradorapef_operacao (
-    grupo int4 not null,
-    empresa int4 not null,
-    idadministradorapef int4 not null,
-    codigo varchar not null,
-    descricao varchar,
-    dtinc timestamp,
-    primary key (grupo, empresa, idadministradorapef, codigo)
-);
--- An instalment's own sequence within its contract (BLL.PagamentoEletronicoFrete_Parcela) and the cards
--- of a registration at the administrators (BLL.Cadastro_Cartao).
-alter table pagamentoeletronicofrete_parcela add column if not exists sequenciaparcela int4;
-create table if not exists cadastro_cartao (
-    cnpjcpfcodigo varchar not null,
-    numero varchar not null,
-    administradora int4 not null,
-    padrao int4,
-    ativoinativo int4,
-    utilizacao int4,
-    primary key (cnpjcpfcodigo, administradora, numero)
-);
 
 -- DMS-e: the monthly service declarations of a branch and the services taken in each (the batch's
 -- documents name them by filialdocumento and numerosequenciadocumento), the city's web service of a
@@ -1985,6 +1917,110 @@ create table if not exists dmsdeclaracao_xml (
     xmlenvio text,
     xmlretorno text,
     dtinc timestamp
+);
+
+-- PEF web service (Services.PEF.ContratoFrete/Parcela): who issued a contract and what waits to be
+-- sent (BLL.PEF.ContratoFrete.Carregar*Pendentes), how far its trip data and instalments reached the
+-- administrator; an instalment's state at the administrator; the accounts payable a user marked.
+alter table pagamentoeletronicofrete add column if not exists usuarioemissor int4;
+alter table pagamentoeletronicofrete add column if not exists transmissaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists retificacaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosviagem int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosparcelas int4;
+alter table pagamentoeletronicofrete add column if not exists viagem int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
+create table if not exists contaapagar (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    sequencia int4 not null,
+    usuariomark int4,
+    primary key (grupo, empresa, filial, unidade, sequencia)
+);
+-- What each freight contract exchanged with its administrator and the messages its integration left
+-- (BLL.PagamentoEletronicoFrete_Arquivo/_Retorno.Gravar).
+create table if not exists pagamentoeletronicofrete_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaarquivo int4 not null,
+    administradora int4,
+    tipoprocessamento int4,
+    complemento varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    sucesso boolean,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaarquivo)
+);
+create table if not exists pagamentoeletronicofrete_retorno (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaretorno int4 not null,
+    tipoprocessamento int4,
+    mensagem text,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaretorno)
+);
+-- The operations an administrator allows the company, imported from it (BLL.PEF.AdministradoraPEF_Operacao).
+create table if not exists administradorapef_operacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    idadministradorapef int4 not null,
+    codigo varchar not null,
+    descricao varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, idadministradorapef, codigo)
+);
+-- An instalment's own sequence within its contract (BLL.PagamentoEletronicoFrete_Parcela) and the cards
+-- of a registration at the administrators (BLL.Cadastro_Cartao).
+alter table pagamentoeletronicofrete_parcela add column if not exists sequenciaparcela int4;
+create table if not exists cadastro_cartao (
+    cnpjcpfcodigo varchar not null,
+    numero varchar not null,
+    administradora int4 not null,
+    padrao int4,
+    ativoinativo int4,
+    utilizacao int4,
+    primary key (cnpjcpfcodigo, administradora, numero)
+);
+-- Toll vouchers (IntegracaoValePedagio.SemPararEmpresas): the localities an administrator knows, a
+-- registration's links with the company (3 the driver's, funcionario its kind), identity card issuers.
+create table if not exists administradorapef_localidade (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    uf varchar not null,
+    localidade varchar not null,
+    codigolocalidade varchar,
+    codigoibge int4,
+    latitude numeric,
+    longitude numeric,
+    dtinc timestamp,
+    primary key (grupo, empresa, codigo, uf, localidade)
+);
+create table if not exists cadastro_vinculo (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    funcionario int4,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+create table if not exists orgaoexpedidoridentidade (
+    id int8 not null primary key,
+    descricao varchar
+);
+-- What the states an administrator reports mean in the system (BLL.PEF.AdministradoraPEF_Situacao):
+-- per kind (ContratoFrete, Pedagio), for one version of its service or every version (versao null).
+create table if not exists administradorapef_situacao (
+    administradorapef int4 not null,
+    tipo varchar not null,
+    situacaoadministradora varchar not null,
+    versao varchar,
+    situacaointerna int4 not null
 );
 -- The system's vehicle category an administrator's category stands for (BLL.AdministradoraPEF_CategoriaVeiculo.Select).
 alter table administradorapef_categoriaveiculo add column if not exists categoria varchar;
