@@ -101,7 +101,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // When the caller already holds the trip, it is reused, so nothing is read from the
             // database again. AdicionarContratoFrete passes its own copy to every sub-call.
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -268,7 +268,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio ConsultarCartaoPagBem(long pSequenciaPEF, string pCnpjCpfCodigo, string pNumeroCartao,string pResponsavelCpf, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -545,7 +545,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio AdicionarContratado(long pSequenciaPEF, string pCnpjCpfCodigo, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -670,7 +670,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio ConsultarContratado(long pSequenciaPEF, string pCnpjCpfCodigo, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -805,7 +805,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Configuracao = BLL.PEF.Configuracao.Carregar(pelvivioConnection, grupo, empresa, pSequenciaPEF);
             // Every call, including cancellation, release and closing, uses the URL resolved for
             // the EMISSAO operation.
-            Configuracao.UrlWebService = ContratoFrete.PegaUrlWebService(pelvivioConnection,
+            Configuracao.UrlWebService = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection,
                                                                          DrateVio.Virtual.Types.PEF.Enums.Adiministradora.PagBem,
                                                                          Configuracao.AmbienteEmissao,
                                                                          Types.PEF.Enums.Operacao.Emissao);
@@ -821,7 +821,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // The lookup uses the instance's grupo and empresa fields together with the
             // administrator code as the key argument.
             Configuracao = BLL.PEF.Configuracao.Carregar(pelvivioConnection, grupo, empresa, (int)DrateVio.Virtual.Types.PEF.Enums.Adiministradora.PagBem);
-            Configuracao.UrlWebService = ContratoFrete.PegaUrlWebService(pelvivioConnection,
+            Configuracao.UrlWebService = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection,
                                                                          DrateVio.Virtual.Types.PEF.Enums.Adiministradora.PagBem,
                                                                          Configuracao.AmbienteEmissao,
                                                                          Types.PEF.Enums.Operacao.Emissao);
@@ -833,7 +833,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <param name="pSequenciaPEF">Sequência do PEF</param>
         public RetornoWSDrateVio AdicionarContratoFrete(long pSequenciaPEF)
         {
-            var pViagem = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            var pViagem = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pViagem.Grupo, EmpresaPEF = pViagem.Empresa, SequenciaPEF = pViagem.SequenciaPEF };
 
             // The configuration is loaded before the try block, so a failure to load it throws out
@@ -1007,7 +1007,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // in the messages and in NumeroCIOT.
                 pRetornoAdministradora = this.ProcessarRetornoAdicionarContratoFrete(pViagem, pRetornoWS);
                 SaveXml(nameof(AdicionarContratoFrete), pViagem.SequenciaPEF.ToString(), pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
-                ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
                                                               Types.PEF.Enums.TipoProcessamento.INCLUSAO, pRetornoAdministradora);
                 pRetornoAdministradora.Mensagens.ForEach(x =>
                 {
@@ -1105,7 +1105,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <param name="pMotivoCancelamento">Motivo do Cancelamento</param>
         public RetornoWSDrateVio CancelarContratoFrete(long pSequenciaPEF, string pMotivoCancelamento, bool pCancelamentoPorRejeicao = false)
         {
-            var pViagem = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            var pViagem = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pViagem.Grupo, EmpresaPEF = pViagem.Empresa, SequenciaPEF = pViagem.SequenciaPEF };
             CarregarConfiguracao(pSequenciaPEF);
             try
@@ -1155,7 +1155,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                 }
                 else
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF, pMotivoCancelamento),
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF, pMotivoCancelamento),
                                                                  Types.PEF.Enums.TipoProcessamento.CANCELAMENTO, pRetornoAdministradora);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
@@ -1279,7 +1279,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 SaveXml(nameof(ConciliacaoFinanceira), pDataConsulta.ToString("yyyy-MM-dd"), pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
                 // The result is checked and recorded under the reconciliation processing type,
                 // against trip 0.
-                ContratoFrete.ValidarRetornoAdministradora(pRetornoAdministradora, pelvivioConnection,
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(pRetornoAdministradora, pelvivioConnection,
                                                            TipoProcessamento.PagBem_conciliacao_financeira, grupo, empresa, 0);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
@@ -1398,7 +1398,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <param name="pSequenciaPEF">Sequência do PEF</param>
         public RetornoWSDrateVio ConsultarContratoFrete(long pSequenciaPEF)
         {
-            var pViagem = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            var pViagem = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pViagem.Grupo, EmpresaPEF = pViagem.Empresa, SequenciaPEF = pViagem.SequenciaPEF };
             CarregarConfiguracao(pSequenciaPEF);
 
@@ -1426,7 +1426,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 var pRetornoAdministradora = this.ProcessarRetornoConsultarContratoFrete(pViagem.IDViagemAdministradora, pRetornoWS);
 
                 SaveXml(nameof(ConsultarContratoFrete), pViagem.SequenciaPEF.ToString(), pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
-                ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
                                                              Types.PEF.Enums.TipoProcessamento.CONSULTA, pRetornoAdministradora);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
@@ -1602,7 +1602,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <param name="pSequenciaPEF">Sequência do PEF</param>
         public RetornoWSDrateVio EncerrarContratoFrete(long pSequenciaPEF)
         {
-            var pViagem = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            var pViagem = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pViagem.Grupo, EmpresaPEF = pViagem.Empresa, SequenciaPEF = pViagem.SequenciaPEF };
             CarregarConfiguracao(pSequenciaPEF);
             try
@@ -1618,7 +1618,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 var pRetornoAdministradora = this.ProcessarRetornoEncerrarContratoFrete(pRetornoWS);
 
                 SaveXml(nameof(EncerrarContratoFrete), pViagem.SequenciaPEF.ToString(), pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
-                ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
                                                              Types.PEF.Enums.TipoProcessamento.ENCERRAMENTO, pRetornoAdministradora);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
@@ -1705,7 +1705,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <param name="pSequenciaPEF">Sequência do PEF</param>
         public RetornoWSDrateVio LiberarViagemContratoFrete(long pSequenciaPEF)
         {
-            var pViagem = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            var pViagem = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pViagem.Grupo, EmpresaPEF = pViagem.Empresa, SequenciaPEF = pViagem.SequenciaPEF };
 
             CarregarConfiguracao(pSequenciaPEF);
@@ -1722,7 +1722,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 var pRetornoAdministradora = this.ProcessarRetornoLiberarViagemContratoFrete(pRetornoWS);
 
                 SaveXml(nameof(LiberarViagemContratoFrete), pViagem.SequenciaPEF.ToString(), pRetornoAdministradora.ArquivoEnvio, pRetornoAdministradora.ArquivoRetorno);
-                ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pViagem.SequenciaPEF),
                                                               Types.PEF.Enums.TipoProcessamento.LIBERACAO, pRetornoAdministradora);
 
                 pRetornoAdministradora.Mensagens.ForEach(x =>
@@ -1810,7 +1810,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio AdicionarMotorista(long pSequenciaPEF, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -1932,7 +1932,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio ConsultarMotorista(long pSequenciaPEF, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -2176,7 +2176,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio AdicionarVeiculo(long pSequenciaPEF, string pPlacaVeiculo, DrateVio.Virtual.Types.PEF.PEF pPef = null, bool bCavalo = false)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {
@@ -2300,7 +2300,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio ConsultarVeiculo(long pSequenciaPEF, string pPlacaVeiculo, DrateVio.Virtual.Types.PEF.PEF pPef = null)
         {
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             RetornoWSDrateVio pRetorno = new RetornoWSDrateVio(true) { GrupoPEF = pPef.Grupo, EmpresaPEF = pPef.Empresa, SequenciaPEF = pPef.SequenciaPEF };
             try
             {

@@ -311,7 +311,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             }
 
             retAD.Mensagens.Add(msgRetorno);
-            ContratoFrete.ProcessarRetornoAdministradora(Conexao, new ArgumentContainter(PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF), TipoProcessamento.CriarViagem, retAD, true);
+            BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao, new ArgumentContainter(PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF), TipoProcessamento.CriarViagem, retAD, true);
             return ret;
         }
 
@@ -480,7 +480,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             retAD.Mensagens.Add(msgRetorno);
             // Declaration results are forwarded under the CriarViagem processing type, the same as
             // registration.
-            ContratoFrete.ProcessarRetornoAdministradora(Conexao, new ArgumentContainter(PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF), TipoProcessamento.CriarViagem, retAD, true);
+            BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao, new ArgumentContainter(PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF), TipoProcessamento.CriarViagem, retAD, true);
             return ret;
         }
 

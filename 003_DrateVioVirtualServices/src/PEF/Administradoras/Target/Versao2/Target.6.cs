@@ -246,7 +246,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
         {
             List<OperacaoTransporteParcelaRequest> retorno = new List<OperacaoTransporteParcelaRequest>();
 
-            foreach (Parcela parcela in PEF.Parcelas)
+            foreach (Types.PEF.Parcela parcela in PEF.Parcelas)
             {
                 var parcelaRequest = new OperacaoTransporteParcelaRequest();
 
