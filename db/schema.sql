@@ -1915,3 +1915,188 @@ create table if not exists dmsdeclaracao_xml (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- GNRE (Services.Gnre): a state's parameters for issuing the guide, the company's part of them
+-- (a row with no filial/unidade serves the whole company) and the SEFAZ product code of an NCM;
+-- each send of a batch to the portal, the guides it issued and the messages it rejected with.
+create table if not exists ixlanor.gnre_parametrizacao (
+    id int4 primary key,
+    uf varchar(2) not null,
+    pais varchar not null,
+    cnpjcpfcodigocredor varchar,
+    codigoprodutopadrao varchar,
+    codigoreceita varchar,
+    codigodetalhamentoreceita varchar,
+    codigotipodocumento varchar,
+    codigonaturezasefaz varchar,
+    codigoqualificacaonatureza varchar,
+    versao_gnre int4 not null default 1
+);
+create table if not exists ixlanor.gnre_parametrizacao_grupo_empresa (
+    idparametrizacao int4 not null,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4,
+    unidade int4,
+    codigohistorico int4,
+    reduzido int4,
+    idtipocentrocusto int4 not null default 1,
+    idtipovencimentognre int4 not null default 1,
+    valortipovencimentognre int4,
+    utilizarbasecalculoreduzida int4 not null default 0,
+    percentualreducaobasecalculo numeric(7,4)
+);
+create table if not exists ixlanor.gnre_parametrizacao_ncm (
+    idparametrizacao int4 not null,
+    ncm varchar not null,
+    codigoprodutosefaz varchar,
+    primary key (idparametrizacao, ncm)
+);
+create table if not exists ixlanor.gnre_transmissao (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    situacao int4 not null,
+    codigoretorno int8,
+    mensagemretorno varchar,
+    idsessao varchar,
+    dttransmissao timestamp,
+    dtvencimento timestamp,
+    dtinc timestamp
+);
+create table if not exists ixlanor.gnre_transmissao_guia (
+    id int4 primary key,
+    idtransmissao int8 not null,
+    codigobarras varchar,
+    representacaonumerica varchar,
+    numerocontrole int8,
+    nossonumerosefaz varchar,
+    dtpagamento timestamp,
+    valorprincipal numeric(15,2),
+    valormora numeric(15,2),
+    valormulta numeric(15,2),
+    valortotal numeric(15,2),
+    informacoescomplementares varchar,
+    mensagem varchar,
+    dtinc timestamp
+);
+create table if not exists ixlanor.gnre_transmissao_retorno (
+    id int4 primary key,
+    idtransmissao int8 not null,
+    codigomensagem int8,
+    descricaomensagem varchar,
+    dtretorno timestamp,
+    dtinc timestamp
+);
+-- Who stored a row of the GNRE tables, and for which branch (BLL.Auditoria).
+create table if not exists auditoria (
+    tabela varchar not null,
+    id int8 not null,
+    usuario varchar,
+    grupo int4,
+    empresa int4,
+    filial int4,
+    unidade int4,
+    dtinc timestamp not null default now()
+);
+-- The bill's data that the guide is made of, the invoices it carries (with their NCM) and the
+-- manifests that carry it.
+alter table conhecimento add column if not exists ufcoleta varchar(2);
+alter table conhecimento add column if not exists paiscoleta varchar;
+alter table conhecimento add column if not exists valoricmsoutrauf numeric(15,2);
+alter table conhecimento add column if not exists veiculo varchar;
+alter table veiculo add column if not exists centrocusto int4;
+create table if not exists conhecimento_notafiscal (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    serienotafiscal varchar not null,
+    numeronotafiscal int4 not null,
+    cnpjcpfcodigoemissor varchar,
+    chaveacessonfe varchar,
+    emissaoeletronica int4,
+    dtemissao timestamp,
+    ncm varchar,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, serienotafiscal, numeronotafiscal)
+);
+create table if not exists manifesto (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    codigousuario int4,
+    dtemissao timestamp,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero)
+);
+create table if not exists manifesto_conhecimento (
+    grupo int4 not null,
+    empresa int4 not null,
+    filialmanifesto int4 not null,
+    unidademanifesto int4 not null,
+    diferenciadornumeromanifesto int4 not null,
+    seriemanifesto int4 not null,
+    numeromanifesto int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    primary key (grupo, empresa, filialmanifesto, unidademanifesto, diferenciadornumeromanifesto, seriemanifesto, numeromanifesto, filial, unidade, diferenciadornumero, serie, numero)
+);
+-- The payable of the guides of a processed GNRE send (BLL.Gnre_Transmissao.GeraFinanceiro):
+-- one contaapagar of their total, due on the first payment date, on the company's accounting
+-- history and account; erro with its message when there is no guide or no parameter.
+create table if not exists contaapagar (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    sequencia int4 not null,
+    usuariomark int4,
+    primary key (grupo, empresa, filial, unidade, sequencia)
+);
+alter table contaapagar add column if not exists idgnretransmissao int8;
+alter table contaapagar add column if not exists dtvencimento timestamp;
+alter table contaapagar add column if not exists valor numeric(15,2);
+alter table contaapagar add column if not exists codigohistorico int4;
+alter table contaapagar add column if not exists reduzido int4;
+alter table contaapagar add column if not exists usuario varchar;
+alter table contaapagar add column if not exists dtinc timestamp;
+create or replace function ixlanor.fnc_gera_contaapagar_gnre(pid int8, pusuario varchar, pgrupo int4, pempresa int4, pfilial int4, punidade int4)
+returns table (erro boolean, mensagem varchar) language plpgsql as $$
+declare
+    vvalor numeric;
+    vvencimento timestamp;
+    vparametro record;
+begin
+    select sum(g.valortotal), min(g.dtpagamento) into vvalor, vvencimento from ixlanor.gnre_transmissao_guia g where g.idtransmissao = pid;
+    if vvalor is null then
+        return query select true, ('A transmissão ' || pid || ' não possui guias.')::varchar;
+        return;
+    end if;
+    select pe.codigohistorico, pe.reduzido into vparametro
+      from ixlanor.gnre_transmissao t
+      join ixlanor.gnre_parametrizacao p on p.uf = t.uf
+      join ixlanor.gnre_parametrizacao_grupo_empresa pe on pe.idparametrizacao = p.id and pe.grupo = t.grupo and pe.empresa = t.empresa
+       and (pe.filial = pfilial or pe.filial is null) and (pe.unidade = punidade or pe.unidade is null)
+     where t.id = pid
+     order by pe.filial nulls last, pe.unidade nulls last limit 1;
+    if not found then
+        return query select true, ('Não há parâmetro de GNRE para a transmissão ' || pid || '.')::varchar;
+        return;
+    end if;
+    insert into contaapagar (grupo, empresa, filial, unidade, sequencia, idgnretransmissao, dtvencimento, valor, codigohistorico, reduzido, usuario, dtinc)
+    select pgrupo, pempresa, pfilial, punidade, coalesce(max(c.sequencia), 0) + 1, pid, vvencimento, vvalor, vparametro.codigohistorico, vparametro.reduzido, pusuario, now()
+      from contaapagar c where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.unidade = punidade;
+    return query select false, ''::varchar;
+end $$;

@@ -19,7 +19,7 @@ namespace DrateVio.Virtual.Types
 		private string _Remetente;
 		private int _TomadorServico;
 		private string _UfColeta;
-		private int _ValorICMSOutraUF;
+		private decimal? _ValorICMSOutraUF;
 		private string _Veiculo;
 		private int _CodigoUsuario;
 		private int _DiferenciadorNumero;
@@ -186,8 +186,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "valoricmsoutrauf", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int ValorICMSOutraUF
+		[AtributoCampo(NomeCampo = "valoricmsoutrauf", TipoSql = "numeric", TamanhoSql = 15, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? ValorICMSOutraUF
 		{
 			get { return _ValorICMSOutraUF; }
 			set

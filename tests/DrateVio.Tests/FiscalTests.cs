@@ -47,5 +47,42 @@ namespace DrateVio.Tests
                 Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
             }
         }
+            [Fact]
+        public void Gnre_WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "ProcessarLoteGNRE" }, programa.Operacoes("Gnre"));
+        }
+
+        private string ProcessarLoteGNRE(long pNumeroLote)
+        {
+            XDocument lRetorno = programa.Get("Gnre.asmx/ProcessarLoteGNRE?pChaveAcessoWS=chave-9108-1&pGrupo=9108&pEmpresa=1&pUF=MT&pNumeroLote=" + pNumeroLote);
+            Assert.Equal("false", (string)lRetorno.Descendants(ns + "sucesso").Single());
+            return (string)lRetorno.Descendants(ns + "mensagem").Single();
+        }
+
+        [Fact]
+        public void Gnre_ProcessarLote_RecusaLoteImpressoConhecimentoSemIcmsEUfSemParametro()
+        {
+            const string lLimpa = "delete from chaveacessows where grupo = 9108; delete from documentoeletronicolote where grupo = 9108; " +
+                                  "delete from documentoeletronicolote_documento where grupo = 9108; delete from conhecimento where grupo = 9108";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9108, 1, 'chave-9108-1')");
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values " +
+                         "(9108, 1, 'MT', 35, 1, 6), (9108, 1, 'MT', 35, 2, 1), (9108, 1, 'MT', 35, 3, 1)");
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9108, 1, 'MT', 35, 2, 1, 1, 1, 0, 1, 21), (9108, 1, 'MT', 35, 3, 1, 1, 1, 0, 1, 22)");
+            Programa.Sql("insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, ufcoleta, paiscoleta, valoricmsoutrauf) values " +
+                         "(9108, 1, 1, 1, 0, 1, 21, 5, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 5, 'ZZ', 'BRA', 12.5)");
+            try
+            {
+                Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
+                Assert.Equal("O conhecimento 21 não possui Valor de ICMS de Outra UF a ser recolhido.", ProcessarLoteGNRE(2));
+                Assert.Equal("Não há parâmetro de emissão de GNRE para o estado ZZ.", ProcessarLoteGNRE(3));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
     }
 }

@@ -11,9 +11,9 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		public string CodigoTipoDocumento { get; set; }
 		public string Uf { get; set; }
 		public int Versao_Gnre { get; set; }
-		public int CodigoDetalhamentoReceita { get; set; }
-		public int? CodigoNaturezaSefaz { get; set; }
-		public int? CodigoQualificacaoNatureza { get; set; }
+		public string CodigoDetalhamentoReceita { get; set; }
+		public string CodigoNaturezaSefaz { get; set; }
+		public string CodigoQualificacaoNatureza { get; set; }
 		public int id { get; set; }
 	}
 }

@@ -11,6 +11,6 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		public int? CodigoHistorico { get; set; }
 		public decimal? PercentualReducaoBaseCalculo { get; set; }
 		public int? Reduzido { get; set; }
-		public decimal? ValorTipoVencimentognre { get; set; }
+		public int? ValorTipoVencimentognre { get; set; }
 	}
 }

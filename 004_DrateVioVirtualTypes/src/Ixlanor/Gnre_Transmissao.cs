@@ -6,7 +6,7 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	[Serializable()]
 	public class Gnre_Transmissao : BaseTypes
 	{
-		private long _CodigoRetorno;
+		private long? _CodigoRetorno;
 		private DateTime _DtInc;
 		private DateTime _DtTransmissao;
 		private DateTime _DtVencimento;
@@ -20,8 +20,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private string _MensagemRetorno;
 		private string _idsessao;
 
-		[AtributoCampo(NomeCampo = "codigoretorno", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int64)]
-		public long CodigoRetorno
+		[AtributoCampo(NomeCampo = "codigoretorno", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? CodigoRetorno
 		{
 			get { return _CodigoRetorno; }
 			set

@@ -23,5 +23,15 @@ namespace System
             return pLista.Contains(pValor);
         }
         #endregion
+
+        #region GetXmlEnumValue
+        /// <summary>O nome do valor no XML (o XmlEnumAttribute do membro); sem ele, o nome do membro.</summary>
+        public static string GetXmlEnumValue(this Enum pValor)
+        {
+            Reflection.FieldInfo lCampo = pValor.GetType().GetField(pValor.ToString());
+            var lAtributo = lCampo == null ? null : (Xml.Serialization.XmlEnumAttribute)Attribute.GetCustomAttribute(lCampo, typeof(Xml.Serialization.XmlEnumAttribute));
+            return lAtributo != null && lAtributo.Name != null ? lAtributo.Name : pValor.ToString();
+        }
+        #endregion
     }
 }

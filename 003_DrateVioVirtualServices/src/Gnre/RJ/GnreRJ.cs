@@ -255,9 +255,9 @@ namespace DrateVio.Virtual.Services.Gnre.RJ
 
                 Emitente emitente = GeraEmitente(documentoEletronicoLote_Documento.CnpjCpfCodigoEmissorDocumento, cadastro.Email);
 
-                Documento documento = GeraDocumento(documentoEletronicoLote, documentoEletronicoLote_Documento, conhecimento, gnre_Parametrizacao, vencimentoGnre, cadastro);
+                WS.GNRE.RJ.Documento documento = GeraDocumento(documentoEletronicoLote, documentoEletronicoLote_Documento, conhecimento, gnre_Parametrizacao, vencimentoGnre, cadastro);
 
-                List<Documento> l_doc = new List<Documento>();
+                List<WS.GNRE.RJ.Documento> l_doc = new List<WS.GNRE.RJ.Documento>();
                 l_doc.Add(documento);
 
                 ChamadaDadosWebServiceRefLote r = new GerarDocumentoArrecadacaoWS
@@ -299,9 +299,9 @@ namespace DrateVio.Virtual.Services.Gnre.RJ
             };
         }
 
-        private Documento GeraDocumento(DocumentoEletronicoLote documentoEletronicoLote, DocumentoEletronicoLote_Documento documentoEletronicoLote_Documento, Conhecimento conhecimento, Gnre_Parametrizacao gnre_Parametrizacao, DateTime dataVencimento, Cadastro cadastro)
+        private WS.GNRE.RJ.Documento GeraDocumento(DocumentoEletronicoLote documentoEletronicoLote, DocumentoEletronicoLote_Documento documentoEletronicoLote_Documento, Conhecimento conhecimento, Gnre_Parametrizacao gnre_Parametrizacao, DateTime dataVencimento, Cadastro cadastro)
         {
-            Documento ret = new Documento();
+            WS.GNRE.RJ.Documento ret = new WS.GNRE.RJ.Documento();
 
             // In a .NET custom format, "/" is the culture's date separator, not always a slash.
             ret.DataPagamento = dataVencimento.ToString("dd/MM/yyyy");

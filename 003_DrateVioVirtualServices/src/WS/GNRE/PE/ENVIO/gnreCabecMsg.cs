@@ -1,0 +1,15 @@
+namespace DrateVio.Virtual.Services.WS.GNRE.PE.ENVIO
+{
+    /// <summary>SOAP header of the GnreLoteRecepcao service: the version of the layout sent in the body.</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.gnre.pe.gov.br/webservice/GnreLoteRecepcao")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.gnre.pe.gov.br/webservice/GnreLoteRecepcao", IsNullable=false)]
+    public partial class gnreCabecMsg : System.Web.Services.Protocols.SoapHeader
+    {
+        /// <remarks/>
+        public string versaoDados { get; set; }
+    }
+}
