@@ -20,7 +20,9 @@ namespace DrateVio.Virtual.Services.WS.GNRE.PE.CONFIGUF
         /// <remarks/>
         public GnreConfigUF()
         {
-            this.Url = System.Configuration.ConfigurationManager.AppSettings["GnreConfigUF.Url"];
+            string lUrl = System.Configuration.ConfigurationManager.AppSettings["GnreConfigUF.Url"];
+            if (lUrl != null)
+                this.Url = lUrl;
         }
 
         /// <remarks/>

@@ -20,7 +20,9 @@ namespace DrateVio.Virtual.Services.WS.GNRE.PE.CONSULTA
         /// <remarks/>
         public GnreResultadoLote()
         {
-            this.Url = System.Configuration.ConfigurationManager.AppSettings["GnreResultadoLote.Url"];
+            string lUrl = System.Configuration.ConfigurationManager.AppSettings["GnreResultadoLote.Url"];
+            if (lUrl != null)
+                this.Url = lUrl;
         }
 
         /// <remarks/>

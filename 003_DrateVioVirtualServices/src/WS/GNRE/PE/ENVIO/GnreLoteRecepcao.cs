@@ -20,7 +20,9 @@ namespace DrateVio.Virtual.Services.WS.GNRE.PE.ENVIO
         /// <remarks/>
         public GnreLoteRecepcao()
         {
-            this.Url = System.Configuration.ConfigurationManager.AppSettings["GnreLoteRecepcao.Url"];
+            string lUrl = System.Configuration.ConfigurationManager.AppSettings["GnreLoteRecepcao.Url"];
+            if (lUrl != null)
+                this.Url = lUrl;
         }
 
         /// <remarks/>
