@@ -1915,3 +1915,20 @@ create table if not exists dmsdeclaracao_xml (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- The invoices issued (NF-e): the issuer's number and the recipient (BLL.NotaFiscalSaida), whose
+-- CNPJ/CPF names the folder of the distribution XML (Services.Maintenance.SalvarXMLDistribuicao).
+create table if not exists notafiscalsaida (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    cnpjcpfcodigoemissor varchar not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    chaveacessonfe varchar,
+    cnpjcpfcodigo varchar,
+    codigousuario int4,
+    primary key (grupo, empresa, filial, unidade, cnpjcpfcodigoemissor, diferenciadornumero, serie, numero)
+);

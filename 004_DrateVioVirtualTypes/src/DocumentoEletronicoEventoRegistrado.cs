@@ -24,6 +24,7 @@ namespace DrateVio.Virtual.Types
 		private DrateVio.Virtual.Types.Enums.Ambiente _AmbienteEmissao;
 		private string _Descricao;
 		private int? _CodigoUsuario;
+		private int? _SituacaoEvento;
 
 		[AtributoCampo(NomeCampo = "cnpjcpfcodigoemissordocumento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string CnpjCpfCodigoEmissorDocumento
@@ -238,6 +239,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("CodigoUsuario", _CodigoUsuario, value);
 				this._CodigoUsuario = value;
 				OnPropertyChanged("CodigoUsuario");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "situacaoevento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? SituacaoEvento
+		{
+			get { return _SituacaoEvento; }
+			set
+			{
+				OnPropertyChanging("SituacaoEvento", _SituacaoEvento, value);
+				this._SituacaoEvento = value;
+				OnPropertyChanged("SituacaoEvento");
 			}
 		}
 	}

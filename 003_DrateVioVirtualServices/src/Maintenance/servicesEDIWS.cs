@@ -205,9 +205,9 @@ namespace DrateVio.Virtual.Services.Maintenance
                         {
                             using (BLL.DocumentoEletronicoLote_Documento controller = new BLL.DocumentoEletronicoLote_Documento(conexao))
                             {
-                                List<DocumentoEletronicoLote_Documento> documentos = controller.SelectDocumentos(pGrupo, pEmpresa, pUF, pTipoDocumento, pNumeroLote);
+                                List<Types.DocumentoEletronicoLote_Documento> documentos = controller.SelectDocumentos(pGrupo, pEmpresa, pUF, pTipoDocumento, pNumeroLote);
 
-                                foreach (DocumentoEletronicoLote_Documento objeto in documentos)
+                                foreach (Types.DocumentoEletronicoLote_Documento objeto in documentos)
                                 {
                                     // Documents in any other state are skipped, so only authorized
                                     // XML reaches the folder.
@@ -385,7 +385,7 @@ namespace DrateVio.Virtual.Services.Maintenance
                         {
                             using (BLL.DocumentoEletronicoEventoRegistrado controllerDocumentoEletronicoEvento = new BLL.DocumentoEletronicoEventoRegistrado(conexao))
                             {
-                                DocumentoEletronicoEventoRegistrado evento = controllerDocumentoEletronicoEvento.Select(pSequenciaEvento);
+                                Types.DocumentoEletronicoEventoRegistrado evento = controllerDocumentoEletronicoEvento.Select(pSequenciaEvento);
                                 if (evento.SituacaoEvento == Convert.ToInt32(Enums.enuDocumentoEletronicoEvento_RegistradoSituacaoEvento.OK))
                                 {
                                     String cpfCnpjCodigo = "";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Util;
@@ -60,6 +61,29 @@ namespace DrateVio.Virtual.BLL
             };
             lBll.Inserir("xmldocumentoeletronico", pDocumento);
             return pDocumento.id;
+        }
+        /// <summary>
+        /// The XML of the document pChaveAcesso as stored (xmldocumentoeletronico), the newest
+        /// first; empty when none is stored.
+        /// </summary>
+        public static List<Types.RetornoExportarXml> ExportarXmlEmissao(PelvivioConnection pConexao, string pChaveAcesso)
+        {
+            return new XmlDocumentoEletronico(pConexao).Consultar<Types.RetornoExportarXml>(
+                "select conteudoxml from xmldocumentoeletronico where chaveacesso = @chaveacesso order by id desc", Parametro("chaveacesso", pChaveAcesso));
+        }
+
+        /// <summary>
+        /// The XML sent for the cancellation events (type 110111) of the document pChaveAcesso:
+        /// the sending XML of each event's batch (xmldocumentoeletronicolote), the newest first;
+        /// empty when it was never cancelled.
+        /// </summary>
+        public static List<Types.RetornoExportarXml> ExportarXmlCancelamento(PelvivioConnection pConexao, string pChaveAcesso)
+        {
+            return new XmlDocumentoEletronico(pConexao).Consultar<Types.RetornoExportarXml>(
+                "select x.xmlenvio as conteudoxml from documentoeletronicoeventoregistrado e join xmldocumentoeletronicolote x on x.grupo = e.grupodocumento " +
+                "and x.empresa = e.empresadocumento and x.uf = e.ufemissordocumento and x.numerolote = e.numerolote " +
+                "where e.idevento = 'ID110111' || @chaveacesso || right(e.idevento, 2) and x.xmlenvio is not null order by e.sequencia desc",
+                Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
     }

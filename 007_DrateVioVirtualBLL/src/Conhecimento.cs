@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using DrateVio.Virtual.OpenAccess;
+
+namespace DrateVio.Virtual.BLL
+{
+    /// <summary>The bills of lading (CT-e) of table conhecimento and their XML.</summary>
+    public class Conhecimento : BaseBLL
+    {
+        #region Construtores
+        public Conhecimento(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
+        #region Métodos Públicos
+        /// <summary>The bill of the number given; a new one (HasRow false) when there is none.</summary>
+        public Types.Conhecimento Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
+        {
+            return this.ConsultarUm<Types.Conhecimento>("select " + this.ListaColunas() + " from conhecimento where grupo = @grupo and empresa = @empresa and filial = @filial " +
+                "and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero limit 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+        }
+
+        /// <summary>The XML of the CT-e pChaveAcesso (see XmlDocumentoEletronico.ExportarXmlEmissao).</summary>
+        public List<Types.RetornoExportarXml> ExportarXmlEmissao(string pChaveAcesso)
+        {
+            return XmlDocumentoEletronico.ExportarXmlEmissao(this.Conexao, pChaveAcesso);
+        }
+
+        /// <summary>The XML of the CT-e's cancellation (see XmlDocumentoEletronico.ExportarXmlCancelamento).</summary>
+        public List<Types.RetornoExportarXml> ExportarXmlCancelamento(string pChaveAcesso)
+        {
+            return XmlDocumentoEletronico.ExportarXmlCancelamento(this.Conexao, pChaveAcesso);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using DrateVio.Virtual.OpenAccess;
+
+namespace DrateVio.Virtual.BLL
+{
+    /// <summary>The invoices issued (NF-e, table notafiscalsaida) and their XML.</summary>
+    public class NotaFiscalSaida : BaseBLL
+    {
+        #region Construtores
+        public NotaFiscalSaida(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
+        #region Métodos Públicos
+        /// <summary>The invoice of the issuer and number given; a new one (HasRow false) when there is none.</summary>
+        public Types.NotaFiscalSaida Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pCnpjCpfCodigoEmissor, int pDiferenciadorNumero, int pSerie, long pNumero)
+        {
+            return this.ConsultarUm<Types.NotaFiscalSaida>("select " + this.ListaColunas() + " from notafiscalsaida where grupo = @grupo and empresa = @empresa and filial = @filial " +
+                "and unidade = @unidade and cnpjcpfcodigoemissor = @cnpjcpfcodigoemissor and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero limit 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("cnpjcpfcodigoemissor", pCnpjCpfCodigoEmissor), Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", (int)pNumero));
+        }
+
+        /// <summary>The XML of the NF-e pChaveAcesso (see XmlDocumentoEletronico.ExportarXmlEmissao).</summary>
+        public List<Types.RetornoExportarXml> ExportarXmlEmissao(string pChaveAcesso)
+        {
+            return XmlDocumentoEletronico.ExportarXmlEmissao(this.Conexao, pChaveAcesso);
+        }
+
+        /// <summary>The XML of the NF-e's cancellation (see XmlDocumentoEletronico.ExportarXmlCancelamento).</summary>
+        public List<Types.RetornoExportarXml> ExportarXmlCancelamento(string pChaveAcesso)
+        {
+            return XmlDocumentoEletronico.ExportarXmlCancelamento(this.Conexao, pChaveAcesso);
+        }
+        #endregion
+    }
+}
