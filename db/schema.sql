@@ -2100,3 +2100,20 @@ begin
       from contaapagar c where c.grupo = pgrupo and c.empresa = pempresa and c.filial = pfilial and c.unidade = punidade;
     return query select false, ''::varchar;
 end $$;
+
+-- The invoices issued (NF-e): the issuer's number and the recipient (BLL.NotaFiscalSaida), whose
+-- CNPJ/CPF names the folder of the distribution XML (Services.Maintenance.SalvarXMLDistribuicao).
+create table if not exists notafiscalsaida (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    cnpjcpfcodigoemissor varchar not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    chaveacessonfe varchar,
+    cnpjcpfcodigo varchar,
+    codigousuario int4,
+    primary key (grupo, empresa, filial, unidade, cnpjcpfcodigoemissor, diferenciadornumero, serie, numero)
+);
