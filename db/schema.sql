@@ -1915,3 +1915,15 @@ create table if not exists dmsdeclaracao_xml (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- A driver's birth, document and hiring dates, his CNH's number, state and expiry, and a person's street
+-- number and coordinates (BLL.GerenciamentoRisco: the drivers and deliveries sent to risk managers).
+alter table cadastro add column if not exists numeroendereco varchar(20);
+alter table cadastro_continua add column if not exists datanascimento date;
+alter table cadastro_continua add column if not exists dtemissaoidentidade date;
+alter table cadastro_continua add column if not exists dtadmissao date;
+alter table cadastro_continua add column if not exists numerocarteirahabilitacao varchar(20);
+alter table cadastro_continua add column if not exists ufcarteirahabilitacao varchar(2);
+alter table cadastro_continua add column if not exists dtvencimentocarteirahabilitacao date;
+alter table cadastro add column if not exists latitude numeric(10,6);
+alter table cadastro add column if not exists longitude numeric(10,6);

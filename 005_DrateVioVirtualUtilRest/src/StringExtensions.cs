@@ -31,5 +31,20 @@ namespace DrateVio.Virtual.Util
             return pTexto.Length <= pTamanho ? pTexto : pTexto.Substring(0, pTamanho);
         }
         #endregion
+
+        #region RemoveAcentuacao
+        /// <summary>pTexto sem os acentos (á -> a, ç -> c); nulo ou vazio volta como veio.</summary>
+        public static string RemoveAcentuacao(this string pTexto)
+        {
+            if (string.IsNullOrEmpty(pTexto))
+                return pTexto;
+            string lDecomposto = pTexto.Normalize(System.Text.NormalizationForm.FormD);
+            var lTexto = new System.Text.StringBuilder();
+            foreach (char lCaractere in lDecomposto)
+                if (System.Globalization.CharUnicodeInfo.GetUnicodeCategory(lCaractere) != System.Globalization.UnicodeCategory.NonSpacingMark)
+                    lTexto.Append(lCaractere);
+            return lTexto.ToString().Normalize(System.Text.NormalizationForm.FormC);
+        }
+        #endregion
     }
 }

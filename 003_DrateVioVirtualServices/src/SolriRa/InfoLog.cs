@@ -1070,7 +1070,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         {
             List<query.pointBean> lRetorno = new List<query.pointBean>();
 
-            var vGerenciamentoRiscoLinq = new global::DrateVio.Virtual.BLL.DataBase.Linq.GerenciamentoRiscoLinq(conexao);
+            var vGerenciamentoRiscoLinq = new global::DrateVio.Virtual.BLL.GerenciamentoRisco(conexao);
 
             var vEntregas = vGerenciamentoRiscoLinq.SelectGerenciamentoRiscoEntregas(pGerenciamentoRisco.Sequencia);
 

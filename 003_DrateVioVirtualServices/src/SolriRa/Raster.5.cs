@@ -12,7 +12,6 @@ using System.Net.Mail;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using DrateVio.Virtual.Types.SolriRa.Raster.Webhook;
 
 namespace DrateVio.Virtual.Services.SolriRa
 {

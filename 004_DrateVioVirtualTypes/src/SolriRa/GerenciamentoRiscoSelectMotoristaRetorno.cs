@@ -8,7 +8,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string CodigoExternoTipoEndereco { get; set; }
 		public string DDDFone1 { get; set; }
 		public string DDDFone2 { get; set; }
-		public DateTime DataContratacao { get; set; }
+		public DateTime? DataContratacao { get; set; }
 		public string EnderecoBairro { get; set; }
 		public string EnderecoCep { get; set; }
 		public string EnderecoComplemento { get; set; }
@@ -32,8 +32,8 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string EnderecoRua { get; set; }
 		public string NomeMae { get; set; }
 		public string NomePai { get; set; }
-		public int NumeroCPF { get; set; }
-		public int NumeroRegistroCNH { get; set; }
+		public long NumeroCPF { get; set; }
+		public long NumeroRegistroCNH { get; set; }
 		public string OrgaoExpedidorRG { get; set; }
 		public string RazaoSocial { get; set; }
 	}

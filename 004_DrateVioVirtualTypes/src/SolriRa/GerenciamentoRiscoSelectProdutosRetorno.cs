@@ -12,6 +12,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string Mensagem { get; set; }
 		public int? NumeroNotaFiscal { get; set; }
 		public decimal PesoProduto { get; set; }
+		public decimal ValorProduto { get; set; }
 		public string SerieNotaFiscal { get; set; }
 	}
 }

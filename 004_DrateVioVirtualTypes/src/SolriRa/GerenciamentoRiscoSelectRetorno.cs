@@ -19,7 +19,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string CodigoPreGerenciamentoRisco { get; set; }
 		public string CodigoProcedimentoEmbarque { get; set; }
 		public DateTime? DataFimViagem { get; set; }
-		public DateTime? DataInicioViagem { get; set; }
+		public DateTime DataInicioViagem { get; set; }
 		public string DestinoViagem { get; set; }
 		public int EmpresaDocumentoOrigem { get; set; }
 		public bool Erro { get; set; }
@@ -51,8 +51,9 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string MotoristaNome { get; set; }
 		public int NumeroSequenciaDocumentoOrigem { get; set; }
 		public string PaisOrigem { get; set; }
+		public string CidadeOrigem { get; set; }
 		public decimal PesoTotalMercadoria { get; set; }
 		public string UfOrigem { get; set; }
-		public decimal? ValorTotalMercadoria { get; set; }
+		public decimal ValorTotalMercadoria { get; set; }
 	}
 }

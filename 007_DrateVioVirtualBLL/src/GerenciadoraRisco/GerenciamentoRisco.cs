@@ -43,17 +43,20 @@ namespace DrateVio.Virtual.BLL
 
         #region Dados da integração
         /// <summary>
-        /// The request with its driver's record, the route's code at the manager and the manager's
-        /// codes of the trip's origin city and state.
+        /// The request with its driver's record, the route's code at the manager, the manager's
+        /// codes of the trip's origin city and state and the place of the origin's party (OrigemViagem).
         /// </summary>
         public GerenciamentoRiscoSelectRetorno SelectGerenciamentoRisco(long pSequencia)
         {
             List<GerenciamentoRiscoSelectRetorno> lLista = this.Consultar<GerenciamentoRiscoSelectRetorno>(
                 @"select g.*, m.codigo as motoristacpf, m.dddfone as motoristadddtelefone, m.fonesemddd as motoristatelefone,
                          case when m.pais is not null and upper(m.pais) not in ('BR', 'BRASIL') then m.codigo end as motoristanumerocadastrocontribuinteestrangeiro,
-                         t.codigo as codigoexternorota, c.codigocidade as codigoexternoorigemviagem, e.codigoestado::text as codigoexternouforigemviagem
+                         t.codigo as codigoexternorota, c.codigocidade as codigoexternoorigemviagem, e.codigoestado::text as codigoexternouforigemviagem,
+                         o.pais as paisorigem, o.uf as uforigem, o.cidade as cidadeorigem, co.codigoibge as codigoibgeorigem
                     from gerenciamentorisco g
                     left join cadastro m on m.codigo = g.motorista
+                    left join cadastro o on o.codigo = g.origemviagem
+                    left join cidade_parametro co on co.pais = o.pais and co.uf = o.uf and co.cidade = o.cidade
                     left join trajeto_gerenciadorarisco t on t.grupo = g.grupodocumentoorigem and t.empresa = g.empresadocumentoorigem and t.trajeto = g.trajeto and t.idgerenciadorarisco = g.idgerenciadorarisco
                     left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = g.idgerenciadorarisco and c.uf = g.uforigemviagem and upper(c.descricao) = upper(g.origemviagem)
                     left join gerenciadorarisco_estado e on e.idgerenciadorarisco = g.idgerenciadorarisco and e.siglauf = g.uforigemviagem
@@ -69,7 +72,9 @@ namespace DrateVio.Virtual.BLL
             return this.Consultar<GerenciamentoRiscoSelectEntregasRetorno>(
                 @"select en.cnpjcpfcodigocliente, en.dtprevisaoinicio, en.valortotalmercadoria, cl.razaosocial as razaosocialcliente,
                          cl.endereco as enderecoentrega, cl.complemento as complementoenderecoentrega, cl.bairro as bairroenderecoentrega,
-                         lpad(cl.cep::text, 8, '0') as cependerecoentrega, c.codigocidade as codigoexternocidadeentrega, e.codigoestado::text as codigoexternoufentrega
+                         lpad(cl.cep::text, 8, '0') as cependerecoentrega, c.codigocidade as codigoexternocidadeentrega, e.codigoestado::text as codigoexternoufentrega,
+                         cl.numeroendereco as numeroenderecoentrega, cl.pais as paisentrega, cl.uf as ufentrega, cl.cidade as cidadeentrega,
+                         cp.codigoibge as codigoibgeentrega, cl.latitude as latitudeenderecoentrega, cl.longitude as longitudeenderecoentrega
                     from gerenciamentorisco_entrega en
                     join gerenciamentorisco g on g.sequencia = en.sequencia
                     left join cadastro cl on cl.codigo = en.cnpjcpfcodigocliente
@@ -121,6 +126,35 @@ namespace DrateVio.Virtual.BLL
             if (lLista.Count > 0)
                 return lLista[0];
             return new GerenciamentoRiscoSelectVeiculoRetorno { Erro = true, NumeroPlaca = pPlaca, Mensagem = string.Format("Veículo {0} não cadastrado.", pPlaca) };
+        }
+
+        /// <summary>
+        /// The driver pMotorista (CPF) with his documents, address and phones, the manager's codes of
+        /// his city, state, address type (the street's first word) and of the CNH's state, and the CNPJ of the company's first branch.
+        /// </summary>
+        public GerenciamentoRiscoSelectMotoristaRetorno SelectGerenciamentoRiscoMotorista(int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pMotorista)
+        {
+            return this.ConsultarUm<GerenciamentoRiscoSelectMotoristaRetorno>(
+                @"select m.razaosocial, nullif(regexp_replace(m.codigo, '\D', '', 'g'), '')::int8 as numerocpf, m.identidade as numerorg,
+                         m.orgaoexpedicaoidentidade as orgaoexpedidorrg, m.nomemae, m.nomepai, m.endereco as enderecorua, m.numeroendereco as endereconumero,
+                         m.complemento as enderecocomplemento, m.bairro as enderecobairro, lpad(m.cep::text, 8, '0') as enderecocep, m.uf as enderecoestado,
+                         m.dddfone as dddfone1, m.fonesemddd as fone1, m.dddcelular as dddfone2, m.celularsemddd as fone2,
+                         cc.datanascimento, cc.dtemissaoidentidade as dataemissaodocumento, cc.dtadmissao as datacontratacao,
+                         nullif(regexp_replace(cc.numeroregistrocarteirahabilitacao, '\D', '', 'g'), '')::int8 as numeroregistrocnh,
+                         cc.numerocarteirahabilitacao as numerocnh, cc.categoriacarteirahabilitacao as categoriacnh,
+                         cc.dtvencimentocarteirahabilitacao as datavencimentocnh, ecnh.codigoestado::text as codigoexternoufcnh,
+                         cp.codigoibge as enderecocidadecodigoibge, c.codigocidade as codigoexternocidade, e.codigoestado::text as codigoexternouf,
+                         te.codigoexterno as codigoexternotipoendereco,
+                         (select f.cnpj from filial f where f.grupo = @grupo and f.empresa = @empresa order by f.codigo limit 1) as cnpjempresasolicitante
+                    from cadastro m
+                    left join cadastro_continua cc on cc.codigo = m.codigo
+                    left join cidade_parametro cp on cp.pais = m.pais and cp.uf = m.uf and cp.cidade = m.cidade
+                    left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = @id and c.codigoibge = cp.codigoibge
+                    left join gerenciadorarisco_estado e on e.idgerenciadorarisco = @id and e.siglauf = m.uf
+                    left join gerenciadorarisco_estado ecnh on ecnh.idgerenciadorarisco = @id and ecnh.siglauf = cc.ufcarteirahabilitacao
+                    left join gerenciadorarisco_tipoendereco te on te.idgerenciadorarisco = @id and upper(te.descricao) = upper(split_part(trim(m.endereco), ' ', 1))
+                   where m.codigo = @motorista",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("id", pIdGerenciadoraRisco), Parametro("motorista", pMotorista));
         }
         #endregion
 
