@@ -108,7 +108,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 soapheader.userPwd = pConfiguracao.LoginWS.Senha;
                 // Any environment other than Producao sets homologacao to true. The same rule
                 // appears in CancelarViagem and TransmitirViagem.
-                soapheader.homologacao = pConfiguracao.AmbienteIntegracao == Ambiente.Producao ? false : true;
+                soapheader.homologacao = pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? false : true;
                 service.ValidationSoapHeaderValue = soapheader;
                 service.Url = pConfiguracao.LoginWS.URL;
 
@@ -338,7 +338,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 WS.SolriRa.AngelLira.ValidationSoapHeader soapheader = new WS.SolriRa.AngelLira.ValidationSoapHeader();
                 soapheader.userCod = configuracao.LoginWS.Usuario;
                 soapheader.userPwd = configuracao.LoginWS.Senha;
-                soapheader.homologacao = configuracao.AmbienteIntegracao == Ambiente.Producao ? false : true;
+                soapheader.homologacao = configuracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? false : true;
                 service.ValidationSoapHeaderValue = soapheader;
                 service.Url = configuracao.LoginWS.URL;
 
@@ -836,7 +836,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             WS.SolriRa.AngelLira.ValidationSoapHeader soapheader = new WS.SolriRa.AngelLira.ValidationSoapHeader();
             soapheader.userCod = pConfiguracao.LoginWS.Usuario;
             soapheader.userPwd = pConfiguracao.LoginWS.Senha;
-            soapheader.homologacao = pConfiguracao.AmbienteIntegracao == Ambiente.Producao ? false : true;
+            soapheader.homologacao = pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? false : true;
 
             using (WS.SolriRa.AngelLira.WSImport service = new WS.SolriRa.AngelLira.WSImport())
             {

@@ -8,7 +8,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 	[Serializable]
 	public class RetornoMensagem
 	{
-		public string Codigo { get; set; }
+		public int Codigo { get; set; }
 		public string Mensagem { get; set; }
 	}
 }

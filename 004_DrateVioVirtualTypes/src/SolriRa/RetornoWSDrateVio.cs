@@ -21,7 +21,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public int Unidade { get; set; }
 		public short AnoSMP { get; set; }
 		public string NumeroDocumento { get; set; }
-		public int NumeroSMP { get; set; }
+		public string NumeroSMP { get; set; }
 		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }
