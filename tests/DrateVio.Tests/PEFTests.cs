@@ -1,0 +1,111 @@
+using BLL = DrateVio.Virtual.BLL;
+using DrateVio.Virtual.OpenAccess;
+using Types = DrateVio.Virtual.Types;
+using Xunit;
+
+namespace DrateVio.Tests
+{
+    /// <summary>Freight payment (PEF) on the program's database; its rows use grupo 9108 and administrator 9108.</summary>
+    [Collection("Programa")]
+    public class PEFTests
+    {
+        private static PelvivioConnection Conexao()
+        {
+            return new PelvivioConnection("Npgsql", Programa.ConnectionString);
+        }
+
+        private static string Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+            {
+                lConexao.Open();
+                return System.Convert.ToString(lComando.ExecuteScalar());
+            }
+        }
+
+        private static void Limpar()
+        {
+            Programa.Sql("delete from administradorapef_configuracao where grupo = 9108");
+            Programa.Sql("delete from administradorapef_urlwebservice where idadministradorapef = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete_parcela where grupo = 9108");
+            Programa.Sql("delete from pagamentoeletronicofrete_retorno where grupo = 9108");
+            Programa.Sql("delete from valepedagio where grupo = 9108");
+        }
+
+        [Fact]
+        public void Configuracao_DoContratoEDoValePedagioDaAdministradora()
+        {
+            Limpar();
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, ambienteemissao, versao, numeroserialcertificadodigital, usuariowebservice, senhawebservice, " +
+                         "numeroserialcertificadodigitalvalepedagio, usuariowebservicevalepedagio, senhawebservicevalepedagio, usarwspamcaryantigo) " +
+                         "values (9108, 9108, 1, 2, '3', 'serial-pef', 'usuario-pef', 'senha-pef', 'serial-vp', 'usuario-vp', 'senha-vp', true)");
+            Programa.Sql("insert into administradorapef_urlwebservice values (9108, 22, 'http://127.0.0.1/pef-prod', 'http://127.0.0.1/pef-homolog'), (9108, 15, 'http://127.0.0.1/vp-prod', 'http://127.0.0.1/vp-homolog')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9108, 1, 5, 9108)");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, administradorapef) values (9108, 1, 1, 1, 0, 7, 9108)");
+            try
+            {
+                Types.ConfiguracaoIntegracao lPef = BLL.PEF.Configuracao.Carregar(Conexao(), 9108, 1, 5L);
+                Assert.Equal(new[] { "serial-pef", "usuario-pef", "senha-pef", "3", "http://127.0.0.1/pef-homolog" },
+                             new[] { lPef.SerialCertificadoDigital, lPef.Login.Usuario, lPef.Login.Senha, lPef.Versao, lPef.UrlWebService });
+                Assert.True(lPef.GetCustomFieldValue<bool>("UsarWSPamcaryAntigo"));
+
+                Types.ConfiguracaoIntegracao lVale = BLL.IntegracaoValePedagio.Configuracao.Carregar(Conexao(), 9108, 1, 1, 1, 0, 7);
+                Assert.Equal(new[] { "serial-vp", "usuario-vp", "senha-vp", "http://127.0.0.1/vp-homolog" },
+                             new[] { lVale.SerialCertificadoDigital, lVale.Login.Usuario, lVale.Login.Senha, lVale.UrlWebService });
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+
+        [Fact]
+        public void RetornoDaAdministradora_ErroGravadoEFalha_SucessoGravaSoOQueTraz()
+        {
+            Limpar();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, numerociot, idviagemadministradora) values (9108, 1, 6, 'ciot-antigo', 'viagem-1')");
+            var lArgumentos = new Types.PEF.ArgumentContainter(9108, 1, 6L);
+            try
+            {
+                var lErro = new Types.PEF.RetornoWSAdministradora();
+                lErro.NumeroCIOT = "ciot-erro";
+                lErro.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Rejeitado, "E12", "Placa inválida"));
+                var lFalha = Assert.Throws<System.Exception>(() => BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lErro, true));
+                Assert.Equal("Placa inválida", lFalha.Message);
+                Assert.Equal("E12 - Placa inválida", Valor("select mensagem from pagamentoeletronicofrete_retorno where grupo = 9108 and sequencia = 6"));
+
+                var lSucesso = new Types.PEF.RetornoWSAdministradora();
+                lSucesso.NumeroCIOT = "ciot-novo";
+                lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lSucesso, true);
+                Assert.Equal("ciot-novo|viagem-1", Valor("select numerociot || '|' || idviagemadministradora from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+
+        [Fact]
+        public void ParcelaDoContrato_AdministradoraESequenciaPelaContaAPagar()
+        {
+            Limpar();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9108, 1, 8, 19)");
+            Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, filial, unidade, sequenciacontaapagar) values (9108, 1, 8, 1, 2, 3, 44)");
+            try
+            {
+                Assert.Equal(Types.PEF.Enums.Adiministradora.Repom, BLL.PEF.Parcela.ObterAdministradoraParcela(Conexao(), 9108, 1, 2, 3, 44));
+                Assert.Equal(8L, BLL.ContaAPagar.ObterSequenciaPEF(Conexao(), 9108, 1, 2, 3, 44));
+                Assert.Equal((Types.PEF.Enums.Adiministradora)0, BLL.PEF.Parcela.ObterAdministradoraParcela(Conexao(), 9108, 1, 3, 2, 44));
+                var lParcela = Assert.Single(BLL.ContaAPagar.CarregarParcelasDoPEF(Conexao(), 9108, 1, 8L));
+                Assert.Equal(new[] { 2, 3, 44 }, new[] { lParcela.Filial, lParcela.Unidade, lParcela.Sequencia });
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+    }
+}
