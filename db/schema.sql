@@ -2269,3 +2269,7 @@ $$;
 alter table pagamentoeletronicofrete add column if not exists numerocartao_contratado varchar;
 alter table pagamentoeletronicofrete add column if not exists numerocartao_motorista varchar;
 alter table pagamentoeletronicofrete add column if not exists contratadoresponsavel varchar(20);
+-- What a card is linked to its administrator for and who answers for a company's card
+-- (IntegracaoValePedagio.TargetVersao2: the carrier's contact).
+alter table cadastro_cartao add column if not exists vinculoadministradorapef int4;
+alter table cadastro_cartao add column if not exists cpfcodigoresponsavel varchar;

@@ -12,5 +12,7 @@ namespace DrateVio.Virtual.Types
 		public int Padrao { get; set; }
 		public int AtivoInativo { get; set; }
 		public int Utilizacao { get; set; }
+		public int VinculoAdministradoraPEF { get; set; }
+		public string CpfCodigoResponsavel { get; set; }
 	}
 }

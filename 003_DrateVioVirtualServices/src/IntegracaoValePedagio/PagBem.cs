@@ -985,7 +985,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             // and stamps DtInc.
                             using (DrateVio.Virtual.BLL.Trajeto_AdministradoraPEF tra = new BLL.Trajeto_AdministradoraPEF(this.conexao))
                             {
-                                var objTrajeto_AdministradoraPEF = tra.Select(this.Grupo, this.Empresa, pTrajeto, Convert.ToInt16(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.IntegraçãoValePedagioPagBem));
+                                var objTrajeto_AdministradoraPEF = tra.GetIdRotaAdministradora(this.Grupo, this.Empresa, pTrajeto, Convert.ToInt16(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.IntegraçãoValePedagioPagBem));
                                 // The code is set before the branch so both the update and the
                                 // insert carry it.
                                 objTrajeto_AdministradoraPEF.Codigoexterno = Convert.ToString(retornoWSAdministradora.RotaID);

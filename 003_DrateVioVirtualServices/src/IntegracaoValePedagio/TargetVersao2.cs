@@ -39,7 +39,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         /// <summary>
         /// Registers the driver, or updates them if already known, with the provider. The owning
         /// vehicle's CNPJ/CPF is sent as the carrier. Service and processing exceptions never
-        /// propagate: they come back as SituacaoEnvio.Falha with CodigoSituacaoDrateVio 1 and the
+        /// propagate: they come back as Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha with CodigoSituacaoDrateVio 1 and the
         /// exception message.
         /// </summary>
         public RetornoValePedagio CadastrarAtualizarMotorista(string pCnpjCpfCodigo, ValePedagioSelectRetorno pValePedagioSelect)
@@ -85,18 +85,18 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // and that message carries the outcome.
                 if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 }
 
                 retornoWSAdministradora.Mensagens.ForEach(x => { retornoWSDrateVio.MensagemCompleta += x.Descricao; });
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -297,18 +297,18 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 }
 
                 retornoWSAdministradora.Mensagens.ForEach(x => { retornoWSDrateVio.MensagemCompleta += x.Descricao; });
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -365,7 +365,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                                                                                                       (x.Utilizacao == (int)UtilizacaoCartaoPedagio.Pedagio || x.Utilizacao == (int)UtilizacaoCartaoPedagio.PedagioRota) &&
                                                                                                       x.AtivoInativo == ((int)EnumSimNao.Sim)).OrderBy(x => x.Padrao).FirstOrDefault();
 
-                Cadastro motoristaFavorecido = null;
+                Types.Cadastro motoristaFavorecido = null;
 
                 if (cartao != null)
                 {
@@ -683,11 +683,11 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 }
 
                 retornoWSAdministradora.Mensagens.ForEach(x => { retornoWSDrateVio.MensagemCompleta += x.Descricao; });
@@ -696,7 +696,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -805,7 +805,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     {
                         // The lookup uses the instance's group and company rather than the
                         // voucher's.
-                        var rotaPef = trajetoAdminPEF.Select(this.Grupo, this.Empresa, pTrajeto, (int)Adiministradora.Target);
+                        var rotaPef = trajetoAdminPEF.GetIdRotaAdministradora(this.Grupo, this.Empresa, pTrajeto, (int)Adiministradora.Target);
 
                         retornoWSAdministradora.RotaID = pRetorno.IdRoteiro.ToString();
                         // The external code is set before the HasRow check so that both the update
@@ -874,7 +874,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     if (string.IsNullOrEmpty(pValePedagioSelect.CodigoExternoTrajeto) || pValePedagioSelect.AtualizarCadastroTrajeto)
                     {
                         var retornoWSDrateVioCadastrarRoteiro = CadastrarRoteiroDetalhado(this.Grupo, this.Empresa, pValePedagioSelect.Trajeto.Value, pValePedagioSelect);
-                        if (retornoWSDrateVioCadastrarRoteiro.SituacaoEnvio == SituacaoEnvio.Falha)
+                        if (retornoWSDrateVioCadastrarRoteiro.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha)
                         {
                             conexao.WriteLineLog(String.Format("CadastrarRoteiroDetalhado: {0}, Retorno: {1}", pValePedagioSelect.Trajeto.ToString(), retornoWSDrateVioCadastrarRoteiro.MensagemCompleta), TipoMensagemLog.Erro);
                             return retornoWSDrateVioCadastrarRoteiro;
@@ -913,11 +913,11 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                     if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
                     {
-                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                        retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
 
                         //Processar e transmitir Vale Pedágio por padrão
                         var retornoWSDrateVioProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
-                                                                                                    TipoProcessamento.ObterCustoRota, null, BLL.Generico.DataHoraServidor(conexao), null, null,
+                                                                                                    Types.IntegracaoValePedagio.Enums.TipoProcessamento.ObterCustoRota, null, BLL.Generico.DataHoraServidor(conexao), null, null,
                                                                                                     null, Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null, retornoWSAdministradora.IdRoteirizacaoAdministradora);
 
                         // An error while updating the voucher is thrown and so ends in the Falha
@@ -931,7 +931,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     }
                     else
                     {
-                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                        retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                     }
 
                     retornoWSAdministradora.Mensagens.ForEach(x => { retornoWSDrateVio.MensagemCompleta += x.Descricao; });
@@ -942,7 +942,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -1115,13 +1115,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                     BLL.ValePedagio.Update(conexao, valePedagio);
 
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     retornoWSDrateVio.MensagemCompleta = "Cancelado com sucesso";
                 }
             }
             catch (Exception erro)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.MensagemCompleta = erro.Message;
             }
 
@@ -1230,7 +1230,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     if (string.IsNullOrEmpty(pValePedagioSelect.CodigoExternoTrajeto) || pValePedagioSelect.AtualizarCadastroTrajeto)
                     {
                         var retornoWSDrateVioCadastrarRoteiro = CadastrarRoteiroDetalhado(this.Grupo, this.Empresa, pValePedagioSelect.Trajeto.Value, pValePedagioSelect);
-                        if (retornoWSDrateVioCadastrarRoteiro.SituacaoEnvio == SituacaoEnvio.Falha)
+                        if (retornoWSDrateVioCadastrarRoteiro.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha)
                         {
                             conexao.WriteLineLog(String.Format("CadastrarRoteiroDetalhado: {0}, Retorno: {1}", pValePedagioSelect.Trajeto.ToString(), retornoWSDrateVioCadastrarRoteiro.MensagemCompleta), TipoMensagemLog.Erro);
                             return retornoWSDrateVioCadastrarRoteiro;
@@ -1243,7 +1243,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     try
                     {
                         var retornoWSCadastrarAtualizarTransportador = CadastrarAtualizarTransportador(pValePedagioSelect.CnpjCpfCodigoProprietarioVeiculo, pValePedagioSelect);
-                        if (retornoWSCadastrarAtualizarTransportador.SituacaoEnvio == SituacaoEnvio.Falha)
+                        if (retornoWSCadastrarAtualizarTransportador.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha)
                         {
                             conexao.WriteLineLog(String.Format("CadastrarAtualizarTransportador: {0}, Retorno: {1}", pValePedagioSelect.CnpjCpfCodigoProprietarioVeiculo, retornoWSCadastrarAtualizarTransportador.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -1258,7 +1258,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     try
                     {
                         var retornoWSCadastrarAtualizarMotorista = CadastrarAtualizarMotorista(pValePedagioSelect.Motorista, pValePedagioSelect);
-                        if (retornoWSCadastrarAtualizarMotorista.SituacaoEnvio == SituacaoEnvio.Falha)
+                        if (retornoWSCadastrarAtualizarMotorista.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha)
                         {
                             conexao.WriteLineLog(String.Format("CadastrarAtualizarMotorista: {0}, Retorno: {1}", pValePedagioSelect.Motorista, retornoWSCadastrarAtualizarMotorista.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -1307,7 +1307,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     }
 
                     var retornoWSDrateVioProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
-                                                                                                TipoProcessamento.Comprar, retornoWSAdministradora.IdViagemAdministradora, BLL.Generico.DataHoraServidor(conexao), retornoWSAdministradora.NumeroProtocolo, formaPagamento, null,
+                                                                                                Types.IntegracaoValePedagio.Enums.TipoProcessamento.Comprar, retornoWSAdministradora.IdViagemAdministradora, BLL.Generico.DataHoraServidor(conexao), retornoWSAdministradora.NumeroProtocolo, formaPagamento, null,
                                                                                                 Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null, null);
 
                     // A failure to update the voucher after a successful purchase is thrown, so
@@ -1319,14 +1319,14 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         throw new Exception(msgDialog);
                     }
 
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
                     retornoWSDrateVio.ValorPedagio = retornoWSAdministradora.PedagioValor;
                 }
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
             }
@@ -1414,7 +1414,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             wsComprarPedagio.IdIntegrador = string.Format("{0}-{1}-{2}-{3}-{4}-{5}", pValePedagio.Grupo, pValePedagio.Empresa, pValePedagio.Filial, pValePedagio.Unidade, pValePedagio.DiferenciadorSequencia, pValePedagio.Sequencia);
 
             wsComprarPedagio.CodigoCentroDeCusto = null;
-            wsComprarPedagio.NumeroDocumentoEmbarque = pValePedagio.NumeroDocumentoViagem;
+            wsComprarPedagio.NumeroDocumentoEmbarque = pValePedagio.NumeroDocumentoViagem.ToString();
             wsComprarPedagio.ItemFinanceiro = null;
 
             if (pValePedagio.DtPartida.HasValue)
@@ -1556,7 +1556,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception erro)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Falha;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Falha;
                 retornoWSDrateVio.MensagemCompleta = erro.Message;
             }
 

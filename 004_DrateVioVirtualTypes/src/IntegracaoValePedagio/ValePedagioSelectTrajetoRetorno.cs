@@ -7,10 +7,10 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 	public class ValePedagioSelectTrajetoRetorno : BaseTypes
 	{
 		private string _CodigoExterno;
-		private int _CodigoIbge;
+		private int? _CodigoIbge;
 		private bool _Erro;
-		private decimal _Latitude;
-		private decimal _Longitude;
+		private decimal? _Latitude;
+		private decimal? _Longitude;
 		private string _Mensagem;
 
 		[AtributoCampo(NomeCampo = "codigoexterno", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
@@ -25,8 +25,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "codigoibge", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigoIbge
+		[AtributoCampo(NomeCampo = "codigoibge", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoIbge
 		{
 			get { return _CodigoIbge; }
 			set
@@ -49,8 +49,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "latitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Decimal)]
-		public decimal Latitude
+		[AtributoCampo(NomeCampo = "latitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? Latitude
 		{
 			get { return _Latitude; }
 			set
@@ -61,8 +61,8 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "longitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Decimal)]
-		public decimal Longitude
+		[AtributoCampo(NomeCampo = "longitude", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? Longitude
 		{
 			get { return _Longitude; }
 			set
