@@ -2273,3 +2273,22 @@ alter table pagamentoeletronicofrete add column if not exists contratadoresponsa
 -- (IntegracaoValePedagio.TargetVersao2: the carrier's contact).
 alter table cadastro_cartao add column if not exists vinculoadministradorapef int4;
 alter table cadastro_cartao add column if not exists cpfcodigoresponsavel varchar;
+-- A voucher's trip as its administrator reports it back (IntegracaoValePedagio.PagBem.ConsultarViagemPedagio):
+-- its id, state and toll total; a null keeps the stored value.
+create or replace function fnc_valepedagio_proc_sincronizar(pusuario int4, pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4,
+    pidviagemadministradora varchar, psituacaoadministradora varchar, pvaloradministradora numeric)
+returns table(erro bool, mensagem varchar) language plpgsql as $$
+begin
+    update valepedagio vp
+       set idviagemadministradora = coalesce(pidviagemadministradora, vp.idviagemadministradora),
+           situacaoadministradora = coalesce(psituacaoadministradora, vp.situacaoadministradora),
+           valoradministradora = coalesce(pvaloradministradora, vp.valoradministradora)
+     where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade
+       and vp.diferenciadorsequencia = pdiferenciadorsequencia and vp.sequencia = psequencia;
+    if found then
+        return query select false, null::varchar;
+    else
+        return query select true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar;
+    end if;
+end;
+$$;

@@ -38,6 +38,20 @@ namespace DrateVio.Virtual.BLL
         {
             new DAL.ValePedagio(pConexao).marcaComoImpresso(pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, (int)pSequencia);
         }
+
+        /// <summary>
+        /// Writes on the voucher what its administrator reports of the trip (its id, state and toll
+        /// total; a null keeps the stored value), through the database function.
+        /// </summary>
+        public FncValePedagioProcSincronizar FncValePedagioProcSincronizar(int pUsuario, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorSequencia, int pSequencia,
+            string pIdViagemAdministradora, string pSituacaoAdministradora, decimal? pValorAdministradora)
+        {
+            return this.ConsultarUm<FncValePedagioProcSincronizar>(
+                "select erro, mensagem from fnc_valepedagio_proc_sincronizar(@usuario, @grupo, @empresa, @filial, @unidade, @diferenciadorsequencia, @sequencia, @idviagem::varchar, @situacao::varchar, @valor::numeric)",
+                Parametro("usuario", pUsuario), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("diferenciadorsequencia", pDiferenciadorSequencia), Parametro("sequencia", pSequencia), Parametro("idviagem", pIdViagemAdministradora),
+                Parametro("situacao", pSituacaoAdministradora), Parametro("valor", pValorAdministradora));
+        }
         #endregion
 
         #region Métodos estáticos

@@ -24,6 +24,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 		public byte[] conteudoarquivo { get; set; }
 		public string nomearquivo { get; set; }
 		public bool Sucesso { get; set; }
-		public int SituacaoEnvio { get; set; }
+		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}
 }

@@ -10,5 +10,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio.PagBem
 	{
 		public int? contrato { get; set; }
 		public decimal? valorTotalPedagio { get; set; }
+		public System.Collections.Generic.List<retDadosReciboPedagioRota> rotas { get; set; }
 	}
 }
