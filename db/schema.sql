@@ -1932,3 +1932,191 @@ create table if not exists notafiscalsaida (
     codigousuario int4,
     primary key (grupo, empresa, filial, unidade, cnpjcpfcodigoemissor, diferenciadornumero, serie, numero)
 );
+
+-- InforExchange. The records waiting to go to the Infor integration database (BLL.IntegracaoInfor):
+-- kind tipointegracao (Types.InforExchange.TipoIntegracaoInfor), situation 0 pending, 1 sent,
+-- 2 integrated (SituacaoIntegracao); their fields in dados, keyed by the names of the properties of
+-- PelvivioStorer, PelvivioSku, PelvivioReceipt in lower case; a receipt's lines (PelvivioReceipDetail)
+-- in integracaoinfor_detalhe. What the orders and balances from Infor generate: inforexchange_saida
+-- (and _item), saldoestoque_infor.
+create extension if not exists hstore;
+create table if not exists integracaoinfor (
+    id bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4,
+    unidade int4,
+    tipointegracao int4 not null,
+    situacao int2 not null default 0,
+    dtmovimento timestamp,
+    dtintegracao timestamp,
+    dados hstore not null
+);
+create table if not exists integracaoinfor_detalhe (
+    idintegracao int8 not null,
+    linha int4 not null,
+    dados hstore not null,
+    primary key (idintegracao, linha)
+);
+create table if not exists inforexchange_saida (
+    appid serial primary key,
+    pedido varchar not null unique,
+    dados hstore,
+    dtinc timestamp
+);
+create table if not exists inforexchange_saida_item (
+    appid int4 not null,
+    linha int4 not null,
+    dados hstore,
+    primary key (appid, linha)
+);
+create table if not exists saldoestoque_infor (
+    lote varchar not null,
+    localizacao varchar not null,
+    idpalete varchar not null,
+    depositante varchar,
+    sku varchar,
+    quantidade numeric,
+    dtatualizacao timestamp,
+    primary key (lote, localizacao, idpalete)
+);
+-- The Infor integration database (connection "inforexchange"): storers, products, receipts and their
+-- lines written by BLL.InforExchange.CHP*; the orders and the balances that Infor writes, imported
+-- once (ohimportado, ltimportado).
+create table if not exists chpstorer (
+    staddress1 varchar,
+    staddress2 varchar,
+    staddress3 varchar,
+    staddress4 varchar,
+    stag varchar,
+    stcity varchar,
+    stcompany varchar,
+    stcontact1 varchar,
+    stcontact2 varchar,
+    stcountry varchar,
+    stemail1 varchar,
+    stemail2 varchar,
+    stfax1 varchar,
+    stfax2 varchar,
+    stflag varchar,
+    stnotes1 varchar,
+    stnotes2 varchar,
+    stphone1 varchar,
+    stphone2 varchar,
+    ststate varchar,
+    ststorer varchar not null,
+    stsusr1 varchar,
+    stsusr2 varchar,
+    stsusr3 varchar,
+    stsusr4 varchar,
+    stsusr5 varchar,
+    stsusr6 varchar,
+    sttype varchar,
+    stwhseid varchar not null,
+    stzip varchar,
+    primary key (ststorer, stwhseid)
+);
+create table if not exists chpsku (
+    skcost varchar,
+    skdescr varchar,
+    skflag varchar,
+    sknotes1 varchar,
+    sknotes2 varchar,
+    skpackkey varchar,
+    skprice varchar,
+    sksku varchar not null,
+    skstdcube varchar,
+    skstdgrosswgt varchar,
+    skstdnetwgt varchar,
+    skstorer varchar not null,
+    sksusr1 varchar,
+    sksusr10 varchar,
+    sksusr2 varchar,
+    sksusr3 varchar,
+    sksusr4 varchar,
+    sksusr5 varchar,
+    sksusr6 varchar,
+    sksusr7 varchar,
+    sksusr8 varchar,
+    sksusr9 varchar,
+    sktare varchar,
+    primary key (skstorer, sksku)
+);
+create table if not exists chpreceipt (
+    rcflag varchar,
+    rccarrier varchar,
+    rcexternreceipt varchar,
+    rcgrossweig varchar,
+    rcnotes varchar,
+    rcopenqty varchar,
+    rcreceipt varchar not null,
+    rcreceiptdate varchar,
+    rcstatus varchar,
+    rcstorer varchar,
+    rctotalvol varchar,
+    rctype varchar,
+    rcwhseid varchar,
+    primary key (rcreceipt)
+);
+create table if not exists chpreceiptdetail (
+    rdflag varchar,
+    cube varchar,
+    grosswgt varchar,
+    lottable01 varchar,
+    lottable02 varchar,
+    lottable03 varchar,
+    lottable04 varchar,
+    lottable05 varchar,
+    lottable06 varchar,
+    lottable07 varchar,
+    lottable08 varchar,
+    lottable09 varchar,
+    lottable10 varchar,
+    netwgt varchar,
+    rddatereceived varchar,
+    rdextreceipt varchar,
+    rdextrlineno varchar,
+    rdqtyexpected varchar,
+    rdreceipt varchar not null,
+    rdreceiptlineno varchar not null,
+    rdsku varchar,
+    rdstatus varchar,
+    rdstorer varchar,
+    rdwhseid varchar,
+    unitprice varchar,
+    uom varchar,
+    primary key (rdreceipt, rdreceiptlineno)
+);
+create table if not exists chporders (
+    ohorder varchar not null primary key,
+    ohwhseid varchar,
+    ohstorer varchar,
+    ohexternorderkey varchar,
+    ohconsignee varchar,
+    ohorderdate varchar,
+    ohtype varchar,
+    ohnotes varchar,
+    ohimportado int4 not null default 0,
+    ohappid int4,
+    ohdtimportacao timestamp
+);
+create table if not exists chporderdetail (
+    odorder varchar not null,
+    odorderlineno varchar not null,
+    odstorer varchar,
+    odsku varchar,
+    odqtyordered varchar,
+    oduom varchar,
+    odunitprice varchar,
+    primary key (odorder, odorderlineno)
+);
+create table if not exists chplotxlocxid (
+    ltlot varchar not null,
+    ltloc varchar not null,
+    ltid varchar not null,
+    ltstorer varchar,
+    ltsku varchar,
+    ltqty varchar,
+    ltimportado int4 not null default 0,
+    primary key (ltlot, ltloc, ltid)
+);

@@ -88,7 +88,7 @@ namespace DrateVio.EDIWS
         {
             try
             {
-                return new Cadastro(GetConnection(), pGrupo, pEmpresa).Sincronizar(pLimiteDados);
+                return new DrateVio.Virtual.Services.InforExchange.Cadastro(GetConnection(), pGrupo, pEmpresa).Sincronizar(pLimiteDados);
             }
             catch (Exception e)
             {

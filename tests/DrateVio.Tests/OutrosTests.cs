@@ -148,4 +148,155 @@ namespace DrateVio.Tests
             Assert.Equal("false: XML do CT-e 97100000000000000000000000000000000000000099 não encontrado.", Averbar("chave9710", 1));
         }
     }
+
+    /// <summary>InforExchange: its WSDL; pending storers and receipts sent to the integration tables, balances imported from them.</summary>
+    [Collection("Programa")]
+    public class InforExchangeTests : System.IDisposable
+    {
+        private static readonly XNamespace ns = "http://www.dratevio.example/ediws";
+        private readonly Programa programa;
+
+        public InforExchangeTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Programa.Sql("delete from integracaoinfor_detalhe where idintegracao in (select id from integracaoinfor where grupo = 9720)");
+            Programa.Sql("delete from integracaoinfor where grupo = 9720");
+            Programa.Sql("delete from chpstorer where ststorer like 'S9720%'");
+            Programa.Sql("delete from chpreceipt where rcreceipt like 'R9720%'");
+            Programa.Sql("delete from chpreceiptdetail where rdreceipt like 'R9720%'");
+            Programa.Sql("delete from chplotxlocxid where ltlot like 'L9720%'");
+            Programa.Sql("delete from saldoestoque_infor where lote like 'L9720%'");
+            Programa.Sql("delete from inforexchange_saida_item where appid in (select appid from inforexchange_saida where pedido like 'O9720%')");
+            Programa.Sql("delete from inforexchange_saida where pedido like 'O9720%'");
+            Programa.Sql("delete from chporders where ohorder like 'O9720%'");
+            Programa.Sql("delete from chporderdetail where odorder like 'O9720%'");
+        }
+
+        private static object Escalar(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+            {
+                lConexao.Open();
+                return lComando.ExecuteScalar();
+            }
+        }
+
+        private string Chamar(string pCaminho)
+        {
+            XElement lRaiz = programa.Get("InforExchange.asmx/" + pCaminho).Root;
+            return (string)lRaiz.Element(ns + "QtdIntegrados") + "/" + (string)lRaiz.Element(ns + "QtdNaoIntegrados");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "GerarSaidas", "IntegrarRecebimentos", "SincronizarCadastros", "SincronizarProdutos", "SincronizarSaldoEstoque" }, programa.Operacoes("InforExchange"));
+        }
+
+        [Fact]
+        public void SincronizarCadastros_IncluiMarcaExclusaoAteOLimite()
+        {
+            Programa.Sql("insert into chpstorer (ststorer, stwhseid, stcompany, stflag) values ('S9720B', 'W1', 'Antiga', '0')");
+            Programa.Sql("insert into integracaoinfor (grupo, empresa, tipointegracao, dados) values " +
+                         "(9720, 1, 1, 'storer=>S9720A, whseid=>W1, company=>Nova, flag=>0'), (9720, 1, 1, 'storer=>S9720B, whseid=>W1, flag=>3')");
+            Assert.Equal("1/0", Chamar("SincronizarCadastros?pGrupo=9720&pEmpresa=1&pLimiteDados=1"));
+            Assert.Equal("Nova", Escalar("select stcompany from chpstorer where ststorer = 'S9720A'"));
+            Assert.Equal("0", Escalar("select stflag from chpstorer where ststorer = 'S9720B'"));
+            Assert.Equal("1/0", Chamar("SincronizarCadastros?pGrupo=9720&pEmpresa=1&pLimiteDados=1"));
+            Assert.Equal("3", Escalar("select stflag from chpstorer where ststorer = 'S9720B'"));
+            Assert.Equal(2L, Escalar("select count(*) from integracaoinfor where grupo = 9720 and situacao = 2"));
+            Assert.Equal("0/0", Chamar("SincronizarCadastros?pGrupo=9720&pEmpresa=1&pLimiteDados=5"));
+        }
+
+        [Fact]
+        public void IntegrarRecebimentos_SoDoPeriodoEReenvioAtualizaComFlag2()
+        {
+            Programa.Sql("insert into integracaoinfor (id, grupo, empresa, filial, unidade, tipointegracao, dtmovimento, dados) values " +
+                         "(972001, 9720, 1, 1, 1, 3, '2026-01-10 15:00', 'id=>C1, receipt=>R9720A, storer=>S, flag=>0'), (972002, 9720, 1, 1, 1, 3, '2026-02-10', 'receipt=>R9720B, flag=>0')");
+            Programa.Sql("insert into integracaoinfor_detalhe (idintegracao, linha, dados) values (972001, 1, 'receiptlineno=>1, sku=>A'), (972001, 2, 'receiptlineno=>2, sku=>B')");
+            Assert.Equal("Erro ao integrar: Formato de data incorreta (Data Inicial). Utilize o formato YYYY-MM-DD",
+                (string)programa.Get("InforExchange.asmx/IntegrarRecebimentos?pGrupo=9720&pEmpresa=1&pFilial=1&pUnidade=1&pDtInicio=10/01/2026&pDtFinal=2026-01-10").Root.Descendants(ns + "string").First());
+            Assert.Equal("2/0", Chamar("IntegrarRecebimentos?pGrupo=9720&pEmpresa=1&pFilial=1&pUnidade=1&pDtInicio=2026-01-10&pDtFinal=2026-01-10"));
+            Assert.Equal("0", Escalar("select rcflag from chpreceipt where rcreceipt = 'R9720A'"));
+            Assert.Equal("B", Escalar("select rdsku from chpreceiptdetail where rdreceipt = 'R9720A' and rdreceiptlineno = '2'"));
+            Assert.Null(Escalar("select 1 from chpreceipt where rcreceipt = 'R9720B'"));
+
+            Programa.Sql("update integracaoinfor set situacao = 0 where id = 972001");
+            Assert.Equal("2/0", Chamar("IntegrarRecebimentos?pGrupo=9720&pEmpresa=1&pFilial=1&pUnidade=1&pDtInicio=2026-01-10&pDtFinal=2026-01-10"));
+            Assert.Equal("2", Escalar("select rcflag from chpreceipt where rcreceipt = 'R9720A'"));
+            Assert.Equal(1L, Escalar("select count(*) from chpreceipt where rcreceipt = 'R9720A'"));
+            Assert.Equal((short)1, Escalar("select situacao from integracaoinfor where id = 972001"));
+        }
+
+        [Fact]
+        public void GerarSaidas_PedidoComItensGeraSaidaSemItensSoEImportado()
+        {
+            Programa.Sql("insert into chporders (ohorder, ohstorer) values ('O9720A', 'S'), ('O9720B', 'S')");
+            Programa.Sql("insert into chporderdetail (odorder, odorderlineno, odsku) values ('O9720A', '1', 'A'), ('O9720A', '2', 'B')");
+            Assert.Equal("2/0", Chamar("GerarSaidas"));
+            object lAppID = Escalar("select ohappid from chporders where ohorder = 'O9720A'");
+            Assert.Equal(lAppID, Escalar("select appid from inforexchange_saida where pedido = 'O9720A'"));
+            Assert.Equal("B", Escalar("select dados -> 'odsku' from inforexchange_saida_item where appid = " + lAppID + " and linha = 2"));
+            Assert.Equal(0, Escalar("select ohappid from chporders where ohorder = 'O9720B' and ohimportado = 1"));
+            Assert.Null(Escalar("select 1 from inforexchange_saida where pedido = 'O9720B'"));
+        }
+
+        [Fact]
+        public void SincronizarSaldoEstoque_GravaSaldoEMarcaImportadoMesmoComErro()
+        {
+            Programa.Sql("insert into chplotxlocxid (ltlot, ltloc, ltid, ltsku, ltqty) values ('L9720A', 'P1', '1', 'A', '12.5'), ('L9720B', 'P1', '1', 'B', 'x')");
+            Assert.Equal("2/0", Chamar("SincronizarSaldoEstoque"));
+            Assert.Equal(12.5m, Escalar("select quantidade from saldoestoque_infor where lote = 'L9720A'"));
+            Assert.Null(Escalar("select 1 from saldoestoque_infor where lote = 'L9720B'"));
+            Assert.Equal(2L, Escalar("select count(*) from chplotxlocxid where ltlot like 'L9720%' and ltimportado = 1"));
+        }
+    }
+
+    /// <summary>Maintenance: the authorized CT-e of a batch saved to the distribution folder of its sender, as the EDIWS parameters say.</summary>
+    [Collection("Programa")]
+    public class MaintenanceTests : System.IDisposable
+    {
+        private static readonly string Pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "xmldistribuicao9730");
+        private const string Chave = "97300000000000000000000000000000000000000001";
+
+        public MaintenanceTests(Programa pPrograma)
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Programa.Sql("delete from manutencao.gerenciamentoservico_parametro where codigoservico = 7");
+            Programa.Sql("delete from documentoeletronicolote_documento where grupo = 9730");
+            Programa.Sql("delete from xmldocumentoeletronico where grupo = 9730");
+            if (System.IO.Directory.Exists(Pasta))
+                System.IO.Directory.Delete(Pasta, true);
+        }
+
+        [Fact]
+        public void SalvarXMLEmissao_SoAutorizadaNaPastaDoRemetente()
+        {
+            var lConexao = new DrateVio.Virtual.OpenAccess.PelvivioConnection("Npgsql", Programa.ConnectionString);
+            var lSalvar = new DrateVio.Virtual.Services.Maintenance.SalvarXMLDistribuicao(lConexao);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, situacao, chaveacesso) values " +
+                         "(9730, 1, 'SP', 5, 1, 1, 2, '" + Chave + "'), (9730, 1, 'SP', 5, 1, 2, 4, '97300000000000000000000000000000000000000002')");
+            Programa.Sql("insert into xmldocumentoeletronico (grupo, empresa, filial, chaveacesso, conteudoxml, origem) values (9730, 1, 1, '" + Chave + "', " +
+                         "'<cteProc><CTe><infCte><rem><CPF>123</CPF></rem><dest><CNPJ>456</CNPJ></dest></infCte></CTe></cteProc>', 1)");
+
+            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 5, 1);
+            Assert.Equal("false", new DrateVio.Virtual.Services.Interno.ConsultaParametro(lConexao).RetornaValor(7, DrateVio.Virtual.Services.Maintenance.Enums.enuFormatoCampo.Varchar, "XMLDistribuicao_Salvar", "", "true"));
+            Assert.False(System.IO.Directory.Exists(Pasta));
+
+            Programa.Sql("update manutencao.gerenciamentoservico_parametro set valorparametro = 'true' where codigoservico = 7 and nomeparametro = 'XMLDistribuicao_Salvar'");
+            Programa.Sql("update manutencao.gerenciamentoservico_parametro set valorparametro = @pasta where codigoservico = 7 and nomeparametro = 'XMLDistribuicao_Caminho'", new Npgsql.NpgsqlParameter("pasta", Pasta));
+            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 5, 1);
+            Assert.Equal(new[] { System.IO.Path.Combine(Pasta, "CTe", "123", Chave + "-cte.xml") }, System.IO.Directory.GetFiles(Pasta, "*", System.IO.SearchOption.AllDirectories));
+        }
+    }
 }

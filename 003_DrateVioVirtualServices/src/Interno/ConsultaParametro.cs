@@ -37,8 +37,10 @@ namespace DrateVio.Virtual.Services.Interno
 
             if (lValor == null)
             {
-                var lParametros = new List<NpgsqlParameter>(lChave)
+                var lParametros = new List<NpgsqlParameter>
                 {
+                    new NpgsqlParameter("codigoservico", pCodigoServico),
+                    new NpgsqlParameter("nomeparametro", pNomeParametro),
                     new NpgsqlParameter("descricaoparametro", (Object)pDescricaoParametro ?? DBNull.Value),
                     new NpgsqlParameter("formatoparametro", (Int32)pFormato),
                     new NpgsqlParameter("valorparametro", (Object)pValorPadrao ?? DBNull.Value)
