@@ -1537,7 +1537,7 @@ alter table gerenciamentorisco add column if not exists numerosequenciadocumento
 
 -- A company's configuration of a freight payment / toll voucher administrator (idadministradorapef,
 -- the code of Types.PEF.Enums.Adiministradora), that BLL.PEF.Configuracao loads; a further column
--- is a custom field of the configuration (e.g. usarwspamcaryantigo, urlwspamcaryantigo).
+-- is a custom field of the configuration.
 create table if not exists administradorapef_configuracao (
     idadministradorapef int4 not null,
     grupo int4 not null,
@@ -1557,6 +1557,9 @@ create table if not exists administradorapef_configuracao (
 );
 alter table pagamentoeletronicofrete add column if not exists administradorapef int4;
 alter table valepedagio add column if not exists administradorapef int4;
+-- Custom fields that Services.Shared.Pamcard reads: the older Pamcard service and its address.
+alter table administradorapef_configuracao add column if not exists usarwspamcaryantigo bool;
+alter table administradorapef_configuracao add column if not exists urlwspamcaryantigo varchar;
 -- SimConsulta: a company's lookup settings and the XML of the documents it imports
 create table if not exists empresa_configuracao (
     grupo int4 not null,
@@ -1915,6 +1918,121 @@ create table if not exists dmsdeclaracao_xml (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- PEF web service (Services.PEF.ContratoFrete/Parcela): who issued a contract and what waits to be
+-- sent (BLL.PEF.ContratoFrete.Carregar*Pendentes), how far its trip data and instalments reached the
+-- administrator; an instalment's state at the administrator; the accounts payable a user marked.
+alter table pagamentoeletronicofrete add column if not exists usuarioemissor int4;
+alter table pagamentoeletronicofrete add column if not exists transmissaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists retificacaopendente boolean;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosviagem int4;
+alter table pagamentoeletronicofrete add column if not exists situacaoenviodadosparcelas int4;
+alter table pagamentoeletronicofrete add column if not exists viagem int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoenvio int4;
+create table if not exists contaapagar (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    sequencia int4 not null,
+    usuariomark int4,
+    primary key (grupo, empresa, filial, unidade, sequencia)
+);
+-- What each freight contract exchanged with its administrator and the messages its integration left
+-- (BLL.PagamentoEletronicoFrete_Arquivo/_Retorno.Gravar).
+create table if not exists pagamentoeletronicofrete_arquivo (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaarquivo int4 not null,
+    administradora int4,
+    tipoprocessamento int4,
+    complemento varchar,
+    arquivoenvio text,
+    arquivoretorno text,
+    sucesso boolean,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaarquivo)
+);
+create table if not exists pagamentoeletronicofrete_retorno (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    sequenciaretorno int4 not null,
+    tipoprocessamento int4,
+    mensagem text,
+    dtinc timestamp,
+    primary key (grupo, empresa, sequencia, sequenciaretorno)
+);
+-- The operations an administrator allows the company, imported from it (BLL.PEF.AdministradoraPEF_Operacao).
+create table if not exists administradorapef_operacao (
+    grupo int4 not null,
+    empresa int4 not null,
+    idadministradorapef int4 not null,
+    codigo varchar not null,
+    descricao varchar,
+    dtinc timestamp,
+    primary key (grupo, empresa, idadministradorapef, codigo)
+);
+-- An instalment's own sequence within its contract (BLL.PagamentoEletronicoFrete_Parcela) and the cards
+-- of a registration at the administrators (BLL.Cadastro_Cartao).
+alter table pagamentoeletronicofrete_parcela add column if not exists sequenciaparcela int4;
+create table if not exists cadastro_cartao (
+    cnpjcpfcodigo varchar not null,
+    numero varchar not null,
+    administradora int4 not null,
+    padrao int4,
+    ativoinativo int4,
+    utilizacao int4,
+    primary key (cnpjcpfcodigo, administradora, numero)
+);
+-- Toll vouchers (IntegracaoValePedagio.SemPararEmpresas): the localities an administrator knows, a
+-- registration's links with the company (3 the driver's, funcionario its kind), identity card issuers.
+create table if not exists administradorapef_localidade (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    uf varchar not null,
+    localidade varchar not null,
+    codigolocalidade varchar,
+    codigoibge int4,
+    latitude numeric,
+    longitude numeric,
+    dtinc timestamp,
+    primary key (grupo, empresa, codigo, uf, localidade)
+);
+create table if not exists cadastro_vinculo (
+    grupo int4 not null,
+    empresa int4 not null,
+    cnpjcpfcodigo varchar not null,
+    vinculo int4 not null,
+    funcionario int4,
+    primary key (grupo, empresa, cnpjcpfcodigo, vinculo)
+);
+create table if not exists orgaoexpedidoridentidade (
+    id int8 not null primary key,
+    descricao varchar
+);
+-- What the states an administrator reports mean in the system (BLL.PEF.AdministradoraPEF_Situacao):
+-- per kind (ContratoFrete, Pedagio), for one version of its service or every version (versao null).
+create table if not exists administradorapef_situacao (
+    administradorapef int4 not null,
+    tipo varchar not null,
+    situacaoadministradora varchar not null,
+    versao varchar,
+    situacaointerna int4 not null
+);
+-- The system's vehicle category an administrator's category stands for (BLL.AdministradoraPEF_CategoriaVeiculo.Select).
+alter table administradorapef_categoriaveiculo add column if not exists categoria varchar;
+-- What the administrators' answers leave on a contract (Services.PEF.Administradoras.Target.Versao2,
+-- BLL.PagamentoEletronicoFrete.CancelarIxlaNor).
+alter table pagamentoeletronicofrete add column if not exists situacao int4;
+alter table pagamentoeletronicofrete add column if not exists motivocancelamento varchar;
+alter table pagamentoeletronicofrete add column if not exists dttransmissao timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtcancelamento timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtencerramento timestamp;
+alter table pagamentoeletronicofrete add column if not exists dtalt timestamp;
+alter table pagamentoeletronicofrete add column if not exists situacaoenvio int4;
 
 -- The invoices issued (NF-e): the issuer's number and the recipient (BLL.NotaFiscalSaida), whose
 -- CNPJ/CPF names the folder of the distribution XML (Services.Maintenance.SalvarXMLDistribuicao).

@@ -23,5 +23,27 @@ namespace System
             return pLista.Contains(pValor);
         }
         #endregion
+
+        #region RemoveDiacritics
+        /// <summary>O texto sem acentos nem cedilhas (as letras com diacríticos viram a letra base); nulo fica nulo.</summary>
+        public static string RemoveDiacritics(this string pTexto)
+        {
+            if (pTexto == null)
+                return null;
+            var lTexto = new System.Text.StringBuilder();
+            foreach (char lCaractere in pTexto.Normalize(System.Text.NormalizationForm.FormD))
+                if (Globalization.CharUnicodeInfo.GetUnicodeCategory(lCaractere) != Globalization.UnicodeCategory.NonSpacingMark)
+                    lTexto.Append(lCaractere);
+            return lTexto.ToString().Normalize(System.Text.NormalizationForm.FormC);
+        }
+        #endregion
+
+        #region Right
+        /// <summary>Os últimos pTamanho caracteres de pTexto (o texto todo quando é mais curto).</summary>
+        public static string Right(this string pTexto, int pTamanho)
+        {
+            return pTexto.Length <= pTamanho ? pTexto : pTexto.Substring(pTexto.Length - pTamanho);
+        }
+        #endregion
     }
 }
