@@ -2238,3 +2238,11 @@ create table if not exists chplotxlocxid (
     ltimportado int4 not null default 0,
     primary key (ltlot, ltloc, ltid)
 );
+
+-- The installation's own settings (BLL.Aboutjetclass, one row a configuration id): the client id
+-- that TelnetoIntegra's licence tokens name.
+create table if not exists aboutjetclass (
+    id int4 primary key
+);
+alter table aboutjetclass add column if not exists urlwsimpressao varchar;
+alter table aboutjetclass add column if not exists idclientetelnetointegra int4;

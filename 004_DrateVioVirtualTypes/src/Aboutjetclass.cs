@@ -6,5 +6,7 @@ namespace DrateVio.Virtual.Types
 	public class Aboutjetclass
 	{
 		public string URLwsImpressao { get; set; }
+		/// <summary>The installation's client id at TelnetoIntegra, that its licence tokens name.</summary>
+		public int? IDClienteTelnetoIntegra { get; set; }
 	}
 }

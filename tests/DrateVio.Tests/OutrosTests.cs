@@ -299,4 +299,40 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { System.IO.Path.Combine(Pasta, "CTe", "123", Chave + "-cte.xml") }, System.IO.Directory.GetFiles(Pasta, "*", System.IO.SearchOption.AllDirectories));
         }
     }
+
+    /// <summary>TelnetoIntegra: a product's licence is granted only by a token that the product's key opens; none is made here.</summary>
+    [Collection("Programa")]
+    public class TelnetoIntegraTests : System.IDisposable
+    {
+        public TelnetoIntegraTests(Programa pPrograma)
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Programa.Sql("delete from manutencao.produtodistribuicao_licenca where idproddist = 9740");
+            Programa.Sql("delete from manutencao.produtodistribuicao where id = 9740");
+            Programa.Sql("update aboutjetclass set idclientetelnetointegra = null where id = 1");
+        }
+
+        private static string Status()
+        {
+            var lConexao = new DrateVio.Virtual.OpenAccess.PelvivioConnection("Npgsql", Programa.ConnectionString);
+            lConexao.SetupLog("Log");
+            var lRetorno = new DrateVio.Virtual.Services.TelnetoIntegra.TelnetoIntegra(lConexao).StatusTokenLicenca(9740, null);
+            return lRetorno.erro + "|" + lRetorno.autorizado + "|" + lRetorno.mensagem;
+        }
+
+        [Fact]
+        public void StatusTokenLicenca_NadaPassaSemTokenValido()
+        {
+            Assert.Equal("True|False|Processo Abortado Validando Licença! Cliente não encontrado.", Status());
+            Programa.Sql("insert into aboutjetclass (id, idclientetelnetointegra) values (1, 5) on conflict (id) do update set idclientetelnetointegra = 5");
+            Programa.Sql("insert into manutencao.produtodistribuicao (id, nome) values (9740, 'P')");
+            Assert.Equal("False|False|Licença não disponível.", Status());
+            Programa.Sql("insert into manutencao.produtodistribuicao_licenca (id, idproddist, token) values (9740, 9740, 'QUJDREVGR0g=')");
+            Assert.StartsWith("True|False|", Status());
+        }
+    }
 }
