@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using DrateVio.Virtual.OpenAccess;
+using Npgsql;
 
 namespace DrateVio.Virtual.BLL
 {
@@ -14,7 +16,7 @@ namespace DrateVio.Virtual.BLL
 
         #region Métodos Públicos
         /// <summary>The bill of the number given; a new one (HasRow false) when there is none.</summary>
-        public Types.Conhecimento Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
+        public Types.Conhecimento Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, long pNumero)
         {
             return this.ConsultarUm<Types.Conhecimento>("select " + this.ListaColunas() + " from conhecimento where grupo = @grupo and empresa = @empresa and filial = @filial " +
                 "and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero limit 1",
@@ -32,6 +34,20 @@ namespace DrateVio.Virtual.BLL
         public List<Types.RetornoExportarXml> ExportarXmlCancelamento(string pChaveAcesso)
         {
             return XmlDocumentoEletronico.ExportarXmlCancelamento(this.Conexao, pChaveAcesso);
+        }
+        #endregion
+
+        #region Métodos Internos
+        /// <summary>The condition on the key of a bill in the columns of pAlias.</summary>
+        internal static string ChaveConhecimento(string pAlias)
+        {
+            return string.Join(" and ", new[] { "grupo", "empresa", "filial", "unidade", "diferenciadornumero", "serie", "numero" }.Select(c => pAlias + "." + c + " = @" + c));
+        }
+
+        internal static NpgsqlParameter[] ParametrosChave(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, long pNumero, params NpgsqlParameter[] pOutros)
+        {
+            return new[] { Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero) }.Concat(pOutros).ToArray();
         }
         #endregion
     }

@@ -45,5 +45,15 @@ namespace System
             return pTexto.Length <= pTamanho ? pTexto : pTexto.Substring(pTexto.Length - pTamanho);
         }
         #endregion
+
+        #region GetXmlEnumValue
+        /// <summary>O nome do valor no XML (o XmlEnumAttribute do membro); sem ele, o nome do membro.</summary>
+        public static string GetXmlEnumValue(this Enum pValor)
+        {
+            Reflection.FieldInfo lCampo = pValor.GetType().GetField(pValor.ToString());
+            var lAtributo = lCampo == null ? null : (Xml.Serialization.XmlEnumAttribute)Attribute.GetCustomAttribute(lCampo, typeof(Xml.Serialization.XmlEnumAttribute));
+            return lAtributo != null && lAtributo.Name != null ? lAtributo.Name : pValor.ToString();
+        }
+        #endregion
     }
 }
