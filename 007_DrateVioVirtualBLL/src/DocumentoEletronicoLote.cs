@@ -56,10 +56,10 @@ namespace DrateVio.Virtual.BLL
             if (lColunas.Length == 0)
                 return lDal.Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote);
             string lWhere = Where.Format("grupo", "int4", OperadorRelacional.Igual, pGrupo)
-                + " " + Where.Format("empresa", "int4", OperadorRelacional.Igual, pEmpresa, OperadorLogico.AND)
-                + " " + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
-                + " " + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
-                + " " + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
+                + Where.Format("empresa", "int4", OperadorRelacional.Igual, pEmpresa, OperadorLogico.AND)
+                + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
+                + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
+                + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
             return lDal.Select<Types.DocumentoEletronicoLote>(lWhere, lColunas);
         }
 

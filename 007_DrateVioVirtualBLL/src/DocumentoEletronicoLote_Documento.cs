@@ -35,7 +35,7 @@ namespace DrateVio.Virtual.BLL
         public Types.DocumentoEletronicoLote_Documento Select(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote, int pSequencia)
         {
             string lWhere = WhereLote(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote)
-                + " " + Where.Format("sequencia", "int4", OperadorRelacional.Igual, pSequencia, OperadorLogico.AND);
+                + Where.Format("sequencia", "int4", OperadorRelacional.Igual, pSequencia, OperadorLogico.AND);
             return new DAL.DocumentoEletronicoLote_Documento(this.Conexao).Select<Types.DocumentoEletronicoLote_Documento>(lWhere);
         }
 
@@ -63,10 +63,10 @@ namespace DrateVio.Virtual.BLL
         private static string WhereLote(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
         {
             return Where.Format("grupo", "int4", OperadorRelacional.Igual, pGrupo)
-                + " " + Where.Format("empresa", "int4", OperadorRelacional.Igual, pEmpresa, OperadorLogico.AND)
-                + " " + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
-                + " " + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
-                + " " + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
+                + Where.Format("empresa", "int4", OperadorRelacional.Igual, pEmpresa, OperadorLogico.AND)
+                + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
+                + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
+                + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
         }
         #endregion
     }
