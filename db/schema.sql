@@ -2488,3 +2488,5 @@ create table if not exists aboutjetclass (
 );
 alter table aboutjetclass add column if not exists urlwsimpressao varchar;
 alter table aboutjetclass add column if not exists idclientetelnetointegra int4;
+-- The integrator's hash that e-frete knows the installation by (IntegracaoValePedagio.EFrete2/EFrete3).
+alter table aboutjetclass add column if not exists efretehash varchar;

@@ -8,5 +8,7 @@ namespace DrateVio.Virtual.Types
 		public string URLwsImpressao { get; set; }
 		/// <summary>The installation's client id at TelnetoIntegra, that its licence tokens name.</summary>
 		public int? IDClienteTelnetoIntegra { get; set; }
+		/// <summary>The integrator's hash that e-frete knows the installation by (sent as Integrador in its requests).</summary>
+		public string eFretehash { get; set; }
 	}
 }

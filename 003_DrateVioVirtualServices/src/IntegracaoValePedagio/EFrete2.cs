@@ -824,7 +824,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             List<DrateVio.Virtual.Services.WS.ValePedagio.EFrete.PontoRotaParceiro> lstpontointeresse = null;
             // Intermediate route points come from a separate query. Any point with an error aborts
             // the whole route query with that point's message.
-            TypesIntegracaoValePedagio.ValePedagioSelectTrajetoRetorno[] arrTrajeto = DrateVio.Virtual.BLL.ValePedagio.SelectTrajetoValePedagio(conexao, (Int32)pValePedagioSelect.Grupo, (Int32)pValePedagioSelect.Empresa, (Int32)pValePedagioSelect.Filial, (Int32)pValePedagioSelect.Unidade, (Int32)pValePedagioSelect.DiferenciadorSequencia, (Int32)pValePedagioSelect.Sequencia);
+            TypesIntegracaoValePedagio.ValePedagioSelectTrajetoRetorno[] arrTrajeto = DrateVio.Virtual.BLL.ValePedagio.SelectTrajetoValePedagio(conexao, (Int32)pValePedagioSelect.Grupo, (Int32)pValePedagioSelect.Empresa, (Int32)pValePedagioSelect.Filial, (Int32)pValePedagioSelect.Unidade, (Int32)pValePedagioSelect.DiferenciadorSequencia, (Int32)pValePedagioSelect.Sequencia).ToArray();
             foreach (TypesIntegracaoValePedagio.ValePedagioSelectTrajetoRetorno Trajeto in arrTrajeto)
             {
                 if (Trajeto.Erro)

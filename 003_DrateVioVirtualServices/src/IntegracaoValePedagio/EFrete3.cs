@@ -80,7 +80,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // empty, a normal login is still attempted.
             if (string.IsNullOrEmpty(Configuracao.Login.Senha) && string.IsNullOrEmpty(Configuracao.Login.Usuario))
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 retornoWSDrateVio.MensagemCompleta = "Usuário e senha não definidos, autenticação será através do certificado digital.";
                 // Clears any token from an earlier login so that the later calls attach the
                 // certificate.
@@ -114,11 +114,11 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // decides success.
                 if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Informacao)
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 }
 
                 retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -216,7 +216,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // the issue request needs for its plaza list.
                 var retorno = ConsultarPedagios(pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, true);
 
-                if (retorno.SituacaoEnvio == SituacaoEnvio.Erro)
+                if (retorno.SituacaoEnvio == Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro)
                 {
                     conexao.WriteLineLog(string.Format("ConsultarPedagios: {0}, Retorno: {1}", valePedagioSelect.Trajeto.ToString(), retorno.MensagemCompleta), TipoMensagemLog.Erro);
                     return retorno;
@@ -259,7 +259,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // Status 99 marks an exchange with any error message and 0 marks a clean one. The
                 // exchange is recorded before ProcessaMensagensAdministradora can throw, so failed
                 // exchanges are also kept.
-                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, TipoProcessamento.AdicionarValePedagio, null, retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
+                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, Types.IntegracaoValePedagio.Enums.TipoProcessamento.AdicionarValePedagio, null, retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
                 SaveXml("AdicionarValePedagio", pSequencia.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
 
                 // Throws when the provider reported an error. The catch below then returns Erro
@@ -269,7 +269,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 int codigoSituacaoInterno = 4; //Integrado
 
                 var valePedagioRetorno = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
-                                                           TipoProcessamento.AdicionarValePedagio,
+                                                           Types.IntegracaoValePedagio.Enums.TipoProcessamento.AdicionarValePedagio,
                                                            retornoWSAdministradora.IdViagemAdministradora,
                                                            BLL.Generico.DataHoraServidor(conexao),
                                                            retornoWSAdministradora.NumeroProtocolo,
@@ -287,16 +287,16 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     throw new Exception(erro);
                 }
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
                 retornoWSDrateVio.ValorPedagio = retornoWSAdministradora.PedagioValor;
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 // Any failure in the issue flow returns the voucher to the EmDigitacao state.
-                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoValePedagioDrateVio.EmDigitacao;
+                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.EmDigitacao;
             }
 
             return retornoWSDrateVio;
@@ -358,7 +358,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             if (pValePedagioSelect.FormaPagamento == 5) // VELOE
                 reqAdicionarValePedagio.ParceiroPedagio = EnumParceiroPedagio.Veloe;
 
-            reqAdicionarValePedagio.TipoVeiculo = TipoVeiculo.Caminhao;
+            reqAdicionarValePedagio.TipoVeiculo = WS.ValePedagio.EFrete.TipoVeiculo.Caminhao;
 
             if (pValePedagioSelect.QtdTotalEixos.HasValue)
                 reqAdicionarValePedagio.NumeroEixos = pValePedagioSelect.QtdTotalEixos.Value;
@@ -514,7 +514,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 // The archive row is keyed by the keys read from the record, and this instance's
                 // Sequencia is passed as the extra reference.
-                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, valePedagioSelect.Grupo.Value, valePedagioSelect.Empresa.Value, valePedagioSelect.Filial.Value, valePedagioSelect.Unidade.Value, valePedagioSelect.DiferenciadorSequencia.Value, valePedagioSelect.Sequencia.Value, retornoWSAdministradora.AdministradoraPEF, TipoProcessamento.CancelarValePedagio, this.Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
+                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, valePedagioSelect.Grupo.Value, valePedagioSelect.Empresa.Value, valePedagioSelect.Filial.Value, valePedagioSelect.Unidade.Value, valePedagioSelect.DiferenciadorSequencia.Value, valePedagioSelect.Sequencia.Value, retornoWSAdministradora.AdministradoraPEF, Types.IntegracaoValePedagio.Enums.TipoProcessamento.CancelarValePedagio, this.Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
                 SaveXml("CancelarValePedagio", valePedagioSelect.Sequencia.Value.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
 
                 // A provider error throws here, before the local record is changed, so a voucher
@@ -537,12 +537,12 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 };
                 DrateVio.Virtual.BLL.ValePedagio.Update(conexao, novoValePedagio);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 retornoWSDrateVio.MensagemCompleta = "Cancelado com sucesso";
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
             }
             return retornoWSDrateVio;
@@ -645,18 +645,18 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // turns that into an error result.
                 RetornoWSAdministradora retornoWSAdministradora = ProcessarRetornoConsultarPedagios(valePedagioSelect.Trajeto.Value, requestPedagios, wsRetorno);
 
-                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, TipoProcessamento.ConsultarPedagios, Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
+                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, Types.IntegracaoValePedagio.Enums.TipoProcessamento.ConsultarPedagios, Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
                 // The archive call and the disk save run before the success check, so failed
                 // quotes are also stored.
                 SaveXml("ConsultarPedagios", pSequencia.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno); var mensagemTipo = retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo;
 
                 if (mensagemTipo == TipoMensagemRetorno.Informacao)
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     // Only the quoted value and the routing id are written here. The provider trip
                     // id and the protocol stay null.
                     var valePedagioRetorno = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
-                                                                                                                         TipoProcessamento.ConsultarPedagios,
+                                                                                                                         Types.IntegracaoValePedagio.Enums.TipoProcessamento.ConsultarPedagios,
                                                                                                                          null,
                                                                                                                          BLL.Generico.DataHoraServidor(conexao),                                                                                                                         
                                                                                                                          null,
@@ -675,7 +675,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                    retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 }
 
                 // The descriptions are appended with no separator.
@@ -695,8 +695,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
-                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoValePedagioDrateVio.EmDigitacao;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.EmDigitacao;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -733,7 +733,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 reqConsultarPedagios.PontosInteresse = pontosInteresse.ToArray();
             }
 
-            reqConsultarPedagios.TipoVeiculo = TipoVeiculo.Caminhao;
+            reqConsultarPedagios.TipoVeiculo = WS.ValePedagio.EFrete.TipoVeiculo.Caminhao;
 
             // The axle count is sent only when the record has one.
             if (pValePedagioSelect.QtdTotalEixos.HasValue)
@@ -920,13 +920,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 RetornoWSAdministradora retornoWSAdministradora = ProcessarRetornoConsultarValePedagio(requestValePedagio, wsRetorno);
 
-                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, TipoProcessamento.ConsultarValePedagio, null, retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
+                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, retornoWSAdministradora.AdministradoraPEF, Types.IntegracaoValePedagio.Enums.TipoProcessamento.ConsultarValePedagio, null, retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
                 SaveXml("ConsultarValePedagio", pSequencia.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
 
                 ProcessaMensagensAdministradora(retornoWSAdministradora);
 
                 retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
                 // The provider's status is passed through unchanged for the caller to interpret.
                 retornoWSDrateVio.CodigoSituacaoAdministradora = retornoWSAdministradora.StatusViagemConsultada;
@@ -934,8 +934,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
-                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoValePedagioDrateVio.EmDigitacao;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.EmDigitacao;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -1040,12 +1040,12 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 RetornoWSAdministradora retornoWSAdministradora = ProcessarRetornoObterReciboPdf(requestavalePedagio, wsRetorno);
 
-                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, valePedagioSelect.Grupo.Value, valePedagioSelect.Empresa.Value, valePedagioSelect.Filial.Value, valePedagioSelect.Unidade.Value, valePedagioSelect.DiferenciadorSequencia.Value, valePedagioSelect.Sequencia.Value, retornoWSAdministradora.AdministradoraPEF, TipoProcessamento.ReciboValePedagio, this.Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
+                DrateVio.Virtual.BLL.ValePedagio_Arquivo.Gravar(conexao, valePedagioSelect.Grupo.Value, valePedagioSelect.Empresa.Value, valePedagioSelect.Filial.Value, valePedagioSelect.Unidade.Value, valePedagioSelect.DiferenciadorSequencia.Value, valePedagioSelect.Sequencia.Value, retornoWSAdministradora.AdministradoraPEF, Types.IntegracaoValePedagio.Enums.TipoProcessamento.ReciboValePedagio, this.Sequencia.ToString(), retornoWSAdministradora.Mensagens != null && retornoWSAdministradora.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0 ? 99 : 0, retornoWSAdministradora.MensagemCompleta, retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
                 SaveXml("ObterReciboPedagio", valePedagioSelect.Sequencia.Value.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
 
                 ProcessaMensagensAdministradora(retornoWSAdministradora);
 
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 retornoWSDrateVio.MensagemCompleta = "sucesso";
                 // The file name is the provider's protocol number, so it is null when the response
                 // had no protocol.
@@ -1054,7 +1054,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Erro;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
             }
             return retornoWSDrateVio;
