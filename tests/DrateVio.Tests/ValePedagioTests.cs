@@ -1,6 +1,7 @@
 using System;
 using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
+using Npgsql;
 using Types = DrateVio.Virtual.Types;
 using Xunit;
 
@@ -44,6 +45,31 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");
+            }
+        }
+
+        [Fact]
+        public void SincronizarViagem_GravaOQueAAdministradoraInforma_NuloMantem_SemValeFalha()
+        {
+            Programa.Sql("delete from valepedagio where grupo = 9208");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, idviagemadministradora, situacaoadministradora, valoradministradora) values (9208, 1, 1, 1, 0, 1, 'A', 'x', 10)");
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    var lValePedagio = new BLL.ValePedagio(lConexao);
+                    Assert.False(lValePedagio.FncValePedagioProcSincronizar(1, 9208, 1, 1, 1, 0, 1, "B", null, 25.5m).Erro);
+                    Assert.True(lValePedagio.FncValePedagioProcSincronizar(1, 9208, 1, 1, 1, 0, 2, "B", "y", null).Erro);
+                }
+                using (var lBanco = new NpgsqlConnection(Programa.ConnectionString))
+                {
+                    lBanco.Open();
+                    Assert.Equal("B/x/25.5", new NpgsqlCommand("select idviagemadministradora || '/' || situacaoadministradora || '/' || valoradministradora from valepedagio where grupo = 9208", lBanco).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from valepedagio where grupo = 9208");
             }
         }
     }
