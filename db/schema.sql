@@ -2465,3 +2465,291 @@ create table if not exists aboutjetclass (
 );
 alter table aboutjetclass add column if not exists urlwsimpressao varchar;
 alter table aboutjetclass add column if not exists idclientetelnetointegra int4;
+
+-- The print queue of the print service (VelmeVel, Services.FennoNia): queue entries of a service,
+-- their documents (with the report and parameters each prints with), the print log, the reports
+-- and their uploaded files, and the paper types.
+create table if not exists arquivo.filaimpressao (
+    id bigserial primary key,
+    nomeservico varchar not null,
+    tipoarquivoimpressao int4 not null default 1,
+    tempopadraoprocessamento int4,
+    situacao int4 not null default 0,
+    nomeimpressora varchar,
+    nomecomputador varchar,
+    versaoservico varchar,
+    dtinc timestamp not null default localtimestamp,
+    dtalt timestamp
+);
+create table if not exists arquivo.filaimpressao_documento (
+    id bigserial primary key,
+    idfilaimpressao int8 not null,
+    tipodocumento int4,
+    grupo int4,
+    empresa int4,
+    filial int4,
+    unidade int4,
+    cnpjcpfcodigo varchar,
+    diferenciadornumero int4,
+    serie int4,
+    numerosequencia int4,
+    numeroseparacao int4,
+    usuario int4 not null default 0,
+    emissaoeletronica int4 not null default 0,
+    dtemissao timestamp,
+    chaveacesso varchar,
+    sequenciaautomatico int4,
+    idrelatorio int8,
+    idarquivobinario int8,
+    sequenciapallet int4,
+    validado int4,
+    situacao int4 not null default 0,
+    nomeimpressora varchar,
+    nomecomputador varchar,
+    versaoservico varchar,
+    dtalt timestamp
+);
+create table if not exists arquivo.filaimpressao_parametro (
+    id bigserial primary key,
+    idfilaimpressao int8 not null,
+    idfilaimpressaodocumento int8 not null,
+    nome varchar not null,
+    valor varchar
+);
+create table if not exists arquivo.filaimpressao_log (
+    id bigserial primary key,
+    idfilaimpressao int8 not null,
+    idfilaimpressaodocumento int8 not null default 0,
+    mensagem varchar,
+    nomecomputador varchar,
+    dtinc timestamp not null default localtimestamp
+);
+create table if not exists arquivo.relatorio (
+    id bigserial primary key,
+    nomerelatorio varchar,
+    tipoarquivoimpressao int4 not null default 1,
+    tipopapelimpressora int4
+);
+create table if not exists arquivo.relatorio_upload (
+    id int8 primary key,
+    autorformulario int4,
+    nomeformulario varchar,
+    query varchar,
+    conteudoarquivo bytea
+);
+create table if not exists arquivo.tipopapelimpressora (
+    id int4 primary key,
+    descricao varchar,
+    customizado int4 not null default 0,
+    altura int4 not null default 0,
+    largura int4 not null default 0
+);
+alter table arquivo.arquivobinario add column if not exists id bigserial;
+alter table arquivo.arquivobinario add column if not exists cnpjcpfcodigo varchar;
+alter table arquivo.arquivobinario add column if not exists dtemissao timestamp;
+alter table arquivo.arquivobinario add column if not exists idfilaimpressaodocumento int8;
+alter table arquivo.arquivobinario add column if not exists sequenciaautomatico int4;
+
+-- Report files kept by folder and name (Documento.DownloadRPT).
+create table if not exists relatorio (
+    diretorio varchar not null,
+    nome varchar not null,
+    arquivo bytea,
+    dtmodificacaoarquivo timestamp,
+    primary key (diretorio, nome)
+);
+
+-- The print form of each unit per document kind, and the unit's printers per document type.
+create table if not exists ixlanor.conhecimento_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+create table if not exists ixlanor.manifesto_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+create table if not exists ixlanor.manifestoeletronico_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+create table if not exists ixlanor.notafiscalservico_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+create table if not exists ixlanor.pagamentoeletronicofrete_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+create table if not exists ixlanor.afretamento_parametro (grupo int4 not null, empresa int4 not null, filial int4 not null, unidade int4 not null, primary key (grupo, empresa, filial, unidade));
+alter table ixlanor.conhecimento_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.conhecimento_parametro add column if not exists autorformulario int4;
+alter table ixlanor.manifesto_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.manifesto_parametro add column if not exists autorformulario int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists autorformulario int4;
+alter table ixlanor.notafiscalservico_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.notafiscalservico_parametro add column if not exists autorformulario int4;
+alter table ixlanor.pagamentoeletronicofrete_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.pagamentoeletronicofrete_parametro add column if not exists autorformulario int4;
+alter table ixlanor.afretamento_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.afretamento_parametro add column if not exists autorformulario int4;
+alter table ixlanor.valepedagio_parametro add column if not exists nomeformulario varchar;
+alter table ixlanor.valepedagio_parametro add column if not exists autorformulario int4;
+create table if not exists unidade (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    codigo int4 not null,
+    ativo int4 not null default 1,
+    primary key (grupo, empresa, filial, codigo)
+);
+create table if not exists unidade_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    tipodocumento int4 not null,
+    primary key (grupo, empresa, filial, unidade, tipodocumento)
+);
+alter table unidade_parametro add column if not exists nomeformulario varchar;
+alter table unidade_parametro add column if not exists nomeformulariodocumentoeletronico varchar;
+alter table unidade_parametro add column if not exists nomeformulariopef varchar;
+alter table unidade_parametro add column if not exists nomeimpressoradocumento varchar;
+alter table unidade_parametro add column if not exists nomeimpressoradocumentoeletronico varchar;
+alter table unidade_parametro add column if not exists orientacaoformulariodocumentoeletronico int4 not null default 0;
+alter table unidade_parametro add column if not exists orientacaopapel int4 not null default 0;
+alter table unidade_parametro add column if not exists orientacaopapelpef int4 not null default 0;
+
+-- The documents that print automatically (state 1 waiting, 2 printed) and their issue data.
+create table if not exists afretamento (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    numero int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, numero)
+);
+create table if not exists manifestoeletronico (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero)
+);
+create table if not exists notafiscalservico (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero)
+);
+create table if not exists wms_fila (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    numero int4 not null,
+    primary key (grupo, empresa, filial, unidade, numero)
+);
+alter table afretamento add column if not exists cnpjcpfcodigoveiculo varchar;
+alter table afretamento add column if not exists usuarioemissor int4;
+alter table afretamento add column if not exists dtemissao timestamp;
+alter table afretamento add column if not exists afretamentoimpressaautomatica int4;
+alter table manifestoeletronico add column if not exists qrcodemdfe varchar;
+alter table manifestoeletronico add column if not exists codigousuario int4;
+alter table manifestoeletronico add column if not exists dtemissao timestamp;
+alter table manifestoeletronico add column if not exists manifestoeletronicoimpressaautomatica int4;
+alter table notafiscalservico add column if not exists cnpjcpfcodigo varchar;
+alter table notafiscalservico add column if not exists codigousuario int4;
+alter table notafiscalservico add column if not exists emissaoeletronica int4 not null default 0;
+alter table notafiscalservico add column if not exists dtemissao timestamp;
+alter table notafiscalservico add column if not exists notafiscalservicoimpressaautomatica int4;
+alter table conhecimento add column if not exists cnpjcpfcodigopagadorfrete varchar;
+alter table conhecimento add column if not exists codigousuario int4;
+alter table conhecimento add column if not exists emissaoeletronica int4 not null default 0;
+alter table conhecimento add column if not exists conhecimentoimpressaautomatica int4;
+alter table manifesto add column if not exists manifestoimpressaautomatica int4;
+alter table notafiscalsaida add column if not exists emissaoeletronica int4 not null default 0;
+alter table notafiscalsaida add column if not exists dtemissao timestamp;
+alter table notafiscalsaida add column if not exists notafiscalsaidaimpressaautomatica int4;
+alter table pagamentoeletronicofrete add column if not exists codigousuario int4;
+alter table pagamentoeletronicofrete add column if not exists dtemissao timestamp;
+alter table pagamentoeletronicofrete add column if not exists pagamentoeletronicofreteimpressaautomatica int4;
+alter table valepedagio add column if not exists usuarioemissor int4;
+alter table valepedagio add column if not exists integracaoadministradora int4;
+alter table wms_fila add column if not exists cnpjcpfcodigoclientewms varchar;
+alter table wms_fila add column if not exists diferenciadornumerosip int4;
+alter table wms_fila add column if not exists numeroseparacaosip int4;
+alter table wms_fila add column if not exists sequenciapallet int4;
+alter table wms_fila add column if not exists usuarioexecutor int4;
+alter table wms_fila add column if not exists validado int4;
+alter table wms_fila add column if not exists dtinc timestamp;
+alter table wms_fila add column if not exists impressaautomatica int4;
+create table if not exists cadastro_vinculo_wms (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    cnpjcpfcodigo varchar not null,
+    tipodocumento int4 not null,
+    nomeimpressoraetiquetaseparacaovolume varchar,
+    nomeformularioetiquetaseparacaovolume varchar,
+    primary key (grupo, empresa, filial, unidade, cnpjcpfcodigo, tipodocumento)
+);
+create table if not exists wms_configuracaoetiqueta (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    nomeimpressoraetiquetaseparacaovolume varchar,
+    nomeformularioetiquetaseparacaovolume varchar,
+    primary key (grupo, empresa, filial, unidade)
+);
+
+-- The queue entry of a print service to work on: pIdFilaImpressao, or its first pending entry
+-- when 0; its documents as JSON (the fields of Types.Arquivo.FilaImpressao_Documento) and the
+-- next pending entry of the service. No row when the service has nothing pending; an error row
+-- when the entry asked for is not pending for that service.
+create or replace function arquivo.fnc_filaimpressao_buscadocumentoporservico(pnomeservico varchar, pidfilaimpressao int8)
+returns table (id int8, erro boolean, mensagem varchar, documentosjson text, tipoarquivoimpressao int4, tempopadraoprocessamento int4, idproximoregistrofila int8)
+language plpgsql as $$
+declare
+    vfila arquivo.filaimpressao%rowtype;
+begin
+    select f.* into vfila from arquivo.filaimpressao f
+     where f.nomeservico = pnomeservico and f.situacao = 0 and (coalesce(pidfilaimpressao, 0) = 0 or f.id = pidfilaimpressao)
+     order by f.id limit 1;
+    if not found then
+        if coalesce(pidfilaimpressao, 0) <> 0 then
+            return query select pidfilaimpressao, true, ('Fila de impressão ' || pidfilaimpressao || ' não está pendente para o serviço ' || pnomeservico)::varchar,
+                null::text, 1, null::int4, null::int8;
+        end if;
+        return;
+    end if;
+    return query
+    select vfila.id, false, null::varchar,
+           (select json_agg(json_build_object('id', d.id, 'idFilaImpressao', d.idfilaimpressao, 'TipoDocumento', d.tipodocumento, 'Grupo', d.grupo,
+                   'Empresa', d.empresa, 'Filial', d.filial, 'Unidade', d.unidade, 'CnpjCpfCodigo', d.cnpjcpfcodigo, 'DiferenciadorNumero', d.diferenciadornumero,
+                   'Serie', d.serie, 'NumeroSequencia', d.numerosequencia, 'NumeroSeparacao', d.numeroseparacao, 'Usuario', d.usuario,
+                   'EmissaoEletronica', d.emissaoeletronica, 'DtEmissao', to_char(d.dtemissao, 'YYYY-MM-DD"T"HH24:MI:SS'), 'ChaveAcesso', d.chaveacesso,
+                   'SequenciaAutomatico', d.sequenciaautomatico, 'idRelatorio', d.idrelatorio, 'idArquivobinario', d.idarquivobinario,
+                   'SequenciaPallet', d.sequenciapallet, 'validado', d.validado) order by d.id)::text
+              from arquivo.filaimpressao_documento d where d.idfilaimpressao = vfila.id and d.situacao = 0),
+           vfila.tipoarquivoimpressao, vfila.tempopadraoprocessamento,
+           (select f.id from arquivo.filaimpressao f where f.nomeservico = pnomeservico and f.situacao = 0 and f.id > vfila.id order by f.id limit 1);
+end;
+$$;
+
+-- Sets the situation of a queue document (with the printer, computer and service version);
+-- the entry takes the same situation once none of its documents is pending.
+create or replace function arquivo.fnc_filaimpressao_marcadocumentoimpresso(pidfilaimpressao int8, pidfilaimpressaodocumento int8, psituacao int4,
+    pnomeimpressora varchar, pnomecomputador varchar, pversaoservico varchar)
+returns table (erro boolean, mensagem varchar)
+language plpgsql as $$
+begin
+    update arquivo.filaimpressao_documento d set situacao = psituacao, nomeimpressora = coalesce(pnomeimpressora, d.nomeimpressora),
+           nomecomputador = coalesce(pnomecomputador, d.nomecomputador), versaoservico = coalesce(pversaoservico, d.versaoservico), dtalt = localtimestamp
+     where d.idfilaimpressao = pidfilaimpressao and d.id = pidfilaimpressaodocumento;
+    if not found then
+        return query select true, ('Documento ' || pidfilaimpressaodocumento || ' não encontrado na fila de impressão ' || pidfilaimpressao)::varchar;
+        return;
+    end if;
+    update arquivo.filaimpressao f set situacao = psituacao, nomeimpressora = coalesce(pnomeimpressora, f.nomeimpressora),
+           nomecomputador = coalesce(pnomecomputador, f.nomecomputador), versaoservico = coalesce(pversaoservico, f.versaoservico), dtalt = localtimestamp
+     where f.id = pidfilaimpressao
+       and not exists (select 1 from arquivo.filaimpressao_documento d where d.idfilaimpressao = f.id and d.situacao = 0);
+    return query select false, null::varchar;
+end;
+$$;

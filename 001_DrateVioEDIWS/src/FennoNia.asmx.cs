@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.Services.FennoNia;
-using DrateVio.Virtual.Types.FennoNia;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services;
 using DrateVio.Virtual.Exceptions;

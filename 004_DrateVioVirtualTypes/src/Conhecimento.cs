@@ -21,7 +21,7 @@ namespace DrateVio.Virtual.Types
 		private string _UfColeta;
 		private decimal? _ValorICMSOutraUF;
 		private string _Veiculo;
-		private int _CodigoUsuario;
+		private int? _CodigoUsuario;
 		private int _DiferenciadorNumero;
 		private DateTime? _DtEmissao;
 		private DateTime _DtExportacaoCliente;
@@ -29,6 +29,8 @@ namespace DrateVio.Virtual.Types
 		private string _PaisColeta;
 		private int _Serie;
 		private int _Unidade;
+		private string _CnpjCpfCodigoPagadorFrete;
+		private int _EmissaoEletronica;
 
 		[AtributoCampo(NomeCampo = "chaveacessocte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcessoCTe
@@ -210,8 +212,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigoUsuario
+		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoUsuario
 		{
 			get { return _CodigoUsuario; }
 			set
@@ -303,6 +305,30 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Unidade", _Unidade, value);
 				this._Unidade = value;
 				OnPropertyChanged("Unidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "cnpjcpfcodigopagadorfrete", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CnpjCpfCodigoPagadorFrete
+		{
+			get { return _CnpjCpfCodigoPagadorFrete; }
+			set
+			{
+				OnPropertyChanging("CnpjCpfCodigoPagadorFrete", _CnpjCpfCodigoPagadorFrete, value);
+				this._CnpjCpfCodigoPagadorFrete = value;
+				OnPropertyChanged("CnpjCpfCodigoPagadorFrete");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "emissaoeletronica", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int EmissaoEletronica
+		{
+			get { return _EmissaoEletronica; }
+			set
+			{
+				OnPropertyChanging("EmissaoEletronica", _EmissaoEletronica, value);
+				this._EmissaoEletronica = value;
+				OnPropertyChanged("EmissaoEletronica");
 			}
 		}
 	}

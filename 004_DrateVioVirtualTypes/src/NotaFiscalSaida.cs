@@ -10,13 +10,14 @@ namespace DrateVio.Virtual.Types
 		private string _CnpjCpfCodigo;
 		private int _Numero;
 		private string _CnpjCpfCodigoEmissor;
-		private int _CodigoUsuario;
+		private int? _CodigoUsuario;
 		private int _DiferenciadorNumero;
 		private int _Empresa;
 		private int _Filial;
 		private int _Grupo;
 		private int _Serie;
 		private int _Unidade;
+		private int _EmissaoEletronica;
 
 		[AtributoCampo(NomeCampo = "chaveacessonfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcessoNFe
@@ -66,8 +67,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigoUsuario
+		[AtributoCampo(NomeCampo = "codigousuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? CodigoUsuario
 		{
 			get { return _CodigoUsuario; }
 			set
@@ -147,6 +148,18 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Unidade", _Unidade, value);
 				this._Unidade = value;
 				OnPropertyChanged("Unidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "emissaoeletronica", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int EmissaoEletronica
+		{
+			get { return _EmissaoEletronica; }
+			set
+			{
+				OnPropertyChanging("EmissaoEletronica", _EmissaoEletronica, value);
+				this._EmissaoEletronica = value;
+				OnPropertyChanged("EmissaoEletronica");
 			}
 		}
 	}

@@ -13,5 +13,8 @@ namespace DrateVio.Virtual.Types
 		public int Serie { get; set; }
 		public int SituacaoNFSe { get; set; }
 		public int Unidade { get; set; }
+		public string CnpjCpfCodigo { get; set; }
+		public int? CodigoUsuario { get; set; }
+		public int EmissaoEletronica { get; set; }
 	}
 }

@@ -26,5 +26,8 @@ namespace DrateVio.Virtual.Types
 		public DateTime? DtCancelamento { get; set; }
 		public DateTime? DtEncerramento { get; set; }
 		public DateTime? DtAlt { get; set; }
+		public int Filial { get; set; }
+		public int Unidade { get; set; }
+		public int? CodigoUsuario { get; set; }
 	}
 }

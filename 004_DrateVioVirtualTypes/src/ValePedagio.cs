@@ -29,6 +29,8 @@ namespace DrateVio.Virtual.Types
 		private DateTime? _DtValidade;
 		private string _IDViagemAdministradora;
 		private int _NumeroComprovante;
+		private int? _UsuarioEmissor;
+		private int _IntegracaoAdministradora;
 
 		[AtributoCampo(NomeCampo = "diferenciadorsequencia", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int DiferenciadorSequencia
@@ -312,6 +314,30 @@ namespace DrateVio.Virtual.Types
 		{
 			Cancelado = 6,
 			SucessoTAG1 = 7
+		}
+
+		[AtributoCampo(NomeCampo = "usuarioemissor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? UsuarioEmissor
+		{
+			get { return _UsuarioEmissor; }
+			set
+			{
+				OnPropertyChanging("UsuarioEmissor", _UsuarioEmissor, value);
+				this._UsuarioEmissor = value;
+				OnPropertyChanged("UsuarioEmissor");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "integracaoadministradora", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int IntegracaoAdministradora
+		{
+			get { return _IntegracaoAdministradora; }
+			set
+			{
+				OnPropertyChanging("IntegracaoAdministradora", _IntegracaoAdministradora, value);
+				this._IntegracaoAdministradora = value;
+				OnPropertyChanged("IntegracaoAdministradora");
+			}
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DrateVio.Virtual.OpenAccess;
@@ -9,6 +10,10 @@ namespace DrateVio.Virtual.BLL
     public class Conhecimento : BaseBLL
     {
         #region Construtores
+        public Conhecimento() : base()
+        {
+        }
+
         public Conhecimento(PelvivioConnection pConexao) : base(pConexao)
         {
         }
@@ -48,6 +53,26 @@ namespace DrateVio.Virtual.BLL
         {
             return new[] { Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero) }.Concat(pOutros).ToArray();
+        }
+        #endregion
+
+        #region Impressão automática
+        /// <summary>The documents of the unit issued from pApartirDe on that wait for their automatic print (conhecimentoimpressaautomatica 1).</summary>
+        public IList<Types.Conhecimento> porDocumentoImpressao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, DateTime pApartirDe)
+        {
+            this.Conexao = pConexao;
+            return this.Consultar<Types.Conhecimento>("select * from conhecimento where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade " +
+                "and dtemissao >= @apartirde and conhecimentoimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("apartirde", pApartirDe));
+        }
+
+        /// <summary>Moves the document from the automatic print state 1 (waiting) to 2 (printed); any other state is kept.</summary>
+        public void marcaComoImpresso(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
+        {
+            this.Conexao = pConexao;
+            this.Executar("update conhecimento set conhecimentoimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero and conhecimentoimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
         }
         #endregion
     }

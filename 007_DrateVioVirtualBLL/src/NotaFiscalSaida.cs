@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DrateVio.Virtual.OpenAccess;
 
@@ -7,6 +8,10 @@ namespace DrateVio.Virtual.BLL
     public class NotaFiscalSaida : BaseBLL
     {
         #region Construtores
+        public NotaFiscalSaida() : base()
+        {
+        }
+
         public NotaFiscalSaida(PelvivioConnection pConexao) : base(pConexao)
         {
         }
@@ -32,6 +37,26 @@ namespace DrateVio.Virtual.BLL
         public List<Types.RetornoExportarXml> ExportarXmlCancelamento(string pChaveAcesso)
         {
             return XmlDocumentoEletronico.ExportarXmlCancelamento(this.Conexao, pChaveAcesso);
+        }
+        #endregion
+
+        #region Impressão automática
+        /// <summary>The documents of the unit issued from pApartirDe on that wait for their automatic print (notafiscalsaidaimpressaautomatica 1).</summary>
+        public IList<Types.NotaFiscalSaida> porDocumentoImpressao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, DateTime pApartirDe)
+        {
+            this.Conexao = pConexao;
+            return this.Consultar<Types.NotaFiscalSaida>("select * from notafiscalsaida where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade " +
+                "and dtemissao >= @apartirde and notafiscalsaidaimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("apartirde", pApartirDe));
+        }
+
+        /// <summary>Moves the document from the automatic print state 1 (waiting) to 2 (printed); any other state is kept.</summary>
+        public void marcaComoImpresso(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pCnpjCpfCodigoEmissor, int pDiferenciadorNumero, int pSerie, int pNumero)
+        {
+            this.Conexao = pConexao;
+            this.Executar("update notafiscalsaida set notafiscalsaidaimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and cnpjcpfcodigoemissor = @cnpjcpfcodigoemissor and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero and notafiscalsaidaimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("cnpjcpfcodigoemissor", pCnpjCpfCodigoEmissor), Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
         }
         #endregion
     }

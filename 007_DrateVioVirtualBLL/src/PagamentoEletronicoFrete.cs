@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System;
 using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL
@@ -6,6 +8,10 @@ namespace DrateVio.Virtual.BLL
     public class PagamentoEletronicoFrete : BaseBLL
     {
         #region Construtores
+        public PagamentoEletronicoFrete() : base()
+        {
+        }
+
         public PagamentoEletronicoFrete(PelvivioConnection pConexao) : base(pConexao)
         {
         }
@@ -55,6 +61,25 @@ namespace DrateVio.Virtual.BLL
                     Parametro("situacaopef", pSituacaoPEF), Parametro("motivo", pMotivoCancelamento), Parametro("protocolo", pNumeroProtocoloCancelamento),
                     Parametro("interno", pSituacaoInterno), Parametro("administradora", pSituacaoAdministradora), Parametro("envio", pSituacaoEnvio),
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+        }
+        #endregion
+
+        #region Impressão automática
+        /// <summary>The documents of the unit issued from pApartirDe on that wait for their automatic print (pagamentoeletronicofreteimpressaautomatica 1).</summary>
+        public IList<Types.PagamentoEletronicoFrete> porDocumentoImpressao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, DateTime pApartirDe)
+        {
+            this.Conexao = pConexao;
+            return this.Consultar<Types.PagamentoEletronicoFrete>("select * from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade " +
+                "and dtemissao >= @apartirde and pagamentoeletronicofreteimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("apartirde", pApartirDe));
+        }
+
+        /// <summary>Moves the document from the automatic print state 1 (waiting) to 2 (printed); any other state is kept.</summary>
+        public void marcaComoImpresso(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequencia)
+        {
+            this.Conexao = pConexao;
+            this.Executar("update pagamentoeletronicofrete set pagamentoeletronicofreteimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and sequencia = @sequencia and pagamentoeletronicofreteimpressaautomatica = 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequencia));
         }
         #endregion
     }

@@ -2,6 +2,8 @@
 // is not served by NuGet and does not run under Mono. It does not read the RPT layout: it loads the
 // report file, keeps the database logon and the parameter values, and exports a one-page PDF that
 // lists the report's name, its database and the parameters, so WebRPT's ImpRPT runs end to end.
+// Printing (PrintToPrinter) writes that PDF to a spool folder of the printer named in PrintOptions
+// (<temp>/DrateVio/Impressora/<printer>/), since no printer is attached here.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,6 +24,8 @@ namespace CrystalDecisions.CrystalReports.Engine
         private string arquivo;
         private string banco;
         private readonly SortedDictionary<string, object> parametros = new SortedDictionary<string, object>();
+
+        public PrintOptions PrintOptions { get; } = new PrintOptions();
 
         public void Load(string pArquivo)
         {
@@ -84,10 +88,27 @@ namespace CrystalDecisions.CrystalReports.Engine
             return lPdf;
         }
 
+        /// <summary>Prints the pages as ExportToStream renders them, pCopias times, to the spool folder of PrintOptions.PrinterName.</summary>
+        public void PrintToPrinter(int pCopias, bool pAgrupar, int pPaginaInicial, int pPaginaFinal)
+        {
+            string lPasta = Path.Combine(Path.GetTempPath(), "DrateVio", "Impressora", this.PrintOptions.PrinterName);
+            Directory.CreateDirectory(lPasta);
+            for (int i = 0; i < Math.Max(pCopias, 1); i++)
+                using (Stream lPdf = this.ExportToStream(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat))
+                using (FileStream lArquivo = File.Create(Path.Combine(lPasta, string.Format("{0:yyyyMMddHHmmssfff}_{1}_{2}.pdf", DateTime.Now, Path.GetFileNameWithoutExtension(this.arquivo), i + 1))))
+                    lPdf.CopyTo(lArquivo);
+        }
+
         public void Dispose()
         {
             this.arquivo = null;
             this.parametros.Clear();
         }
+    }
+
+    public class PrintOptions
+    {
+        /// <summary>The printer to print on; the stand-in's default printer is "Padrao".</summary>
+        public string PrinterName { get; set; } = "Padrao";
     }
 }

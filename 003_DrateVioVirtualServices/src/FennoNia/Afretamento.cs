@@ -123,5 +123,11 @@ namespace DrateVio.Virtual.Services.FennoNia
             EDIWS wsEdi = new EDIWS(pConexao, "EDIWS", "WebService", null);
             return wsEdi.ArmazenarPDFAfretamento;
         }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
+        }
     }
 }

@@ -36,6 +36,26 @@ namespace DrateVio.Virtual.Services.FennoNia
             return retorno;
         }
 
+        public override IList<DocumentoImpressao> listaNaoImpresso(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, System.DateTime pApartirDe)
+        {
+            // Generic documents come only from the print queue; no table lists them by unit.
+            throw new System.NotSupportedException();
+        }
+
+        public override ParametroImpressao buscaParametroImpressao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, string cnpj, int pTipoDocumento)
+        {
+            // The unit's parameters for the document type, as NotaFiscalSaida reads them.
+            ParametroImpressao lParametro = new ParametroImpressao();
+            lParametro.Convert(new BLL.Unidade_Parametro().porDocumentoImpressao(pGrupo, pEmpresa, pFilial, pUnidade, pTipoDocumento));
+            return lParametro;
+        }
+
+        public override void marcaComoImpresso(PelvivioConnection pConexao, DocumentoImpressao pObject)
+        {
+            // The queue entry is the generic document's only record, so it is the one marked.
+            new BLL.Arquivo.FilaImpressao_Documento().MarcaDocumentoComoImpresso(pObject.idFilaImpresao, pObject.idFilaImpresaoDocumento, 1, null, null, this.cVersaoServico);
+        }
+
         public override bool salvarPDF(PelvivioConnection pConexao)
         {
            // Generic documents never request PDF storage.

@@ -156,7 +156,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// The list overloads map item by item; an empty list gives an empty result and a null list
         /// throws on the foreach.
         /// </summary>
-        public IList<DocumentoImpressao> converte(IList<Conhecimento> conhecimento)
+        public IList<DocumentoImpressao> converte(IList<Types.Conhecimento> conhecimento)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in conhecimento)
@@ -174,7 +174,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return documentos;
         }
 
-        public IList<DocumentoImpressao> converte(IList<ManifestoEletronico> manifestoEletronico)
+        public IList<DocumentoImpressao> converte(IList<Types.ManifestoEletronico> manifestoEletronico)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in manifestoEletronico)
@@ -183,7 +183,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return documentos;
         }
 
-        public IList<DocumentoImpressao> converte(IList<PagamentoEletronicoFrete> pagamentoEletronicoFrete)
+        public IList<DocumentoImpressao> converte(IList<Types.PagamentoEletronicoFrete> pagamentoEletronicoFrete)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in pagamentoEletronicoFrete)
@@ -192,7 +192,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return documentos;
         }
 
-        public IList<DocumentoImpressao> converte(IList<NotaFiscalSaida> notaFiscalSaida)
+        public IList<DocumentoImpressao> converte(IList<Types.NotaFiscalSaida> notaFiscalSaida)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in notaFiscalSaida)
@@ -202,7 +202,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         }
 
 
-        public IList<DocumentoImpressao> converte(IList<NotaFiscalServico> notaFiscalServico)
+        public IList<DocumentoImpressao> converte(IList<Types.NotaFiscalServico> notaFiscalServico)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in notaFiscalServico)
@@ -220,7 +220,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return documentos;
         }
 
-        public IList<DocumentoImpressao> converte(IList<Afretamento> afretamento)
+        public IList<DocumentoImpressao> converte(IList<Types.Afretamento> afretamento)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in afretamento)
@@ -229,7 +229,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return documentos;
         }
 
-        public IList<DocumentoImpressao> converte(IList<ValePedagio> valepedagio)
+        public IList<DocumentoImpressao> converte(IList<Types.ValePedagio> valepedagio)
         {
             IList<DocumentoImpressao> documentos = new List<DocumentoImpressao>();
             foreach (var doc in valepedagio)
@@ -252,7 +252,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// subclass uses, for example Manifesto sets 23 in its constructor, so the pair must stay
         /// in step.
         /// </summary>
-        public DocumentoImpressao converte(Conhecimento conhecimento)
+        public DocumentoImpressao converte(Types.Conhecimento conhecimento)
         {
             return new DocumentoImpressao()
             {
@@ -296,7 +296,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             };
         }
 
-        public DocumentoImpressao converte(ManifestoEletronico manifestoEletronico)
+        public DocumentoImpressao converte(Types.ManifestoEletronico manifestoEletronico)
         {
             return new DocumentoImpressao()
             {
@@ -319,7 +319,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             };
         }
 
-        public DocumentoImpressao converte(PagamentoEletronicoFrete pagamentoEletronicoFrete)
+        public DocumentoImpressao converte(Types.PagamentoEletronicoFrete pagamentoEletronicoFrete)
         {
             return new DocumentoImpressao()
             {
@@ -342,7 +342,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             };
         }
 
-        public DocumentoImpressao converte(NotaFiscalServico notaFiscalServico)
+        public DocumentoImpressao converte(Types.NotaFiscalServico notaFiscalServico)
         {
             return new DocumentoImpressao()
             {
@@ -364,7 +364,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             };
         }
 
-        public DocumentoImpressao converte(NotaFiscalSaida notaFiscalSaida)
+        public DocumentoImpressao converte(Types.NotaFiscalSaida notaFiscalSaida)
         {
             return new DocumentoImpressao()
             {
@@ -415,7 +415,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             return returno;
         }
 
-        public DocumentoImpressao converte(Afretamento afretamento)
+        public DocumentoImpressao converte(Types.Afretamento afretamento)
         {
             return new DocumentoImpressao()
             {
@@ -438,7 +438,7 @@ namespace DrateVio.Virtual.Services.FennoNia
             };
         }
 
-        public DocumentoImpressao converte(ValePedagio valepedagio)
+        public DocumentoImpressao converte(Types.ValePedagio valepedagio)
         {
             // The toll voucher uses its sequence in place of a document number and its
             // differentiator sequence in place of the number differentiator.

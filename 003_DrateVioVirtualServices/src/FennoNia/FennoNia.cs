@@ -1,7 +1,6 @@
 using System;
 
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Types.FennoNia;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Types;

@@ -93,5 +93,11 @@ namespace DrateVio.Virtual.Services.FennoNia
             var serv = new DrateVio.Virtual.Services.Maintenance.EDIWS(pConexao, "EDIWS", "WebService", null);
             return serv.ArmazenarPDFManifesto;
         }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
+        }
     }
 }

@@ -148,6 +148,12 @@ namespace DrateVio.Virtual.Services.FennoNia
             EDIWS wsedi = new EDIWS(pConexao, "EDIWS", "WebService", null);
             return wsedi.ArmazenarPDFMDFE;
         }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
+        }
         #endregion
 
     }

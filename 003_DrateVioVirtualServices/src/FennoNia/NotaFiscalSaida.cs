@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
+using DrateVio.Virtual.Services.Maintenance;
 
 namespace DrateVio.Virtual.Services.FennoNia
 {
@@ -135,6 +136,12 @@ namespace DrateVio.Virtual.Services.FennoNia
             EDIWS wsedi = new EDIWS(pConexao, "EDIWS", "WebService", null);
             // Uses the goods-invoice PDF storage flag.
             return wsedi.ArmazenarPDFNFE;
+        }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
         }
         #endregion
     }

@@ -139,6 +139,12 @@ namespace DrateVio.Virtual.Services.FennoNia
             // Uses the service-invoice PDF storage flag.
             return wsedi.ArmazenarPDFNFSE;
         }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
+        }
         #endregion
 
     }

@@ -118,6 +118,12 @@ namespace DrateVio.Virtual.Services.FennoNia
             // Uses the freight-payment PDF storage flag.
             return wsedi.ArmazenarPDFPEF;
         }
+
+        public override IDictionary<string, object> geraParametrosEtiquetas(DocumentoImpressao pObject)
+        {
+            // Labels are not produced for this document type.
+            throw new NotSupportedException();
+        }
         #endregion
 
     }

@@ -22,7 +22,7 @@ namespace DrateVio.Virtual.Types.Arquivo
 		public int Usuario { get; set; }
 		public long id { get; set; }
 		public long idFilaImpressao { get; set; }
-		public long idRelatorio { get; set; }
+		public long? idRelatorio { get; set; }
 		public int? SequenciaPallet { get; set; }
 		public long? idArquivobinario { get; set; }
 		public int? validado { get; set; }

@@ -1,0 +1,23 @@
+using DrateVio.Virtual.OpenAccess;
+
+namespace DrateVio.Virtual.BLL.IxlaNor
+{
+    /// <summary>The print form of a unit's afretamento documents (ixlanor.afretamento_parametro).</summary>
+    public class Afretamento_Parametro : BaseBLL
+    {
+        #region Construtores
+        public Afretamento_Parametro(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
+        #region Métodos Públicos
+        /// <summary>The parameters of the unit; a new one (HasRow false) when it has none.</summary>
+        public Types.IxlaNor.Afretamento_Parametro Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade)
+        {
+            return this.ConsultarUm<Types.IxlaNor.Afretamento_Parametro>("select * from ixlanor.afretamento_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade));
+        }
+        #endregion
+    }
+}
