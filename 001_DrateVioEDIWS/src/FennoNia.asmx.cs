@@ -6,7 +6,6 @@ using System.Web.Services;
 using DrateVio.Virtual.Services.FennoNia;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services;
-using DrateVio.Virtual.Exceptions;
 
 namespace DrateVio.EDIWS
 {
