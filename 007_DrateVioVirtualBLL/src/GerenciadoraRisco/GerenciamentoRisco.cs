@@ -44,7 +44,7 @@ namespace DrateVio.Virtual.BLL
         #region Dados da integração
         /// <summary>
         /// The request with its driver's record, the route's code at the manager, the manager's
-        /// codes of the trip's origin city and state and the place of the origin's party (OrigemViagem).
+        /// codes of the city and state of the origin's party (OrigemViagem, its CNPJ/CPF) and its place.
         /// </summary>
         public GerenciamentoRiscoSelectRetorno SelectGerenciamentoRisco(long pSequencia)
         {
@@ -58,8 +58,8 @@ namespace DrateVio.Virtual.BLL
                     left join cadastro o on o.codigo = g.origemviagem
                     left join cidade_parametro co on co.pais = o.pais and co.uf = o.uf and co.cidade = o.cidade
                     left join trajeto_gerenciadorarisco t on t.grupo = g.grupodocumentoorigem and t.empresa = g.empresadocumentoorigem and t.trajeto = g.trajeto and t.idgerenciadorarisco = g.idgerenciadorarisco
-                    left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = g.idgerenciadorarisco and c.uf = g.uforigemviagem and upper(c.descricao) = upper(g.origemviagem)
-                    left join gerenciadorarisco_estado e on e.idgerenciadorarisco = g.idgerenciadorarisco and e.siglauf = g.uforigemviagem
+                    left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = g.idgerenciadorarisco and c.codigoibge = co.codigoibge
+                    left join gerenciadorarisco_estado e on e.idgerenciadorarisco = g.idgerenciadorarisco and e.siglauf = o.uf
                    where g.sequencia = @sequencia", Parametro("sequencia", pSequencia));
             if (lLista.Count > 0)
                 return lLista[0];

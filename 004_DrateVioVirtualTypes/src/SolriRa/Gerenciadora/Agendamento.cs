@@ -1,9 +1,0 @@
-using System;
-
-namespace DrateVio.Virtual.Types.SolriRa.Gerenciadora
-{
-	[Serializable]
-	public class Agendamento
-	{
-	}
-}
