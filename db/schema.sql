@@ -2269,3 +2269,20 @@ $$;
 alter table pagamentoeletronicofrete add column if not exists numerocartao_contratado varchar;
 alter table pagamentoeletronicofrete add column if not exists numerocartao_motorista varchar;
 alter table pagamentoeletronicofrete add column if not exists contratadoresponsavel varchar(20);
+
+-- The files exchanged with a risk manager for a document (BLL.ArquivoGerenciadoraRisco; Apisul).
+create table if not exists arquivogerenciadorarisco (
+    sequencia int4 primary key,
+    grupodocumentoorigem int4,
+    empresadocumentoorigem int4,
+    filialdocumentoorigem int4,
+    unidadedocumentoorigem int4,
+    diferenciadornumerodocumentoorigem int4,
+    seriedocumentoorigem int4,
+    numerosequenciadocumentoorigem int4,
+    tipoarquivo int4,
+    operacao int4,
+    dtinc timestamp,
+    arquivoenvio text,
+    arquivoretorno text
+);

@@ -49,7 +49,7 @@ namespace DrateVio.Virtual.BLL
         public GerenciamentoRiscoSelectRetorno SelectGerenciamentoRisco(long pSequencia)
         {
             List<GerenciamentoRiscoSelectRetorno> lLista = this.Consultar<GerenciamentoRiscoSelectRetorno>(
-                @"select g.*, m.codigo as motoristacpf, m.dddfone as motoristadddtelefone, m.fonesemddd as motoristatelefone,
+                @"select g.*, m.codigo as motoristacpf, m.razaosocial as motoristanome, m.dddfone as motoristadddtelefone, m.fonesemddd as motoristatelefone,
                          case when m.pais is not null and upper(m.pais) not in ('BR', 'BRASIL') then m.codigo end as motoristanumerocadastrocontribuinteestrangeiro,
                          t.codigo as codigoexternorota, c.codigocidade as codigoexternoorigemviagem, e.codigoestado::text as codigoexternouforigemviagem,
                          o.pais as paisorigem, o.uf as uforigem, o.cidade as cidadeorigem, co.codigoibge as codigoibgeorigem

@@ -6,10 +6,10 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 	public class RastreadorModeloIntegracao
 	{
 		public string EmitenteCNPJ { get; set; }
-		public string EquipamentoMovel { get; set; }
+		public bool EquipamentoMovel { get; set; }
 		public long IdFabricante { get; set; }
 		public long IdRastreador { get; set; }
 		public long IdTipoComunicacao { get; set; }
-		public int Numero { get; set; }
+		public string Numero { get; set; }
 	}
 }

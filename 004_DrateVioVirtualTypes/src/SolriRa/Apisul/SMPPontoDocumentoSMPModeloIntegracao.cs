@@ -9,7 +9,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 		public List<DrateVio.Virtual.Types.SolriRa.Apisul.SMPPontoDocumentoSMPModeloIntegracao> ListDocumentoSMP { get; set; }
 		public string Documento { get; set; }
 		public long IdTipoDocumentoSMP { get; set; }
-		public string Valor { get; set; }
+		public decimal Valor { get; set; }
 		public float Latitude { get; set; }
 		public float Longitude { get; set; }
 		public int cdCid { get; set; }

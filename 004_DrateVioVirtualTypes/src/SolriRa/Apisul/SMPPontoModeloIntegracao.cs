@@ -14,18 +14,18 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 		public string CEP { get; set; }
 		public string CNPJ { get; set; }
 		public string Cidade { get; set; }
-		public int CodigoIBGECidade { get; set; }
+		public int? CodigoIBGECidade { get; set; }
 		public string Endereco { get; set; }
 		public string Estado { get; set; }
-		public long IdPontoGeografico { get; set; }
+		public long? IdPontoGeografico { get; set; }
 		public long IdSMPPonto { get; set; }
 		public string Identificador { get; set; }
-		public string JanelaFinal { get; set; }
-		public string JanelaInicial { get; set; }
+		public DateTime? JanelaFinal { get; set; }
+		public DateTime? JanelaInicial { get; set; }
 		public string Pais { get; set; }
-		public string PrevisaoChegada { get; set; }
-		public string Raio { get; set; }
+		public DateTime? PrevisaoChegada { get; set; }
+		public int? Raio { get; set; }
 		public string Telefone { get; set; }
-		public string TempoPermanencia { get; set; }
+		public int? TempoPermanencia { get; set; }
 	}
 }

@@ -10,13 +10,13 @@ namespace DrateVio.Virtual.Types.SolriRa.Apisul
 		public short? AnoModelo { get; set; }
 		public short? IdCor { get; set; }
 		public short? IdPerfil { get; set; }
-		public int IdTipoCombustivel { get; set; }
+		public short? IdTipoCombustivel { get; set; }
 		public byte? IdTipoFaturamento { get; set; }
 		public List<DrateVio.Virtual.Types.SolriRa.Apisul.RastreadorModeloIntegracao> Rastreadores { get; set; }
 		public string ANTT { get; set; }
-		public string Autonomo { get; set; }
+		public bool Autonomo { get; set; }
 		public string Chassi { get; set; }
-		public string Emblemado { get; set; }
+		public bool Emblemado { get; set; }
 		public string EmitenteCNPJ { get; set; }
 		public string Frota { get; set; }
 		public long IdTipoClassificacao { get; set; }

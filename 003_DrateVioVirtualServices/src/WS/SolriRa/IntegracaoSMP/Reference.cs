@@ -65,7 +65,7 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public string EmitenteCNPJ { get; set; }
         [DataMember]
-        public string EquipamentoMovel { get; set; }
+        public bool EquipamentoMovel { get; set; }
         [DataMember]
         public long IdFabricante { get; set; }
         [DataMember]
@@ -73,7 +73,7 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public long IdTipoComunicacao { get; set; }
         [DataMember]
-        public int Numero { get; set; }
+        public string Numero { get; set; }
     }
 
     [DataContract(Name = "SMPModeloIntegracao", Namespace = "http://schemas.datacontract.org/2004/07/ApisulLog.Integracao.Modelo")]
@@ -144,7 +144,7 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public SMPPontoDocumentoSMPModeloIntegracao[] ListDocumentoSMP { get; set; }
         [DataMember]
-        public string Valor { get; set; }
+        public decimal Valor { get; set; }
     }
 
     [DataContract(Name = "SMPPontoModeloIntegracao", Namespace = "http://schemas.datacontract.org/2004/07/ApisulLog.Integracao.Modelo")]
@@ -161,7 +161,7 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public string Cidade { get; set; }
         [DataMember]
-        public int CodigoIBGECidade { get; set; }
+        public int? CodigoIBGECidade { get; set; }
         [DataMember]
         public Coordenada[] Coordenadas { get; set; }
         [DataMember]
@@ -171,7 +171,7 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public string Estado { get; set; }
         [DataMember]
-        public long IdPontoGeografico { get; set; }
+        public long? IdPontoGeografico { get; set; }
         [DataMember]
         public long IdSMPPonto { get; set; }
         [DataMember]
@@ -179,19 +179,19 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public string Identificador { get; set; }
         [DataMember]
-        public string JanelaFinal { get; set; }
+        public System.DateTime? JanelaFinal { get; set; }
         [DataMember]
-        public string JanelaInicial { get; set; }
+        public System.DateTime? JanelaInicial { get; set; }
         [DataMember]
         public string Pais { get; set; }
         [DataMember]
-        public string PrevisaoChegada { get; set; }
+        public System.DateTime? PrevisaoChegada { get; set; }
         [DataMember]
-        public string Raio { get; set; }
+        public int? Raio { get; set; }
         [DataMember]
         public string Telefone { get; set; }
         [DataMember]
-        public string TempoPermanencia { get; set; }
+        public int? TempoPermanencia { get; set; }
     }
 
     [DataContract(Name = "VeiculoModeloIntegracao", Namespace = "http://schemas.datacontract.org/2004/07/ApisulLog.Integracao.Modelo")]
@@ -200,29 +200,29 @@ namespace DrateVio.Virtual.Services.IntegracaoSMP
         [DataMember]
         public string ANTT { get; set; }
         [DataMember]
-        public short AnoFabricacao { get; set; }
+        public short? AnoFabricacao { get; set; }
         [DataMember]
-        public short AnoModelo { get; set; }
+        public short? AnoModelo { get; set; }
         [DataMember]
-        public string Autonomo { get; set; }
+        public bool Autonomo { get; set; }
         [DataMember]
         public string Chassi { get; set; }
         [DataMember]
-        public string Emblemado { get; set; }
+        public bool Emblemado { get; set; }
         [DataMember]
         public string EmitenteCNPJ { get; set; }
         [DataMember]
         public string Frota { get; set; }
         [DataMember]
-        public short IdCor { get; set; }
+        public short? IdCor { get; set; }
         [DataMember]
-        public short IdPerfil { get; set; }
+        public short? IdPerfil { get; set; }
         [DataMember]
         public long IdTipoClassificacao { get; set; }
         [DataMember]
-        public short IdTipoCombustivel { get; set; }
+        public short? IdTipoCombustivel { get; set; }
         [DataMember]
-        public byte IdTipoFaturamento { get; set; }
+        public byte? IdTipoFaturamento { get; set; }
         [DataMember]
         public long IdVeiculo { get; set; }
         [DataMember]
