@@ -2286,3 +2286,18 @@ create table if not exists arquivogerenciadorarisco (
     arquivoenvio text,
     arquivoretorno text
 );
+
+-- A vehicle's route plan (rotograma) registered at a risk manager (BLL.Rotograma_GerenciadoraRisco),
+-- and the plan a request follows (BLL.GerenciamentoRisco.SelectGerenciamentoRiscoTrajeto).
+create table if not exists rotograma_gerenciadorarisco (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    veiculo varchar(10),
+    sequencia int4 not null,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar,
+    dtinc timestamp,
+    dtalt timestamp
+);
+alter table gerenciamentorisco add column if not exists sequenciarotograma int4;
