@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace DrateVio.Virtual.Types
 {
@@ -6,5 +7,7 @@ namespace DrateVio.Virtual.Types
 	public class LoteExportacaoEdi
 	{
 		public int Sequencia { get; set; }
+		/// <summary>The problems found while the file was generated; none when it can be sent.</summary>
+		public List<DrateVio.Virtual.Types.LoteExportacaoEdi_Log> ChildLog { get; set; } = new List<DrateVio.Virtual.Types.LoteExportacaoEdi_Log>();
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Serialization;
 
 namespace DrateVio.Virtual.Types.SolriRa
 {
@@ -13,6 +14,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public long SequenciaGR { get; set; }
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
+		[XmlIgnore]
 		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Enums.GerenciadoraRisco GerenciadoraRisco { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvioGR SituacaoEnvioGR { get; set; }

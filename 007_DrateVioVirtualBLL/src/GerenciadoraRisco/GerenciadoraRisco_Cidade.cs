@@ -17,6 +17,23 @@ namespace DrateVio.Virtual.BLL
         {
             return this.SelecionarPorCodigo(pIdGerenciadoraRisco, pCodigo);
         }
+
+        /// <summary>
+        /// The code of the city pCidade of pUf at the manager configured with the client code
+        /// pCodigoCliente; null when its imported list does not hold the city.
+        /// </summary>
+        public static string SelectCodigoCidade(PelvivioConnection pConexao, int pCodigoCliente, string pUf, string pCidade)
+        {
+            using (var lCidade = new GerenciadoraRisco_Cidade(pConexao))
+            {
+                return lCidade.Escalar(
+                    @"select c.codigocidade from gerenciadorarisco_cidade c
+                        join gerenciadorarisco_configuracao g on g.idgerenciadorarisco = c.idgerenciadorarisco
+                       where g.codigocliente = @cliente and upper(c.uf) = upper(@uf) and upper(c.descricao) = upper(@cidade)
+                       order by c.id limit 1",
+                    Parametro("cliente", pCodigoCliente), Parametro("uf", pUf), Parametro("cidade", pCidade)) as string;
+            }
+        }
         #endregion
     }
 }

@@ -59,12 +59,18 @@ namespace DrateVio.Virtual.BLL.SolriRa
         /// <summary>The last request made for the CT-e; throws when there is none.</summary>
         private long SequenciaDocumento(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumeroSequencia)
         {
+            return this.SequenciaDocumento(Enums.TipoDocumento.CTe, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorNumero, pSerie, pNumeroSequencia);
+        }
+
+        /// <summary>The last request made for the document; throws when there is none.</summary>
+        private long SequenciaDocumento(Enums.TipoDocumento pTipoDocumento, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumeroSequencia)
+        {
             object lSequencia = this.Escalar(
                 @"select max(sequencia) from gerenciamentorisco
                    where tipodocumentoorigem = @tipo and grupodocumentoorigem = @grupo and empresadocumentoorigem = @empresa and filialdocumentoorigem = @filial
                      and unidadedocumentoorigem = @unidade and diferenciadornumerodocumentoorigem = @diferenciador and seriedocumentoorigem = @serie
                      and numerosequenciadocumentoorigem = @numero",
-                Parametro("tipo", (int)Enums.TipoDocumento.CTe), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("tipo", (int)pTipoDocumento), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumeroSequencia));
             if (!(lSequencia is long))
                 throw new Exception(string.Format("Documento {0} sem gerenciamento de risco.", pNumeroSequencia));

@@ -165,7 +165,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.Apisul {
     
     [Serializable]
     public class SetSMPNovoResultVIAGEM {
-        public int NU_SMP { get; set; }
+        public string NU_SMP { get; set; }
         public string NU_ANO_SMP { get; set; }
         [XmlArrayItemAttribute("RETORNO", IsNullable=false)]
         public ArrayOfAPISUL_RETORNOSetSMPNovoVIAGENSVIAGEMRETORNOSRETORNORETORNO[] RETORNOS { get; set; }
