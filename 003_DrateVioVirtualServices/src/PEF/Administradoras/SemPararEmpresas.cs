@@ -1,25 +1,14 @@
-using DrateVio.Virtual.Services.Components;
-using DrateVio.Virtual.Services.Components.Antt8_0;
-using DrateVio.Virtual.Services.Components.ONIX;
-using DrateVio.Virtual.Services.Extensions;
-using DrateVio.Virtual.Services.WS.CADASTRO;
-using DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Services.CalculoComponentesFrete;
-using DrateVio.Virtual.Types.XMLAntt8_0;
 using DrateVio.Virtual.OpenAccess;
 using System;
 using BLL = DrateVio.Virtual.BLL;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using DrateVio.Virtual.Util.Miscellaneous;
 using DrateVio.Virtual.Util.Structs;
 using Newtonsoft.Json;
-using DrateVio.Virtual.Services.PEF.Administradoras.Objects;
-using DrateVio.Virtual.Services.Util;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {

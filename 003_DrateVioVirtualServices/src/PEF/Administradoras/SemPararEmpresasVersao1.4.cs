@@ -7,7 +7,6 @@ using System.Web;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.DAL;
-using DrateVio.Virtual.DAL.My.Resources;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
@@ -22,24 +21,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
     public partial class SemPararEmpresasVersao1 : BaseObject
     {
-        #region Atributos
-
-        private PelvivioConnection pelvivioConnection;
-
-        private int grupo;
-
-        private int empresa;
-
-        private String tokenAutenticacao;
-
-        private String numeroTransacao;
-
-        private DrateVio.Virtual.Util.Structs.ProxySettings proxy;
-
-        private ConfiguracaoIntegracaoAdministradora Configuracao;
-
-        #endregion
-
         public RetornoWSDrateVio ManterViagem(long pSequenciaPEF)
         {
 
@@ -520,7 +501,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <summary>
         /// The carrier is always the vehicle owner, never a trailer owner.
         /// </summary>
-        private ManterViagemRequestTransportador ManterViagemRequestTransportador(Cadastro pProprietarioVeiculo)
+        private ManterViagemRequestTransportador ManterViagemRequestTransportador(Types.Cadastro pProprietarioVeiculo)
         {
             return new ManterViagemRequestTransportador
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.BLL.PEF.GPSPamcary;
-using DrateVio.Virtual.Exceptions;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;

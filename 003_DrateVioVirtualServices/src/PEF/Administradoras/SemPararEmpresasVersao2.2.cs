@@ -11,9 +11,8 @@ using System.Xml;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Util.Structs;
 using DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2;
-using DrateVio.Virtual.Services.PEF.Administradoras.Common;
 using CrystalDecisions.CrystalReports.Engine;
-using FormasPagamento = DrateVio.Virtual.Types.PEF.Enums.FormasPagamento;
+using FormasPagamento = DrateVio.Virtual.Types.PEF.Enums.TipoIntegracao;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
@@ -554,7 +553,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ret.QtdeSaquesObrigatorios = pef.QtdTransacaoTarifaSaque;
                     // Fee amounts are sent only when payment goes through the provider and the
                     // amount is positive; otherwise only the required transaction counts are sent.
-                    if (pef.ValorTotalTarifaSaque > 0 && pef.Integracao == (int)FormasPagamento.ViaAdministradora)
+                    if (pef.ValorTotalTarifaSaque > 0 && pef.Integracao == (int)FormasPagamento.Integrado)
                     {
                         ret.ValorTaxaSaques = pef.ValorTotalTarifaSaque;
                         ret.ValorTaxaSaquesSpecified = true;
@@ -564,7 +563,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 if (pef.QtdTransacaoTarifaTransferencia > 0)
                 {
                     ret.QtdeTransferenciaObrigatorias = pef.QtdTransacaoTarifaTransferencia;
-                    if (pef.ValorTotalTarifaTransferencia > 0 && pef.Integracao == (int)FormasPagamento.ViaAdministradora)
+                    if (pef.ValorTotalTarifaTransferencia > 0 && pef.Integracao == (int)FormasPagamento.Integrado)
                     {
                         ret.ValorTaxaTransferencia = pef.ValorTotalTarifaTransferencia;
                         ret.ValorTaxaTransferenciaSpecified = true;

@@ -4,14 +4,9 @@ using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2;
 using DrateVio.Virtual.Types;
-using DrateVio.Virtual.Types.Choices;
 using DrateVio.Virtual.Types.Enums;
-using DrateVio.Virtual.Types.Extensions;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Types.PEF.Extensions;
-using DrateVio.Virtual.Types.PEF.ListasJSON.Request;
-using DrateVio.Virtual.Util.Facades;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Util.Structs;
 

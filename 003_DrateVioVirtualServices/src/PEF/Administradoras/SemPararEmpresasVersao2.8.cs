@@ -1,14 +1,8 @@
-using DrateVio.Virtual.Services.Components;
-using DrateVio.Virtual.Services.Components.Antt8_0;
-using DrateVio.Virtual.Services.Components.ONIX;
-using DrateVio.Virtual.Services.Extensions;
 using DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Services.CalculoComponentesFrete;
-using DrateVio.Virtual.Types.XMLAntt8_0;
 using DrateVio.Virtual.OpenAccess;
 using System;
 using System.Collections.Generic;
@@ -18,11 +12,7 @@ using System.Linq;
 using BLL = DrateVio.Virtual.BLL;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using DrateVio.Virtual.Util.Miscellaneous;
-using Class;
 using DrateVio.Virtual.Util.Structs;
-using DrateVio.Virtual.Services.PEF.Administradoras.Objects;
-using DrateVio.Virtual.Services.Util;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
@@ -177,7 +167,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// Registers one vehicle with the provider for a freight contract. The contract is loaded
         /// only when none is passed in.
         /// </summary>
-        public RetornoWSDrateVio ManterVeiculo(long pSequenciaPEF, string pPlacaVeiculo, PEF pef = null)
+        public RetornoWSDrateVio ManterVeiculo(long pSequenciaPEF, string pPlacaVeiculo, Types.PEF.PEF pef = null)
         {
             if (pef == null)
             {

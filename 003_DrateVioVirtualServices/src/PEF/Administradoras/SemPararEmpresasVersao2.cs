@@ -146,7 +146,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             // Item0 is the generated enum member that the service uses for a success status. Any
             // other value is treated as an error.
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -280,7 +280,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -324,7 +324,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -451,7 +451,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
 

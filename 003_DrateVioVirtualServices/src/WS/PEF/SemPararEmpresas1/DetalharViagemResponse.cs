@@ -243,7 +243,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private DetalharViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
 
@@ -258,7 +258,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
         }
         
         /// <remarks/>
-        public DetalharViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

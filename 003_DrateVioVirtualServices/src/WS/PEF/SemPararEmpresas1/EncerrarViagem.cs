@@ -208,7 +208,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private EncerrarViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
 
@@ -221,7 +221,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
             }
         }
         
-        public EncerrarViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

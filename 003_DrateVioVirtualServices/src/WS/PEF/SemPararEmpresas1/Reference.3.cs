@@ -156,7 +156,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private ManterViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
@@ -171,7 +171,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1 {
         }
         
         /// <remarks/>
-        public ManterViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

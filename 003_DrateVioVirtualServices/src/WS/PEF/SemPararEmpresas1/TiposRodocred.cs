@@ -865,6 +865,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public enum TipoOperacaoType {
+        
+        /// <remarks/>
+        ALT,
+        
+        /// <remarks/>
+        CAN,
         INC,
         EXC,
     }
@@ -2285,6 +2291,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
     public enum StatusRetornoType
     {
+        
+        /// <remarks/>
+        Sucesso,
+        
+        /// <remarks/>
+        OK,
         SUCESSO,
         ERRO
     }

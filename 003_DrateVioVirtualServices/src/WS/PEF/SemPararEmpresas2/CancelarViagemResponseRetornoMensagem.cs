@@ -12,7 +12,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private CancelarViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
@@ -25,7 +25,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
             }
         }
         
-        public CancelarViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

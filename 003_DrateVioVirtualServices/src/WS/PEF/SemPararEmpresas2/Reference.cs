@@ -791,7 +791,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private ConsultarViagensResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
@@ -806,7 +806,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
         }
         
         /// <remarks/>
-        public ConsultarViagensResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

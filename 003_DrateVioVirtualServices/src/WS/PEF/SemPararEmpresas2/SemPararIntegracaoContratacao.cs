@@ -323,7 +323,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private ManterContratoAgregadoResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private RetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
@@ -336,7 +336,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
             }
         }
         
-        public ManterContratoAgregadoResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }

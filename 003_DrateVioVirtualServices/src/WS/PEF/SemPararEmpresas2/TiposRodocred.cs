@@ -1192,6 +1192,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public enum TipoOperacaoType {
+        
+        /// <remarks/>
+        ALT,
+        
+        /// <remarks/>
+        CAN,
         INC,
         EXC,
     }
@@ -1688,6 +1694,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
     public enum StatusRetornoType
     {
+        
+        /// <remarks/>
+        OK,
         SUCESSO,
         ERRO
     }

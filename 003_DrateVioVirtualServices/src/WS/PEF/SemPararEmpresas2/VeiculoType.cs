@@ -31,7 +31,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
 
         private string numeroFrotaVeiculoField;
 
-        private int tipoCombustivelVeiculoField;
+        private TipoCombustivelTypeTipoCombustivelVeiculo tipoCombustivelVeiculoField;
 
         private decimal capacidadeTanqueVeiculoField;
 
@@ -173,7 +173,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
             }
         }
 
-        public int TipoCombustivelVeiculo
+        public TipoCombustivelTypeTipoCombustivelVeiculo TipoCombustivelVeiculo
         {
             get
             {
