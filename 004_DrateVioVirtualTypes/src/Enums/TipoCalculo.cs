@@ -7,6 +7,16 @@ namespace DrateVio.Virtual.Types.Enums
 	{
 		Adiantamento = 1,
 		Saldo = 2,
-		ValorRestante = 3
+		ValorRestante = 3,
+		AdiantamentoFrete = 4,
+		AdiantamentoSemParada = 5,
+		Antecipacao = 6,
+		CalculoPEF = 7,
+		Carga = 8,
+		IRRFViagem = 9,
+		RECALCULOPEF = 10,
+		Receita = 11,
+		Restituicao = 12,
+		SestSenat = 13
 	}
 }

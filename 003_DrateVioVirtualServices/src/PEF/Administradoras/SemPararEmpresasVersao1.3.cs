@@ -112,7 +112,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // If authentication fails, its own result is returned as is, so the parcel keys
                 // set on lxcResultado above are not carried back.
                 RetornoWSDrateVio lxcRetornoConfiguraConexao = AutenticarCliente(pSequenciaPEF, (Int32)pPef.Administradora);
-                if (lxcRetornoConfiguraConexao.SituacaoEnvio == SituacaoEnvio.Erro) { return lxcRetornoConfiguraConexao; }
+                if (lxcRetornoConfiguraConexao.SituacaoEnvio == SituacaoEnvio.ERRO) { return lxcRetornoConfiguraConexao; }
 
                 #endregion
 
@@ -148,7 +148,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                lxcResultado.SituacaoEnvio = SituacaoEnvio.Erro;
+                lxcResultado.SituacaoEnvio = SituacaoEnvio.ERRO;
                 lxcResultado.MensagemCompleta = ex.Message;
                 return lxcResultado;
             }

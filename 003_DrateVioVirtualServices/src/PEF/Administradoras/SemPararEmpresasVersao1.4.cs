@@ -25,7 +25,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
 
             PEF pef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection,
-                this.grupo, this.empresa, pSequenciaPEF, TipoCadastroPEF.CadastroViagem);
+                this.grupo, this.empresa, pSequenciaPEF, (int)TipoCadastroPEF.CadastroViagem);
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true)
             {
@@ -462,7 +462,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // differentiator 0, sequence 55 gives "201-1-2-0-55".
             String documentoRef = null;
             DUV manifesto = pPef.Manifestos.FirstOrDefault();
-            if (manifesto.TipoDocumento == TipoDocumento.MDFe)
+            if (manifesto.TipoDocumento == Types.Enums.TipoDocumento.MDFe)
             {
                 documentoRef = String.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}", manifesto.Grupo, manifesto.Empresa, manifesto.Filial,
                     manifesto.Unidade, manifesto.DiferenciadorNumero, manifesto.Serie, manifesto.NumeroSequencia);

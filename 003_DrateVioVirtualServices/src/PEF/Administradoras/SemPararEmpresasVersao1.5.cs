@@ -356,12 +356,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 ArrayOfDocumentosViagemDocumentoDocumento retorno = new ArrayOfDocumentosViagemDocumentoDocumento();
 
-                switch (doc.TipoDocumento)
+                switch ((Types.Enums.TipoDocumento)doc.TipoDocumento)
                 {
-                    case TipoDocumento.CTe:
+                    case Types.Enums.TipoDocumento.CTe:
                         retorno.CodigoDocumento = "CTE";
                         break;
-                    case TipoDocumento.Manifesto:
+                    case Types.Enums.TipoDocumento.Manifesto:
                         retorno.CodigoDocumento = "MAN";
                         break;
                     default:
@@ -389,7 +389,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             if (!string.IsNullOrEmpty(pPef.EnderecoDestino.UF))
             {
-                retorno.Estado = DrateVio.Virtual.OpenAccess.EnumHelper.EnumValueOf<Estado>(pPef.EnderecoDestino.UF);
+                retorno.Estado = DrateVio.Virtual.OpenAccess.EnumHelper.EnumValueOf<WS.PEF.SemPararEmpresas1.Estado>(pPef.EnderecoDestino.UF);
             }
 
             retorno.Cidade = pPef.EnderecoDestino.Cidade;

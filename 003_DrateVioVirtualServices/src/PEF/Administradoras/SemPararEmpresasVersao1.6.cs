@@ -16,13 +16,14 @@ using System.Xml;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
+    using Enums = DrateVio.Virtual.Types.PEF.Enums;
     public partial class SemPararEmpresasVersao1 : BaseObject
     {
         #region Response
 
         private Types.PEF.RetornoWSAdministradora ProcessarRetornoManterViagem(Types.PEF.PEF pPef, ManterViagemRequest pEnvio, ManterViagemResponse pRetorno)
         {
-            Types.PEF.RetornoWSAdministradora retorno = new Types.PEF.RetornoWSAdministradora(Enums.Adiministradora.SemPararEmpresas1);
+            Types.PEF.RetornoWSAdministradora retorno = new Types.PEF.RetornoWSAdministradora(Enums.Adiministradora.SemParar_Empresas_Versao_1);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             if (pRetorno.RetornoMensagem.Excecao != null)
             {
@@ -190,7 +191,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // The request and response are saved and stored before validation, so the exchange
                 // is on record whatever the validation decides.
                 SaveXml("RegistrarOperacaoViagem", cPef.SequenciaPEF.ToString(), (XmlDocument)cRetornoWS.ArquivoEnvio, (XmlDocument)cRetornoWS.ArquivoRetorno);
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pGrupo, pEmpresa, retorno.SequenciaPEF, Enums.Adiministradora.SemPararEmpresas1,
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pGrupo, pEmpresa, retorno.SequenciaPEF, Enums.Adiministradora.SemParar_Empresas_Versao_1,
                                                            Enums.TipoProcessamento.RegistrarOperacaoViagem, null, cRetornoWS.ArquivoEnvio, cRetornoWS.ArquivoRetorno, true);
                 ContratoFrete.ValidarRetornoAdministradora(cRetornoWS, pelvivioConnection, Enums.TipoProcessamento.RegistrarOperacaoViagem, pGrupo, pEmpresa, retorno.SequenciaPEF);
                 // Descriptions are appended with no separator, and after any text already in
@@ -292,7 +293,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoRegistrarOperacaoViagem(RegistrarOperacaoViagemRequest pEnvio, RegistrarOperacaoViagemResponse pRetorno)
         {
-            Types.PEF.RetornoWSAdministradora retorno = new Types.PEF.RetornoWSAdministradora(Enums.Adiministradora.SemPararEmpresas1);
+            Types.PEF.RetornoWSAdministradora retorno = new Types.PEF.RetornoWSAdministradora(Enums.Adiministradora.SemParar_Empresas_Versao_1);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
 
             if (pRetorno.RetornoMensagem.Excecao != null)

@@ -37,7 +37,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 var retAuth = this.AutenticarCliente(pSequenciaPEF, (int)pPef.Administradora);
 
                 //Verifica se está autenticado
-                if (retAuth.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.Erro)
+                if (retAuth.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.ERRO)
                 {
                     return retAuth;
                 }
@@ -76,7 +76,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
                 }
                 // All message descriptions are appended with no separator.
                 retorno2.Mensagens.ForEach(x =>
@@ -86,7 +86,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = ex.Message;
 
@@ -373,7 +373,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 var retAuth = this.AutenticarCliente(pSequenciaPEF, (int)pef.Administradora);
 
                 //Verifica se está autenticado
-                if (retAuth.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.Erro)
+                if (retAuth.SituacaoEnvio == Types.PEF.Enums.SituacaoEnvio.ERRO)
                 {
                     return retAuth;
                 }
@@ -410,7 +410,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 else
                 {
-                    retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+                    retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
                 }
                 retorno2.Mensagens.ForEach(x =>
                 {
@@ -419,7 +419,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = ex.Message;
 

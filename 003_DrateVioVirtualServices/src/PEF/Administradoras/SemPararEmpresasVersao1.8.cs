@@ -49,7 +49,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Veiculo.TipoCombustivelVeiculo = 1;
 
             if (!String.IsNullOrEmpty(pVeiculo.UfEmplacamento))
-                Veiculo.UfPlacaVeiculo = DrateVio.Virtual.OpenAccess.EnumHelper.EnumValueOf<Estado>(pVeiculo.UfEmplacamento);
+                Veiculo.UfPlacaVeiculo = DrateVio.Virtual.OpenAccess.EnumHelper.EnumValueOf<WS.PEF.SemPararEmpresas1.Estado>(pVeiculo.UfEmplacamento);
 
             // QtdeEixos is left unset when the type row is missing or has no axle count.
             if (tpVeiculo.HasRow)

@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 RetornoWSDrateVio oRetornoWSDrateVioAutenticarCliente = this.AutenticarCliente(pSequenciaPEF, (int)pPef.Administradora);
 
                 //só segue se a etenticação foi OK
-                if (oRetornoWSDrateVioAutenticarCliente.SituacaoEnvio == SituacaoEnvio.Erro)
+                if (oRetornoWSDrateVioAutenticarCliente.SituacaoEnvio == SituacaoEnvio.ERRO)
                     return oRetornoWSDrateVioAutenticarCliente;
 
                 ManterOperacaoViagemRequest oEnvio = this.GerarXMLManterOperacaoViagem(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, pPef, pParcela);
@@ -142,13 +142,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 // On success, the contract waits for the administrator's payment return instead of
                 // being marked paid.
-                oRetornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.Enums.SituacaoPEF.AguardandoRetornoPagamentoAdministradora;
+                oRetornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.PEF.Enums.SituacaoPEF.AguardandoRetornoPagamentoAdministradora;
                 oRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.OK;
 
             }
             catch (Exception ex)
             {
-                oRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                oRetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 oRetornoWSDrateVio.MensagemCompleta = ex.Message;
 
                 return oRetornoWSDrateVio;

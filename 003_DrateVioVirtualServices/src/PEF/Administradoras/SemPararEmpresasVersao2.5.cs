@@ -249,12 +249,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 if (lDocumentosViagemDocumentoDocumentoList == null)
                     lDocumentosViagemDocumentoDocumentoList = new List<ArrayOfDocumentosViagemDocumentoDocumento>();
                 var lDocumentosViagemDocumentoDocumento = new ArrayOfDocumentosViagemDocumentoDocumento();
-                switch (lDocumento.TipoDocumento)
+                switch ((Types.Enums.TipoDocumento)lDocumento.TipoDocumento)
                 {
-                    case TipoDocumento.CTRC:
+                    case Types.Enums.TipoDocumento.CTRC:
                         lDocumentosViagemDocumentoDocumento.CodigoDocumento = "CTE";
                         break;
-                    case TipoDocumento.Manifesto:
+                    case Types.Enums.TipoDocumento.Manifesto:
                         lDocumentosViagemDocumentoDocumento.CodigoDocumento = "MAN";
                         break;
                     default:
@@ -275,7 +275,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             ManterViagemRequestDadosViagemForo lDadosBancario = new ManterViagemRequestDadosViagemForo();
             if (!string.IsNullOrEmpty(pPef.EnderecoDestino.UF))
-                lDadosBancario.Estado = EnumHelper.EnumValueOf<Estado>(pPef.EnderecoDestino.UF);
+                lDadosBancario.Estado = EnumHelper.EnumValueOf<Services.WS.PEF.SemPararEmpresas2.Estado>(pPef.EnderecoDestino.UF);
             lDadosBancario.Cidade = pPef.EnderecoDestino.Cidade;
             return lDadosBancario;
         }

@@ -127,7 +127,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio RegistrarOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia, long pSequenciaPEF)
         {
             new BLL.PEF.GPSPamcary.Parcela(pelvivioConnection);
-            RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(isSufixoNumerico: true)
+            RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true)
             {
                 GrupoParcela = pGrupo,
                 EmpresaParcela = pEmpresa,
@@ -144,7 +144,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 RetornoWSDrateVio retornoWSDrateVio2 = AutenticarCliente(pSequenciaPEF, (int)pef.Administradora);
                 // An authentication error is returned as is, without going through the catch, so
                 // the installment is not unmarked.
-                if (retornoWSDrateVio2.SituacaoEnvio == SituacaoEnvio.Erro)
+                if (retornoWSDrateVio2.SituacaoEnvio == SituacaoEnvio.ERRO)
                 {
                     return retornoWSDrateVio2;
                 }
@@ -176,7 +176,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 if (parcela2.TipoEfetivacaoParcela == 2)
                 {
                     RetornoWSDrateVio retornoWSDrateVio4 = ManterOperacaoViagem(pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, pSequenciaPEF, pef, parcela2);
-                    if (retornoWSDrateVio4.SituacaoEnvio == SituacaoEnvio.Erro)
+                    if (retornoWSDrateVio4.SituacaoEnvio == SituacaoEnvio.ERRO)
                     {
                         string text = $"Processo Abortado! Retorno ManterOperacaoViagem: {retornoWSDrateVio4.MensagemCompleta}";
                         pelvivioConnection.WriteLineLog(text, TipoMensagemLog.Erro);
@@ -218,7 +218,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Any failure along the way unmarks the installment and returns the error message
                 // instead of throwing.
                 BLL.PEF.Parcela.Desmarcar(pelvivioConnection, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 return retornoWSDrateVio;
             }
@@ -421,7 +421,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 obj.TipoLogradouro = EnderecoTypeTipoLogradouro.Rua;
             }
             // The state abbreviation must match an Estado enum name for this lookup to work.
-            obj.Estado = EnumHelper.EnumValueOf<Estado>(pCad.Uf);
+            obj.Estado = EnumHelper.EnumValueOf<Services.WS.PEF.SemPararEmpresas2.Estado>(pCad.Uf);
             obj.EstadoSpecified = true;
             obj.Cidade = pCad.Cidade;
             obj.Bairro = pCad.Bairro;

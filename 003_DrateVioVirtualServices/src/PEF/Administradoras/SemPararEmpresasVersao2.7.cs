@@ -269,7 +269,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         // LeituraCredito; if none matches, no card number is sent.
         Types.Cadastro_Cartao cartao = tCartao.Select(pCnpjCpfCodigo)
           .Where(x => x.Administradora == (int)Adiministradora.SemPararEmpresas
-            && x.Padrao == (int)yesno.YES && x.AtivoInativo == (int)yesno.YES
+            && x.Padrao == (int)DrateVio.Helpers.BLL.BOOLEANO.SIM && x.AtivoInativo == (int)DrateVio.Helpers.BLL.BOOLEANO.SIM
             && new List<Int32>() { (int)TipoCartao.Leitura, (int)TipoCartao.LeituraCredito }.Contains(x.Utilizacao))
           .FirstOrDefault();
 

@@ -80,7 +80,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             {
                 // The state abbreviation must match a member name of Estado, or the lookup fails
                 // and the whole registration ends in the caller's catch.
-                vVeiculo.UfPlacaVeiculo = EnumHelper.EnumValueOf<Estado>(pVeiculo.UfEmplacamento);
+                vVeiculo.UfPlacaVeiculo = EnumHelper.EnumValueOf<Services.WS.PEF.SemPararEmpresas2.Estado>(pVeiculo.UfEmplacamento);
             }
             // The axle count is sent only when the vehicle type row exists and has a value;
             // otherwise the field stays unset.

@@ -18,6 +18,7 @@ using DrateVio.Virtual.BLL.PEF;
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
     using WS = DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2;
+    using Enums = DrateVio.Virtual.Types.PEF.Enums;
     using PEF = DrateVio.Virtual.Types.PEF.PEF;
 
     public partial class SemPararEmpresasVersao2 : BaseObject

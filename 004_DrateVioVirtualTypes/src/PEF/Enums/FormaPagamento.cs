@@ -6,6 +6,9 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	public enum FormaPagamento
 	{
 		ContaBancariaAssociada = 1,
-		Cartao = 2
+		Cartao = 2,
+		DepositoEmConta = ContaBancariaAssociada,
+		CreditoEmConta = ContaBancariaAssociada,
+		DadosBancarios = ContaBancariaAssociada
 	}
 }

@@ -20,6 +20,19 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Cancelado = 12,
 		Encerrado = 13,
 		Realizada = 14,
-		NaoRealizada = 15
+		NaoRealizada = 15,
+		Aceito = 16,
+		EnvioOkAguardandoProcessamento = 17,
+		EnvioRetornado = 18,
+		ErroProcessamento = 19,
+		FalhaEnvio = 20,
+		Integrado = 21,
+		OK = 22,
+		ProcessadaComErro = 23,
+		Recusado = 24,
+		Rejeitado = 25,
+		VeiculoCadastrado = 26,
+		NaoEnviado = 27,
+		Enviado = 28
 	}
 }

@@ -6,6 +6,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	public enum SituacaoPEF
 	{
 		Aberto = 1,
-		Cancelado = 2
+		Cancelado = 2,
+		AguardandoRetornoPagamentoAdministradora = 3
 	}
 }

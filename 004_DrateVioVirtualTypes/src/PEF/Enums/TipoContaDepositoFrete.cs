@@ -7,6 +7,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	{
 		NaoInformado = 0,
 		ContaCorrente = 1,
-		ContaPoupanca = 2
+		ContaPoupanca = 2,
+		EmBranco = NaoInformado
 	}
 }

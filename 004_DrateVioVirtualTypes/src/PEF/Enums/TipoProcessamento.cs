@@ -55,6 +55,23 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		PagBem_consulta_veiculo = 47,
 		PagBem_inclui_contratado = 48,
 		PagBem_inclui_motorista = 49,
-		PagBem_inclui_veiculo = 50
+		PagBem_inclui_veiculo = 50,
+		Alterado = 51,
+		AlterarViagem = 52,
+		ConsultarCartao = 53,
+		ConsultarViagem = 54,
+		DetalharViagem = 55,
+		EnviarOperacaoViagem = 56,
+		EnvioAdministradora = 57,
+		EnvioMotorista = 58,
+		EnvioTransportador = 59,
+		ManterMotorista = 60,
+		ManterOperacaoViagem = 61,
+		ManterTransportador = 62,
+		ManterVeiculo = 63,
+		ManterViagem = 64,
+		ProcessadoCIOT = 65,
+		RegistrarOperacaoViagem = 66,
+		BaixarViagem = 67
 	}
 }

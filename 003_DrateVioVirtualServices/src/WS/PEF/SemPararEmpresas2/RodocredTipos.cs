@@ -3092,17 +3092,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     }
 
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum TipoCartao {
-        
-        /// <remarks/>
-        Leitura,
-        
-        /// <remarks/>
-        LeituraCredito,
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
@@ -3152,14 +3141,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         TON,
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum yesno {
-        
-        /// <remarks/>
-        YES,
-    }
 
     public partial class ContratoAgregadoType {
         /// <remarks/>

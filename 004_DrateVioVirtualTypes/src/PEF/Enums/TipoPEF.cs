@@ -1,0 +1,10 @@
+using System;
+
+namespace DrateVio.Virtual.Types.PEF.Enums
+{
+	/// <summary>What a freight contract is loaded for.</summary>
+	public enum TipoPEF
+	{
+		Frete = 1
+	}
+}
