@@ -18,6 +18,7 @@ using DrateVio.Virtual.BLL.PEF;
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
     using WS = DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2;
+    using Enums = DrateVio.Virtual.Types.PEF.Enums;
     using PEF = DrateVio.Virtual.Types.PEF.PEF;
 
     public partial class SemPararEmpresasVersao2 : BaseObject
@@ -146,7 +147,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             // Item0 is the generated enum member that the service uses for a success status. Any
             // other value is treated as an error.
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -280,7 +281,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -324,7 +325,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
             }
@@ -451,7 +452,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 address.Descricao = pRetorno.RetornoMensagem.Excecao.MensagemExcecao;
             }
 
-            if (pRetorno.RetornoMensagem.StatusRetorno == WS.StatusRetorno.Item0)
+            if (pRetorno.RetornoMensagem.StatusRetorno == WS.RetornoMensagemStatusRetorno.OK)
             {
                 address.Tipo = Enums.TipoMensagemRetorno.Sucesso;
 
