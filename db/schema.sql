@@ -2753,3 +2753,34 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+-- The files exchanged with a risk manager for a document (BLL.ArquivoGerenciadoraRisco; Apisul).
+create table if not exists arquivogerenciadorarisco (
+    sequencia int4 primary key,
+    grupodocumentoorigem int4,
+    empresadocumentoorigem int4,
+    filialdocumentoorigem int4,
+    unidadedocumentoorigem int4,
+    diferenciadornumerodocumentoorigem int4,
+    seriedocumentoorigem int4,
+    numerosequenciadocumentoorigem int4,
+    tipoarquivo int4,
+    operacao int4,
+    dtinc timestamp,
+    arquivoenvio text,
+    arquivoretorno text
+);
+
+-- A vehicle's route plan (rotograma) registered at a risk manager (BLL.Rotograma_GerenciadoraRisco),
+-- and the plan a request follows (BLL.GerenciamentoRisco.SelectGerenciamentoRiscoTrajeto).
+create table if not exists rotograma_gerenciadorarisco (
+    id int4 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    veiculo varchar(10),
+    sequencia int4 not null,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar,
+    dtinc timestamp,
+    dtalt timestamp
+);
+alter table gerenciamentorisco add column if not exists sequenciarotograma int4;

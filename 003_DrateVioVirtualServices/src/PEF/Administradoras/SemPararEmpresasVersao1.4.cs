@@ -7,7 +7,6 @@ using System.Web;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.DAL;
-using DrateVio.Virtual.DAL.My.Resources;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
@@ -22,29 +21,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
     public partial class SemPararEmpresasVersao1 : BaseObject
     {
-        #region Atributos
-
-        private PelvivioConnection pelvivioConnection;
-
-        private int grupo;
-
-        private int empresa;
-
-        private String tokenAutenticacao;
-
-        private String numeroTransacao;
-
-        private DrateVio.Virtual.Util.Structs.ProxySettings proxy;
-
-        private ConfiguracaoIntegracaoAdministradora Configuracao;
-
-        #endregion
-
         public RetornoWSDrateVio ManterViagem(long pSequenciaPEF)
         {
 
             PEF pef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection,
-                this.grupo, this.empresa, pSequenciaPEF, TipoCadastroPEF.CadastroViagem);
+                this.grupo, this.empresa, pSequenciaPEF, (int)TipoCadastroPEF.CadastroViagem);
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true)
             {
@@ -481,7 +462,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // differentiator 0, sequence 55 gives "201-1-2-0-55".
             String documentoRef = null;
             DUV manifesto = pPef.Manifestos.FirstOrDefault();
-            if (manifesto.TipoDocumento == TipoDocumento.MDFe)
+            if (manifesto.TipoDocumento == Types.Enums.TipoDocumento.MDFe)
             {
                 documentoRef = String.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}", manifesto.Grupo, manifesto.Empresa, manifesto.Filial,
                     manifesto.Unidade, manifesto.DiferenciadorNumero, manifesto.Serie, manifesto.NumeroSequencia);
@@ -520,7 +501,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <summary>
         /// The carrier is always the vehicle owner, never a trailer owner.
         /// </summary>
-        private ManterViagemRequestTransportador ManterViagemRequestTransportador(Cadastro pProprietarioVeiculo)
+        private ManterViagemRequestTransportador ManterViagemRequestTransportador(Types.Cadastro pProprietarioVeiculo)
         {
             return new ManterViagemRequestTransportador
             {
