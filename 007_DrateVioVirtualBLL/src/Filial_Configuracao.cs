@@ -5,12 +5,28 @@ using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL
 {
-    /// <summary>Configurações de uma filial: o fuso horário (filial.fusohorario, ex. "-03:00").</summary>
+    /// <summary>Configurações de uma filial (colunas de filial): o fuso horário (fusohorario, ex. "-03:00"), a pasta de retorno da NFS-e.</summary>
     public class Filial_Configuracao : BaseBLL
     {
         #region Construtores
-        private Filial_Configuracao(PelvivioConnection pConexao) : base(pConexao)
+        public Filial_Configuracao(PelvivioConnection pConexao) : base(pConexao)
         {
+        }
+        #endregion
+
+        #region Métodos
+        /// <summary>Pede uma coluna ao próximo Select (sem nenhuma, todas).</summary>
+        public Filial_Configuracao AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>As configurações da filial; novas quando ela não existe.</summary>
+        public Types.Filial_Configuracao Select(int pGrupo, int pEmpresa, int pFilial)
+        {
+            return this.ConsultarUm<Types.Filial_Configuracao>("select " + this.ListaColunas() + " from filial where grupo = @grupo and empresa = @empresa and codigo = @filial",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial));
         }
         #endregion
 

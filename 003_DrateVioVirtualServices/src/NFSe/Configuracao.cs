@@ -11,6 +11,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Ambiente = DrateVio.Virtual.Types.Enums.Ambiente;
+using Columns = DrateVio.Virtual.Types.Enums.Columns;
 
 namespace DrateVio.Virtual.Services.NFSe
 {

@@ -1,7 +1,6 @@
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.BLL.NFSe;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Services.WS.NFSe.G2KA.Consulta;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Types.NFSe;
@@ -9,6 +8,7 @@ using DrateVio.Virtual.Types.NFSe.Enums;
 using DrateVio.Virtual.Util;
 using System;
 using System.IO;
+using TipoDocumento = DrateVio.Virtual.Types.Enums.TipoDocumento;
 
 namespace DrateVio.Virtual.Services.NFSe
 {

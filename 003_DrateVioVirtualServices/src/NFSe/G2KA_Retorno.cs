@@ -9,6 +9,7 @@ using System.IO;
 using DrateVio.Virtual.BLL.NFSe;
 using DrateVio.Virtual.BLL.PelvivioEdi;
 using DrateVio.Virtual.Types.NFSe;
+using Enums = DrateVio.Virtual.Types.Enums;
 
 namespace DrateVio.Virtual.Services.NFSe
 {

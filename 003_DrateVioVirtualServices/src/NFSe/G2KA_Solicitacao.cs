@@ -9,6 +9,7 @@ using DrateVio.Virtual.Types.NFSe.Enums;
 using System;
 using System.IO;
 using System.Web.Services.Protocols;
+using TipoDocumento = DrateVio.Virtual.Types.Enums.TipoDocumento;
 
 namespace DrateVio.Virtual.Services.NFSe
 {

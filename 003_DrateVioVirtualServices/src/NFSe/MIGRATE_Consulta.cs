@@ -14,6 +14,9 @@ namespace DrateVio.Virtual.Services.NFSe
     using System.Collections.Generic;
     using System.IO;
     using System.Net;
+    using Ambiente = DrateVio.Virtual.Types.Enums.Ambiente;
+    using Columns = DrateVio.Virtual.Types.Enums.Columns;
+    using TipoDocumento = DrateVio.Virtual.Types.Enums.TipoDocumento;
 
     /// <summary>
     /// Queries the MIGRATE invoicing service for issued service invoices by number and returns the
@@ -53,7 +56,7 @@ namespace DrateVio.Virtual.Services.NFSe
             };
             RetornoNFSe result = nfse1;
             InvoiCy invoiCy = new InvoiCy();
-            DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno retorno = new DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno();
+            DrateVio.Virtual.Types.NFSe.Invoicyretorno retorno = new DrateVio.Virtual.Types.NFSe.Invoicyretorno();
             // One timestamp names both the request and reply logs so each pair can be matched;
             // calls within the same second reuse the same file names.
             string s=  DateTime.Now.ToString("yyyyMMddHHmmss");
@@ -138,7 +141,7 @@ namespace DrateVio.Virtual.Services.NFSe
         public byte[] GerarDANFSe(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
         {
             InvoiCy invoiCy = new InvoiCy();
-            DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno retorno = new DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno();
+            DrateVio.Virtual.Types.NFSe.Invoicyretorno retorno = new DrateVio.Virtual.Types.NFSe.Invoicyretorno();
             string s = DateTime.Now.ToString("yyyyMMddHHmmss");
 
             invoiCy = this.GerarArquivoConsulta(pGrupo, pEmpresa, pFilial, pUnidade, pNumero, pNumero, pSerie, false, true);
@@ -184,7 +187,7 @@ namespace DrateVio.Virtual.Services.NFSe
         public string PegarXmlEnvioPrefeitura(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
         {
             InvoiCy invoiCy = new InvoiCy();
-            DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno retorno = new DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno();
+            DrateVio.Virtual.Types.NFSe.Invoicyretorno retorno = new DrateVio.Virtual.Types.NFSe.Invoicyretorno();
             string s = DateTime.Now.ToString("yyyyMMddHHmmss");
 
             // The flags ask for the full XML only, with no PDF.
@@ -303,7 +306,7 @@ namespace DrateVio.Virtual.Services.NFSe
                 EmpCK = this.configuracao.GeraHashMD5(str),
                 EmpCO = ""
             };
-            DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.InvoiCyRecepcaoDadosItem item = new DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.InvoiCyRecepcaoDadosItem
+            DrateVio.Virtual.Types.NFSe.InvoiCyRecepcaoDadosItem item = new DrateVio.Virtual.Types.NFSe.InvoiCyRecepcaoDadosItem
             {
                 Documento = str,
                 Parametros = str2
@@ -316,17 +319,17 @@ namespace DrateVio.Virtual.Services.NFSe
             return new InvoiCy { Cabecalho = cabecalho, Informacoes = informacoes, Dados = list.ToArray() };
         }
 
-        private Documento ProcessaRetornoConsulta(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero, DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.Invoicyretorno pRetorno)
+        private Documento ProcessaRetornoConsulta(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero, DrateVio.Virtual.Types.NFSe.Invoicyretorno pRetorno)
         {
             // A null Mensagem array throws here; callers catch it, except none of the logging
             // steps depend on it.
-            foreach (DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.InvoiCyRetornoMensagemItem mensagem in pRetorno.Mensagem)
+            foreach (DrateVio.Virtual.Types.NFSe.InvoiCyRetornoMensagemItem mensagem in pRetorno.Mensagem)
             {
                 // Only messages with code 100 are searched for documents; all other codes are
                 // skipped.
                 if (mensagem.Codigo == 100)
                 {
-                    foreach (DrateVio.Virtual.Services.WS.NFSe.Migrate.InvoiCyRecepcao.InvoiCyRetornoMensagemItemDocumentosItem documentosItem in mensagem.Documentos)
+                    foreach (DrateVio.Virtual.Types.NFSe.InvoiCyRetornoMensagemItemDocumentosItem documentosItem in mensagem.Documentos)
                     {
                         // Each document arrives as a fragment that may hold several Documento
                         // elements, so it is wrapped in a single root before deserializing.

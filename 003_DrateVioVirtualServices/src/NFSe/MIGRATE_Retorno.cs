@@ -12,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Xml;
 using Document = DrateVio.Virtual.Types.NFSe.Documento;
+using Ambiente = DrateVio.Virtual.Types.Enums.Ambiente;
 
 namespace DrateVio.Virtual.Services.NFSe
 {

@@ -37,6 +37,7 @@ namespace DrateVio.Virtual.Types.Enums
 		NotaFiscal = 31,
 		NotaFiscalEletronica = 32,
 		NotaFiscalEventosEletronica = 33,
-		NotaFiscaldeServicosEletrônicaNFS_e = 34
+		NotaFiscaldeServicosEletrônicaNFS_e = 34,
+		NFSeAutorizacao = 35
 	}
 }

@@ -2,8 +2,9 @@ using System;
 
 namespace DrateVio.Virtual.Types.NFSe
 {
+	/// <summary>A request to download from InvoiCy the NFS-e issued to the branch in a period (table filaimportacaoxmlnfsemigrate).</summary>
 	[Serializable]
-	public class FilaImportacaoXmlNFSemigrate
+	public class FilaImportacaoXmlNFSemigrate : BaseTypes
 	{
 		public DateTime DtAlt { get; set; }
 		public DateTime DtFinal { get; set; }

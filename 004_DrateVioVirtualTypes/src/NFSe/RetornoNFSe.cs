@@ -28,6 +28,6 @@ namespace DrateVio.Virtual.Types.NFSe
 		public int Unidade { get; set; }
 		public string ChaveAcessoNFSe { get; set; }
 		public string ChaveRPS { get; set; }
-		public int SituacaoNFSe { get; set; }
+		public DrateVio.Virtual.Types.NFSe.Enums.SituacaoArquivo SituacaoNFSe { get; set; }
 	}
 }

@@ -15,6 +15,6 @@ namespace DrateVio.Virtual.Types.NFSe
 		public int NumeroSequencia { get; set; }
 		public int Serie { get; set; }
 		public int Unidade { get; set; }
-		public int CodigoStatus { get; set; }
+		public DrateVio.Virtual.Types.NFSe.Enums.CodigoStatusG2KA CodigoStatus { get; set; }
 	}
 }

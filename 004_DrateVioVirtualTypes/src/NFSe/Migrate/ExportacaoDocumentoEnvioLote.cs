@@ -16,6 +16,15 @@ namespace DrateVio.Virtual.Types.NFSe.Migrate
 		public int tpAmb { get; set; }
 		public DateTime DataEmissaoFinal { get; set; }
 		public DateTime DataEmissaoInicial { get; set; }
-		public int serie { get; set; }
+		public int? serie { get; set; }
+
+		/// <summary>The object as XML text, declared utf-8.</summary>
+		public string Serialize()
+		{
+			var lMemoria = new System.IO.MemoryStream();
+			using (var lEscritor = new System.IO.StreamWriter(lMemoria, new System.Text.UTF8Encoding(false)))
+				new System.Xml.Serialization.XmlSerializer(typeof(ExportacaoDocumentoEnvioLote)).Serialize(lEscritor, this);
+			return System.Text.Encoding.UTF8.GetString(lMemoria.ToArray());
+		}
 	}
 }

@@ -1,0 +1,31 @@
+using System;
+using DrateVio.Virtual.OpenAccess;
+
+namespace DrateVio.Virtual.BLL
+{
+    /// <summary>Os parâmetros de uma filial por assunto (tabela filial_parametro).</summary>
+    public class Filial_Parametro : BaseBLL
+    {
+        #region Construtores
+        public Filial_Parametro(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
+        #region Métodos
+        /// <summary>Pede uma coluna ao próximo Select (sem nenhuma, todas).</summary>
+        public Filial_Parametro AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>Os parâmetros da filial para o assunto; novos quando não existem.</summary>
+        public Types.Filial_Parametro Select(int pGrupo, int pEmpresa, int pFilial, Types.Enums.ParametroFilial pParametro)
+        {
+            return this.ConsultarUm<Types.Filial_Parametro>("select " + this.ListaColunas() + " from filial_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and parametro = @parametro",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("parametro", (int)pParametro));
+        }
+        #endregion
+    }
+}
