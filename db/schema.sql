@@ -2465,3 +2465,147 @@ create table if not exists aboutjetclass (
 );
 alter table aboutjetclass add column if not exists urlwsimpressao varchar;
 alter table aboutjetclass add column if not exists idclientetelnetointegra int4;
+
+-- NFS-e (issue #7): service invoices, their files, the parameters the integration reads, the
+-- imported return files and the InvoiCy download queue
+create table if not exists notafiscalservico (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    situacaonfse int4 not null default 0,
+    chaverps varchar,
+    chaveacessonfse varchar,
+    numerorps varchar,
+    numeronfse varchar,
+    dataemissaonfse varchar,
+    protocolo varchar,
+    dataautorizacao varchar,
+    codigoretorno varchar,
+    descricaoretorno varchar,
+    codigoverificacao varchar,
+    usuariocancelamento int4,
+    motivocancelamento varchar,
+    datacancelamento timestamp,
+    cancelamentoerrointegracao bool,
+    cancelamentomanual bool,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero)
+);
+
+create table if not exists notafiscalservico_arquivonfse (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numero int4 not null,
+    tipoarquivo int4 not null,
+    xmlenvio text,
+    dataenvio timestamp,
+    xmlretorno text,
+    dataretorno timestamp,
+    primary key (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipoarquivo)
+);
+
+create table if not exists serie (
+    grupo int4 not null,
+    empresa int4 not null,
+    codigo int4 not null,
+    sigla varchar,
+    primary key (grupo, empresa, codigo)
+);
+
+create table if not exists unidade_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    tipodocumento int4 not null,
+    diferenciadornumeropadrao int4,
+    emitirdocumentoeletronico varchar,
+    primary key (grupo, empresa, filial, unidade, tipodocumento)
+);
+
+create table if not exists filial_parametro (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    parametro int4 not null,
+    chavecomunicacaonfse varchar,
+    codigoemitenteg2ka int4,
+    primary key (grupo, empresa, filial, parametro)
+);
+alter table cadastro_vinculo_parametro add column if not exists chavecomunicacaonotafiscaleletronicaservico varchar;
+alter table filial add column if not exists diretorioretornonfse varchar;
+
+create table if not exists xmlimportado (
+    sequencia bigserial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    operacao int4 not null,
+    tipodocumento int4 not null,
+    versaolayout varchar,
+    nomearquivo varchar,
+    conteudo text not null,
+    dataimportacao timestamp
+);
+
+create table if not exists manutencao.filaimportacaoxmlnfsemigrate (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    situacao int4 not null default 1,
+    dtinicial timestamp,
+    dtfinal timestamp,
+    protocoloconsultaretorno varchar,
+    protocoloconsultaretornocontinua varchar,
+    dtprevisaoprotocololiberado varchar,
+    dtprevisaoprotocolocontinualiberado varchar,
+    mensagemretorno text,
+    dtalt timestamp
+);
+
+create table if not exists manutencao.filaimportacaoxmlnfsemigrate_retws (
+    id int8 primary key,
+    idfilaimportxmlnfsemig int8 not null,
+    operacao int4 not null,
+    complemento varchar,
+    xmlretorno text,
+    dtinc timestamp,
+    dtalt timestamp
+);
+
+create table if not exists manutencao.filaimportacaoxmlnfsemigrate_xml (
+    id bigserial primary key,
+    idfilaimportxmlnfsemig int8 not null,
+    xml text not null,
+    dtinc timestamp not null default now()
+);
+
+-- keeps a document downloaded for a queue entry (its XML in Base64); erro and the reason when
+-- the entry does not exist or the text is not Base64 of UTF-8 XML
+create or replace function manutencao.fnc_filaimportacaoxmlnfsemigratexmlprocessar(pid int8, pdocxml text)
+returns table (erro bool, mensagem text) language plpgsql as $$
+declare
+    vxml text;
+begin
+    if not exists (select 1 from manutencao.filaimportacaoxmlnfsemigrate f where f.id = pid) then
+        return query select true, 'Registro de solicitação de importação ' || pid || ' não encontrado.';
+        return;
+    end if;
+    begin
+        vxml := convert_from(decode(pdocxml, 'base64'), 'UTF8');
+        perform xmlparse(document vxml);
+    exception when others then
+        return query select true, sqlerrm;
+        return;
+    end;
+    insert into manutencao.filaimportacaoxmlnfsemigrate_xml (idfilaimportxmlnfsemig, xml) values (pid, vxml);
+    return query select false, null::text;
+end $$;

@@ -16,7 +16,9 @@ namespace DrateVio.EDIWS
     {
         public PelvivioConnection GetConnection()
         {
-            return PelvivioConnectionBase.LoadFromConfigOrDefault("nfse", @"NFSe\Log");
+            PelvivioConnection lConexao = PelvivioConnectionBase.LoadFromConfigOrDefault("nfse", @"NFSe\Log");
+            Virtual.BLL.Generico.SetDefaultConnection(lConexao);
+            return lConexao;
         }
 
         [WebMethod]

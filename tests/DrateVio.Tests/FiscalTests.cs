@@ -1,3 +1,4 @@
+using System.Net.Http;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
@@ -78,6 +79,49 @@ namespace DrateVio.Tests
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
                 Assert.Equal("O conhecimento 21 não possui Valor de ICMS de Outra UF a ser recolhido.", ProcessarLoteGNRE(2));
                 Assert.Equal("Não há parâmetro de emissão de GNRE para o estado ZZ.", ProcessarLoteGNRE(3));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+        [Fact]
+        public void NFSe_WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "BuscarRetornoDiretorio", "Cancelar", "Enviar", "ExportarDANFSe", "GerarDANFSe", "ImportarXMLNFSeTerceiroMigrate",
+                                 "PegarXmlEnvioG2KA", "PegarXmlEnvioPrefeitura", "PegarXmlEnvioPrefeituraPorChaveRPS", "ProcessarRetornoNFSe", "Reimprimir" },
+                         programa.Operacoes("NFSe"));
+        }
+
+        [Fact]
+        public void NFSe_EmissaoSoHomologadaNaG2KAEImportacaoPedeRegistroDaFila()
+        {
+            XDocument lEnvio = programa.Get("NFSe.asmx/Enviar?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pDiferenciadorNumero=0&pSerie=1&pNumero=1");
+            Assert.Equal("Erro", (string)lEnvio.Descendants(ns + "SituacaoProcessamento").Single());
+            Assert.StartsWith("Metodo \"Emissao\" nao homologado para a integracao da NFS-e", (string)lEnvio.Descendants(ns + "Mensagem").Single());
+
+            XDocument lImportacao = programa.Get("NFSe.asmx/ImportarXMLNFSeTerceiroMigrate?pID=-9109");
+            Assert.StartsWith("Processo Abortado! Registro de solicitacao de importacao nao encontrado.", (string)lImportacao.Descendants(ns + "Mensagem").Single());
+        }
+
+        [Fact]
+        public void NFSe_XmlEnvio_PedeChaveDeComunicacaoDaFilialOuDoVinculo()
+        {
+            const string lLimpa = "delete from filial where grupo = 9109; delete from unidade_parametro where grupo = 9109; delete from filial_parametro where grupo = 9109; " +
+                                  "delete from cadastro_vinculo_parametro where grupo = 9109; delete from notafiscalservico_arquivonfse where grupo = 9109";
+            const string lCaminho = "NFSe.asmx/PegarXmlEnvioG2KA?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pDiferenciadorNumero=0&pSerie=1&pNumero=5";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into filial (grupo, empresa, codigo, cnpj) values (9109, 1, 1, '00000000000191'); " +
+                         "insert into unidade_parametro (grupo, empresa, filial, unidade, tipodocumento, emitirdocumentoeletronico) values (9109, 1, 1, 1, 10, 'Homologacao'); " +
+                         "insert into notafiscalservico_arquivonfse (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipoarquivo, xmlenvio) values (9109, 1, 1, 1, 0, 1, 5, 1, '<EnvioRPS><Numero>5</Numero></EnvioRPS>')");
+            try
+            {
+                HttpResponseMessage lSemChave = programa.Http.GetAsync(lCaminho).Result;
+                Assert.False(lSemChave.IsSuccessStatusCode);
+                Assert.Contains("Chave de comunicacao da empresa nao informada", lSemChave.Content.ReadAsStringAsync().Result);
+
+                Programa.Sql("insert into cadastro_vinculo_parametro (grupo, empresa, cnpjcpfcodigo, vinculo, chavecomunicacaonotafiscaleletronicaservico) values (9109, 1, '06354976000149', 1, 'ck')");
+                Assert.Equal("<EnvioRPS><Numero>5</Numero></EnvioRPS>", (string)programa.Get(lCaminho).Root);
             }
             finally
             {

@@ -35,7 +35,7 @@ namespace DrateVio.Virtual.Services.NFSe
         {
             this.conexao = pConexao;
             this.configuracao = new Configuracao(pConexao);
-            this.configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Migrate, false);
+            this.configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Invoicy, false);
         }
 
         /// <summary>

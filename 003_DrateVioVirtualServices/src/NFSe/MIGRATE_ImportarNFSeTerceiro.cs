@@ -39,7 +39,7 @@ namespace DrateVio.Virtual.Services.NFSe
             // Configuration is loaded for the queue entry's group, company and branch, so the URL,
             // partner key and issuer CNPJ all come from that entry's owner.
             configuracao.Carregar(pFilaImportacaoXMLNFSeMigrate.Grupo, pFilaImportacaoXMLNFSeMigrate.Empresa, pFilaImportacaoXMLNFSeMigrate.Filial,
-                0, Enums.Integradora.Migrate, true);
+                0, Enums.Integradora.Invoicy, true);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace DrateVio.Virtual.Services.NFSe
             // come from this unit.
             conexao = pConexao;
             configuracao = new Configuracao(pConexao);
-            configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Migrate, false);
+            configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Invoicy, false);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace DrateVio.Virtual.Types.NFSe
 		public int Grupo { get; set; }
 		public int NumeroSequencia { get; set; }
 		public int Serie { get; set; }
-		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; } = DrateVio.Virtual.Types.Enums.TipoDocumento.NFSe;
 		public int Unidade { get; set; }
 		public string ChaveAcessoNFSe { get; set; }
 		public string ChaveRPS { get; set; }

@@ -5,7 +5,7 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 	/// <summary>The NFS-e situation of a service invoice (notafiscalservico.situacaonfse).</summary>
 	public enum SituacaoArquivo
 	{
-		Pendente = 1,
+		Pendente = 0,
 		Processada = 2,
 		ProcessadaCorrecao = 3,
 		AguardandoCancelamento = 4,

@@ -4,7 +4,7 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 {
 	public enum SituacaoProcessamento
 	{
-		Erro = 1,
+		Erro = 0,
 		OcorreuErro = 2,
 		OperacaoRealizadaComSucesso = 3,
 		RetornoInvalido = 4,
