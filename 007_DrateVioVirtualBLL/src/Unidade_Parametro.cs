@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DrateVio.Virtual.OpenAccess;
 
@@ -24,6 +25,20 @@ namespace DrateVio.Virtual.BLL
                 "and filial = @filial and unidade = @unidade and tipodocumento = @tipodocumento",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("tipodocumento", pTipoDocumento));
             return lLista.Count > 0 ? lLista[0] : null;
+        }
+
+        /// <summary>Pede uma coluna ao próximo Select (sem nenhuma, todas).</summary>
+        public Unidade_Parametro AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>Os parâmetros da unidade para o tipo de documento; novos quando não existem.</summary>
+        public Types.Unidade_Parametro Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pTipoDocumento)
+        {
+            return this.ConsultarUm<Types.Unidade_Parametro>("select " + this.ListaColunas() + " from unidade_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and tipodocumento = @tipodocumento",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("tipodocumento", pTipoDocumento));
         }
         #endregion
     }

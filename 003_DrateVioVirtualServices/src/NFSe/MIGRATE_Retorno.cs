@@ -12,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Xml;
 using Document = DrateVio.Virtual.Types.NFSe.Documento;
+using Ambiente = DrateVio.Virtual.Types.Enums.Ambiente;
 
 namespace DrateVio.Virtual.Services.NFSe
 {
@@ -33,7 +34,7 @@ namespace DrateVio.Virtual.Services.NFSe
             // come from this unit.
             conexao = pConexao;
             configuracao = new Configuracao(pConexao);
-            configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Migrate, false);
+            configuracao.Carregar(pGrupo, pEmpresa, pFilial, pUnidade, Integradora.Invoicy, false);
         }
 
         /// <summary>

@@ -24,10 +24,10 @@ namespace DrateVio.Virtual.Types.NFSe
 		public int Grupo { get; set; }
 		public int NumeroSequencia { get; set; }
 		public int Serie { get; set; }
-		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; }
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento { get; set; } = DrateVio.Virtual.Types.Enums.TipoDocumento.NFSe;
 		public int Unidade { get; set; }
 		public string ChaveAcessoNFSe { get; set; }
 		public string ChaveRPS { get; set; }
-		public int SituacaoNFSe { get; set; }
+		public DrateVio.Virtual.Types.NFSe.Enums.SituacaoArquivo SituacaoNFSe { get; set; }
 	}
 }
