@@ -336,3 +336,63 @@ namespace DrateVio.Tests
         }
     }
 }
+
+namespace DrateVio.Tests
+{
+    /// <summary>VelmeVel: its WSDL, and the print queue's label job and situation.</summary>
+    [Collection("Programa")]
+    public class VelmeVelTests : System.IDisposable
+    {
+        private static readonly XNamespace ns = "DrateVio";
+        private readonly Programa programa;
+
+        public VelmeVelTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Programa.Sql("delete from arquivo.filaimpressao_log where idfilaimpressao in (select id from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL')");
+            Programa.Sql("delete from arquivo.filaimpressao_parametro where idfilaimpressao in (select id from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL')");
+            Programa.Sql("delete from arquivo.filaimpressao_documento where idfilaimpressao in (select id from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL')");
+            Programa.Sql("delete from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL'");
+            Programa.Sql("delete from arquivo.relatorio_upload where id = 97100");
+            Programa.Sql("delete from arquivo.relatorio where id = 97100");
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "AtualizarSituacaoDocumento", "AtualizarSituacaoFilaImpressao", "ListaDocumentosPendenteImpressao" }, programa.Operacoes("VelmeVel"));
+        }
+
+        [Fact]
+        public void EtiquetaTrocaParametrosEColunasEImpressaSaiDaFila()
+        {
+            Programa.Sql("insert into arquivo.relatorio (id, nomerelatorio, tipoarquivoimpressao) values (97100, 'etiqueta.zpl', 2)");
+            Programa.Sql("insert into arquivo.relatorio_upload (id, query, conteudoarquivo) values (97100, " +
+                "'select v.nome, v.qtd from (values (''CAIXA'', 3), (''PALETE'', 1)) v(nome, qtd) where v.qtd >= {? PARAM minimo}', convert_to('^XA^FD{?QUERY nome} x{?QUERY qtd}^XZ', 'UTF8'))");
+            Programa.Sql("insert into arquivo.filaimpressao (nomeservico, tipoarquivoimpressao) values ('TESTE_VELMEVEL', 2)");
+            Programa.Sql("insert into arquivo.filaimpressao_documento (idfilaimpressao, tipodocumento, grupo, empresa, filial, unidade, numerosequencia, idrelatorio) " +
+                "select id, 119, 9710, 1, 1, 1, 55, 97100 from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL'");
+            Programa.Sql("insert into arquivo.filaimpressao_parametro (idfilaimpressao, idfilaimpressaodocumento, nome, valor) " +
+                "select idfilaimpressao, id, 'minimo', '2' from arquivo.filaimpressao_documento where grupo = 9710");
+
+            XElement lRetorno = programa.Get("VelmeVel.asmx/ListaDocumentosPendenteImpressao?pNomeServico=TESTE_VELMEVEL&pIdFilaImpressao=0").Descendants(ns + "Retorno").Single();
+            Assert.Equal("false", lRetorno.Element(ns + "erro").Value);
+            XElement lDocumento = lRetorno.Descendants(ns + "Relatorio").Single();
+            Assert.Equal("T119G9710E1F1U1N55.zpl", lDocumento.Element(ns + "nomeArquivoGerado").Value);
+            Assert.Equal("^XA^FDCAIXA x3^XZ", System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(lDocumento.Element(ns + "arquivoGerado").Value)));
+
+            string lFila = lRetorno.Element(ns + "idfilaimpressao").Value, lDoc = lRetorno.Element(ns + "idfilaimpressaodocumento").Value;
+            XDocument lAtualizado = programa.Get("VelmeVel.asmx/AtualizarSituacaoDocumento?pIdFilaImpressao=" + lFila + "&pIdFilaImpressaoDocumento=" + lDoc + "&pCodigoUsuario=1&pSituacao=1&pMensagem=");
+            Assert.Equal("true", lAtualizado.Descendants(ns + "Sucesso").Single().Value);
+            Assert.Empty(programa.Get("VelmeVel.asmx/ListaDocumentosPendenteImpressao?pNomeServico=TESTE_VELMEVEL&pIdFilaImpressao=0").Descendants(ns + "Retorno"));
+
+            XDocument lInexistente = programa.Get("VelmeVel.asmx/AtualizarSituacaoDocumento?pIdFilaImpressao=" + lFila + "&pIdFilaImpressaoDocumento=0&pCodigoUsuario=1&pSituacao=1&pMensagem=x");
+            Assert.Equal("false", lInexistente.Descendants(ns + "Sucesso").Single().Value);
+        }
+    }
+}
