@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.Services.FennoNia;
-using DrateVio.Virtual.Types.FennoNia;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services;
-using DrateVio.Virtual.Exceptions;
 
 namespace DrateVio.EDIWS
 {

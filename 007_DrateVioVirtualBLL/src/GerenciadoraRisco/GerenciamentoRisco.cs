@@ -44,12 +44,12 @@ namespace DrateVio.Virtual.BLL
         #region Dados da integração
         /// <summary>
         /// The request with its driver's record, the route's code at the manager, the manager's
-        /// codes of the trip's origin city and state and the place of the origin's party (OrigemViagem).
+        /// codes of the city and state of the origin's party (OrigemViagem, its CNPJ/CPF) and its place.
         /// </summary>
         public GerenciamentoRiscoSelectRetorno SelectGerenciamentoRisco(long pSequencia)
         {
             List<GerenciamentoRiscoSelectRetorno> lLista = this.Consultar<GerenciamentoRiscoSelectRetorno>(
-                @"select g.*, m.codigo as motoristacpf, m.dddfone as motoristadddtelefone, m.fonesemddd as motoristatelefone,
+                @"select g.*, m.codigo as motoristacpf, m.razaosocial as motoristanome, m.dddfone as motoristadddtelefone, m.fonesemddd as motoristatelefone,
                          case when m.pais is not null and upper(m.pais) not in ('BR', 'BRASIL') then m.codigo end as motoristanumerocadastrocontribuinteestrangeiro,
                          t.codigo as codigoexternorota, c.codigocidade as codigoexternoorigemviagem, e.codigoestado::text as codigoexternouforigemviagem,
                          o.pais as paisorigem, o.uf as uforigem, o.cidade as cidadeorigem, co.codigoibge as codigoibgeorigem
@@ -58,8 +58,8 @@ namespace DrateVio.Virtual.BLL
                     left join cadastro o on o.codigo = g.origemviagem
                     left join cidade_parametro co on co.pais = o.pais and co.uf = o.uf and co.cidade = o.cidade
                     left join trajeto_gerenciadorarisco t on t.grupo = g.grupodocumentoorigem and t.empresa = g.empresadocumentoorigem and t.trajeto = g.trajeto and t.idgerenciadorarisco = g.idgerenciadorarisco
-                    left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = g.idgerenciadorarisco and c.uf = g.uforigemviagem and upper(c.descricao) = upper(g.origemviagem)
-                    left join gerenciadorarisco_estado e on e.idgerenciadorarisco = g.idgerenciadorarisco and e.siglauf = g.uforigemviagem
+                    left join gerenciadorarisco_cidade c on c.idgerenciadorarisco = g.idgerenciadorarisco and c.codigoibge = co.codigoibge
+                    left join gerenciadorarisco_estado e on e.idgerenciadorarisco = g.idgerenciadorarisco and e.siglauf = o.uf
                    where g.sequencia = @sequencia", Parametro("sequencia", pSequencia));
             if (lLista.Count > 0)
                 return lLista[0];
@@ -155,6 +155,25 @@ namespace DrateVio.Virtual.BLL
                     left join gerenciadorarisco_tipoendereco te on te.idgerenciadorarisco = @id and upper(te.descricao) = upper(split_part(trim(m.endereco), ' ', 1))
                    where m.codigo = @motorista",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("id", pIdGerenciadoraRisco), Parametro("motorista", pMotorista));
+        }
+        /// <summary>
+        /// The route the request pSequenciaGR follows, to register it at the manager: with
+        /// pUtilizarRotograma 1 the route plan of the request's vehicle (its plate and
+        /// sequenciarotograma), else the company's route pTrajeto; named by the route's description,
+        /// or by the plate and plan's number. Erro when the route or the request does not exist.
+        /// </summary>
+        public GerenciamentoRiscoSelectTrajetoRetorno SelectGerenciamentoRiscoTrajeto(int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, int pTrajeto, int pUtilizarRotograma, long pSequenciaGR)
+        {
+            List<GerenciamentoRiscoSelectTrajetoRetorno> lLista = this.Consultar<GerenciamentoRiscoSelectTrajetoRetorno>(
+                @"select case when @rotograma then g.veiculo end as veiculorotograma, case when @rotograma then g.sequenciarotograma end as sequenciarotograma,
+                         case when @rotograma and t.descricao is null then g.veiculo || '-' || coalesce(g.sequenciarotograma, 0) else t.descricao end as descricao
+                    from gerenciamentorisco g
+                    left join trajeto t on t.grupo = @grupo and t.empresa = @empresa and t.codigo = @trajeto
+                   where g.sequencia = @sequencia and (@rotograma or t.codigo is not null)",
+                Parametro("rotograma", pUtilizarRotograma == 1), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("trajeto", pTrajeto), Parametro("sequencia", pSequenciaGR));
+            if (lLista.Count > 0)
+                return lLista[0];
+            return new GerenciamentoRiscoSelectTrajetoRetorno { Erro = true, Mensagem = string.Format("Trajeto {0} do gerenciamento de risco {1} não encontrado.", pTrajeto, pSequenciaGR) };
         }
         #endregion
 
