@@ -1,0 +1,33 @@
+namespace DrateVio.Virtual.Services.WS.CTe.StatusServico
+{
+    /// <summary>
+    /// Client of the CteStatusServico web service (SOAP 1.2, document/literal; the header cteCabecMsg carries the state and the layout version). Generated code written
+    /// from its callers: only the operations they call. The callers set Url (the address kept per state
+    /// and environment in the document parameters) and add the certificate to ClientCertificates.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="CteStatusServicoSoap12", Namespace="http://www.portalfiscal.inf.br/cte/wsdl/CteStatusServico")]
+    public partial class CteStatusServico : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+        /// <remarks/>
+        public cteCabecMsg cteCabecMsgValue;
+
+        /// <remarks/>
+        public CteStatusServico()
+        {
+            this.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("cteCabecMsgValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.portalfiscal.inf.br/cte/wsdl/CteStatusServico/cteStatusServicoCT", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("cteStatusServicoCTResult", Namespace="http://www.portalfiscal.inf.br/cte/wsdl/CteStatusServico")]
+        public System.Xml.XmlNode cteStatusServicoCT([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.portalfiscal.inf.br/cte/wsdl/CteStatusServico")] System.Xml.XmlNode cteDadosMsg)
+        {
+            object[] results = this.Invoke("cteStatusServicoCT", new object[] { cteDadosMsg });
+            return ((System.Xml.XmlNode)(results[0]));
+        }
+    }
+}

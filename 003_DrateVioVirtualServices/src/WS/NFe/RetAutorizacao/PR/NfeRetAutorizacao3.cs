@@ -1,0 +1,33 @@
+namespace DrateVio.Virtual.Services.WS.NFe.RetAutorizacao.PR
+{
+    /// <summary>
+    /// Client of the NfeRetAutorizacao3 web service (SOAP 1.2, document/literal; the header nfeCabecMsg carries the state and the layout version). Generated code written
+    /// from its callers: only the operations they call. The callers set Url (the address kept per state
+    /// and environment in the document parameters) and add the certificate to ClientCertificates.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3761.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="NfeRetAutorizacao3Soap12", Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeRetAutorizacao3")]
+    public partial class NfeRetAutorizacao3 : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+        /// <remarks/>
+        public nfeCabecMsg nfeCabecMsgValue;
+
+        /// <remarks/>
+        public NfeRetAutorizacao3()
+        {
+            this.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("nfeCabecMsgValue", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.portalfiscal.inf.br/nfe/wsdl/NfeRetAutorizacao3/nfeRetAutorizacao", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("nfeRetAutorizacaoResult", Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeRetAutorizacao3")]
+        public System.Xml.XmlNode nfeRetAutorizacao([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeRetAutorizacao3")] System.Xml.XmlNode nfeDadosMsg)
+        {
+            object[] results = this.Invoke("nfeRetAutorizacao", new object[] { nfeDadosMsg });
+            return ((System.Xml.XmlNode)(results[0]));
+        }
+    }
+}
