@@ -2,7 +2,6 @@ using DrateVio.Virtual.BLL.DrateVioVirtual2.CCe;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Util.Helpers.Criptography;
 
 namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
 {
