@@ -5,7 +5,6 @@ using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.WS.NFe.RecepcaoEvento;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
-using DrateVio.Virtual.Types.DrateVioVirtual2.CCe;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util;

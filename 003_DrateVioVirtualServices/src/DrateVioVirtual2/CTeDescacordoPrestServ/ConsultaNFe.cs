@@ -1,6 +1,5 @@
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
-using DrateVio.Virtual.Types.DrateVioVirtual2.CteDescord;
 
 namespace DrateVio.Virtual.Services.DrateVioVirtual2.CTeDescacordoPrestServ
 {

@@ -11,7 +11,6 @@ using DrateVio.Virtual.Util;
 using System.Configuration;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.Util.Assinar;
 
 namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
 {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
@@ -5,14 +6,19 @@ using DrateVio.Virtual.OpenAccess;
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
 {
     /// <summary>
-    /// XML da Carta de Correção Eletrônica da NF-e (evento 110110): a distribuição do evento com o seu
-    /// retorno (procEventoNFe), montada do XML trocado com o SEFAZ nos lotes de CC-e
-    /// (xmldocumentoeletronicolote).
+    /// XML da Carta de Correção Eletrônica da NF-e (evento 110110): o pedido de registro dos eventos de
+    /// um lote (envEvento) e a distribuição do evento com o seu retorno (procEventoNFe), montada do XML
+    /// trocado com o SEFAZ nos lotes de CC-e (xmldocumentoeletronicolote).
     /// </summary>
-    public partial class ArquivoXML : BaseBLL
+    public class ArquivoXML : BaseBLL
     {
         #region Constantes
         private const string NamespaceNFe = "http://www.portalfiscal.inf.br/nfe";
+        private const string TipoEventoCCe = "110110";
+        private const string CondicaoUso = "A Carta de Correcao e disciplinada pelo paragrafo 1o-A do art. 7o do Convenio S/N, de 15 de dezembro de 1970 " +
+            "e pode ser utilizada para regularizacao de erro ocorrido na emissao de documento fiscal, desde que o erro nao esteja relacionado com: " +
+            "I - as variaveis que determinam o valor do imposto tais como: base de calculo, aliquota, diferenca de preco, quantidade, valor da operacao ou da prestacao; " +
+            "II - a correcao de dados cadastrais que implique mudanca do remetente ou do destinatario; III - a data de emissao ou de saida.";
         #endregion
 
         #region Construtores
@@ -65,9 +71,83 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
             }
             return string.Empty;
         }
+
+        /// <summary>
+        /// O envEvento das Cartas de Correção registradas no lote pNumeroLote (documentoeletronicoeventoregistrado),
+        /// em pXml: um evento por registro, com o órgão e o CNPJ tirados da chave da NF-e, o ambiente do
+        /// registro e a correção (descricao, de 15 a 1000 caracteres). Um lote sem eventos, uma chave que não
+        /// tem 44 dígitos ou uma correção fora do tamanho vão para o log do lote, e pXml fica null.
+        /// </summary>
+        public static Types.LoteExportacaoEdi EnvCCe(PelvivioConnection pConexao, out string pXml, int pGrupo, int pEmpresa, string pUF, long pNumeroLote, string pVersao)
+        {
+            Types.LoteExportacaoEdi lLote = new Types.LoteExportacaoEdi();
+            pXml = null;
+
+            List<Types.DocumentoEletronicoEventoRegistrado> lEventos;
+            DateTime lAgora;
+            using (ArquivoXML lBll = new ArquivoXML(pConexao))
+            {
+                lEventos = lBll.Consultar<Types.DocumentoEletronicoEventoRegistrado>(
+                    "select * from documentoeletronicoeventoregistrado where grupodocumento = @grupo and empresadocumento = @empresa and ufemissordocumento = @uf " +
+                    "and numerolote = @numerolote order by sequencia", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUF), Parametro("numerolote", pNumeroLote));
+                lAgora = Generico.DataHoraServidor(pConexao);
+            }
+            if (lEventos.Count == 0)
+                lLote.ChildLog.Add(new Types.LoteExportacaoEdi_Log { Descricao = "Nenhuma Carta de Correção registrada no lote " + pNumeroLote + ".", Complemento = null });
+
+            XmlDocument lXml = new XmlDocument();
+            XmlElement lEnvEvento = lXml.CreateElement("envEvento", NamespaceNFe);
+            lEnvEvento.SetAttribute("versao", pVersao);
+            lXml.AppendChild(lEnvEvento);
+            Filho(lEnvEvento, "idLote", pNumeroLote.ToString());
+
+            foreach (Types.DocumentoEletronicoEventoRegistrado lRegistro in lEventos)
+            {
+                string lChave = DocumentoEletronicoEventoRegistrado.ExtrairChaveAcesso(lRegistro.IDEvento) ?? string.Empty;
+                string lCorrecao = (lRegistro.Descricao ?? string.Empty).Trim();
+                if (lChave.Length != 44)
+                    lLote.ChildLog.Add(new Types.LoteExportacaoEdi_Log { Descricao = "Evento sem chave de acesso da NF-e.", Complemento = lRegistro.IDEvento });
+                if (lCorrecao.Length < 15 || lCorrecao.Length > 1000)
+                    lLote.ChildLog.Add(new Types.LoteExportacaoEdi_Log { Descricao = "A correção deve ter de 15 a 1000 caracteres.", Complemento = lRegistro.IDEvento });
+                if (lLote.ChildLog.Count > 0)
+                    continue;
+
+                XmlElement lEvento = Filho(lEnvEvento, "evento", null);
+                lEvento.SetAttribute("versao", pVersao);
+                XmlElement lInfEvento = Filho(lEvento, "infEvento", null);
+                lInfEvento.SetAttribute("Id", "ID" + TipoEventoCCe + lChave + lRegistro.SequenciaEvento.ToString("00"));
+                Filho(lInfEvento, "cOrgao", lChave.Substring(0, 2));
+                Filho(lInfEvento, "tpAmb", ((int)lRegistro.AmbienteEmissao).ToString());
+                Filho(lInfEvento, "CNPJ", lChave.Substring(6, 14));
+                Filho(lInfEvento, "chNFe", lChave);
+                Filho(lInfEvento, "dhEvento", lAgora.ToString("yyyy-MM-ddTHH:mm:sszzz"));
+                Filho(lInfEvento, "tpEvento", TipoEventoCCe);
+                Filho(lInfEvento, "nSeqEvento", lRegistro.SequenciaEvento.ToString());
+                Filho(lInfEvento, "verEvento", pVersao);
+                XmlElement lDetalhe = Filho(lInfEvento, "detEvento", null);
+                lDetalhe.SetAttribute("versao", pVersao);
+                Filho(lDetalhe, "descEvento", "Carta de Correcao");
+                Filho(lDetalhe, "xCorrecao", lCorrecao);
+                Filho(lDetalhe, "xCondUso", CondicaoUso);
+            }
+
+            if (lLote.ChildLog.Count == 0)
+                pXml = lXml.OuterXml;
+            return lLote;
+        }
         #endregion
 
         #region Métodos Privados
+        /// <summary>Acrescenta a pPai o elemento pNome (namespace da NF-e) com o texto pValor, quando dado.</summary>
+        private static XmlElement Filho(XmlElement pPai, string pNome, string pValor)
+        {
+            XmlElement lFilho = pPai.OwnerDocument.CreateElement(pNome, NamespaceNFe);
+            if (pValor != null)
+                lFilho.InnerText = pValor;
+            pPai.AppendChild(lFilho);
+            return lFilho;
+        }
+
         /// <summary>O texto do filho pNome do infEvento de pEvento; vazio quando não há.</summary>
         private static string Valor(XmlElement pEvento, string pNome)
         {
