@@ -128,5 +128,104 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpa);
             }
         }
+
+        #region DrateVioVirtual2 (grupo 9860)
+        private const string ChaveNFe = "35200100000000000191550010000000011000000011";
+        private const string LimpaDV2 = "delete from documentoeletronicolote where grupo = 9860; delete from documentoeletronicolote_documento where grupo = 9860; " +
+                                        "delete from xmldocumentoeletronicolote where grupo = 9860; delete from documentoeletronicoeventoregistrado where grupodocumento = 9860";
+
+        private static DrateVio.Virtual.OpenAccess.PelvivioConnection ConexaoDV2()
+        {
+            return new DrateVio.Virtual.OpenAccess.PelvivioConnection("Npgsql", Programa.ConnectionString);
+        }
+
+        private static object Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+                    return lComando.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CCe_EnvioSoComCorrecaoValidaERetornoGravaCadaEvento()
+        {
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9860, 1, 'SP', 1, 1, 2), (9860, 1, 'SP', 1, 2, 2); " +
+                         "insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento, ufemissordocumento, numerolote, sequenciaevento, ambienteemissao, descricao) values " +
+                         "(986001, 'ID110110" + ChaveNFe + "01', 9860, 1, 'SP', 1, 1, 2, 'Endereco do destinatario corrigido'), " +
+                         "(986002, 'ID110110" + ChaveNFe.Substring(0, 43) + "2" + "02', 9860, 1, 'SP', 1, 2, 2, 'Peso bruto informado errado'), " +
+                         "(986003, 'ID110110" + ChaveNFe + "03', 9860, 1, 'SP', 2, 3, 2, 'curta')");
+            try
+            {
+                string lXml;
+                var lConexao = ConexaoDV2();
+                Assert.Empty(DrateVio.Virtual.BLL.DrateVioVirtual2.CCe.ArquivoXML.EnvCCe(lConexao, out lXml, 9860, 1, "SP", 1, "1.00").ChildLog);
+                XDocument lEnvio = XDocument.Parse(lXml);
+                XNamespace lNfe = "http://www.portalfiscal.inf.br/nfe";
+                Assert.Equal("1", (string)lEnvio.Root.Element(lNfe + "idLote"));
+                Assert.Equal(new[] { "ID110110" + ChaveNFe + "01", "ID110110" + ChaveNFe.Substring(0, 43) + "202" }, lEnvio.Descendants(lNfe + "infEvento").Select(e => (string)e.Attribute("Id")));
+                Assert.Equal(new[] { "35|2|00000000000191|Endereco do destinatario corrigido" }, lEnvio.Descendants(lNfe + "infEvento").Take(1)
+                    .Select(e => string.Join("|", (string)e.Element(lNfe + "cOrgao"), (string)e.Element(lNfe + "tpAmb"), (string)e.Element(lNfe + "CNPJ"), (string)e.Descendants(lNfe + "xCorrecao").Single())));
+                Assert.Single(DrateVio.Virtual.BLL.DrateVioVirtual2.CCe.ArquivoXML.EnvCCe(lConexao, out lXml, 9860, 1, "SP", 2, "1.00").ChildLog);
+                Assert.Null(lXml);
+
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CCe.Retorno(lConexao);
+                var lProcessado = lRetorno.ProcessarRetEnvCCe(9860, 1, "SP", 1, Xml("<retEnvEvento xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>128</cStat><xMotivo>Lote processado</xMotivo>" +
+                    "<retEvento><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chNFe>" + ChaveNFe + "</chNFe><tpEvento>110110</tpEvento><nSeqEvento>1</nSeqEvento>" +
+                    "<dhRegEvento>2020-01-02T10:00:00-03:00</dhRegEvento><nProt>135200000000001</nProt></infEvento></retEvento>" +
+                    "<retEvento><infEvento><cStat>573</cStat><xMotivo>Duplicidade de evento</xMotivo><chNFe>" + ChaveNFe.Substring(0, 43) + "2</chNFe><tpEvento>110110</tpEvento><nSeqEvento>2</nSeqEvento></infEvento></retEvento></retEnvEvento>"), "1.00");
+                Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.ProcessadoComErro, lProcessado.SituacaoProcessamento);
+                Assert.Equal("3 128", Valor("select situacao || ' ' || codigostatusresposta from documentoeletronicolote where grupo = 9860 and numerolote = 1"));
+                Assert.Equal("986001 3 135 135200000000001 2020-01-02 10:00:00,986002 4 573  ", Valor("select string_agg(sequencia || ' ' || situacaoevento || ' ' || codigostatusresposta || ' ' || " +
+                    "coalesce(numeroprotocolo::text, '') || ' ' || coalesce(dhregistroevento::text, ''), ',' order by sequencia) from documentoeletronicoeventoregistrado where grupodocumento = 9860 and numerolote = 1"));
+
+                var lRejeitado = lRetorno.ProcessarRetEnvCCe(9860, 1, "SP", 2, Xml("<retEnvEvento xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>215</cStat><xMotivo>Falha no schema</xMotivo></retEnvEvento>"), "1.00");
+                Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RetornoErro, lRejeitado.SituacaoProcessamento);
+                Assert.Equal("4 215|4 215", Valor("select l.situacao || ' ' || l.codigostatusresposta || '|' || e.situacaoevento || ' ' || e.codigostatusresposta from documentoeletronicolote l " +
+                    "join documentoeletronicoeventoregistrado e on e.grupodocumento = l.grupo and e.numerolote = l.numerolote where l.grupo = 9860 and l.numerolote = 2"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
+
+        private static System.Xml.XmlDocument Xml(string pXml)
+        {
+            var lXml = new System.Xml.XmlDocument();
+            lXml.LoadXml(pXml);
+            return lXml;
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CTe_ExportaOCTeDoLoteQueTrouxeOProtocolo()
+        {
+            const string lChave = "35200100000000000191570010000000011000000011";
+            const string lCTe = "<CTe xmlns=\"http://www.portalfiscal.inf.br/cte\"><infCte Id=\"CTe" + lChave + "\" versao=\"3.00\"/></CTe>";
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 5, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 5, 2, 1, '" + lChave + "'); " +
+                         "insert into xmldocumentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, xmlenvio, xmlretornoprocessamento, dtinc) values " +
+                         "(9860, 1, 'SP', 5, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
+                         "(9860, 1, 'SP', 5, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
+            try
+            {
+                using (var lArquivo = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.ArquivoXml(ConexaoDV2()))
+                {
+                    XDocument lProc = XDocument.Parse(lArquivo.ExportarCTeProc(lChave));
+                    XNamespace lCte = "http://www.portalfiscal.inf.br/cte";
+                    Assert.Equal(new[] { lCte + "CTe", (XName)"protCTe" }, lProc.Root.Elements().Select(e => e.Name));
+                    Assert.Equal("3.00", (string)lProc.Root.Attribute("versao"));
+                    Assert.Equal("", lArquivo.ExportarCTeProc(lChave.Substring(0, 43) + "2"));
+                }
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
+        #endregion
     }
 }
