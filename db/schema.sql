@@ -2953,3 +2953,47 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+
+-- DrateVioVirtual2 (NF-e, CT-e, MDF-e): what Services.DrateVioVirtual2.Configuracao loads.
+-- The state's web-service addresses by document type and service; the layout version is text ("4.00").
+alter table estado_parametrodocumentoeletronico add column if not exists tipodocumento int4;
+alter table estado_parametrodocumentoeletronico alter column versaolayout type varchar using versaolayout::varchar;
+create table if not exists estado_configuracao (
+    pais varchar not null,
+    uf varchar(2) not null,
+    compactararquivolotenfe int4,
+    primary key (pais, uf)
+);
+create table if not exists servicovirtualcontingencia_servico (
+    codigo varchar not null,
+    tipodocumento int4 not null,
+    servicodocumentoeletronico int4 not null,
+    urlwebservicedocumentoeletronicohomologacao varchar,
+    urlwebservicedocumentoeletronicoproducao varchar,
+    primary key (codigo, tipodocumento, servicodocumentoeletronico)
+);
+create table if not exists desacordoprestacaoservico (
+    sequencia int4 primary key,
+    chaveacesso varchar
+);
+alter table documentoeletronicolote add column if not exists unidade int4;
+alter table documentoeletronicolote add column if not exists servicovirtualcontingencia varchar;
+alter table documentoeletronicolote add column if not exists dtinc timestamp;
+alter table documentoeletronicolote add column if not exists numerosequenciadocumento int4;
+alter table documentoeletronicocontingencia add column if not exists dt_inc timestamp;
+alter table conhecimento add column if not exists ufemissorcte varchar(2);
+alter table conhecimento add column if not exists ambienteemissaocte int4;
+alter table conhecimento add column if not exists numerolotecte int8;
+alter table notafiscalsaida add column if not exists ufemissornfe varchar(2);
+alter table notafiscalsaida add column if not exists ambienteemissaonfe int4;
+alter table notafiscalsaida add column if not exists numerolotenfe int8;
+alter table manifestoeletronico add column if not exists ufemissormdfe varchar(2);
+alter table manifestoeletronico add column if not exists ambienteemissaomdfe int4;
+alter table manifestoeletronico add column if not exists chaveacessomdfe varchar;
+alter table unidade_parametro add column if not exists contingenciadocumentoeletronico int4 not null default 2;
+alter table unidade_parametro add column if not exists modalidadecontingenciaproducao int4;
+alter table filial_parametro add column if not exists emitirmanifestacaodestinatario int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists contingenciadocumentoeletronico int4 not null default 2;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists modalidadecontingencia int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists diferenciadornumeropadrao int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists emitirdocumentoeletronico int4;

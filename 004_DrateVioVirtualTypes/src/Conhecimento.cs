@@ -31,6 +31,9 @@ namespace DrateVio.Virtual.Types
 		private int _Unidade;
 		private string _CnpjCpfCodigoPagadorFrete;
 		private int _EmissaoEletronica;
+		private string _UfEmissorCTe;
+		private int? _AmbienteEmissaoCTe;
+		private long? _NumeroLoteCTe;
 
 		[AtributoCampo(NomeCampo = "chaveacessocte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcessoCTe
@@ -329,6 +332,41 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("EmissaoEletronica", _EmissaoEletronica, value);
 				this._EmissaoEletronica = value;
 				OnPropertyChanged("EmissaoEletronica");
+			}
+		}
+		[AtributoCampo(NomeCampo = "ufemissorcte", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfEmissorCTe
+		{
+			get { return _UfEmissorCTe; }
+			set
+			{
+				OnPropertyChanging("UfEmissorCTe", _UfEmissorCTe, value);
+				this._UfEmissorCTe = value;
+				OnPropertyChanged("UfEmissorCTe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissaocte", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? AmbienteEmissaoCTe
+		{
+			get { return _AmbienteEmissaoCTe; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissaoCTe", _AmbienteEmissaoCTe, value);
+				this._AmbienteEmissaoCTe = value;
+				OnPropertyChanged("AmbienteEmissaoCTe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolotecte", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? NumeroLoteCTe
+		{
+			get { return _NumeroLoteCTe; }
+			set
+			{
+				OnPropertyChanging("NumeroLoteCTe", _NumeroLoteCTe, value);
+				this._NumeroLoteCTe = value;
+				OnPropertyChanged("NumeroLoteCTe");
 			}
 		}
 	}

@@ -22,6 +22,12 @@ namespace DrateVio.Virtual.Types
 		private string _DescricaoStatusResposta;
 		private string _Usuario;
 		private string _VersaoLayout;
+		private int _Filial;
+		private int _Unidade;
+		private int _AmbienteEmissao;
+		private string _ServicoVirtualContingencia;
+		private DateTime? _DtInc;
+		private int? _NumeroSequenciaDocumento;
 
 		[AtributoCampo(NomeCampo = "codigostatusenvio", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? CodigoStatusEnvio
@@ -212,6 +218,77 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("VersaoLayout", _VersaoLayout, value);
 				this._VersaoLayout = value;
 				OnPropertyChanged("VersaoLayout");
+			}
+		}
+		[AtributoCampo(NomeCampo = "filial", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Filial
+		{
+			get { return _Filial; }
+			set
+			{
+				OnPropertyChanging("Filial", _Filial, value);
+				this._Filial = value;
+				OnPropertyChanged("Filial");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "unidade", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int Unidade
+		{
+			get { return _Unidade; }
+			set
+			{
+				OnPropertyChanging("Unidade", _Unidade, value);
+				this._Unidade = value;
+				OnPropertyChanged("Unidade");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
+		public int AmbienteEmissao
+		{
+			get { return _AmbienteEmissao; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissao", _AmbienteEmissao, value);
+				this._AmbienteEmissao = value;
+				OnPropertyChanged("AmbienteEmissao");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "servicovirtualcontingencia", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ServicoVirtualContingencia
+		{
+			get { return _ServicoVirtualContingencia; }
+			set
+			{
+				OnPropertyChanging("ServicoVirtualContingencia", _ServicoVirtualContingencia, value);
+				this._ServicoVirtualContingencia = value;
+				OnPropertyChanged("ServicoVirtualContingencia");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
+		public DateTime? DtInc
+		{
+			get { return _DtInc; }
+			set
+			{
+				OnPropertyChanging("DtInc", _DtInc, value);
+				this._DtInc = value;
+				OnPropertyChanged("DtInc");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? NumeroSequenciaDocumento
+		{
+			get { return _NumeroSequenciaDocumento; }
+			set
+			{
+				OnPropertyChanging("NumeroSequenciaDocumento", _NumeroSequenciaDocumento, value);
+				this._NumeroSequenciaDocumento = value;
+				OnPropertyChanged("NumeroSequenciaDocumento");
 			}
 		}
 	}

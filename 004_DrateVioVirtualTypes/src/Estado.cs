@@ -6,6 +6,7 @@ namespace DrateVio.Virtual.Types
 	public class Estado
 	{
 		public int? CodigoIBGE { get; set; }
+		[AtributoCampo(NomeCampo = "uf")]
 		public string Sigla { get; set; }
 	}
 }

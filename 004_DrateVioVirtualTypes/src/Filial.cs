@@ -8,6 +8,7 @@ namespace DrateVio.Virtual.Types
 	{
 		private string _Cnpj;
 		private string _CnpjHomologacaoEfrete;
+		private string _Uf;
 
 		[AtributoCampo(NomeCampo = "cnpj", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string Cnpj
@@ -30,6 +31,17 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("CnpjHomologacaoEfrete", _CnpjHomologacaoEfrete, value);
 				this._CnpjHomologacaoEfrete = value;
 				OnPropertyChanged("CnpjHomologacaoEfrete");
+			}
+		}
+		[AtributoCampo(NomeCampo = "uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string Uf
+		{
+			get { return _Uf; }
+			set
+			{
+				OnPropertyChanging("Uf", _Uf, value);
+				this._Uf = value;
+				OnPropertyChanged("Uf");
 			}
 		}
 	}

@@ -15,6 +15,8 @@ namespace DrateVio.Virtual.Types
 		private int _Serie;
 		private int _Numero;
 		private int? _CodigoUsuario;
+		private string _UfEmissorMDFe;
+		private int? _AmbienteEmissaoMDFe;
 
 		[AtributoCampo(NomeCampo = "qrcodemdfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string QrCodeMDFe
@@ -121,6 +123,29 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("CodigoUsuario", _CodigoUsuario, value);
 				this._CodigoUsuario = value;
 				OnPropertyChanged("CodigoUsuario");
+			}
+		}
+		[AtributoCampo(NomeCampo = "ufemissormdfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfEmissorMDFe
+		{
+			get { return _UfEmissorMDFe; }
+			set
+			{
+				OnPropertyChanging("UfEmissorMDFe", _UfEmissorMDFe, value);
+				this._UfEmissorMDFe = value;
+				OnPropertyChanged("UfEmissorMDFe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissaomdfe", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? AmbienteEmissaoMDFe
+		{
+			get { return _AmbienteEmissaoMDFe; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissaoMDFe", _AmbienteEmissaoMDFe, value);
+				this._AmbienteEmissaoMDFe = value;
+				OnPropertyChanged("AmbienteEmissaoMDFe");
 			}
 		}
 	}

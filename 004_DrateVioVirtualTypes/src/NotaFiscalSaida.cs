@@ -18,6 +18,9 @@ namespace DrateVio.Virtual.Types
 		private int _Serie;
 		private int _Unidade;
 		private int _EmissaoEletronica;
+		private string _UfEmissorNFe;
+		private long? _NumeroLoteNFe;
+		private int? _AmbienteEmissaoNFe;
 
 		[AtributoCampo(NomeCampo = "chaveacessonfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcessoNFe
@@ -160,6 +163,41 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("EmissaoEletronica", _EmissaoEletronica, value);
 				this._EmissaoEletronica = value;
 				OnPropertyChanged("EmissaoEletronica");
+			}
+		}
+		[AtributoCampo(NomeCampo = "ufemissornfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string UfEmissorNFe
+		{
+			get { return _UfEmissorNFe; }
+			set
+			{
+				OnPropertyChanging("UfEmissorNFe", _UfEmissorNFe, value);
+				this._UfEmissorNFe = value;
+				OnPropertyChanged("UfEmissorNFe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "numerolotenfe", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? NumeroLoteNFe
+		{
+			get { return _NumeroLoteNFe; }
+			set
+			{
+				OnPropertyChanging("NumeroLoteNFe", _NumeroLoteNFe, value);
+				this._NumeroLoteNFe = value;
+				OnPropertyChanged("NumeroLoteNFe");
+			}
+		}
+
+		[AtributoCampo(NomeCampo = "ambienteemissaonfe", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? AmbienteEmissaoNFe
+		{
+			get { return _AmbienteEmissaoNFe; }
+			set
+			{
+				OnPropertyChanging("AmbienteEmissaoNFe", _AmbienteEmissaoNFe, value);
+				this._AmbienteEmissaoNFe = value;
+				OnPropertyChanged("AmbienteEmissaoNFe");
 			}
 		}
 	}

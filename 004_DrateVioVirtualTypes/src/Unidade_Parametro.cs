@@ -3,7 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types
 {
 	[Serializable]
-	public class Unidade_Parametro
+	public class Unidade_Parametro : BaseTypes
 	{
 		public string NomeFormulario { get; set; }
 		public string NomeFormularioDocumentoEletronico { get; set; }
@@ -16,5 +16,8 @@ namespace DrateVio.Virtual.Types
 		public int TipoDocumento { get; set; }
 		public int? DiferenciadorNumeroPadrao { get; set; }
 		public string EmitirDocumentoEletronico { get; set; }
+		public int ContingenciaDocumentoEletronico { get; set; }
+		[AtributoCampo(NomeCampo = "modalidadecontingenciaproducao")]
+		public int? ModalidadeContingencia { get; set; }
 	}
 }

@@ -20,6 +20,13 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Métodos Públicos
+        /// <summary>Pede a coluna pColuna no próximo Select (todas quando nenhuma é pedida).</summary>
+        public Conhecimento AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
         /// <summary>The bill of the number given; a new one (HasRow false) when there is none.</summary>
         public Types.Conhecimento Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, long pNumero)
         {
@@ -73,6 +80,14 @@ namespace DrateVio.Virtual.BLL
             this.Executar("update conhecimento set conhecimentoimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero and conhecimentoimpressaautomatica = 1",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+        }
+        #endregion
+
+        #region Documento eletrônico
+        /// <summary>O CT-e da chave de acesso, com as colunas pedidas por AddColumn; novo quando não existe.</summary>
+        public Types.Conhecimento SelectByChaveAcesso(string pChaveAcesso)
+        {
+            return this.ConsultarUm<Types.Conhecimento>("select " + this.ListaColunas() + " from conhecimento where chaveacessocte = @chaveacesso limit 1", Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 
@@ -17,6 +18,13 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Métodos de instância
+        /// <summary>Pede a coluna pColuna no próximo Select (todas quando nenhuma é pedida).</summary>
+        public Filial AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
         /// <summary>The company's headquarters; null when no branch is marked as such.</summary>
         public Types.Filial SelectMatriz(PelvivioConnection pConexao, int pGrupo, int pEmpresa)
         {
@@ -28,7 +36,7 @@ namespace DrateVio.Virtual.BLL
         /// <summary>A filial; uma nova quando não existe.</summary>
         public Types.Filial Select(int pGrupo, int pEmpresa, int pFilial)
         {
-            return this.ConsultarUm<Types.Filial>("select * from filial where grupo = @grupo and empresa = @empresa and codigo = @filial",
+            return this.ConsultarUm<Types.Filial>("select " + this.ListaColunas() + " from filial where grupo = @grupo and empresa = @empresa and codigo = @filial",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial));
         }
         #endregion

@@ -27,5 +27,13 @@ namespace DrateVio.Virtual.BLL
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("parametro", (int)pParametro));
         }
         #endregion
+
+        /// <summary>Os parâmetros da filial para o tipo de documento pTipoDocumento; HasRow falso quando não há.</summary>
+        public static Types.Filial_Parametro Select(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pTipoDocumento)
+        {
+            using (var lParametro = new Filial_Parametro(pConexao))
+                return lParametro.ConsultarUm<Types.Filial_Parametro>("select * from filial_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and parametro = @parametro",
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("parametro", pTipoDocumento));
+        }
     }
 }

@@ -18,6 +18,13 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Impressão automática
+        /// <summary>Pede a coluna pColuna no próximo Select (todas quando nenhuma é pedida).</summary>
+        public ManifestoEletronico AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
         /// <summary>The documents of the unit issued from pApartirDe on that wait for their automatic print (manifestoeletronicoimpressaautomatica 1).</summary>
         public IList<Types.ManifestoEletronico> porDocumentoImpressao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, DateTime pApartirDe)
         {
@@ -34,6 +41,23 @@ namespace DrateVio.Virtual.BLL
             this.Executar("update manifestoeletronico set manifestoeletronicoimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero and manifestoeletronicoimpressaautomatica = 1",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+        }
+        #endregion
+
+        #region Documento eletrônico
+        /// <summary>O MDF-e, com as colunas pedidas por AddColumn; novo quando não existe.</summary>
+        public Types.ManifestoEletronico Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
+        {
+            return this.ConsultarUm<Types.ManifestoEletronico>("select " + this.ListaColunas() + " from manifestoeletronico where grupo = @grupo and empresa = @empresa and filial = @filial " +
+                "and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+        }
+
+        /// <summary>O MDF-e da chave de acesso, com as colunas pedidas por AddColumn; novo quando não existe.</summary>
+        public Types.ManifestoEletronico SelectByChaveAcesso(string pChaveAcesso)
+        {
+            return this.ConsultarUm<Types.ManifestoEletronico>("select " + this.ListaColunas() + " from manifestoeletronico where chaveacessomdfe = @chaveacesso limit 1", Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
     }

@@ -18,6 +18,13 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Métodos Públicos
+        /// <summary>Pede a coluna pColuna no próximo Select (todas quando nenhuma é pedida).</summary>
+        public NotaFiscalSaida AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
         /// <summary>The invoice of the issuer and number given; a new one (HasRow false) when there is none.</summary>
         public Types.NotaFiscalSaida Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pCnpjCpfCodigoEmissor, int pDiferenciadorNumero, int pSerie, long pNumero)
         {
@@ -57,6 +64,14 @@ namespace DrateVio.Virtual.BLL
             this.Executar("update notafiscalsaida set notafiscalsaidaimpressaautomatica = 2 where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and cnpjcpfcodigoemissor = @cnpjcpfcodigoemissor and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero and notafiscalsaidaimpressaautomatica = 1",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("cnpjcpfcodigoemissor", pCnpjCpfCodigoEmissor), Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+        }
+        #endregion
+
+        #region Documento eletrônico
+        /// <summary>A NF-e da chave de acesso, com as colunas pedidas por AddColumn; nova quando não existe.</summary>
+        public Types.NotaFiscalSaida SelectByChaveAcesso(string pChaveAcesso)
+        {
+            return this.ConsultarUm<Types.NotaFiscalSaida>("select " + this.ListaColunas() + " from notafiscalsaida where chaveacessonfe = @chaveacesso limit 1", Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
     }

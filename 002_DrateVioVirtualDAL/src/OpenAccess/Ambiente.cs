@@ -24,5 +24,16 @@ namespace DrateVio.Virtual.OpenAccess
             set { _AppDirectory = value; }
         }
         #endregion
+
+        #region Métodos
+        /// <summary>
+        /// True when the program runs at DrateVio itself (setting RunInDrateVio "true"), where
+        /// documents may only be issued in homologation.
+        /// </summary>
+        public static bool RunInDrateVio()
+        {
+            return string.Equals(System.Configuration.ConfigurationManager.AppSettings["RunInDrateVio"], "true", StringComparison.OrdinalIgnoreCase);
+        }
+        #endregion
     }
 }

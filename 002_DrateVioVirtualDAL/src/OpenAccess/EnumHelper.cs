@@ -12,7 +12,7 @@ namespace DrateVio.Virtual.OpenAccess
     public static class EnumHelper
     {
         #region EnumValueOf
-        public static T EnumValueOf<T>(object pValor)
+        public static T EnumValueOf<T>(this object pValor)
         {
             return (T)EnumValueOf(Convert.ToString(pValor), typeof(T));
         }

@@ -216,7 +216,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             // document is kept. Only when it is still 0 does EmitirDocumentoEletronico decide,
             // with 1 meaning production and any other value meaning homologation.
             if (this.AmbienteEmissao == 0)
-                this.AmbienteEmissao = unidadeConfiguracao.EmitirDocumentoEletronico == 1 ? Types.Enums.Ambiente.Producao : Types.Enums.Ambiente.Homologacao;
+                this.AmbienteEmissao = unidadeConfiguracao.EmitirDocumentoEletronico == "1" ? Types.Enums.Ambiente.Producao : Types.Enums.Ambiente.Homologacao;
         }
 
         private void CarregarEstadoConfiguracao(string pPais, string pSigla)

@@ -24,6 +24,14 @@ namespace System
         }
         #endregion
 
+        #region IsNotNullOrWhiteSpace
+        /// <summary>Se o texto tem algum caractere que não é espaço.</summary>
+        public static bool IsNotNullOrWhiteSpace(this string pTexto)
+        {
+            return !string.IsNullOrWhiteSpace(pTexto);
+        }
+        #endregion
+
         #region RemoveDiacritics
         /// <summary>O texto sem acentos nem cedilhas (as letras com diacríticos viram a letra base); nulo fica nulo.</summary>
         public static string RemoveDiacritics(this string pTexto)

@@ -1,3 +1,4 @@
+using System;
 using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.IxlaNor
@@ -12,10 +13,17 @@ namespace DrateVio.Virtual.BLL.IxlaNor
         #endregion
 
         #region Métodos Públicos
+        /// <summary>Pede a coluna pColuna no próximo Select (todas quando nenhuma é pedida).</summary>
+        public Empresa_Configuracao AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
         /// <summary>The settings of the company; HasRow false when it has none.</summary>
         public Types.Empresa_Configuracao Select(int pGrupo, int pEmpresa)
         {
-            return this.ConsultarUm<Types.Empresa_Configuracao>("select * from empresa_configuracao where grupo = @grupo and empresa = @empresa",
+            return this.ConsultarUm<Types.Empresa_Configuracao>("select " + this.ListaColunas() + " from empresa_configuracao where grupo = @grupo and empresa = @empresa",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa));
         }
         #endregion
