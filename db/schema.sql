@@ -2953,3 +2953,152 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+
+-- EFD-Reinf (Services.EFDReinf, BLL.Reinf): the declaration's and its events' columns, the data of
+-- each kind of event, the return codes of the authority and the software house (R-1000).
+alter table estado_parametrodocumentoeletronico alter column versaolayout type varchar using versaolayout::varchar;
+alter table ixlanor.reinf_declaracao add column if not exists tipoambiente int4;
+alter table ixlanor.reinf_declaracao add column if not exists nrinsc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists situacaoevento int4;
+alter table ixlanor.reinf_declaracao_evento add column if not exists tipoambiente int4;
+alter table ixlanor.reinf_declaracao_evento add column if not exists tpinsc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists indretif varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrreciboevento varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrreciboretif varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrinsccontribuinte varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists perapur varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists procemi varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists verproc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists idevento varchar;
+create table if not exists ixlanor.reinf_declaracao_evento_r1000 (
+    idreinfdeclaracaoevento int8 primary key,
+    classificacaotributaria varchar,
+    cpfctt varchar,
+    emailctt varchar,
+    fonefixoctt varchar,
+    fonecelctt varchar,
+    nomectt varchar,
+    operacao varchar,
+    situacaopj int4,
+    perfimvalid varchar,
+    perinivalid varchar,
+    indescrituracao varchar,
+    indacordoisenmulta varchar,
+    inddesoneracao varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2010 (
+    idreinfdeclaracaoevento int8 primary key,
+    cnpjprestador varchar,
+    tpinscestab varchar,
+    indobra varchar,
+    indcprb varchar,
+    nrinscestab varchar,
+    vlrtotalbaseret numeric(15,2),
+    vlrtotalbruto numeric(15,2),
+    vlrtotalnretprinc numeric(15,2),
+    vlrtotalnretadic numeric(15,2),
+    vlrtotalretprinc numeric(15,2),
+    vlrtotalretadic numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2020 (
+    idreinfdeclaracaoevento int8 primary key,
+    tpinsctomador varchar,
+    tpinscestabprest varchar,
+    indobra varchar,
+    nrinsctomador varchar,
+    nrinscestabprest varchar,
+    vlrtotalbaseret numeric(15,2),
+    vlrtotalbruto numeric(15,2),
+    vlrtotalnretprinc numeric(15,2),
+    vlrtotalnretadic numeric(15,2),
+    vlrtotalretprinc numeric(15,2),
+    vlrtotalretadic numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2060 (
+    idreinfdeclaracaoevento int8 primary key,
+    nrinscestab varchar,
+    vlrrecbrutatotal numeric(15,2),
+    vlrcpapurtotal numeric(15,2),
+    vlrcprbsusptotal numeric(15,2),
+    tpinscestab int4
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r9000 (
+    idreinfdeclaracaoevento int8 primary key,
+    nrrecevt varchar,
+    tpevento varchar,
+    perapur varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099 (
+    idreinfdeclaracaoeventor2099 int8 primary key,
+    idreinfdeclaracaoevento int8,
+    comsemmovto varchar,
+    cpfresp varchar,
+    email varchar,
+    telefone varchar,
+    evtcomprod varchar,
+    evtservpr varchar,
+    evtservtm varchar,
+    evtassdesprec varchar,
+    evtassdesprep varchar,
+    evtcprb varchar,
+    nmresp varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_nfs (
+    idreinfdeclaracaoeventonfs int8 primary key,
+    idreinfdeclaracaoevento int8,
+    obs varchar,
+    seriedocto varchar,
+    numdocto varchar,
+    vlrbruto numeric(15,2),
+    dtemissaonf timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_nfs_tiposervico (
+    idreinfdeclaracaoeventonfstiposervico int8 primary key,
+    idreinfdeclaracaoeventonfs int8,
+    tiposervico varchar,
+    vlradicional numeric(15,2),
+    vlrbaseret numeric(15,2),
+    vlrretencao numeric(15,2),
+    vlrservicos15 numeric(15,2),
+    vlrservicos20 numeric(15,2),
+    vlrservicos25 numeric(15,2),
+    vlrnretprinc numeric(15,2),
+    vlrnretadic numeric(15,2),
+    vlrretsub numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_atividade_economica (
+    idreinfdeclaracaoeventoatividade int8 primary key,
+    idreinfdeclaracaoevento int8,
+    vlrcprbapur numeric(15,2),
+    vlrrecbrutaatividade numeric(15,2),
+    vlradicrecbruta numeric(15,2),
+    vlrbccprb numeric(15,2),
+    vlrexcrecbruta numeric(15,2),
+    codatividadeeconomica varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_ajuste (
+    idreinfdeclaracaoeventoajuste int8 primary key,
+    idreinfdeclaracaoeventoatividade int8,
+    vlrajuste numeric(15,2),
+    descajuste varchar,
+    dtajuste timestamp,
+    tpajuste varchar,
+    codajuste varchar
+);
+create table if not exists documentoeletronicoretorno (
+    empresa int4 not null,
+    codigoretorno int4 not null,
+    codigostatuslote int4,
+    codigostatusdocumento int4,
+    primary key (empresa, codigoretorno)
+);
+create table if not exists aboutvalsalio (
+    id int4 primary key,
+    cnpjsoftwarehousereinf varchar,
+    razaosocialshreinf varchar,
+    nomecontatoshreinf varchar,
+    telefonecontatoshreinf varchar,
+    emailcontatoshreinf varchar
+);
+alter table documentoeletronicolote_ocorrencia add column if not exists codigoretorno varchar;
+alter table documentoeletronicolote_ocorrencia add column if not exists descricaoretorno varchar;

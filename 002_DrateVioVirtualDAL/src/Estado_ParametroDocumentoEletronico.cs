@@ -32,7 +32,7 @@ namespace DrateVio.Virtual.DAL
             vClausula.Add("empresa", "int", ComandoSql.OperadorRelacional.Igual, pEmpresa, ComandoSql.OperadorLogico.AND);
             vClausula.Add("servicodocumentoeletronico", "int", ComandoSql.OperadorRelacional.Igual, pServicoDocumentoEletronico, ComandoSql.OperadorLogico.AND);
             if (!string.IsNullOrEmpty(pVersaoLayout))
-                vClausula.Add("versaolayout", "int", ComandoSql.OperadorRelacional.Igual, pVersaoLayout, ComandoSql.OperadorLogico.AND);
+                vClausula.Add("versaolayout", "varchar", ComandoSql.OperadorRelacional.Igual, pVersaoLayout, ComandoSql.OperadorLogico.AND);
 
             string vSql = "SELECT * FROM estado_parametrodocumentoeletronico WHERE " + vClausula.ToString() + " ORDER BY versaolayout DESC LIMIT 1";
             return base.SelectByQueryString<List<Types.Estado_ParametroDocumentoEletronico>>(vSql).FirstOrDefault();

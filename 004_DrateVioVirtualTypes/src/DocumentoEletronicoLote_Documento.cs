@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Types
 	{
 		public string ChaveAcesso { get; set; }
 		public string CnpjCpfCodigoEmissorDocumento { get; set; }
-		public int CodigoStatusResposta { get; set; }
+		public int? CodigoStatusResposta { get; set; }
 		public string DescricaoStatusResposta { get; set; }
 		public int? DiferenciadorNumeroDocumento { get; set; }
 		public int Empresa { get; set; }
@@ -22,6 +22,7 @@ namespace DrateVio.Virtual.Types
 		public long NumeroLote { get; set; }
 		public string Observacao { get; set; }
 		public int Sequencia { get; set; }
+		public long? IdReinfDeclaracaoEvento { get; set; }
 		public string Uf { get; set; }
 	}
 }

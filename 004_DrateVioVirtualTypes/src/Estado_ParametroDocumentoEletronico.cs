@@ -8,7 +8,7 @@ namespace DrateVio.Virtual.Types
 	{
 		private string _URLWebServiceDocumentoEletronicoHomologacao;
 		private string _URLWebServiceDocumentoEletronicoProducao;
-		private int _VersaoLayout;
+		private string _VersaoLayout;
 
 		[AtributoCampo(NomeCampo = "urlwebservicedocumentoeletronicohomologacao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string URLWebServiceDocumentoEletronicoHomologacao
@@ -34,8 +34,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "versaolayout", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int VersaoLayout
+		[AtributoCampo(NomeCampo = "versaolayout", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		public string VersaoLayout
 		{
 			get { return _VersaoLayout; }
 			set

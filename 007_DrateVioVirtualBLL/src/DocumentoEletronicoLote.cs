@@ -104,6 +104,23 @@ namespace DrateVio.Virtual.BLL
         }
         #endregion
 
+        #region EFD-Reinf
+        /// <summary>
+        /// The batches whose documents carry events of the Reinf declaration, each once, in the
+        /// order of their numbers; empty when none does.
+        /// </summary>
+        public System.Collections.Generic.List<Types.DocumentoEletronicoLote> SelectByReinf(long pIdReinfDeclaracao)
+        {
+            return this.Consultar<Types.DocumentoEletronicoLote>(
+                @"select l.* from documentoeletronicolote l
+                   where exists (select 1 from documentoeletronicolote_documento d
+                                   join ixlanor.reinf_declaracao_evento e on e.idreinfdeclaracaoevento = d.idreinfdeclaracaoevento
+                                  where e.idreinfdeclaracao = @declaracao and d.grupo = l.grupo and d.empresa = l.empresa and d.uf = l.uf
+                                    and d.tipodocumento = l.tipodocumento and d.numerolote = l.numerolote)
+                   order by l.numerolote", Parametro("declaracao", pIdReinfDeclaracao));
+        }
+        #endregion
+
         #region Constantes
         private const int CodigoRejeicaoInicial = 200;
         private const int CodigoFalhaSchema = 225;

@@ -57,6 +57,12 @@ namespace DrateVio.Virtual.BLL
         {
             return new DAL.DocumentoEletronicoLote_Documento(this.Conexao).SelectByReinfEvento2099(pIdReinfDeclaracaoEvento);
         }
+
+        /// <summary>Writes the document back to its row (found by the batch and its sequencia).</summary>
+        public void Update(Types.DocumentoEletronicoLote_Documento pDocumento)
+        {
+            this.Atualizar("documentoeletronicolote_documento", pDocumento, "grupo", "empresa", "uf", "tipodocumento", "numerolote", "sequencia");
+        }
         #endregion
 
         #region Métodos privados

@@ -128,5 +128,72 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpa);
             }
         }
+
+        [Fact]
+        public void EFDReinf_WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "ConsultaRetornoFechamento", "ProcessaDeclaracaoReinf", "ProcessaLoteReinf" }, programa.Operacoes("EFDReinf"));
+        }
+
+        private const string LimpaReinf = "delete from chaveacessows where grupo = 9170; " +
+            "delete from estado_parametrodocumentoeletronico where pais = 'BRA' and uf = 'RS' and empresa = 168 and servicodocumentoeletronico = 63; " +
+            "delete from ixlanor.reinf_declaracao where idreinfdeclaracao between 917001 and 917099; " +
+            "delete from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento between 917001 and 917099; " +
+            "delete from ixlanor.reinf_declaracao_evento_r2099 where idreinfdeclaracaoeventor2099 between 917001 and 917099";
+
+        /// <summary>The layout version Services.EFDReinf reads (the fixed RS row of service 63), and the access key of group 9170.</summary>
+        private static void PreparaReinf(string pVersao)
+        {
+            Programa.Sql(LimpaReinf);
+            Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9170, 1, 'chave-9170-1')");
+            Programa.Sql("insert into estado_parametrodocumentoeletronico (pais, uf, empresa, servicodocumentoeletronico, versaolayout) values ('BRA', 'RS', 168, 63, @versao)",
+                new Npgsql.NpgsqlParameter("versao", pVersao));
+        }
+
+        private string[] ConsultaRetornoFechamento(long pIdDeclaracao)
+        {
+            XDocument lRetorno = programa.Get("EFDReinf.asmx/ConsultaRetornoFechamento?chaveAcessoWS=chave-9170-1&grupo=9170&empresa=1&codigoUsuario=1&idDeclaracao=" + pIdDeclaracao);
+            return new[] { (string)lRetorno.Descendants(ns + "sucesso").Single(), (string)lRetorno.Descendants(ns + "mensagem").SingleOrDefault() };
+        }
+
+        [Fact]
+        public void EFDReinf_GetReinf_SoAceitaVersaoDeLayoutHomologada()
+        {
+            try
+            {
+                foreach (string lVersao in new[] { "1.03.02", "1.04.00", "1.05.01" })
+                {
+                    PreparaReinf(lVersao);
+                    Assert.Equal(new[] { "false", "Não foi possível localizar um evento do tipo R-2099 na declaração 917001." }, ConsultaRetornoFechamento(917001));
+                }
+                PreparaReinf("1.04");
+                Assert.Equal(new[] { "false", "Versão 1.04 não homologada." }, ConsultaRetornoFechamento(917001));
+            }
+            finally
+            {
+                Programa.Sql(LimpaReinf);
+            }
+        }
+
+        [Fact]
+        public void EFDReinf_ConsultaRetornoFechamento_TomaOFechamentoDaPropriaDeclaracao()
+        {
+            PreparaReinf("1.04.00");
+            Programa.Sql("insert into ixlanor.reinf_declaracao (idreinfdeclaracao, grupo, empresa) values (917011, 9170, 1), (917012, 9170, 1); " +
+                         "insert into ixlanor.reinf_declaracao_evento (idreinfdeclaracaoevento, idreinfdeclaracao, tipoevento) values " +
+                         "(917011, 917011, 'R-2010'), (917012, 917011, 'R-2099'), (917013, 917012, 'R-2010')");
+            try
+            {
+                Assert.Equal(new[] { "false", "Não foi possível localizar um evento do tipo R-2099 na declaração 917012." }, ConsultaRetornoFechamento(917012));
+                Assert.Equal(new[] { "false", "Não foi possível localizar um evento do tipo R-2099 vinculado ao evento 917012." }, ConsultaRetornoFechamento(917011));
+
+                Programa.Sql("insert into ixlanor.reinf_declaracao_evento_r2099 (idreinfdeclaracaoeventor2099, idreinfdeclaracaoevento) values (917011, 917012)");
+                Assert.Equal("true", ConsultaRetornoFechamento(917011)[0]);
+            }
+            finally
+            {
+                Programa.Sql(LimpaReinf);
+            }
+        }
     }
 }

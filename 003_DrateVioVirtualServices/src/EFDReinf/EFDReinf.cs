@@ -145,7 +145,7 @@ namespace DrateVio.Virtual.Services.EFDReinf
         /// Serialises the event as type T, then signs it with the company certificate; settings are
         /// loaded only on first use for this instance.
         /// </summary>
-        public XmlDocument AssinaEvento<T>(int grupo, int empresa, object reinf)
+        public XmlDocument AssinaEvento<T>(int grupo, int empresa, T reinf, string versao = null)
         {
             if (!this.Configuracao.Carregado)
             {
@@ -155,7 +155,7 @@ namespace DrateVio.Virtual.Services.EFDReinf
             XmlDocument xmlEnvio = new XmlDocument();
             conexao.WriteLineLog("Inicio AssinaEvento()", TipoMensagemLog.Sefaz);
 
-            XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
+            XmlSerializer xmlSerializer = Serializador(typeof(T), versao);
             MemoryStream mStream = new MemoryStream();
             StreamWriter writer = new StreamWriter(mStream, Encoding.UTF8);
 
@@ -180,11 +180,63 @@ namespace DrateVio.Virtual.Services.EFDReinf
         }
         #endregion
 
+        #region ObtemEvento
+        /// <summary>
+        /// The Reinf event that a document of a batch carries; throws when the document names none
+        /// or the event does not exist, so callers never get null.
+        /// </summary>
+        public Reinf_Declaracao_Evento ObtemEvento(DocumentoEletronicoLote_Documento documento)
+        {
+            Reinf_Declaracao_Evento evento = documento.IdReinfDeclaracaoEvento == null ? null
+                : new BLL.Reinf.Reinf_Declaracao_Evento(conexao).Select(documento.IdReinfDeclaracaoEvento.Value);
+            if (evento == null)
+            {
+                throw new Exception(String.Format("Não foi possível encontrar o evento do documento {0} do lote {1}.", documento.Sequencia, documento.NumeroLote));
+            }
+
+            return evento;
+        }
+        #endregion
+
+        #region Serializador
+        private static readonly Dictionary<string, XmlSerializer> serializadores = new Dictionary<string, XmlSerializer>();
+
+        /// <summary>
+        /// The serializer of a Reinf document of the layout versao ("v1_05_01"): the namespace of
+        /// the type's XmlRoot, whose last segment is the layout it was written for, with that
+        /// segment replaced by versao, for the whole document. With no versao, the type's own.
+        /// Each serializer is built once, as XmlSerializer asks of those built with overrides.
+        /// </summary>
+        public static XmlSerializer Serializador(Type tipo, string versao)
+        {
+            XmlRootAttribute raiz = (XmlRootAttribute)Attribute.GetCustomAttribute(tipo, typeof(XmlRootAttribute));
+            if (String.IsNullOrEmpty(versao) || raiz == null || String.IsNullOrEmpty(raiz.Namespace))
+            {
+                return new XmlSerializer(tipo);
+            }
+
+            string chave = tipo.FullName + "|" + versao;
+            lock (serializadores)
+            {
+                XmlSerializer serializador;
+                if (!serializadores.TryGetValue(chave, out serializador))
+                {
+                    XmlAttributeOverrides sobrescritas = new XmlAttributeOverrides();
+                    string espaco = raiz.Namespace.Substring(0, raiz.Namespace.LastIndexOf('/') + 1) + versao;
+                    sobrescritas.Add(tipo, new XmlAttributes { XmlRoot = new XmlRootAttribute(raiz.ElementName) { Namespace = espaco, IsNullable = raiz.IsNullable } });
+                    serializador = new XmlSerializer(tipo, sobrescritas);
+                    serializadores.Add(chave, serializador);
+                }
+                return serializador;
+            }
+        }
+        #endregion
+
         #region ConvertNode
         /// <summary>
         /// Deserialises a node's outer XML into T; returns null when the root does not yield a T.
         /// </summary>
-        public static T ConvertNode<T>(XmlNode node) where T : class
+        public static T ConvertNode<T>(XmlNode node, string versao = null) where T : class
         {
             MemoryStream stm = new MemoryStream();
 
@@ -195,7 +247,7 @@ namespace DrateVio.Virtual.Services.EFDReinf
 
             stm.Position = 0;
 
-            XmlSerializer ser = new XmlSerializer(typeof(T));
+            XmlSerializer ser = Serializador(typeof(T), versao);
             T result = (ser.Deserialize(stm) as T);
 
             return result;

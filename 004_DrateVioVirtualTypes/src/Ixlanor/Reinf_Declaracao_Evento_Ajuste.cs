@@ -6,14 +6,14 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	[Serializable()]
 	public class Reinf_Declaracao_Evento_Ajuste : BaseTypes
 	{
-		private int? _vlrAjuste;
+		private decimal? _vlrAjuste;
 		private string _DescAjuste;
-		private DateTime _DtAjuste;
+		private DateTime? _DtAjuste;
 		private string _TpAjuste;
 		private string _codAjuste;
 
-		[AtributoCampo(NomeCampo = "vlrajuste", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrAjuste
+		[AtributoCampo(NomeCampo = "vlrajuste", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrAjuste
 		{
 			get { return _vlrAjuste; }
 			set
@@ -37,7 +37,7 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		}
 
 		[AtributoCampo(NomeCampo = "dtajuste", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
-		public DateTime DtAjuste
+		public DateTime? DtAjuste
 		{
 			get { return _DtAjuste; }
 			set

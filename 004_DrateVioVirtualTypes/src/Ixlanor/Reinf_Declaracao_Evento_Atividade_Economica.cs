@@ -6,16 +6,16 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	[Serializable()]
 	public class Reinf_Declaracao_Evento_Atividade_Economica : BaseTypes
 	{
-		private int? _vlrCPRBapur;
-		private int? _vlrRecbrutaAtividade;
-		private int? _vlradicRecbruta;
-		private int? _vlrbccprb;
-		private int? _vlrexcRecbruta;
+		private decimal? _vlrCPRBapur;
+		private decimal? _vlrRecbrutaAtividade;
+		private decimal? _vlradicRecbruta;
+		private decimal? _vlrbccprb;
+		private decimal? _vlrexcRecbruta;
 		private string _codAtividadeEconomica;
-		private string _idreiNFdeclaRacaoEventoAtividade;
+		private long _idreiNFdeclaRacaoEventoAtividade;
 
-		[AtributoCampo(NomeCampo = "vlrcprbapur", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrCPRBapur
+		[AtributoCampo(NomeCampo = "vlrcprbapur", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrCPRBapur
 		{
 			get { return _vlrCPRBapur; }
 			set
@@ -26,8 +26,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrrecbrutaatividade", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrRecbrutaAtividade
+		[AtributoCampo(NomeCampo = "vlrrecbrutaatividade", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrRecbrutaAtividade
 		{
 			get { return _vlrRecbrutaAtividade; }
 			set
@@ -38,8 +38,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlradicrecbruta", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlradicRecbruta
+		[AtributoCampo(NomeCampo = "vlradicrecbruta", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlradicRecbruta
 		{
 			get { return _vlradicRecbruta; }
 			set
@@ -50,8 +50,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrbccprb", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrbccprb
+		[AtributoCampo(NomeCampo = "vlrbccprb", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrbccprb
 		{
 			get { return _vlrbccprb; }
 			set
@@ -62,8 +62,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrexcrecbruta", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrexcRecbruta
+		[AtributoCampo(NomeCampo = "vlrexcrecbruta", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrexcRecbruta
 		{
 			get { return _vlrexcRecbruta; }
 			set
@@ -86,8 +86,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventoatividade", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventoAtividade
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventoatividade", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventoAtividade
 		{
 			get { return _idreiNFdeclaRacaoEventoAtividade; }
 			set

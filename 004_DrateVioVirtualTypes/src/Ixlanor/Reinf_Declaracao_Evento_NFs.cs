@@ -9,9 +9,9 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private string _Obs;
 		private string _Seriedocto;
 		private string _numdocto;
-		private int? _vlrBruto;
+		private decimal? _vlrBruto;
 		private DateTime? _DtEmissaoNF;
-		private string _idreiNFdeclaRacaoEventoNFs;
+		private long _idreiNFdeclaRacaoEventoNFs;
 
 		[AtributoCampo(NomeCampo = "obs", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string Obs
@@ -49,8 +49,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrbruto", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrBruto
+		[AtributoCampo(NomeCampo = "vlrbruto", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrBruto
 		{
 			get { return _vlrBruto; }
 			set
@@ -73,8 +73,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventonfs", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventoNFs
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventonfs", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventoNFs
 		{
 			get { return _idreiNFdeclaRacaoEventoNFs; }
 			set

@@ -7,15 +7,15 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	public class Reinf_Declaracao_Evento_NFs_TipoServico : BaseTypes
 	{
 		private string _TipoServico;
-		private int? _vlrAdicional;
-		private int? _vlrBaseret;
-		private int? _vlrRetencao;
-		private int? _vlrServicos15;
-		private int? _vlrServicos20;
-		private int? _vlrServicos25;
-		private int? _vlrnreTprInc;
-		private int? _vlrnretadic;
-		private int? _vlrretsub;
+		private decimal? _vlrAdicional;
+		private decimal? _vlrBaseret;
+		private decimal? _vlrRetencao;
+		private decimal? _vlrServicos15;
+		private decimal? _vlrServicos20;
+		private decimal? _vlrServicos25;
+		private decimal? _vlrnreTprInc;
+		private decimal? _vlrnretadic;
+		private decimal? _vlrretsub;
 
 		[AtributoCampo(NomeCampo = "tiposervico", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string TipoServico
@@ -29,8 +29,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlradicional", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrAdicional
+		[AtributoCampo(NomeCampo = "vlradicional", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrAdicional
 		{
 			get { return _vlrAdicional; }
 			set
@@ -41,8 +41,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrbaseret", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrBaseret
+		[AtributoCampo(NomeCampo = "vlrbaseret", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrBaseret
 		{
 			get { return _vlrBaseret; }
 			set
@@ -53,8 +53,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrretencao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrRetencao
+		[AtributoCampo(NomeCampo = "vlrretencao", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrRetencao
 		{
 			get { return _vlrRetencao; }
 			set
@@ -65,8 +65,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrservicos15", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrServicos15
+		[AtributoCampo(NomeCampo = "vlrservicos15", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrServicos15
 		{
 			get { return _vlrServicos15; }
 			set
@@ -77,8 +77,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrservicos20", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrServicos20
+		[AtributoCampo(NomeCampo = "vlrservicos20", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrServicos20
 		{
 			get { return _vlrServicos20; }
 			set
@@ -89,8 +89,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrservicos25", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrServicos25
+		[AtributoCampo(NomeCampo = "vlrservicos25", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrServicos25
 		{
 			get { return _vlrServicos25; }
 			set
@@ -101,8 +101,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrnretprinc", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrnreTprInc
+		[AtributoCampo(NomeCampo = "vlrnretprinc", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrnreTprInc
 		{
 			get { return _vlrnreTprInc; }
 			set
@@ -113,8 +113,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrnretadic", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrnretadic
+		[AtributoCampo(NomeCampo = "vlrnretadic", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrnretadic
 		{
 			get { return _vlrnretadic; }
 			set
@@ -125,8 +125,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrretsub", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrretsub
+		[AtributoCampo(NomeCampo = "vlrretsub", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrretsub
 		{
 			get { return _vlrretsub; }
 			set

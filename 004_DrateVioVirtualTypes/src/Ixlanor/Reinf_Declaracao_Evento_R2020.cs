@@ -11,12 +11,12 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private string _indObra;
 		private string _nrinscTomador;
 		private string _nrinscestabPrest;
-		private int? _vlrTotalBaseret;
-		private int? _vlrTotalBruto;
-		private int? _vlrTotalnreTprInc;
-		private int? _vlrTotalnretadic;
-		private int? _vlrTotalreTprInc;
-		private int? _vlrTotalretadic;
+		private decimal? _vlrTotalBaseret;
+		private decimal? _vlrTotalBruto;
+		private decimal? _vlrTotalnreTprInc;
+		private decimal? _vlrTotalnretadic;
+		private decimal? _vlrTotalreTprInc;
+		private decimal? _vlrTotalretadic;
 
 		[AtributoCampo(NomeCampo = "tpinsctomador", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string TpinscTomador
@@ -78,8 +78,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalbaseret", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalBaseret
+		[AtributoCampo(NomeCampo = "vlrtotalbaseret", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalBaseret
 		{
 			get { return _vlrTotalBaseret; }
 			set
@@ -90,8 +90,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalbruto", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalBruto
+		[AtributoCampo(NomeCampo = "vlrtotalbruto", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalBruto
 		{
 			get { return _vlrTotalBruto; }
 			set
@@ -102,8 +102,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalnretprinc", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalnreTprInc
+		[AtributoCampo(NomeCampo = "vlrtotalnretprinc", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalnreTprInc
 		{
 			get { return _vlrTotalnreTprInc; }
 			set
@@ -114,8 +114,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalnretadic", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalnretadic
+		[AtributoCampo(NomeCampo = "vlrtotalnretadic", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalnretadic
 		{
 			get { return _vlrTotalnretadic; }
 			set
@@ -126,8 +126,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalretprinc", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalreTprInc
+		[AtributoCampo(NomeCampo = "vlrtotalretprinc", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalreTprInc
 		{
 			get { return _vlrTotalreTprInc; }
 			set
@@ -138,8 +138,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrtotalretadic", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrTotalretadic
+		[AtributoCampo(NomeCampo = "vlrtotalretadic", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrTotalretadic
 		{
 			get { return _vlrTotalretadic; }
 			set

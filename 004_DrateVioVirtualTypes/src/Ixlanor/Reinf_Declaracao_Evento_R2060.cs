@@ -7,10 +7,10 @@ namespace DrateVio.Virtual.Types.Ixlanor
 	public class Reinf_Declaracao_Evento_R2060 : BaseTypes
 	{
 		private string _nrinscestab;
-		private int? _vlrRecbrutATotal;
-		private int? _vlrcpapurTotal;
-		private int? _vlrcprbsuspTotal;
-		private string _Tpinscestab;
+		private decimal? _vlrRecbrutATotal;
+		private decimal? _vlrcpapurTotal;
+		private decimal? _vlrcprbsuspTotal;
+		private int? _Tpinscestab;
 
 		[AtributoCampo(NomeCampo = "nrinscestab", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string nrinscestab
@@ -24,8 +24,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrrecbrutatotal", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrRecbrutATotal
+		[AtributoCampo(NomeCampo = "vlrrecbrutatotal", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrRecbrutATotal
 		{
 			get { return _vlrRecbrutATotal; }
 			set
@@ -36,8 +36,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrcpapurtotal", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrcpapurTotal
+		[AtributoCampo(NomeCampo = "vlrcpapurtotal", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrcpapurTotal
 		{
 			get { return _vlrcpapurTotal; }
 			set
@@ -48,8 +48,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "vlrcprbsusptotal", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? vlrcprbsuspTotal
+		[AtributoCampo(NomeCampo = "vlrcprbsusptotal", TipoSql = "numeric", TamanhoSql = 0, PrimaryKey = false, Decimais = 2, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Decimal)]
+		public decimal? vlrcprbsuspTotal
 		{
 			get { return _vlrcprbsuspTotal; }
 			set
@@ -60,8 +60,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "tpinscestab", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Tpinscestab
+		[AtributoCampo(NomeCampo = "tpinscestab", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? Tpinscestab
 		{
 			get { return _Tpinscestab; }
 			set

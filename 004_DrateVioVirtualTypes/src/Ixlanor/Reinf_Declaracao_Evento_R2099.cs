@@ -16,7 +16,7 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private string _evtassdesPRec;
 		private string _evtassdesPrep;
 		private string _evtcprb;
-		private string _idreiNFdeclaRacaoEventor2099;
+		private long _idreiNFdeclaRacaoEventor2099;
 		private string _nmresp;
 
 		[AtributoCampo(NomeCampo = "comsemmovto", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
@@ -139,8 +139,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099
 		{
 			get { return _idreiNFdeclaRacaoEventor2099; }
 			set

@@ -10,8 +10,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private decimal _vlrcrComl;
 		private decimal _vlrcrComlsusp;
 		private string _crComl;
-		private string _idreiNFdeclaRacaoEventor2099;
-		private string _idreiNFdeclaRacaoEventor2099rComl;
+		private long _idreiNFdeclaRacaoEventor2099;
+		private long _idreiNFdeclaRacaoEventor2099rComl;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
 		public DateTime DtInc
@@ -61,8 +61,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099
 		{
 			get { return _idreiNFdeclaRacaoEventor2099; }
 			set
@@ -73,8 +73,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rcoml", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099rComl
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rcoml", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099rComl
 		{
 			get { return _idreiNFdeclaRacaoEventor2099rComl; }
 			set

@@ -13,8 +13,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private decimal _vlrTotalnretadic;
 		private decimal _vlrTotalreTprInc;
 		private decimal _vlrTotalretadic;
-		private string _idreiNFdeclaRacaoEventor2099;
-		private string _idreiNFdeclaRacaoEventor2099rPrest;
+		private long _idreiNFdeclaRacaoEventor2099;
+		private long _idreiNFdeclaRacaoEventor2099rPrest;
 		private string _nrinscTomador;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
@@ -101,8 +101,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099
 		{
 			get { return _idreiNFdeclaRacaoEventor2099; }
 			set
@@ -113,8 +113,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rprest", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099rPrest
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rprest", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099rPrest
 		{
 			get { return _idreiNFdeclaRacaoEventor2099rPrest; }
 			set

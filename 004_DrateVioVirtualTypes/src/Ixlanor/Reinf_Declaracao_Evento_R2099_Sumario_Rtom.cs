@@ -9,8 +9,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private DateTime _DtInc;
 		private decimal _vlrTotalBaseret;
 		private string _CnpjPrEstador;
-		private string _idreiNFdeclaRacaoEventor2099;
-		private string _idreiNFdeclaRacaoEventor2099rtom;
+		private long _idreiNFdeclaRacaoEventor2099;
+		private long _idreiNFdeclaRacaoEventor2099rtom;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
 		public DateTime DtInc
@@ -48,8 +48,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099
 		{
 			get { return _idreiNFdeclaRacaoEventor2099; }
 			set
@@ -60,8 +60,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtom", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099rtom
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtom", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099rtom
 		{
 			get { return _idreiNFdeclaRacaoEventor2099rtom; }
 			set

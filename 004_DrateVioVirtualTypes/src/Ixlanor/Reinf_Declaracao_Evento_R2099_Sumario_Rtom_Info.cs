@@ -10,8 +10,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private decimal _vlrCRTom;
 		private decimal _vlrCRTomsusp;
 		private string _CRTom;
-		private string _idreiNFdeclaRacaoEventor2099rtom;
-		private string _idreiNFdeclaRacaoEventor2099rtomiNFo;
+		private long _idreiNFdeclaRacaoEventor2099rtom;
+		private long _idreiNFdeclaRacaoEventor2099rtomiNFo;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
 		public DateTime DtInc
@@ -61,8 +61,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtom", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099rtom
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtom", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099rtom
 		{
 			get { return _idreiNFdeclaRacaoEventor2099rtom; }
 			set
@@ -73,8 +73,8 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtominfo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string idreiNFdeclaRacaoEventor2099rtomiNFo
+		[AtributoCampo(NomeCampo = "idreinfdeclaracaoeventor2099rtominfo", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long idreiNFdeclaRacaoEventor2099rtomiNFo
 		{
 			get { return _idreiNFdeclaRacaoEventor2099rtomiNFo; }
 			set

@@ -37,6 +37,13 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
         /// </summary>
         private Configuracao Configuracao => configuracao;
 
+        /// <summary>
+        /// The layout of the documents this handler writes and reads, as the last segment of their
+        /// XML namespaces: the schema classes of v1_04_00 serve every layout (see
+        /// EFDReinf.Serializador), and a handler of another layout gives its own here.
+        /// </summary>
+        protected virtual string Versao => "v1_04_00";
+
         #endregion Atributos
 
 
@@ -276,7 +283,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                             XmlNode responseData = consultasReinf.ConsultaInformacoesConsolidadas(Byte.Parse(eventoFechamento.Tpinsc), eventoFechamento.nrinscContribuinte.Substring(0, 8), eventoFechamento.nrReciboEvento.Trim());
 
                             conexao.WriteLineLog($"ConsultaRetornoFechamento() - Converte Retorno Consulta.", TipoMensagemLog.Debug);
-                            v1_04_00.RetornoTotalizadorContribuinte.Reinf reinfRetorno = DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoTotalizadorContribuinte.Reinf>(responseData);
+                            v1_04_00.RetornoTotalizadorContribuinte.Reinf reinfRetorno = DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoTotalizadorContribuinte.Reinf>(responseData, Versao);
                             // A non-zero cdRetorno records the status and the occurrences on the
                             // batch. The batch and event states are changed only by codes found in
                             // DocumentoEletronicoRetorno for type 168. The document's status
@@ -516,7 +523,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
         {
             conexao.WriteLineLog("TransmiteReinf()", TipoMensagemLog.Debug);
             
-            XmlSerializer serializer = new XmlSerializer(typeof(v1_04_00.EnvioLoteEventos.Reinf));
+            XmlSerializer serializer = DrateVio.Virtual.Services.EFDReinf.EFDReinf.Serializador(typeof(v1_04_00.EnvioLoteEventos.Reinf), Versao);
             MemoryStream memoryStream = new MemoryStream();
             // The writer is not flushed before the stream is rewound. Whatever it has already
             // pushed to the stream is what gets read back and loaded.
@@ -571,7 +578,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             new DrateVio.Virtual.BLL.XmlDocumentoEletronicoLote(conexao).Update(xmlEnvio);
             new DrateVio.Virtual.BLL.DocumentoEletronicoLote(conexao).Update(lote);
 
-            return DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoLoteEventos.Reinf>(retornoProcessamento);
+            return DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoLoteEventos.Reinf>(retornoProcessamento, Versao);
         }
 
         /// <summary>
@@ -632,7 +639,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                     // batch still ends in situacaoFinalLote.
                     foreach(v1_04_00.RetornoLoteEventos.TArquivoReinf arquivo in retornoReinf.retornoLoteEventos.retornoEventos.evento)
                     {
-                        v1_04_00.RetornoTotalizadorEvento.Reinf reinf = DrateVio.Virtual.Util.Helpers.Xml.Deserialize<v1_04_00.RetornoTotalizadorEvento.Reinf>(arquivo.Any.OuterXml);
+                        v1_04_00.RetornoTotalizadorEvento.Reinf reinf = DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoTotalizadorEvento.Reinf>(arquivo.Any, Versao);
 
                         Reinf_Declaracao_Evento eventoLocalizar = new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento(conexao).SelectByIdEvento(this.reinf_Declaracao.idreiNFdeclaRacao, reinf.evtTotal.infoRecEv.idEv);
 
@@ -935,7 +942,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
 
             //Assina.
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             // The id given to the batch entry is the event id set above. Any is the signed
             // document's root element.
@@ -1057,7 +1064,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtServTom.infoServTom.ideEstabObra.idePrestServ.nfs = notasXml.ToArray();
 
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             return new v1_04_00.EnvioLoteEventos.TArquivoeReinf { id = reinf.evtServTom.id, Any = xmlReinf.DocumentElement };
         } //private EnvioLoteEventos.TArquivoeReinf ProcessaR2010(Reinf_Declaracao declaracao, Reinf_Declaracao_Evento evento)
@@ -1160,7 +1167,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtServPrest.infoServPrest.ideEstabPrest.ideTomador.nfs = notasXml.ToArray();
 
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             return new v1_04_00.EnvioLoteEventos.TArquivoeReinf { id = reinf.evtServPrest.id, Any = xmlReinf.DocumentElement };
         } //private EnvioLoteEventos.TArquivoeReinf ProcessaR2020(Reinf_Declaracao declaracao, Reinf_Declaracao_Evento evento)
@@ -1275,7 +1282,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtCPRB.infoCPRB.ideEstab.tipoCod = listaAtividadesEconomicas.ToArray();
 
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             return new v1_04_00.EnvioLoteEventos.TArquivoeReinf { id = reinf.evtCPRB.id, Any = xmlReinf.DocumentElement };
         } //private v1_04_00.EnvioLoteEventos.TArquivoeReinf ProcessaR2060(Reinf_Declaracao declaracao, Reinf_Declaracao_Evento evento)
@@ -1314,7 +1321,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtReabreEvPer.ideContri.nrInsc = Regex.Replace(evento.nrinscContribuinte.Trim(), "[^0-9]", "").Substring(0, 8);
 
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             return new v1_04_00.EnvioLoteEventos.TArquivoeReinf { id = reinf.evtReabreEvPer.id, Any = xmlReinf.DocumentElement };
         } //private v1_04_00.EnvioLoteEventos.TArquivoeReinf ProcessaR2098(Reinf_Declaracao declaracao, Reinf_Declaracao_Evento evento)
@@ -1363,7 +1370,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtFechaEvPer.infoFech.evtServTm = (v1_04_00.EvtFechamento.ReinfEvtFechaEvPerInfoFechEvtServTm)Enum.Parse(typeof(v1_04_00.EvtFechamento.ReinfEvtFechaEvPerInfoFechEvtServTm), r2099.evtServtm, true);
 
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             return new v1_04_00.EnvioLoteEventos.TArquivoeReinf { id = reinf.evtFechaEvPer.id, Any = xmlReinf.DocumentElement };
         } //private v1_04_00.EnvioLoteEventos.TArquivoeReinf ProcessaR2099(Reinf_Declaracao declaracao, Reinf_Declaracao_Evento evento)
@@ -1435,7 +1442,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
             reinf.evtExclusao.infoExclusao.tpEvento = r9000.TpEvento;
             
             DrateVio.Virtual.Services.EFDReinf.EFDReinf efdReinf = new DrateVio.Virtual.Services.EFDReinf.EFDReinf(conexao);
-            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf);
+            XmlDocument xmlReinf = efdReinf.AssinaEvento(declaracao.Grupo, declaracao.Empresa, reinf, Versao);
 
             // The returned entry's id must equal the signed event's id, because the reply is
             // matched back to the stored event by this id.
