@@ -2953,3 +2953,9 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+-- Apisul (freight payment): an instalment's situation as its administrator reports it and the internal one
+-- (BLL.PEF.Parcela.AtualizaSituacao), and the day an account payable was paid (BLL.ContaAPagar.PefPago).
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaointerna int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoadministradora varchar;
+alter table pagamentoeletronicofrete_parcela add column if not exists dtpagamento timestamp;
+alter table contaapagar add column if not exists dtpagamento timestamp;

@@ -33,6 +33,22 @@ namespace DrateVio.Virtual.BLL
                        where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and sequenciacontaapagar = @sequencia",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("sequencia", pSequencia)));
         }
+        /// <summary>Whether the account payable is an instalment of a freight contract.</summary>
+        public static bool Exists(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia)
+        {
+            return ObterSequenciaPEF(pConexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia) != 0;
+        }
+
+        /// <summary>Whether the contract has instalments and every one's account payable is paid (contaapagar.dtpagamento).</summary>
+        public static bool PefPago(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            using (var lContaAPagar = new ContaAPagar(pConexao))
+                return Convert.ToBoolean(lContaAPagar.Escalar(
+                    @"select count(*) > 0 and count(*) = count(c.dtpagamento) from pagamentoeletronicofrete_parcela p
+                        left join contaapagar c on c.grupo = p.grupo and c.empresa = p.empresa and c.filial = p.filial and c.unidade = p.unidade and c.sequencia = p.sequenciacontaapagar
+                       where p.grupo = @grupo and p.empresa = @empresa and p.sequencia = @sequencia",
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF)));
+        }
         #endregion
     }
 }

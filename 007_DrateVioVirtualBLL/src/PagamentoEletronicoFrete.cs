@@ -18,6 +18,20 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Select
+        /// <summary>Asks Select for a column beyond the default ones.</summary>
+        public PagamentoEletronicoFrete AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>Whether the company has the contract.</summary>
+        public static bool Exists(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            using (var lContrato = new PagamentoEletronicoFrete(pConexao))
+                return lContrato.Select(pGrupo, pEmpresa, pSequenciaPEF).Sequencia != 0;
+        }
+
         /// <summary>The contract; Sequencia 0 when there is none.</summary>
         public Types.PagamentoEletronicoFrete Select(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {

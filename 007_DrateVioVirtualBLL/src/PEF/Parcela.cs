@@ -73,6 +73,28 @@ namespace DrateVio.Virtual.BLL.PEF
                     "update contaapagar set usuariomark = null where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade and sequencia = @sequencia",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("sequencia", pSequencia));
         }
+        /// <summary>The internal situation of an instalment that the administrator reports as pSituacaoAdministradora (administradorapef_situacao, tipo "Parcela"); a situation with none throws.</summary>
+        public static PEFEnums.SituacaoDrateVioPagamento ObterSituacaoInterna(PelvivioConnection pConexao, string pSituacaoAdministradora, PEFEnums.Adiministradora pAdministradora, string pVersao)
+        {
+            return (PEFEnums.SituacaoDrateVioPagamento)new AdministradoraPEF_Situacao(pConexao).ObterSituacaoInterna("Parcela", pSituacaoAdministradora, pAdministradora, pVersao);
+        }
+
+        /// <summary>
+        /// Writes on the contract's instalment that is the branch's account payable pSequencia the situation the
+        /// administrator pAdministradora reported and its internal one; pDataPagamento, when given, is the day it was paid.
+        /// </summary>
+        public static void AtualizaSituacao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia, PEFEnums.Adiministradora pAdministradora, int pSituacaoInterna, string pSituacaoAdministradora, DateTime? pDataPagamento)
+        {
+            using (var lParcela = new Parcela(pConexao))
+                lParcela.Executar(
+                    @"update pagamentoeletronicofrete_parcela p set situacaointerna = @situacaointerna, situacaoadministradora = @situacaoadministradora,
+                             dtpagamento = coalesce(@dtpagamento, p.dtpagamento)
+                       where p.grupo = @grupo and p.empresa = @empresa and p.filial = @filial and p.unidade = @unidade and p.sequenciacontaapagar = @sequencia
+                         and exists (select 1 from pagamentoeletronicofrete f where f.grupo = p.grupo and f.empresa = p.empresa and f.sequencia = p.sequencia and f.administradora = @administradora)",
+                    Parametro("situacaointerna", pSituacaoInterna), Parametro("situacaoadministradora", pSituacaoAdministradora), Parametro("dtpagamento", pDataPagamento),
+                    Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                    Parametro("sequencia", pSequencia), Parametro("administradora", (int)pAdministradora));
+        }
         #endregion
     }
 }

@@ -16,7 +16,7 @@ using System.Web.Services.Protocols;
 using System.Xml;
 using System.ServiceModel;
 using System.Security.Cryptography.X509Certificates;
-using DrateVio.Virtual.Services.Shared.Enums;
+using static DrateVio.Virtual.Services.Shared.Enums;
 
 using ApisulNovo = DrateVio.Virtual.Services.WS.PEF.Apisul;
 using ApisulAntigo = DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo;
@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         // The administrator's instalment status is mapped to the internal status for the layout
         // version held in the loaded configuration. The configuration must therefore be loaded
         // before this line.
-        retorno.CodigoSituacaoDrateVio = (int)Parcela.ObterSituacaoInterna(this.conexao, retornoAdministradora.StatusParcelaConsultada, Adiministradora.Apisul, this.configuracao.Versao);
+        retorno.CodigoSituacaoDrateVio = (int)BLL.PEF.Parcela.ObterSituacaoInterna(this.conexao, retornoAdministradora.StatusParcelaConsultada, Adiministradora.Apisul, this.configuracao.Versao);
         retorno.CodigoSituacaoAdministradora = retornoAdministradora.StatusParcelaConsultada;
         retorno.SituacaoEnvio = SituacaoEnvio.OK;
       }
@@ -87,7 +87,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       {
         // CodigoSituacaoDrateVio is left as constructed here. The synchronisation methods that
         // test it see that starting value.
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         // The inner exception is formatted after a tab. When there is none, the message ends with
         // an empty field.
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
@@ -122,7 +122,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
         // Envia o arquivo ao Web Service e processa o retorno
         RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments2, TipoProcessamento.CancelarOperacao, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.CancelarOperacaoTransporte);
-        ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.CancelarOperacao, retornoAdministradora, true);
+        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.CancelarOperacao, retornoAdministradora, true);
 
         // Preenche o retorno da Operação
         retorno.MensagemCompleta = retornoAdministradora.MensagemCompleta;
@@ -137,7 +137,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       }
       catch (Exception ex)
       {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.CodigoSituacaoDrateVio = (int)SituacaoDrateVioFretePagamento.Erro;
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
       }
@@ -168,7 +168,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         retorno.IdViagemAdministradora = retornoAdministradora.IdViagemAdministradora;
         // Trips are mapped with ContratoFrete, while instalments are mapped with Parcela. Both use
         // the configured layout version.
-        retorno.CodigoSituacaoDrateVio = (int)ContratoFrete.ObterSituacaoInterna(this.conexao, retornoAdministradora.StatusViagemConsultada, Adiministradora.Apisul, this.configuracao.Versao);
+        retorno.CodigoSituacaoDrateVio = (int)BLL.PEF.ContratoFrete.ObterSituacaoInterna(this.conexao, retornoAdministradora.StatusViagemConsultada, Adiministradora.Apisul, this.configuracao.Versao);
         retorno.CodigoSituacaoAdministradora = retornoAdministradora.StatusViagemConsultada;
         retorno.SituacaoEnvio = SituacaoEnvio.OK;
         retorno.NumeroProtocolo = retornoAdministradora.NumeroProtocolo;
@@ -178,7 +178,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       }
       catch (Exception ex)
       {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
       }
       return retorno;
@@ -312,7 +312,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       }
 
       // Processa o Retorno do Web Service
-      ContratoFrete.ValidarRetornoAdministradora(resultadoProcessamento, this.conexao, pTipoProcessamento, pArguments.Grupo, pArguments.Empresa, pArguments.SequenciaPEF);
+      BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(resultadoProcessamento, this.conexao, pTipoProcessamento, pArguments.Grupo, pArguments.Empresa, pArguments.SequenciaPEF);
 
       return resultadoProcessamento;
     }
@@ -330,7 +330,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
       #region --> Realiza chamada do Web Service
       // The URL is read per call from the database, for the configured emission environment.
-      String urlWebServices = ContratoFrete.PegaUrlWebService(this.conexao, Adiministradora.Apisul, this.configuracao.AmbienteEmissao, Operacao.Envio);
+      String urlWebServices = BLL.PEF.ContratoFrete.PegaUrlWebService(this.conexao, Adiministradora.Apisul, this.configuracao.AmbienteEmissao, Operacao.Envio);
 
       BasicHttpBinding wsBinding = new BasicHttpBinding();
       wsBinding.HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard;
@@ -577,7 +577,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       RetornoWSAdministradora retorno = new RetornoWSAdministradora(Adiministradora.Apisul);
 
       #region --> Realiza chamada do Web Service
-      String urlWebServices = ContratoFrete.PegaUrlWebService(this.conexao, Adiministradora.Apisul, this.configuracao.AmbienteEmissao, Operacao.Envio);
+      String urlWebServices = BLL.PEF.ContratoFrete.PegaUrlWebService(this.conexao, Adiministradora.Apisul, this.configuracao.AmbienteEmissao, Operacao.Envio);
 
       BasicHttpBinding wsBinding = new BasicHttpBinding();
       wsBinding.HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.StrongWildcard;
@@ -837,7 +837,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments, TipoProcessamento.EncerrarOperacaoTransporte, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.EncerrarOperacaoTransporte);
         // This call passes false as the last flag, while declaring, rectifying and cancelling pass
         // true.
-        ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.EncerrarOperacaoTransporte, retornoAdministradora, false);
+        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.EncerrarOperacaoTransporte, retornoAdministradora, false);
 
         // Preenche o retorno da Operação
         retorno.MensagemCompleta = retornoAdministradora.MensagemCompleta;
@@ -849,7 +849,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         // For a closing the protocol reported is the closing protocol.
         retorno.NumeroProtocolo = retornoAdministradora.NumeroProtocoloEncerramento;
       } catch (Exception ex) {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.CodigoSituacaoDrateVio = (int) SituacaoDrateVioFretePagamento.Erro;
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
       }
@@ -875,7 +875,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
         // Envia o arquivo ao Web Service e processa o retorno
         RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments, TipoProcessamento.RetificarOperacao, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.RetificarOperacaoTransporte);
-        ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.RetificarOperacao, retornoAdministradora, true);
+        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.RetificarOperacao, retornoAdministradora, true);
 
         // The synchronisation result replaces retorno, so SituacaoEnvio and the status codes come
         // from the fresh ConsultarCIOT. MensagemCompleta and NumeroProtocolo are then overwritten
@@ -886,7 +886,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         retorno.MensagemCompleta = retornoAdministradora.MensagemCompleta;
         retorno.NumeroProtocolo = retornoAdministradora.NumeroProtocolo;
       } catch (Exception ex) {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.CodigoSituacaoDrateVio = (int) SituacaoDrateVioFretePagamento.Erro;
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
       }
@@ -956,7 +956,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         this.SaveXml(DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.DeclararOperacaoTransporte, pSequenciaPEF.ToString(), (XmlDocument)rwsAdministradora.ArquivoEnvio, (XmlDocument)rwsAdministradora.ArquivoRetorno);
 
         // Processa o retorno da Administradora
-        ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.DeclararOperacao, rwsAdministradora, true);
+        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.DeclararOperacao, rwsAdministradora, true);
 
         // Preenche o retorno da Operação
         retorno.MensagemCompleta = rwsAdministradora.MensagemCompleta;
@@ -971,13 +971,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       {
         // The administrator's own rejection is reported with its message alone. This handler must
         // stay ahead of the general one, which appends the inner exception.
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.CodigoSituacaoDrateVio = (int) SituacaoDrateVioFretePagamento.Erro;
         retorno.MensagemCompleta = ex.Message;
       }
       catch (Exception ex)
       {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.CodigoSituacaoDrateVio = (int) SituacaoDrateVioFretePagamento.Erro;
         retorno.MensagemCompleta = string.Format("{0}\t{1}", ex.Message, ex.InnerException);
       }
@@ -1061,7 +1061,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 this.SincronizarContratoFrete(pGrupo, pEmpresa, pSequenciaPEF);
               else
               {
-                retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retorno.MensagemCompleta = retEncerrar.MensagemCompleta;
               }
             }
@@ -1075,7 +1075,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         retorno.GrupoPEF = pGrupo;
         retorno.EmpresaPEF = pEmpresa;
         retorno.SequenciaPEF = pSequenciaPEF;
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.MensagemCompleta = ex.Message;
         return retorno;
       }
@@ -1109,13 +1109,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         // The internal status is applied to the instalment only when it is zero or greater. On a
         // failed query the code keeps whatever value RetornoWSDrateVio starts with.
         if (retorno.CodigoSituacaoDrateVio >= 0) {
-          Parcela.AtualizaSituacao(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, Adiministradora.Apisul, retorno.CodigoSituacaoDrateVio, retorno.CodigoSituacaoAdministradora, null);
+          BLL.PEF.Parcela.AtualizaSituacao(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, Adiministradora.Apisul, retorno.CodigoSituacaoDrateVio, retorno.CodigoSituacaoAdministradora, null);
           retorno.SituacaoEnvio = SituacaoEnvio.OK;
         }
       }
       catch (Exception ex)
       {
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.MensagemCompleta = ex.Message;
         return retorno;
       }
@@ -1151,22 +1151,22 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         // other status, and any failure, unmarks the instalment instead.
         if (retorno.CodigoSituacaoDrateVio == (int)SituacaoDrateVioPagamento.Pago) // operação realizada
         {
-          Parcela.AtualizaSituacao(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, Adiministradora.Apisul, retorno.CodigoSituacaoDrateVio, retorno.CodigoSituacaoAdministradora, null);
+          BLL.PEF.Parcela.AtualizaSituacao(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia, Adiministradora.Apisul, retorno.CodigoSituacaoDrateVio, retorno.CodigoSituacaoAdministradora, null);
           retorno.SituacaoEnvio = SituacaoEnvio.OK;
           // The result of the contract synchronisation is not merged into retorno. Its errors do
           // not change this method's result.
           this.SincronizarContratoFrete(pGrupo, pEmpresa, retorno.SequenciaPEF);
         }else
         {
-          Parcela.Desmarcar(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
+          BLL.PEF.Parcela.Desmarcar(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
         }
       }
       catch (Exception ex)
       {
         // Desmarca a Parcela para que não impeça a sincronização
-        Parcela.Desmarcar(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
+        BLL.PEF.Parcela.Desmarcar(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pSequencia);
         // Não faz nada, sincronização continua.
-        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
         retorno.MensagemCompleta = ex.Message;
         return retorno;
       }

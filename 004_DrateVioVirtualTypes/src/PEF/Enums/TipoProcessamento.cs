@@ -72,6 +72,13 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ManterViagem = 64,
 		ProcessadoCIOT = 65,
 		RegistrarOperacaoViagem = 66,
-		BaixarViagem = 67
+		BaixarViagem = 67,
+		CancelarOperacao = 68,
+		ConsultarCIOT = 69,
+		ConsultarPagamento = 70,
+		DeclararOperacao = 71,
+		EncerrarOperacao = 72,
+		EncerrarOperacaoTransporte = 73,
+		RetificarOperacao = 74
 	}
 }
