@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// validation of the response, are caught and returned as an Erro result with the exception
         /// message, so callers never see an exception from here.
         /// </summary>
-        public RetornoWSDrateVio ManterOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int32 pSequencia, Int64 pSequenciaPEF, Types.PEF.PEF pPef, Parcela pParcela)
+        public RetornoWSDrateVio ManterOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int32 pSequencia, Int64 pSequenciaPEF, Types.PEF.PEF pPef, Types.PEF.Parcela pParcela)
         {
             new BLL.PEF.GPSPamcary.Parcela(pelvivioConnection);
 
@@ -177,7 +177,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// IDViagemAdministradora. It carries values, taxes, one parcel operation and the trip
         /// documents.
         /// </summary>
-        private ManterOperacaoViagemRequest GerarXMLManterOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int64 pSequencia, Types.PEF.PEF pPef, Parcela pParcela)
+        private ManterOperacaoViagemRequest GerarXMLManterOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int64 pSequencia, Types.PEF.PEF pPef, Types.PEF.Parcela pParcela)
         {
             ManterOperacaoViagemRequest lxcEnvio = new ManterOperacaoViagemRequest();
 
@@ -213,7 +213,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <summary>
         /// Always returns a list with exactly one operation, built for the given parcel.
         /// </summary>
-        private List<ManterOperacaoViagemRequestOperacaoViagem> ManterOperacaoViagemRequestOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int64 pSequencia, Types.PEF.PEF pPef, Parcela pParcela)
+        private List<ManterOperacaoViagemRequestOperacaoViagem> ManterOperacaoViagemRequestOperacaoViagem(Int32 pGrupo, Int32 pEmpresa, Int32 pFilial, Int32 pUnidade, Int64 pSequencia, Types.PEF.PEF pPef, Types.PEF.Parcela pParcela)
         {
             List<ManterOperacaoViagemRequestOperacaoViagem> lxcOperacaoViagem = null;
             if (lxcOperacaoViagem == null)
@@ -259,7 +259,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// The event code pairs with the operation code chosen above. RECALCULOPEF gives ADF with
         /// TRF, CalculoPEF gives LSF with TSF, and any other type gives LSF with OCV.
         /// </summary>
-        private List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> ManterOperacaoViagemRequestOperacaoViagemEventoOperacao(Parcela pParcela)
+        private List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> ManterOperacaoViagemRequestOperacaoViagemEventoOperacao(Types.PEF.Parcela pParcela)
         {
             List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> lxcRetorno = new List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao>();
 

@@ -24,7 +24,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         public RetornoWSDrateVio ManterViagem(long pSequenciaPEF)
         {
 
-            PEF pef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection,
+            PEF pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection,
                 this.grupo, this.empresa, pSequenciaPEF, (int)TipoCadastroPEF.CadastroViagem);
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true)
@@ -280,7 +280,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // error message from the provider is turned into an exception.
                 if (String.IsNullOrEmpty(pef.NumeroCIOT))
                 {
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pef.SequenciaPEF),
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pef.SequenciaPEF),
                         !bIsAlteracaoViagem ? TipoProcessamento.ManterViagem : TipoProcessamento.AlterarViagem, ret, true);
                 }
                 else

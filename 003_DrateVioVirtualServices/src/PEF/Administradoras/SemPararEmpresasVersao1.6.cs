@@ -132,7 +132,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.EmpresaPEF = pEmpresa;
                 retorno.SequenciaPEF = pSequenciaPEF;
 
-                Types.PEF.PEF cPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                Types.PEF.PEF cPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
                 // An authentication failure is returned as is. It skips the catch block, so the
                 // installment is not unmarked here.
                 RetornoWSDrateVio cProcessarAutenticacao = AutenticarCliente(pSequenciaPEF, (int)cPef.Administradora);
@@ -193,7 +193,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 SaveXml("RegistrarOperacaoViagem", cPef.SequenciaPEF.ToString(), (XmlDocument)cRetornoWS.ArquivoEnvio, (XmlDocument)cRetornoWS.ArquivoRetorno);
                 BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pGrupo, pEmpresa, retorno.SequenciaPEF, Enums.Adiministradora.SemParar_Empresas_Versao_1,
                                                            Enums.TipoProcessamento.RegistrarOperacaoViagem, null, cRetornoWS.ArquivoEnvio, cRetornoWS.ArquivoRetorno, true);
-                ContratoFrete.ValidarRetornoAdministradora(cRetornoWS, pelvivioConnection, Enums.TipoProcessamento.RegistrarOperacaoViagem, pGrupo, pEmpresa, retorno.SequenciaPEF);
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(cRetornoWS, pelvivioConnection, Enums.TipoProcessamento.RegistrarOperacaoViagem, pGrupo, pEmpresa, retorno.SequenciaPEF);
                 // Descriptions are appended with no separator, and after any text already in
                 // MensagemCompleta.
                 cRetornoWS.Mensagens.ForEach(x => retorno.MensagemCompleta += x.Descricao);

@@ -22,7 +22,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // When no contract is passed in, it is loaded from this object's grupo and empresa.
             if (pPef == null)
-                pPef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
 
             var retorno = new RetornoWSDrateVio(true);
             retorno.GrupoPEF = pPef.Grupo;
@@ -359,7 +359,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             // When no contract is passed in, it is loaded from this object's grupo and empresa.
             if (pef == null)
-                pef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
 
             var retorno = new RetornoWSDrateVio(true);
             retorno.GrupoPEF = pef.Grupo;

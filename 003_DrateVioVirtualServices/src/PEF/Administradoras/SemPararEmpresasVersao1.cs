@@ -230,7 +230,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The outcome is persisted before the status is set. If the call throws, the
                     // catch block turns the whole cancellation into a failure, even though the
                     // provider already answered.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pef.SequenciaPEF, pMotivoCancelamento), Types.PEF.Enums.TipoProcessamento.CancelarViagem, retorno, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pef.SequenciaPEF, pMotivoCancelamento), Types.PEF.Enums.TipoProcessamento.CancelarViagem, retorno, true);
 
                     retorno.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
 
@@ -385,7 +385,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 this.SaveXml("ConsultarViagens", pPef.SequenciaPEF.ToString(), (XmlDocument)retorno.ArquivoEnvio, (XmlDocument)retorno.ArquivoRetorno);
 
-                ContratoFrete.ValidarRetornoAdministradora(retorno, pelvivioConnection, Types.PEF.Enums.TipoProcessamento.ConsultarViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(retorno, pelvivioConnection, Types.PEF.Enums.TipoProcessamento.ConsultarViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
 
                 retorno.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
 
@@ -518,7 +518,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 this.SaveXml("DetalharViagem", pPef.SequenciaPEF.ToString(), (XmlDocument)retorno.ArquivoEnvio, (XmlDocument)retorno.ArquivoRetorno);
 
-                ContratoFrete.ValidarRetornoAdministradora(retorno, pelvivioConnection, Types.PEF.Enums.TipoProcessamento.DetalharViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(retorno, pelvivioConnection, Types.PEF.Enums.TipoProcessamento.DetalharViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
 
                 retorno.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
 

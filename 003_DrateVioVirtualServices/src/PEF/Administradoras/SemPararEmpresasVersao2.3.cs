@@ -70,7 +70,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// Informaçõe de parcela, documentos e impostos são enviados ao sem parar para que ele faça o pagamento
         /// </summary>
         /// <returns>Retorno da Administradora</returns>
-        public RetornoWSDrateVio ManterOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia, long pSequenciaPEF, PEF pPef, Parcela pParcela)
+        public RetornoWSDrateVio ManterOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pSequencia, long pSequenciaPEF, PEF pPef, Types.PEF.Parcela pParcela)
         {
             DrateVio.Virtual.BLL.PEF.GPSPamcary.Parcela oBLL_PEF_Parcela = new DrateVio.Virtual.BLL.PEF.GPSPamcary.Parcela(this.pelvivioConnection);
             RetornoWSDrateVio oRetornoWSDrateVio = new RetornoWSDrateVio(true)
@@ -157,7 +157,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return oRetornoWSDrateVio;
         }
 
-        private ManterOperacaoViagemRequest GerarXMLManterOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, PEF pPef, Parcela pParcela)
+        private ManterOperacaoViagemRequest GerarXMLManterOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, PEF pPef, Types.PEF.Parcela pParcela)
         {
             ManterOperacaoViagemRequest manterOperacaoViagemRequest = new ManterOperacaoViagemRequest();
             manterOperacaoViagemRequest.IdentificacaoIntegracao = this.IdentificacaoIntegracao("1.00");
@@ -184,7 +184,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return manterOperacaoViagemRequest;
         }
 
-        private List<ManterOperacaoViagemRequestOperacaoViagem> ManterOperacaoViagemRequestOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, PEF pPef, Parcela pParcela)
+        private List<ManterOperacaoViagemRequestOperacaoViagem> ManterOperacaoViagemRequestOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, PEF pPef, Types.PEF.Parcela pParcela)
         {
             List<ManterOperacaoViagemRequestOperacaoViagem> listaRetorno = null;
             if (listaRetorno == null)
@@ -219,7 +219,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return listaRetorno;
         }
 
-        private List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> ManterOperacaoViagemRequestOperacaoViagemEventoOperacao(Parcela pParcela)
+        private List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> ManterOperacaoViagemRequestOperacaoViagemEventoOperacao(Types.PEF.Parcela pParcela)
         {
             List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao> pOperacao = new List<ManterOperacaoViagemRequestOperacaoViagemEventoOperacao>();
 

@@ -283,7 +283,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         private List<ArrayOfOperacaoViagemOperacaoViagem> ListaOperacaoViagemFRE(PEF pPef)
         {
             List<ArrayOfOperacaoViagemOperacaoViagem> lOperacaoViagemList = null;
-            foreach (Parcela lParcela in pPef.Parcelas)
+            foreach (Types.PEF.Parcela lParcela in pPef.Parcelas)
             {
                 if (lOperacaoViagemList == null)
                     lOperacaoViagemList = new List<ArrayOfOperacaoViagemOperacaoViagem>();
@@ -328,7 +328,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return lOperacaoViagemList;
         }
 
-        private List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> ListaOperacaoViagemEventoOperacaoFRE(Parcela pParcela)
+        private List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> ListaOperacaoViagemEventoOperacaoFRE(Types.PEF.Parcela pParcela)
         {
             List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> lOperacaoViagemEventoOperacaoList = new List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao>();
             ArrayOfOperacaoViagemOperacaoViagemEventoOperacao lEventoOperacao = new ArrayOfOperacaoViagemOperacaoViagemEventoOperacao();
@@ -373,7 +373,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return lOperacaoViagemRDFList;
         }
 
-        private List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> ListaOperacaoViagemEventoOperacaoRDF(List<Parcela> pParcelas)
+        private List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> ListaOperacaoViagemEventoOperacaoRDF(List<Types.PEF.Parcela> pParcelas)
         {
             List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao> lOperacaoViagemEventoOperacaoList = new List<ArrayOfOperacaoViagemOperacaoViagemEventoOperacao>();
             ArrayOfOperacaoViagemOperacaoViagemEventoOperacao lEventoOperacao = new ArrayOfOperacaoViagemOperacaoViagemEventoOperacao();
@@ -384,7 +384,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             lEventoOperacao.QuantidadeEvento = pParcelas.Count();
             lEventoOperacao.QuantidadeEventoSpecified = true;
             lOperacaoViagemEventoOperacaoList.Add(lEventoOperacao);
-            foreach (Parcela loParcela in pParcelas)
+            foreach (Types.PEF.Parcela loParcela in pParcelas)
             {
                 ArrayOfOperacaoViagemOperacaoViagemEventoOperacao lEventoOperacaoParcela = new ArrayOfOperacaoViagemOperacaoViagemEventoOperacao();
                 lEventoOperacaoParcela.CodigoEventoOperacao = "PAR";

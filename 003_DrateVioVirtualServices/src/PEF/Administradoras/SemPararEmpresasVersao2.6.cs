@@ -99,7 +99,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         // Convert.ToInt64 throws on a non-numeric reference. The catch below then
                         // logs it and stops, so any operations after it in the list are not
                         // stored.
-                        Parcela parcela = pPef.Parcelas.Where((Parcela x) => x.IDParcelaPEF == Convert.ToInt64(documentoRefOperacao)).FirstOrDefault();
+                        Types.PEF.Parcela parcela = pPef.Parcelas.Where((Types.PEF.Parcela x) => x.IDParcelaPEF == Convert.ToInt64(documentoRefOperacao)).FirstOrDefault();
                         // The installment sequence is needed to select the database row, so
                         // installments without one are left untouched.
                         if (parcela != null && parcela.sequenciaparcela.HasValue)
@@ -148,7 +148,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 {
                     return retornoWSDrateVio2;
                 }
-                Parcela parcela2 = pef.Parcelas.Where((Parcela x) => x.Grupo == pGrupo && x.Empresa == pEmpresa && x.Filial == pFilial && x.Unidade == pUnidade && x.SequenciaContaAPagar == pSequencia).FirstOrDefault();
+                Types.PEF.Parcela parcela2 = pef.Parcelas.Where((Types.PEF.Parcela x) => x.Grupo == pGrupo && x.Empresa == pEmpresa && x.Filial == pFilial && x.Unidade == pUnidade && x.SequenciaContaAPagar == pSequencia).FirstOrDefault();
                 if (parcela2 == null)
                 {
                     throw new Exception("Processo Abortado! Parcela não encontrada.");
@@ -225,7 +225,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return retornoWSDrateVio;
         }
 
-        private RegistrarOperacaoViagemRequest GerarXMLRegistrarOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, Types.PEF.PEF pPef, Parcela pParcela)
+        private RegistrarOperacaoViagemRequest GerarXMLRegistrarOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, Types.PEF.PEF pPef, Types.PEF.Parcela pParcela)
         {
             return new RegistrarOperacaoViagemRequest
             {
@@ -235,7 +235,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             };
         }
 
-        private List<RegistrarOperacaoViagemRequestRegistroOperacaoViagem> RegistrarOperacaoViagemRequestRegistroOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, Types.PEF.PEF pPef, Parcela pParcela)
+        private List<RegistrarOperacaoViagemRequestRegistroOperacaoViagem> RegistrarOperacaoViagemRequestRegistroOperacaoViagem(int pGrupo, int pEmpresa, int pFilial, int pUnidade, long pSequencia, Types.PEF.PEF pPef, Types.PEF.Parcela pParcela)
         {
             // One installment produces a list with a single operation, which is then turned into
             // the request array.
@@ -275,7 +275,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return list;
         }
 
-        private RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao(Parcela pParcela)
+        private RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao(Types.PEF.Parcela pParcela)
         {
             RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao registrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao = new RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao();
             // Cargo maps to "TSF" and advance maps to "TRF". Any other calculation type falls back

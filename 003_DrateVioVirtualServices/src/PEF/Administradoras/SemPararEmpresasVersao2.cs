@@ -179,7 +179,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         #region Cancelar Viagem
         public RetornoWSDrateVio CancelarViagem(long pSequenciaPEF, string pMotivoCancelamento)
         {
-            PEF vPef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+            PEF vPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true);
             retorno.GrupoPEF = vPef.Grupo;
@@ -240,7 +240,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Order: the XML is saved before the result is processed. This way the exchange is
                 // still on disk if ProcessarRetornoAdministradora throws.
                 SaveXml("CancelarViagem", vPef.SequenciaPEF.ToString(), (XmlDocument)retornoADM.ArquivoEnvio, (XmlDocument)retornoADM.ArquivoRetorno);
-                ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
                     new ArgumentContainter(grupo, empresa, vPef.SequenciaPEF, pMotivoCancelamento), Enums.TipoProcessamento.CancelarViagem,
                     retornoADM, true);
 
@@ -356,7 +356,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // database read. It is loaded only when null.
             if (object.ReferenceEquals(pPef, null))
             {
-                pPef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             }
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true);
@@ -388,7 +388,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 #endregion
 
                 SaveXml("ConsultarViagens", pPef.SequenciaPEF.ToString(), (XmlDocument)retornoADM.ArquivoEnvio, (XmlDocument)retornoADM.ArquivoRetorno);
-                ContratoFrete.ValidarRetornoAdministradora(retornoADM, this.pelvivioConnection,
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(retornoADM, this.pelvivioConnection,
                     Enums.TipoProcessamento.BaixarViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
 
                 retornoADM.Mensagens.ForEach(x => retorno.MensagemCompleta += x.Descricao);
@@ -486,7 +486,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             if (object.ReferenceEquals(pPef, null))
             {
-                pPef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
+                pPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, grupo, empresa, pSequenciaPEF, 1);
             }
 
             RetornoWSDrateVio retorno = new RetornoWSDrateVio(true);
@@ -520,7 +520,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 #endregion
 
                 SaveXml("DetalharViagem", pPef.SequenciaPEF.ToString(), (XmlDocument)retornoADM.ArquivoEnvio, (XmlDocument)retornoADM.ArquivoRetorno);
-                ContratoFrete.ValidarRetornoAdministradora(retornoADM, this.pelvivioConnection,
+                BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(retornoADM, this.pelvivioConnection,
                     Enums.TipoProcessamento.ConsultarViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
 
                 retornoADM.Mensagens.ForEach(x => retorno.MensagemCompleta += x.Descricao);
