@@ -73,12 +73,12 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ProcessadoCIOT = 65,
 		RegistrarOperacaoViagem = 66,
 		BaixarViagem = 67,
-		CancelarOperacao = 68,
-		ConsultarCIOT = 69,
-		ConsultarPagamento = 70,
-		DeclararOperacao = 71,
-		EncerrarOperacao = 72,
-		EncerrarOperacaoTransporte = 73,
-		RetificarOperacao = 74
+		CancelarOperacao = 77,
+		ConsultarCIOT = 78,
+		ConsultarPagamento = 79,
+		DeclararOperacao = 80,
+		EncerrarOperacao = 81,
+		EncerrarOperacaoTransporte = 82,
+		RetificarOperacao = 83
 	}
 }
