@@ -3146,3 +3146,9 @@ create table if not exists aboutvalsalio (
 );
 alter table documentoeletronicolote_ocorrencia add column if not exists codigoretorno varchar;
 alter table documentoeletronicolote_ocorrencia add column if not exists descricaoretorno varchar;
+-- Apisul (freight payment): an instalment's situation as its administrator reports it and the internal one
+-- (BLL.PEF.Parcela.AtualizaSituacao), and the day an account payable was paid (BLL.ContaAPagar.PefPago).
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaointerna int4;
+alter table pagamentoeletronicofrete_parcela add column if not exists situacaoadministradora varchar;
+alter table pagamentoeletronicofrete_parcela add column if not exists dtpagamento timestamp;
+alter table contaapagar add column if not exists dtpagamento timestamp;

@@ -72,6 +72,13 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ManterViagem = 64,
 		ProcessadoCIOT = 65,
 		RegistrarOperacaoViagem = 66,
-		BaixarViagem = 67
+		BaixarViagem = 67,
+		CancelarOperacao = 77,
+		ConsultarCIOT = 78,
+		ConsultarPagamento = 79,
+		DeclararOperacao = 80,
+		EncerrarOperacao = 81,
+		EncerrarOperacaoTransporte = 82,
+		RetificarOperacao = 83
 	}
 }
