@@ -35,7 +35,7 @@ namespace DrateVio.Virtual.Types
 		private string _MarcaVeiculo;
 		private string _Modelo;
 		private string _ModeloVeiculo;
-		private int _NumeroChassi;
+		private string _NumeroChassi;
 		private int _NumeroTerminal;
 		private string _PaisEmplacamento;
 		private string _PlacaCarreta;
@@ -399,8 +399,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numerochassi", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int NumeroChassi
+		[AtributoCampo(NomeCampo = "numerochassi", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string NumeroChassi
 		{
 			get { return _NumeroChassi; }
 			set

@@ -614,34 +614,34 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// with it; order is tractor, then trailers 1, 2 and 3, and empty trailer slots are
         /// skipped.
         /// </summary>
-        private List<Veiculo> Veiculos(DrateVio.Virtual.Types.PEF.PEF pef)
+        private List<WS.PEF.efrete3.Veiculo> Veiculos(DrateVio.Virtual.Types.PEF.PEF pef)
         {
-            List<Veiculo> veiculos = null;
+            List<WS.PEF.efrete3.Veiculo> veiculos = null;
             //
             if (!string.IsNullOrEmpty(pef.PlacaVeiculo))
             {
-                veiculos = new List<Veiculo>();
-                Veiculo veiculo = new Veiculo();
+                veiculos = new List<WS.PEF.efrete3.Veiculo>();
+                WS.PEF.efrete3.Veiculo veiculo = new WS.PEF.efrete3.Veiculo();
                 veiculo.Placa = pef.PlacaVeiculo;
                 veiculos.Add(veiculo);
                 //
                 if (!string.IsNullOrEmpty(pef.PlacaCarreta1))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete3.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta1;
                     veiculos.Add(veiculo);
                 }
                 //
                 if (!string.IsNullOrEmpty(pef.PlacaCarreta2))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete3.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta2;
                     veiculos.Add(veiculo);
                 }
                 //
                 if (!string.IsNullOrEmpty(pef.PlacaCarreta3))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete3.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta3;
                     veiculos.Add(veiculo);
                 }

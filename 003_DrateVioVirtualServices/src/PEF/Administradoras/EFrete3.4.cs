@@ -187,7 +187,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             foreach (Documento doc in pef.Documentos)
             {
-                foreach (NotaFiscal notafiscal in doc.NotasFiscais)
+                foreach (Types.PEF.NotaFiscal notafiscal in doc.NotasFiscais)
                 {
                     // An invoice belongs to a DUV manifest only when the composition type is 23
                     // and all seven key parts match. For any other manifest type the composition
@@ -353,7 +353,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <summary>
         /// The loss tolerance is always None with value 0, whatever the invoice holds.
         /// </summary>
-        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(NotaFiscal notafiscal)
+        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(Types.PEF.NotaFiscal notafiscal)
         {
             return new ToleranciaDePerdaDeMercadoria1()
             {

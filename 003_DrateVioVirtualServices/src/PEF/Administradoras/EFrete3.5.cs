@@ -4,15 +4,11 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.DAL.PEF;
 using DrateVio.Virtual.Services.WS.PEF.efrete3;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Types.Telemetria;
-using DrateVio.Virtual.Types.Util;
 using DrateVio.Virtual.Util;
-using DrateVio.Virtual.Util.Exceptions.PEF;
 using DrateVio.Virtual.Util.Helpers;
 using Enums = DrateVio.Virtual.Types.PEF.Enums;
 

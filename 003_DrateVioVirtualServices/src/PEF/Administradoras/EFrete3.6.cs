@@ -17,8 +17,6 @@ using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Util.Structs;
-using ObterLoteCiotRequest = DrateVio.Virtual.Services.WS.PEF.efrete3.ObterLoteCiotRequest;
-using ObterLoteCiotResponse = DrateVio.Virtual.Services.WS.PEF.efrete3.ObterLoteCiotResponse;
 using ObterOperacaoTransportePdfRequest = DrateVio.Virtual.Services.WS.PEF.efrete3.ObterOperacaoTransportePdfRequest;
 using ObterOperacaoTransportePdfResponse = DrateVio.Virtual.Services.WS.PEF.efrete3.ObterOperacaoTransportePdfResponse;
 using ObterTransacoesRequest = DrateVio.Virtual.Services.WS.PEF.efrete3.ObterTransacoesRequest;
@@ -85,7 +83,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// Queries the payment transactions of the PEF's CIOT and maps the installment status to
         /// the DrateVio code.
         /// </summary>
-        public RetornoWSDrateVio ObterTransacoes(PEF pPef)
+        public RetornoWSDrateVio ObterTransacoes(Types.PEF.PEF pPef)
         {
             var retornoWebService = new RetornoWSDrateVio(true)
             {
@@ -166,7 +164,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             return retornoWebService;
         }
 
-        private ObterTransacoesRequest GerarXmlObterTransacoes(PEF pef)
+        private ObterTransacoesRequest GerarXmlObterTransacoes(Types.PEF.PEF pef)
         {
             var envio = new ObterTransacoesRequest();
 
@@ -231,7 +229,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
         /// Sends the vinculo request and returns the administrator's messages. Unlike
         /// ObterTransacoes, no status code is copied from the reply.
         /// </summary>
-        public RetornoWSDrateVio ObterVinculoParaTransporte(PEF pPef)
+        public RetornoWSDrateVio ObterVinculoParaTransporte(Types.PEF.PEF pPef)
         {
             var retornoWebService = new RetornoWSDrateVio(true)
             {
@@ -287,7 +285,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             return retornoWebService;
         }
 
-        private ObterVinculoParaTransporteRequest GerarXmlObterVinculoParaTransporte(PEF pef)
+        private ObterVinculoParaTransporteRequest GerarXmlObterVinculoParaTransporte(Types.PEF.PEF pef)
         {
             var envio = new ObterVinculoParaTransporteRequest();
 
@@ -337,7 +335,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
         /// Sends the retification for an existing operation, saves the XML, records the result
         /// through ContratoFrete, and returns the joined messages.
         /// </summary>
-        public RetornoWSDrateVio RetificarOperacaoTransporte(PEF pPef)
+        public RetornoWSDrateVio RetificarOperacaoTransporte(Types.PEF.PEF pPef)
         {
             var retornoWebService = new RetornoWSDrateVio(true)
             {
@@ -402,7 +400,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             return retornoWebService;
         }
 
-        private RetificarOperacaoTransporteRequest GerarXmlRetificarOperacaoTransporte(PEF pef)
+        private RetificarOperacaoTransporteRequest GerarXmlRetificarOperacaoTransporte(Types.PEF.PEF pef)
         {
             var envio = new RetificarOperacaoTransporteRequest();
 
@@ -556,7 +554,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
         /// trailer plate is skipped, so later trailers move up. Returns null, not an empty list,
         /// when the truck plate is empty.
         /// </summary>
-        List<Services.WS.PEF.efrete3.Veiculo1> Veiculos1(PEF pef)
+        List<Services.WS.PEF.efrete3.Veiculo1> Veiculos1(Types.PEF.PEF pef)
         {
             List<Services.WS.PEF.efrete3.Veiculo1> veiculosEfrete = null;
 

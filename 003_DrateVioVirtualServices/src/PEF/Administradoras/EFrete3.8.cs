@@ -12,15 +12,9 @@ using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 
 //Services da EFrete3
-using WS_PEF_Efrete3_Login = DrateVio.Virtual.Services.WS.PEF.efrete3.login;
 using WS_PEF_Efrete3_ProprietariosService = DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice;
 using WS_PEF_Efrete3_VeiculosService = DrateVio.Virtual.Services.WS.PEF.efrete3.veiculosservice;
-using WS_PEF_Efrete3_ContratosService = DrateVio.Virtual.Services.WS.PEF.efrete3.contratosservice;
 
-using IWsdlPort = DrateVio.Virtual.Services.WS.PEF.efrete3.loginservice.Port;
-using IProprietariosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice.Port;
-using IVeiculosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.veiculosservice.Port;
-using IContratosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.contratosservice.Port;
 
 using System.Diagnostics;
 using System.Linq.Expressions;

@@ -16,7 +16,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
     using DrateVio.Virtual.Util.Structs;
     using DrateVio.Virtual.Util.Helpers;
 
-    using WS.PEF.Interface;
 
     public partial class EFrete3 : BaseObject
     {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.PPR;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
