@@ -2953,3 +2953,25 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+
+-- e-frete: the notes to the accredited party of a freight contract (ObservacoesAoCredenciado), in their order
+create table if not exists pagamentoeletronicofrete_observacaocredenciado (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    item int4 not null,
+    conteudo varchar(500),
+    primary key (grupo, empresa, sequencia, item)
+);
+
+create or replace function fnc_pef_select_observacoes_credenciado(pgrupo int4, pempresa int4, psequencia int8)
+returns table (erro boolean, conteudo varchar) language plpgsql as $$
+begin
+    if not exists (select 1 from pagamentoeletronicofrete p where p.grupo = pgrupo and p.empresa = pempresa and p.sequencia = psequencia) then
+        return query select true, ('Contrato de frete ' || psequencia || ' não encontrado.')::varchar;
+        return;
+    end if;
+    return query select false, o.conteudo from pagamentoeletronicofrete_observacaocredenciado o
+                  where o.grupo = pgrupo and o.empresa = pempresa and o.sequencia = psequencia order by o.item;
+end
+$$;

@@ -43,6 +43,20 @@ namespace DrateVio.Virtual.BLL
         }
         #endregion
 
+        #region SelectPEFObservacoesCredenciado
+        /// <summary>
+        /// The notes to the accredited party (e-frete's ObservacoesAoCredenciado) recorded for the
+        /// contract, in their order (fnc_pef_select_observacoes_credenciado); a contract that does not
+        /// exist gives one row with Erro set.
+        /// </summary>
+        public List<Types.PEF.PEFSelectObservacoesCredenciado> SelectPEFObservacoesCredenciado(int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            return this.Consultar<Types.PEF.PEFSelectObservacoesCredenciado>(
+                "select erro, conteudo from fnc_pef_select_observacoes_credenciado(@grupo, @empresa, @sequencia)",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+        }
+        #endregion
+
         #region CancelarIxlaNor
         /// <summary>
         /// Records in the system a cancellation the administrator accepted: the contract's situation

@@ -17,6 +17,13 @@ namespace DrateVio.Virtual.Types.Enums
 		RECALCULOPEF = 10,
 		Receita = 11,
 		Restituicao = 12,
-		SestSenat = 13
+		SestSenat = 13,
+		Quitacao = 14,
+		Informado = 15,
+		Pedagio = 16,
+		Normal = 17,
+		Quebra = 18,
+		ViagemValorAdiantamento = 19,
+		ViagemValorQuitacao = 20
 	}
 }

@@ -15,8 +15,8 @@ namespace DrateVio.Virtual.Types.PEF
 		public decimal ValorMercadoria { get; set; }
 		public decimal? ValorMercadoriaPorUnidade { get; set; }
 		public int Quantidade { get; set; }
-		public string TipoCalculo { get; set; }
+		public int TipoCalculo { get; set; }
 		public int TipoDocumento { get; set; }
-		public string UnidadeMedidaMercadoria { get; set; }
+		public int UnidadeMedidaMercadoria { get; set; }
 	}
 }

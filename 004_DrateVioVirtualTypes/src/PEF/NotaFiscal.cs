@@ -14,13 +14,13 @@ namespace DrateVio.Virtual.Types.PEF
 		public decimal? ValorMercadoriaPorUnidade { get; set; }
 		public decimal ValorTotal { get; set; }
 		public int NumeroComposicao { get; set; }
-		public string DiferenciadorNumeroComposicao { get; set; }
-		public string EmpresaComposicao { get; set; }
-		public string FilialComposicao { get; set; }
-		public string GrupoComposicao { get; set; }
-		public string SerieComposicao { get; set; }
-		public string TipoCalculo { get; set; }
-		public string UnidadeComposicao { get; set; }
-		public string UnidadeMedidaMercadoria { get; set; }
+		public int DiferenciadorNumeroComposicao { get; set; }
+		public int EmpresaComposicao { get; set; }
+		public int FilialComposicao { get; set; }
+		public int GrupoComposicao { get; set; }
+		public int SerieComposicao { get; set; }
+		public int TipoCalculo { get; set; }
+		public int UnidadeComposicao { get; set; }
+		public int UnidadeMedidaMercadoria { get; set; }
 	}
 }

@@ -30,7 +30,7 @@ namespace DrateVio.Virtual.Types.PEF
 		public int Ixlanor { get; set; }
 		public DrateVio.Virtual.Types.Cadastro Motorista { get; set; }
 		public string NumeroCIOT { get; set; }
-		public List<string> NumeroCIOTAdministradoraPef { get; set; }
+		public string NumeroCIOTAdministradoraPef { get; set; }
 		public List<DrateVio.Virtual.Types.PEF.Parcela> Parcelas { get; set; }
 		public decimal PesoTotalCarga { get; set; }
 		public string PlacaCarreta1 { get; set; }

@@ -16,7 +16,7 @@ namespace DrateVio.Virtual.Util.Helpers
         /// Serializa o objeto. Cada informação adicional (URL do web service, serial do
         /// certificado...) entra no documento como um comentário depois do elemento raiz.
         /// </summary>
-        public static XmlDocument Serialize(object pObjeto, params string[] pInformacoesAdicionais)
+        public static XmlDocument Serialize(this object pObjeto, params string[] pInformacoesAdicionais)
         {
             if (pObjeto == null)
                 return null;

@@ -55,5 +55,13 @@ namespace System
             return lAtributo != null && lAtributo.Name != null ? lAtributo.Name : pValor.ToString();
         }
         #endregion
+
+        #region ToInt32
+        /// <summary>O valor (número, enum ou texto numérico) como int, por Convert.ToInt32.</summary>
+        public static int ToInt32(this object pValor)
+        {
+            return Convert.ToInt32(pValor);
+        }
+        #endregion
     }
 }

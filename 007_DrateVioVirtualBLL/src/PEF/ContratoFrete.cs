@@ -15,6 +15,14 @@ namespace DrateVio.Virtual.BLL.PEF
         }
         #endregion
 
+        #region Situacao
+        /// <summary>The situations a caller names as the operation it loads a contract for (CarregarDadosGenericos's pOperacao).</summary>
+        public static class Situacao
+        {
+            public const int DestravarManual = 0;
+        }
+        #endregion
+
         #region Métodos estáticos
         /// <summary>The administrator's web service address for the operation in the environment; null when none is set.</summary>
         public static string PegaUrlWebService(PelvivioConnection pConexao, PEFEnums.Adiministradora pAdministradora, Enums.Ambiente pAmbiente, PEFEnums.Operacao pOperacao)

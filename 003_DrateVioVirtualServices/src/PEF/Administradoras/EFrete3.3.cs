@@ -310,13 +310,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadoComErro;
+                        RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadaComErro;
                     }
                 }
             }
             catch (Exception ex)
             {
-                RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadoComErro;
+                RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadaComErro;
                 RetornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 RetornoWSDrateVio.MensagemCompleta = ex.Message;
                 RetornoWSDrateVio.Sucesso = false;
@@ -409,7 +409,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         case DrateVio.Virtual.Types.Enums.TipoCalculo.Normal:
                             Pagamento.Categoria = CategoriaPagamento.SemCategoria;
                             break;
-                        case DrateVio.Virtual.Types.Enums.TipoCalculo.Antecipado:
+                        case DrateVio.Virtual.Types.Enums.TipoCalculo.Antecipacao:
                             Pagamento.Categoria = CategoriaPagamento.Adiantamento;
                             break;
                         case DrateVio.Virtual.Types.Enums.TipoCalculo.Quebra:
@@ -428,7 +428,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // document numbers are used, and the manifest key only when those are empty.
                 if (pef.EnviarComposicaoAdministradora == 1)
                 {
-                    if (manifesto.TipoDocumento == TipoDocumento.MDFaAverbado)
+                    if (manifesto.TipoDocumento == Types.Enums.TipoDocumento.MDFaAverbado)
                     {
                         // An averbado MDF-e gives seven parts, for example "1-2-3-4-0-1-987".
                         Pagamento.Documento = string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}", manifesto.Grupo,
@@ -455,7 +455,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     Pagamento.Documento = MontarDocumentoViagem(pef);
                     if (string.IsNullOrEmpty(Pagamento.Documento))
                     {
-                        if (manifesto.TipoDocumento == TipoDocumento.MDFaAverbado)
+                        if (manifesto.TipoDocumento == Types.Enums.TipoDocumento.MDFaAverbado)
                         {
                             Pagamento.Documento = string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}", manifesto.Grupo,
                                                                                            manifesto.Empresa,
@@ -594,7 +594,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadoComErro;
+                RetornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ProcessadaComErro;
                 RetornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 RetornoWSDrateVio.MensagemCompleta = ex.Message;
                 RetornoWSDrateVio.Sucesso = false;

@@ -478,16 +478,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     _retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Enviado;
 
-                    _retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.PEF.Enums.SituacaoPef.CancelamentoEnviado;
+                    _retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.PEF.Enums.SituacaoPEF.CancelamentoEnviado;
                 }
             }
             catch (Exception e)
             {
                     // Any failure, including one after a successful remote call, reports the PEF
                     // back as Gerado with the exception text as the message.
-                    _retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                    _retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
 
-                    _retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.PEF.Enums.SituacaoPef.Gerado;
+                    _retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.PEF.Enums.SituacaoPEF.Gerado;
 
                     _retornoWSDrateVio.MensagemCompleta = e.Message;
                     System.Console.WriteLine("Situacao Dratevio:");

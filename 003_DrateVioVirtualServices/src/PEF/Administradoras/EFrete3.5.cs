@@ -116,7 +116,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Any exception here, whether from Login, the certificate, the network, a cast or
                 // persistence, is turned into Erro with the waiting-for-integration status. The
                 // message and stack trace are logged rather than rethrown.
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -229,7 +229,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -358,7 +358,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -479,7 +479,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");

@@ -90,9 +90,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // Only the first message decides success; ProcessarRetornoGravarProprietario
                     // always adds exactly one, so FirstOrDefault never returns null here.
                     if (retornoGravarProprietario.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     // Descriptions are joined with no separator, in the order they were added.
                     retornoGravarProprietario.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -100,7 +100,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 // The exception message replaces any provider text gathered before the failure.
                 retornoWSDrateVio.MensagemCompleta = e.Message;
@@ -385,16 +385,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("ObterProprietario", pSequenciaPEF.ToString(), (XmlDocument)retornoObterProprietario.ArquivoEnvio, (XmlDocument)retornoObterProprietario.ArquivoRetorno);
 
                     if (retornoObterProprietario.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     retornoObterProprietario.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -501,16 +501,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("GravarVeiculo", pSequenciaPEF.ToString(), (XmlDocument)retornoGravarVeiculo.ArquivoEnvio, (XmlDocument)retornoGravarVeiculo.ArquivoRetorno);
 
                     if (retornoGravarVeiculo.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     retornoGravarVeiculo.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 

@@ -111,7 +111,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (retornoAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Autorizado)
                         retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                     // The descriptions are joined with no separator, for example "A" and "B"
                     // become "AB".
@@ -120,7 +120,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
 

@@ -68,7 +68,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     // skips every remaining owner in this block.
                     if (!string.IsNullOrEmpty(pPef.ProprietarioVeiculo.Codigo)) {
                         var retornoWSDrateVio = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioVeiculo.Codigo, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarProprietario: {0}, Retorno: {1}",
                                     pPef.ProprietarioVeiculo.Codigo, retornoWSDrateVio.MensagemCompleta),
@@ -78,7 +78,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta1.Codigo)) {
                         var retornoWSDrateVio = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta1.Codigo, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarProprietario: {0}, Retorno: {1}",
                                     pPef.ProprietarioCarreta1.Codigo, retornoWSDrateVio.MensagemCompleta),
@@ -88,7 +88,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta2.Codigo)) {
                         var retornoWSDrateVio = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta2.Codigo, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarProprietario: {0}, Retorno: {1}",
                                     pPef.ProprietarioCarreta2.Codigo, retornoWSDrateVio.MensagemCompleta),
@@ -98,7 +98,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta3.Codigo)) {
                         var retornoWSDrateVio = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta3.Codigo, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarProprietario: {0}, Retorno: {1}",
                                     pPef.ProprietarioCarreta3.Codigo, retornoWSDrateVio.MensagemCompleta),
@@ -119,7 +119,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 try {
                     if (!string.IsNullOrEmpty(pPef.PlacaVeiculo)) {
                         var retornoWSDrateVio = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaVeiculo, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarVeiculo: {0}, Retorno: {1}",
                                     pPef.PlacaVeiculo, retornoWSDrateVio.MensagemCompleta),
@@ -128,7 +128,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     }
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta1)) {
                         var retornoWSDrateVio = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta1, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarVeiculo: {0}, Retorno: {1}",
                                     pPef.PlacaCarreta1, retornoWSDrateVio.MensagemCompleta),
@@ -137,7 +137,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     }
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta2)) {
                         var retornoWSDrateVio = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta2, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarVeiculo: {0}, Retorno: {1}",
                                     pPef.PlacaCarreta2, retornoWSDrateVio.MensagemCompleta),
@@ -146,7 +146,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     }
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta3)) {
                         var retornoWSDrateVio = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta3, pPef);
-                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                        if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                             pelvivioConnection.WriteLineLog(
                                 string.Format("GravarVeiculo: {0}, Retorno: {1}",
                                     pPef.PlacaCarreta3, retornoWSDrateVio.MensagemCompleta),
@@ -164,7 +164,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 #region Motorista
                 try {
                     var retornoWSDrateVio = GravarMotorista(pPef.SequenciaPEF, pPef);
-                    if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.Erro) {
+                    if (retornoWSDrateVio.SituacaoEnvio == SituacaoEnvio.ERRO) {
                         pelvivioConnection.WriteLineLog(
                             string.Format("GravarMotorista: {0}, Retorno: {1}",
                                 pPef.Motorista.Codigo, retornoWSDrateVio.MensagemCompleta),
@@ -191,7 +191,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     }
                     svc.Proxy = Network.CreateWebProxy(proxy);
                     svc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection,
-                        (Adiministradora)AdministradoraContratoFrete.Efrete3,
+                        (Adiministradora)Adiministradora.EFrete3,
                         Configuracao.AmbienteEmissao,
                         Operacao.AdicionarOperacaoTransporte);
                     // UrlWebService is stored before the call because
@@ -224,7 +224,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 }
             }
             catch (Exception e) {
-                retornoDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -315,7 +315,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
             // With composition enabled the manifest key is always used. Otherwise
             // MontarDocumentoViagem wins, and the manifest key is only the fallback when it
             // returns empty.
-            if (pef.EnviarComposicaoAdministradora == (int)SimNao.Sim) {
+            if (pef.EnviarComposicaoAdministradora == (int)EnumSimNao.Sim) {
                 if (manifesto.TipoDocumento == TipoDocumento.NFSEntradaMatriz) {
                     // NFSEntradaMatriz uses seven parts: Grupo, Empresa, Filial, Unidade,
                     // DiferenciadorNumero, Serie and NumeroSequencia. Other types use five,
@@ -415,9 +415,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 else
                     request.CodigoTipoCarga = Convert.ToUInt16(pef.tipocarga);
 
-                request.AltoDesempenho = (pef.VeiculoAltoDesempenho == (byte)SimNao.Sim);
-                request.DestinacaoComercial = (pef.CargaDestinacaoComercial == (byte)SimNao.Sim);
-                request.FreteRetorno = (pef.FreteRetorno == (byte)SimNao.Sim);
+                request.AltoDesempenho = (pef.VeiculoAltoDesempenho == (byte)EnumSimNao.Sim);
+                request.DestinacaoComercial = (pef.CargaDestinacaoComercial == (byte)EnumSimNao.Sim);
+                request.FreteRetorno = (pef.FreteRetorno == (byte)EnumSimNao.Sim);
                 // CepRetorno and DistanciaRetorno are sent only for a return freight; otherwise
                 // they are cleared so no leftover value goes out.
                 if (request.FreteRetorno.Value) {
@@ -435,7 +435,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
 
         private RetornoWSAdministradora ProcessarRetornoAdicionarOperacaoTransporte(
             AdicionarOperacaoTransporteRequest envio, AdicionarOperacaoTransporteResponse retorno) {
-            var wsretorno = new RetornoWSAdministradora((Adiministradora)AdministradoraContratoFrete.Efrete3);
+            var wsretorno = new RetornoWSAdministradora((Adiministradora)Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
             // Excecao is read without a null check, so a response without it throws here and the
             // call is reported as an error.

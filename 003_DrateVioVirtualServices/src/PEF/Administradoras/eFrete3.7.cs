@@ -64,7 +64,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                     _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 else
-                    _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                    _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                 _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
 
@@ -181,7 +181,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         try
                         {
                             if (_retornoProcessado.ArquivoRetorno != null)
-                                DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pef.Grupo, pef.Empresa, pef.SequenciaPEF, _retornoProcessado.AdministradoraPEF, DrateVio.Virtual.Types.PEF.Enums.TipoProcessamento.Cadastro_Motorista, null, _retornoProcessado.ArquivoEnvio, _retornoProcessado.ArquivoRetorno, true);
+                                DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pef.Grupo, pef.Empresa, pef.SequenciaPEF, _retornoProcessado.AdministradoraPEF, DrateVio.Virtual.Types.PEF.Enums.TipoProcessamento.CadastroMotorista, null, _retornoProcessado.ArquivoEnvio, _retornoProcessado.ArquivoRetorno, true);
                         }
                         catch
                         {
@@ -195,7 +195,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                             _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         else
-                            _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                            _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                         _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
                     }
@@ -204,7 +204,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             {
                 // Any exception, including the validation exceptions from the address and phone
                 // builders, is reported as a generic untyped error with the exception text.
-                _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 _retorno.CodigoSituacaoDrateVio = (int)SituacaoDratevio.ErroGenericoNaoTipificado;
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -217,7 +217,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // error is still logged and returned.
                 try
                 {
-                    DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.Cadastro_Motorista, string.Format("DRATEVIO: {0}", _retorno.MensagemCompleta));
+                    DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.CadastroMotorista, string.Format("DRATEVIO: {0}", _retorno.MensagemCompleta));
                 }
                 catch
                 {
@@ -479,7 +479,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                             _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         else
-                            _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                            _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                         _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
 
@@ -487,7 +487,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 _retorno.CodigoSituacaoDrateVio = (int)SituacaoDratevio.ErroGenericoNaoTipificado;
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");

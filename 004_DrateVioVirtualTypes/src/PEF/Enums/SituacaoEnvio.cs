@@ -33,6 +33,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Rejeitado = 25,
 		VeiculoCadastrado = 26,
 		NaoEnviado = 27,
-		Enviado = 28
+		Enviado = 28,
+		Aberto = 29,
+		SucessoProcessamento = 30
 	}
 }

@@ -7,6 +7,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	{
 		Aberto = 1,
 		Cancelado = 2,
-		AguardandoRetornoPagamentoAdministradora = 3
+		AguardandoRetornoPagamentoAdministradora = 3,
+		Gerado = 4,
+		CancelamentoEnviado = 5
 	}
 }

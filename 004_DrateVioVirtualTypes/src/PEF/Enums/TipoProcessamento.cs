@@ -72,6 +72,15 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ManterViagem = 64,
 		ProcessadoCIOT = 65,
 		RegistrarOperacaoViagem = 66,
-		BaixarViagem = 67
+		BaixarViagem = 67,
+		AdicionarPagamentoIntegracao = 68,
+		EnvioViagemAdicionaisIntegracao = 69,
+		CancelarOperacaoTransporte = 70,
+		ENCERRARCIOT = 71,
+		CONSULTARCIOT = 72,
+		RetificarPef = 73,
+		GravarProprietario = 74,
+		GravarVeiculo = 75,
+		Virtual = 76
 	}
 }
