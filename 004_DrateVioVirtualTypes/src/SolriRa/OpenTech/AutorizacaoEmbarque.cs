@@ -55,7 +55,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 		public string RastreadorCarreta1 { get; set; }
 		public string RastreadorCavalo { get; set; }
 		public decimal VlCarga { get; set; }
-		public List<DrateVio.Virtual.Types.SolriRa.Apisul.SMPPontoDocumentoSMPModeloIntegracao> documentos { get; set; }
-		public string produtos { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.OpenTech.Documento> documentos { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.OpenTech.Produto> produtos { get; set; }
 	}
 }

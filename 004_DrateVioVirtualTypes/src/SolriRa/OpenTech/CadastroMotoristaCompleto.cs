@@ -26,7 +26,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 		public string strEndNumero { get; set; }
 		public string strEndRua { get; set; }
 		public string strTipoPF { get; set; }
-		public int? Referencias { get; set; }
+		public System.Collections.Generic.List<DrateVio.Virtual.Types.SolriRa.OpenTech.ReferenciaPessoal> Referencias { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.OpenTech.CadastroMotorista cadastroMotRapido { get; set; }
 	}
 }

@@ -5,6 +5,7 @@ namespace DrateVio.Virtual.Types.SolriRa.OpenTech
 	[Serializable]
 	public class CadastroVeiculo
 	{
+		public System.Collections.Generic.List<int> acessorios { get; set; }
 		public int cdCidLicencia { get; set; }
 		public int cdCor { get; set; }
 		public int cdEmpRastrea { get; set; }
