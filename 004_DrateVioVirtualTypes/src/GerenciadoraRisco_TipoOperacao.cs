@@ -9,7 +9,7 @@ namespace DrateVio.Virtual.Types
 		private DateTime _DtInc;
 		private int _id;
 		private int _idGerenciadoraRisco;
-		private int _CodigoTipoOperacaoGerenciadoraRisco;
+		private string _CodigoTipoOperacaoGerenciadoraRisco;
 		private string _Descricao;
 
 		[AtributoCampo(NomeCampo = "dtinc", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
@@ -48,8 +48,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "codigotipooperacaogerenciadorarisco", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int CodigoTipoOperacaoGerenciadoraRisco
+		[AtributoCampo(NomeCampo = "codigotipooperacaogerenciadorarisco", TipoSql = "varchar", TamanhoSql = 50, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string CodigoTipoOperacaoGerenciadoraRisco
 		{
 			get { return _CodigoTipoOperacaoGerenciadoraRisco; }
 			set
