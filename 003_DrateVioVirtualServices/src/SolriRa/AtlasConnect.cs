@@ -652,7 +652,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     if (pRetornoWS.dados != null)
                     {
                         //Valida se existe o veiculo na lista
-                        Veiculo motorista = pRetornoWS.dados.ToList().Where(x => x.placa == pVeiculo).FirstOrDefault();
+                        WS.SolriRa.V2.AtlasConnect.Veiculo motorista = pRetornoWS.dados.ToList().Where(x => x.placa == pVeiculo).FirstOrDefault();
                         if (motorista != null)
                         {
                             retorno.SituacaoEnvio = Types.SolriRa.Enums.SituacaoEnvio.Sucesso;
@@ -865,7 +865,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
             // "P" is sent for production and "H" for any other environment.
             // TransmitirCancelaViagem applies the same rule independently.
-            cancelaRequest.prod_homolog = pConfiguracao.AmbienteIntegracao == Ambiente.Producao ? "P" : "H";
+            cancelaRequest.prod_homolog = pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? "P" : "H";
 
             #region Transmite o envio
 
@@ -988,7 +988,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // "P" for production, otherwise "H". This must agree with the value logged in
                 // CancelarViagem.
-                string ambiente = pConfiguracao.AmbienteIntegracao == Ambiente.Producao ? "P" : "H";
+                string ambiente = pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? "P" : "H";
 
                 retornoWS = ws.cancelaSm
                 (
@@ -1613,7 +1613,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                 // 7 is the provider id used for this integration in every import.
                                 // Lookups and new rows must use the same value, or existing
                                 // entries are not found and duplicates are inserted.
-                                GerenciadoraRisco_Projeto projeto = new BLL.GerenciadoraRisco_Projeto(this.conexao).SelectByPkGerenciadora(pGrupo, pEmpresa, item.codigo,7);
+                                Types.GerenciadoraRisco_Projeto projeto = new BLL.GerenciadoraRisco_Projeto(this.conexao).SelectByPkGerenciadora(pGrupo, pEmpresa, item.codigo,7);
 
                                 projeto.Grupo = pGrupo;
                                 projeto.Empresa = pEmpresa;
@@ -1681,7 +1681,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             {
                                 // The lookup is by code and provider only. Operation types are not
                                 // separated by group or company, even though those are parameters.
-                                GerenciadoraRisco_TipoOperacao operacao = new BLL.GerenciadoraRisco_TipoOperacao(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_TipoOperacao operacao = new BLL.GerenciadoraRisco_TipoOperacao(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 operacao.CodigoTipoOperacaoGerenciadoraRisco = item.codigo;
                                 operacao.Descricao = item.razaosocial;
@@ -1749,7 +1749,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             {
                                 // Routes are upserted: new codes are inserted and existing ones
                                 // updated, with DtAlt set to now.
-                                GerenciadoraRisco_Rota rota = new BLL.GerenciadoraRisco_Rota(this.conexao).SelectByPkGerenciadora( item.codigo, 7);
+                                Types.GerenciadoraRisco_Rota rota = new BLL.GerenciadoraRisco_Rota(this.conexao).SelectByPkGerenciadora( item.codigo, 7);
 
                                 rota.CodigoRotaGerenciadora = item.codigo;
                                 rota.Descricao = item.nome;
@@ -1815,7 +1815,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_Produto produto = new BLL.GerenciadoraRisco_Produto(this.conexao).SelectByPkGerenciadora(item.codigo_mercadoria,7);
+                                Types.GerenciadoraRisco_Produto produto = new BLL.GerenciadoraRisco_Produto(this.conexao).SelectByPkGerenciadora(item.codigo_mercadoria,7);
 
                                 produto.CodigoProdutoGerenciadora = item.codigo_mercadoria;
                                 produto.Descricao = item.nome_mercadoria;
@@ -1883,7 +1883,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_TipoVeiculo tipoVeiculo = new BLL.GerenciadoraRisco_TipoVeiculo(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_TipoVeiculo tipoVeiculo = new BLL.GerenciadoraRisco_TipoVeiculo(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 tipoVeiculo.CodigoTipoVeiculoGerenciadora = item.codigo;
                                 tipoVeiculo.Descricao = item.nome;
@@ -1949,7 +1949,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_MarcaVeiculo marcaVeiculo = new BLL.GerenciadoraRisco_MarcaVeiculo(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_MarcaVeiculo marcaVeiculo = new BLL.GerenciadoraRisco_MarcaVeiculo(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 marcaVeiculo.CodigoMarcaGerenciadora = item.codigo;
                                 marcaVeiculo.Descricao = item.nome;
@@ -2029,7 +2029,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                             {
                                 // Models are keyed by brand code and model code, so the same model
                                 // code under two brands gives two rows.
-                                GerenciadoraRisco_ModeloVeiculo modeloVeiculo = new BLL.GerenciadoraRisco_ModeloVeiculo(this.conexao).SelectByPkGerenciadora(pMarcaCodigoExterno, item.codigo,7);
+                                Types.GerenciadoraRisco_ModeloVeiculo modeloVeiculo = new BLL.GerenciadoraRisco_ModeloVeiculo(this.conexao).SelectByPkGerenciadora(pMarcaCodigoExterno, item.codigo,7);
 
                                 modeloVeiculo.CodigoMarcaGerenciadora = pMarcaCodigoExterno;
                                 modeloVeiculo.CodigoModeloGerenciadora = item.codigo;
@@ -2096,7 +2096,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_Carroceria carroceria = new BLL.GerenciadoraRisco_Carroceria(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_Carroceria carroceria = new BLL.GerenciadoraRisco_Carroceria(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 carroceria.CodigoTipocarGerenciadora = item.codigo;
                                 carroceria.Descricao = item.nome;
@@ -2162,7 +2162,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_Cor cor = new BLL.GerenciadoraRisco_Cor(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_Cor cor = new BLL.GerenciadoraRisco_Cor(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 cor.CodigoCorGerenciadora = item.codigo;
                                 cor.Descricao = item.nome;
@@ -2235,7 +2235,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         {
                             foreach (var item in retornoWS.dados.ToList())
                             {
-                                GerenciadoraRisco_TipoEndereco tipoEndereco = new BLL.GerenciadoraRisco_TipoEndereco(this.conexao).SelectByPkGerenciadora(item.codigo,7);
+                                Types.GerenciadoraRisco_TipoEndereco tipoEndereco = new BLL.GerenciadoraRisco_TipoEndereco(this.conexao).SelectByPkGerenciadora(item.codigo,7);
 
                                 tipoEndereco.Codigoexterno = item.codigo;
                                 tipoEndereco.Descricao = item.nome;

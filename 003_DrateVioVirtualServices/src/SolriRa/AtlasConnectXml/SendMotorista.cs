@@ -29,7 +29,7 @@ namespace DrateVio.Virtual.Services.SolriRa.AtlasConnectXml
             GerenciamentoRiscoSelectMotoristaRetorno gerenciamentoRisco = new BLL.GerenciamentoRisco(conexao).SelectGerenciamentoRiscoMotorista(pGrupo, pEmpresa, pIdGerenciadoraRisco, pMotorista);
 
             // Any environment other than production is sent as homologation ("H").
-            if (pConfiguracao.AmbienteIntegracao == Enums.Ambiente.Producao)
+            if (pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao)
                 mot.prod_homolog = ProdHomologEnum.P.ToString();
             else
                 mot.prod_homolog = ProdHomologEnum.H.ToString();

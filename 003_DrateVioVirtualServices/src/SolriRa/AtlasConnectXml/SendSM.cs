@@ -3,6 +3,7 @@ using DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect;
 using DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect.Enum;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.SolriRa;
+using DrateVio.Helpers.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -24,7 +25,7 @@ namespace DrateVio.Virtual.Services.SolriRa.AtlasConnectXml
         {
             parametrosSM sm = new parametrosSM();
 
-            if (pConfiguracao.AmbienteIntegracao == Enums.Ambiente.Producao)
+            if (pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao)
                 sm.prod_homolog = ProdHomologEnum.P.ToString();
             else
                 sm.prod_homolog = ProdHomologEnum.H.ToString();

@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.Services.SolriRa.AtlasConnectXml
             parametrosVeiculo ve = new parametrosVeiculo();
             GerenciamentoRiscoSelectVeiculoRetorno gerenciamentoRisco = new BLL.GerenciamentoRisco(conexao).SelectGerenciamentoRiscoVeiculo(pGrupo, pEmpresa, pIdGerenciadoraRisco, pVeiculo);
 
-            if (pConfiguracao.AmbienteIntegracao == Enums.Ambiente.Producao)
+            if (pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao)
                 ve.prod_homolog = ProdHomologEnum.P.ToString();
             else
                 ve.prod_homolog = ProdHomologEnum.H.ToString();

@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 
-namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
+namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]

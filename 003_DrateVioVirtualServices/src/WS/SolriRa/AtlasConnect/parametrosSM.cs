@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 
-namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
+namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
@@ -46,6 +46,8 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
         private string senha_urlField;
 
         private Mercadoria[] listaMercadoriasField;
+
+        private MercadoriaSM[] listaMercadoriasSMField;
 
         private string prod_homologField;
 
@@ -264,6 +266,18 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.AtlasConnect
             set
             {
                 this.listaMercadoriasField = value;
+            }
+        }
+
+        public MercadoriaSM[] ListaMercadoriasSM
+        {
+            get
+            {
+                return this.listaMercadoriasSMField;
+            }
+            set
+            {
+                this.listaMercadoriasSMField = value;
             }
         }
 

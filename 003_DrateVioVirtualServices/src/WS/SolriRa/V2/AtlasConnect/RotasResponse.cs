@@ -1,0 +1,93 @@
+using System;
+using System.Web;
+
+namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
+    public class RotasResponse
+    {
+
+        private int responseCodeField;
+
+        private string responseMessageField;
+
+        private Rota[] dadosField;
+
+        public int responseCode
+        {
+            get
+            {
+                return this.responseCodeField;
+            }
+            set
+            {
+                this.responseCodeField = value;
+            }
+        }
+
+        public string responseMessage
+        {
+            get
+            {
+                return this.responseMessageField;
+            }
+            set
+            {
+                this.responseMessageField = value;
+            }
+        }
+
+        public Rota[] dados
+        {
+            get
+            {
+                return this.dadosField;
+            }
+            set
+            {
+                this.dadosField = value;
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
+    public class Rota
+    {
+
+        private string codigoField;
+
+        private string nomeField;
+
+        public string codigo
+        {
+            get
+            {
+                return this.codigoField;
+            }
+            set
+            {
+                this.codigoField = value;
+            }
+        }
+
+        public string nome
+        {
+            get
+            {
+                return this.nomeField;
+            }
+            set
+            {
+                this.nomeField = value;
+            }
+        }
+    }
+}
