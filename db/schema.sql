@@ -2953,3 +2953,24 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+
+-- Risk managers (issue 9, SolriRa): the manifests a user marks to send (manifesto.usuariomark),
+-- the layout of a company's configuration, and the pre-requests of a trip
+-- (BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco).
+alter table manifesto add column if not exists usuariomark int4;
+alter table gerenciadorarisco_configuracao add column if not exists versaolayout int4;
+create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentorisco (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    idgerenciadorarisco int4 not null,
+    numeropregerenciamentorisco varchar(50),
+    situacao int4,
+    descricaorespostaenvio varchar,
+    dtrespostaenvio timestamp,
+    dtcancelamento timestamp,
+    sequenciagrcancelou int8,
+    sequenciagrutilizado int4,
+    dtalt timestamp,
+    dtinc timestamp
+);

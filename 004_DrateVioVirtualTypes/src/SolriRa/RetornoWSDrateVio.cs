@@ -12,7 +12,7 @@ namespace DrateVio.Virtual.Types.SolriRa
 		public string PlacaVeiculo { get; set; }
 		public long SequenciaGegerenciamentoRisco { get; set; }
 		public short AnoSMP { get; set; }
-		public string NumeroDocumento { get; set; }
+		public int NumeroDocumento { get; set; }
 		public string NumeroSMP { get; set; }
 		public Enums.SituacaoEnvio SituacaoEnvio { get; set; }
 	}

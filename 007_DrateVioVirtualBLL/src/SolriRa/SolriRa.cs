@@ -83,8 +83,8 @@ namespace DrateVio.Virtual.BLL.SolriRa
 
         /// <summary>
         /// The company's configuration of the risk manager pIdGerenciadoraRisco: its options, and
-        /// the login to its web service with the address of the configured environment; null when
-        /// the company has none.
+        /// the login to its web service with the address of the configured environment, the manager
+        /// as its id (GerenciadoraRisco); null when the company has none.
         /// </summary>
         public static Configuracao ObterConfiguracao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco)
         {
@@ -105,6 +105,7 @@ namespace DrateVio.Virtual.BLL.SolriRa
                 lLoginWS.ChaveOpenTech = lLogin.ChaveAcessoopentech;
                 lLoginWS.URL = lConfiguracao.AmbienteIntegracao == Enums.Ambiente.Homologacao ? lURL.URLHomologacao : lURL.URLProducao;
                 lConfiguracao.LoginWS = lLoginWS;
+                lConfiguracao.GerenciadoraRisco = (GerenciadoraRisco)pIdGerenciadoraRisco;
                 return lConfiguracao;
             }
         }
