@@ -149,7 +149,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             try
             {
-                if (this.configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+                if (this.configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 {
                     retornoWssPlataforma = TransmitirWS(sendPlataforma, this.configuracaoPlataforma.UrlHomologacao, "consulta_status_grs", enumTipoWS.POST);
                 }
@@ -633,7 +633,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             try
             {
-                if (this.configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+                if (this.configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 {
                     retornoWssPlataforma = TransmitirWS(sendPlataforma, this.configuracaoPlataforma.UrlHomologacao, "solicitacao_cadastro-grs", enumTipoWS.POST);
                 }
@@ -757,7 +757,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             try
             {
-                if (this.configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+                if (this.configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 {
                     retornoWssPlataforma = TransmitirWS(sendPlataforma, this.configuracaoPlataforma.UrlHomologacao, "smCancelamento", enumTipoWS.POST);
                 }
@@ -1145,7 +1145,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             try
             {
-                if (this.configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+                if (this.configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 {
                     retornoWssPlataforma = TransmitirWS(sendPlataforma, this.configuracaoPlataforma.UrlHomologacao, "solicitacao_monitoramento-grs", enumTipoWS.POST);
                 }
@@ -1417,7 +1417,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
 
             try
             {
-                if (this.configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+                if (this.configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 {
                     retornoWssPlataforma = TransmitirWS(sendPlataforma, this.configuracaoPlataforma.UrlHomologacao, "solicitacao_cadastro-grs", enumTipoWS.POST);
                 }
@@ -1549,11 +1549,11 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
             {
                 throw new Exception("Senha não informado nas configurações da Gerenciadora Plataforma.");
             }
-            if (configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao && string.IsNullOrEmpty(configuracaoPlataforma.UrlHomologacao))
+            if (configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao && string.IsNullOrEmpty(configuracaoPlataforma.UrlHomologacao))
             {
                 throw new Exception("URL de Homologação não informada nas URL da Gerenciadora Plataforma.");
             }
-            if (configuracaoPlataforma.AmbienteEmissao != Ambiente.Homologacao && string.IsNullOrEmpty(configuracaoPlataforma.UrlProducao))
+            if (configuracaoPlataforma.AmbienteEmissao != Types.Enums.Ambiente.Homologacao && string.IsNullOrEmpty(configuracaoPlataforma.UrlProducao))
             {
                 throw new Exception("URL de Produção não informada nas URL da Gerenciadora Plataforma.");
             }
@@ -1565,7 +1565,7 @@ namespace DrateVio.Virtual.Services.SolriRa.Plataforma
             sendPlataforma.solicitante_senha = configuracaoPlataforma.Senha;
 
             String cURL = String.Empty;
-            if (configuracaoPlataforma.AmbienteEmissao == Ambiente.Homologacao)
+            if (configuracaoPlataforma.AmbienteEmissao == Types.Enums.Ambiente.Homologacao)
                 cURL = configuracaoPlataforma.UrlHomologacao;
             else
                 cURL = configuracaoPlataforma.UrlProducao;

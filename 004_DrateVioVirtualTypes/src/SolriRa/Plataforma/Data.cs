@@ -10,7 +10,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.RetGerenciadora> brasilrisk { get; set; }
 		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.RetGerenciadora> buonny { get; set; }
 		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.RetGerenciadora> trafegus { get; set; }
-		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.Error> error { get; set; }
+		public object error { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Plataforma.ErrorMsg errormsg { get; set; }
 	}
 }

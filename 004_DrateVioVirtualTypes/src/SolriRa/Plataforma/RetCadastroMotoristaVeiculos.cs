@@ -6,7 +6,7 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 	public class RetCadastroMotoristaVeiculos
 	{
 		public string identificador { get; set; }
-		public int? data { get; set; }
+		public object data { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Plataforma.RetornoPlataforma retorno_plataforma { get; set; }
 	}
 }

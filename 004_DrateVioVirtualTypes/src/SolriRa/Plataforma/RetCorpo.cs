@@ -7,10 +7,11 @@ namespace DrateVio.Virtual.Types.SolriRa.Plataforma
 	public class RetCorpo
 	{
 		public string Erro { get; set; }
-		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.Error> error { get; set; }
+		public object error { get; set; }
+		public List<string> erros { get; set; }
 		public string identificador { get; set; }
-		public int? retorno { get; set; }
-		public bool sucesso { get; set; }
+		public List<DrateVio.Virtual.Types.SolriRa.Plataforma.Retorno> retorno { get; set; }
+		public object sucesso { get; set; }
 		public DrateVio.Virtual.Types.SolriRa.Plataforma.ErrorMsg errormsg { get; set; }
 	}
 }
