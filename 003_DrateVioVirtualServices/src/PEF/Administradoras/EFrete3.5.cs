@@ -4,15 +4,11 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.DAL.PEF;
 using DrateVio.Virtual.Services.WS.PEF.efrete3;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Types.Telemetria;
-using DrateVio.Virtual.Types.Util;
 using DrateVio.Virtual.Util;
-using DrateVio.Virtual.Util.Exceptions.PEF;
 using DrateVio.Virtual.Util.Helpers;
 using Enums = DrateVio.Virtual.Types.PEF.Enums;
 
@@ -120,7 +116,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Any exception here, whether from Login, the certificate, the network, a cast or
                 // persistence, is turned into Erro with the waiting-for-integration status. The
                 // message and stack trace are logged rather than rethrown.
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -233,7 +229,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -362,7 +358,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -483,7 +479,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.ESperarIntegracao;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");

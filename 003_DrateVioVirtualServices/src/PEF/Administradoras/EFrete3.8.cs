@@ -12,15 +12,9 @@ using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 
 //Services da EFrete3
-using WS_PEF_Efrete3_Login = DrateVio.Virtual.Services.WS.PEF.efrete3.login;
 using WS_PEF_Efrete3_ProprietariosService = DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice;
 using WS_PEF_Efrete3_VeiculosService = DrateVio.Virtual.Services.WS.PEF.efrete3.veiculosservice;
-using WS_PEF_Efrete3_ContratosService = DrateVio.Virtual.Services.WS.PEF.efrete3.contratosservice;
 
-using IWsdlPort = DrateVio.Virtual.Services.WS.PEF.efrete3.loginservice.Port;
-using IProprietariosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice.Port;
-using IVeiculosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.veiculosservice.Port;
-using IContratosPort = DrateVio.Virtual.Services.WS.PEF.efrete3.contratosservice.Port;
 
 using System.Diagnostics;
 using System.Linq.Expressions;
@@ -96,9 +90,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // Only the first message decides success; ProcessarRetornoGravarProprietario
                     // always adds exactly one, so FirstOrDefault never returns null here.
                     if (retornoGravarProprietario.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     // Descriptions are joined with no separator, in the order they were added.
                     retornoGravarProprietario.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -106,7 +100,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 // The exception message replaces any provider text gathered before the failure.
                 retornoWSDrateVio.MensagemCompleta = e.Message;
@@ -391,16 +385,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("ObterProprietario", pSequenciaPEF.ToString(), (XmlDocument)retornoObterProprietario.ArquivoEnvio, (XmlDocument)retornoObterProprietario.ArquivoRetorno);
 
                     if (retornoObterProprietario.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     retornoObterProprietario.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
@@ -507,16 +501,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("GravarVeiculo", pSequenciaPEF.ToString(), (XmlDocument)retornoGravarVeiculo.ArquivoEnvio, (XmlDocument)retornoGravarVeiculo.ArquivoRetorno);
 
                     if (retornoGravarVeiculo.Mensagens.FirstOrDefault().Tipo == ENUM.TipoMensagemRetorno.Sucesso)
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ComSucesso;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
 
                     retornoGravarVeiculo.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception e)
             {
-                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = ENUM.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = e.Message;
 
