@@ -29,5 +29,8 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 			this.SituacaoProcessamento = Enums.SituacaoProcessamento.Erro;
 		}
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
+
+		/// <summary>The receipt of the first sending of the batch, when the authority answered that the batch was already received under it (0 otherwise).</summary>
+		public long NumeroReciboEntregaOriginal { get; set; }
 	}
 }
