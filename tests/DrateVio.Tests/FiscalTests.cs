@@ -193,6 +193,57 @@ namespace DrateVio.Tests
             }
         }
 
+        private class ConfiguracaoTeste : DrateVio.Virtual.Types.DrateVioVirtual2.IConfiguracao
+        {
+            public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
+            public string UrlWebService { get; set; }
+            public string Versao { get; set; }
+            public string SerialCertificadoDigital { get; set; }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CTe_ConsultaReciboGravaProtocolosERejeicoesQueOTratadorNaoCancela()
+        {
+            const string lChave1 = "35200100000000000191570010000000011000000011", lChave2 = "35200100000000000191570010000000021000000021";
+            Programa.Sql(LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860");
+            Programa.Sql("insert into empresa_configuracao (grupo, empresa, prazocteaguardandoprocessarchaveacesso) values (9860, 1, '2'); " +
+                         "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, dtenvio) values " +
+                         "(9860, 1, 'SP', 5, 1, 2, localtimestamp), (9860, 1, 'SP', 5, 2, 2, localtimestamp), (9860, 1, 'SP', 5, 3, 2, localtimestamp - interval '3 hours'); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao) values " +
+                         "(9860, 1, 'SP', 5, 1, 1, '" + lChave1 + "', 9), (9860, 1, 'SP', 5, 1, 2, '" + lChave2 + "', 9), (9860, 1, 'SP', 5, 2, 1, '" + lChave1 + "', 9)");
+            try
+            {
+                var lRejeicoes = new System.Collections.Generic.List<string>();
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                lRetorno.DocumentoRejeitado += (o, e) =>
+                {
+                    lRejeicoes.Add(e.NumeroLote + " " + e.LocalRejeicao + " " + e.CodigoStatus + " " + e.ChaveAcesso);
+                    e.CancelarUpdateSituacao = e.CodigoStatus == 539;
+                };
+
+                var lProcessado = lRetorno.ConsultaRecibo(9860, 1, "SP", 1, Xml("<retConsReciCTe xmlns='http://www.portalfiscal.inf.br/cte'><cStat>104</cStat><xMotivo>Lote processado</xMotivo>" +
+                    "<protCTe><infProt><chCTe>" + lChave1 + "</chCTe><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo></infProt></protCTe>" +
+                    "<protCTe><infProt><chCTe>" + lChave2 + "</chCTe><cStat>539</cStat><xMotivo>Duplicidade com diferenca na chave</xMotivo></infProt></protCTe></retConsReciCTe>"));
+                Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.ProcessadoComErro, lProcessado.SituacaoProcessamento);
+                Assert.Equal("3 104|2 100|9 ", Valor("select (select situacao || ' ' || codigostatusresposta from documentoeletronicolote where grupo = 9860 and numerolote = 1) || '|' || " +
+                    "string_agg(situacao || ' ' || coalesce(codigostatusresposta::text, ''), '|' order by sequencia) from documentoeletronicolote_documento where grupo = 9860 and numerolote = 1"));
+
+                var lDuplicado = lRetorno.ConsultaRecibo(9860, 1, "SP", 2, Xml("<retConsReciCTe><cStat>204</cStat><xMotivo>Duplicidade de lote [nRec:351000000000123]</xMotivo></retConsReciCTe>"));
+                Assert.Equal(351000000000123L, lDuplicado.NumeroReciboEntregaOriginal);
+                Assert.Equal("4 204 351000000000123|11 204", Valor("select l.situacao || ' ' || l.codigostatusresposta || ' ' || l.numeroreciboentrega || '|' || d.situacao || ' ' || d.codigostatusresposta " +
+                    "from documentoeletronicolote l join documentoeletronicolote_documento d using (grupo, empresa, uf, tipodocumento, numerolote) where l.grupo = 9860 and l.numerolote = 2"));
+
+                string lEmProcessamento = "<retConsReciCTe><cStat>105</cStat><xMotivo>Lote em processamento</xMotivo></retConsReciCTe>";
+                Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.Pendente, lRetorno.ConsultaRecibo(9860, 1, "SP", 1, Xml(lEmProcessamento)).SituacaoProcessamento);
+                Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RetornoErro, lRetorno.ConsultaRecibo(9860, 1, "SP", 3, Xml(lEmProcessamento)).SituacaoProcessamento);
+                Assert.Equal(new[] { "1 Documento 539 " + lChave2, "2 Lote 204 ", "3 Lote 105 " }, lRejeicoes);
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860");
+            }
+        }
+
         private static System.Xml.XmlDocument Xml(string pXml)
         {
             var lXml = new System.Xml.XmlDocument();

@@ -30,7 +30,7 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 		}
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
 
-		/// <summary>The receipt of the first sending of the batch, when the authority answered that the batch was already received under it (0 otherwise).</summary>
+		/// <summary>The receipt of the earlier delivery the authority pointed to (a duplicate's [nRec:…]); 0 when none.</summary>
 		public long NumeroReciboEntregaOriginal { get; set; }
 	}
 }

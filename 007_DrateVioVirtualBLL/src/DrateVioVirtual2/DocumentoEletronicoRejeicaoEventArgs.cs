@@ -1,12 +1,16 @@
 using System;
+using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2
 {
+    /// <summary>The handler of a return processor's DocumentoRejeitado event.</summary>
+    public delegate void DocumentoEletronicoRejeicaoEventHandler(object sender, DocumentoEletronicoRejeicaoEventArgs e);
+
     /// <summary>
-    /// Uma rejeição achada no retorno de um lote (consulta do recibo): o código e o motivo do SEFAZ, o lote e,
-    /// quando a rejeição é de um documento, a sua chave. Quem trata o evento marca Handled e, com
-    /// CancelarUpdateSituacao, impede a gravação da rejeição; MensagemReprocessamento e
-    /// SituacaoReprocessamento passam então a ser o retorno do lote.
+    /// A rejection found while processing a receipt's return: the batch's keys, the document's
+    /// access key (a document's rejection), the status and reason. A handler that recovers the
+    /// rejection sets Handled; with CancelarUpdateSituacao the processor leaves the batch's or
+    /// document's situation as it was and reports SituacaoReprocessamento and MensagemReprocessamento.
     /// </summary>
     public class DocumentoEletronicoRejeicaoEventArgs : EventArgs
     {
@@ -16,12 +20,12 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
         public int TipoDocumento { get; set; }
         public long NumeroLote { get; set; }
         public string ChaveAcesso { get; set; }
+        public LocalRejeicao LocalRejeicao { get; set; }
         public int CodigoStatus { get; set; }
         public string Motivo { get; set; }
-        public LocalRejeicao LocalRejeicao { get; set; }
         public bool Handled { get; set; }
         public bool CancelarUpdateSituacao { get; set; }
         public string MensagemReprocessamento { get; set; }
-        public Types.DrateVioVirtual2.Enums.SituacaoProcessamento SituacaoReprocessamento { get; set; }
+        public SituacaoProcessamento SituacaoReprocessamento { get; set; }
     }
 }

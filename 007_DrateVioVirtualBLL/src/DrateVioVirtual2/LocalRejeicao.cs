@@ -1,6 +1,6 @@
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2
 {
-    /// <summary>Onde o SEFAZ rejeitou: o lote inteiro ou um documento dele.</summary>
+    /// <summary>What the authority refused: the whole batch or one of its documents.</summary>
     public enum LocalRejeicao
     {
         Lote = 1,
