@@ -2997,3 +2997,34 @@ alter table ixlanor.manifestoeletronico_parametro add column if not exists conti
 alter table ixlanor.manifestoeletronico_parametro add column if not exists modalidadecontingencia int4;
 alter table ixlanor.manifestoeletronico_parametro add column if not exists diferenciadornumeropadrao int4;
 alter table ixlanor.manifestoeletronico_parametro add column if not exists emitirdocumentoeletronico int4;
+alter table documentoeletronicolote add column if not exists digestvalueenvio varchar;
+alter table manifestoeletronico add column if not exists ixlanor int4;
+-- The XML of each document of a batch: as generated for sending, or the authority's answer about it.
+create table if not exists xmldocumentoeletronicolote_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    filialdocumento int4,
+    unidadedocumento int4,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    dtemissaodocumento timestamp,
+    xmldocumento text,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+create table if not exists documentoeletronicolote_documentoqrcode (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    qrcode bytea,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);

@@ -8,15 +8,15 @@ namespace DrateVio.Virtual.Types
 	{
 		private string _ChaveAcesso;
 		private string _CnpjCpfCodigoEmissor;
-		private string _DiferenciadorNumero;
+		private int _DiferenciadorNumero;
 		private DateTime? _DtEmissao;
 		private int _Empresa;
-		private int? _Filial;
-		private string _NumeroSequencia;
-		private int? _Serie;
-		private int? _Unidade;
+		private int _Filial;
+		private int _NumeroSequencia;
+		private int _Serie;
+		private int _Unidade;
 		private int _Grupo;
-		private int _TipoDocumento;
+		private DrateVio.Virtual.Types.Enums.TipoDocumento _TipoDocumento;
 
 		[AtributoCampo(NomeCampo = "chaveacesso", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string ChaveAcesso
@@ -43,7 +43,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "diferenciadornumero", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string DiferenciadorNumero
+		public int DiferenciadorNumero
 		{
 			get { return _DiferenciadorNumero; }
 			set
@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "filial", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? Filial
+		public int Filial
 		{
 			get { return _Filial; }
 			set
@@ -91,7 +91,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "numerosequencia", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string NumeroSequencia
+		public int NumeroSequencia
 		{
 			get { return _NumeroSequencia; }
 			set
@@ -103,7 +103,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "serie", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? Serie
+		public int Serie
 		{
 			get { return _Serie; }
 			set
@@ -115,7 +115,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "unidade", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? Unidade
+		public int Unidade
 		{
 			get { return _Unidade; }
 			set
@@ -139,7 +139,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "tipodocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int TipoDocumento
+		public DrateVio.Virtual.Types.Enums.TipoDocumento TipoDocumento
 		{
 			get { return _TipoDocumento; }
 			set

@@ -15,7 +15,7 @@ namespace DrateVio.Virtual.Types
 		private long _NumeroLote;
 		private long? _NumeroReciboEntrega;
 		private int _Qtdtentativatransmissao;
-		private int _Situacao;
+		private int? _Situacao;
 		private int _TipoDocumento;
 		private string _Uf;
 		private string _DescricaoStatusEnvio;
@@ -138,7 +138,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "situacao", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int Situacao
+		public int? Situacao
 		{
 			get { return _Situacao; }
 			set

@@ -17,6 +17,7 @@ namespace DrateVio.Virtual.Types
 		private int? _CodigoUsuario;
 		private string _UfEmissorMDFe;
 		private int? _AmbienteEmissaoMDFe;
+		private int? _Ixlanor;
 
 		[AtributoCampo(NomeCampo = "qrcodemdfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string QrCodeMDFe
@@ -146,6 +147,17 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("AmbienteEmissaoMDFe", _AmbienteEmissaoMDFe, value);
 				this._AmbienteEmissaoMDFe = value;
 				OnPropertyChanged("AmbienteEmissaoMDFe");
+			}
+		}
+		[AtributoCampo(NomeCampo = "ixlanor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? Ixlanor
+		{
+			get { return _Ixlanor; }
+			set
+			{
+				OnPropertyChanging("Ixlanor", _Ixlanor, value);
+				this._Ixlanor = value;
+				OnPropertyChanged("Ixlanor");
 			}
 		}
 	}

@@ -3,7 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types
 {
 	[Serializable]
-	public class XmlDocumentoEletronicoLote_Documento
+	public class XmlDocumentoEletronicoLote_Documento : BaseTypes
 	{
 		public string XmlDocumento { get; set; }
 		public int Empresa { get; set; }
@@ -12,10 +12,11 @@ namespace DrateVio.Virtual.Types
 		public int TipoDocumento { get; set; }
 		public string Uf { get; set; }
 		public string CnpjCpfCodigoEmissorDocumento { get; set; }
-		public string DIferencIDorNumeroDocumento { get; set; }
+		[AtributoCampo(NomeCampo = "diferenciadornumerodocumento")]
+		public int? DIferencIDorNumeroDocumento { get; set; }
 		public DateTime? DtEmissaoDocumento { get; set; }
 		public int? FilialDocumento { get; set; }
-		public string NumeroSequenciaDocumento { get; set; }
+		public int? NumeroSequenciaDocumento { get; set; }
 		public int Sequencia { get; set; }
 		public int? SerieDocumento { get; set; }
 		public int? UnidadeDocumento { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DrateVio.Virtual.DAL.ComandoSql;
 using DrateVio.Virtual.OpenAccess;
 using Enums = DrateVio.Virtual.Types.Enums;
@@ -12,6 +13,11 @@ namespace DrateVio.Virtual.BLL
     public class DocumentoEletronicoLote : BaseBLL
     {
         #region Construtores
+        /// <summary>Works on the default connection (Generico.SetDefaultConnection).</summary>
+        public DocumentoEletronicoLote() : base()
+        {
+        }
+
         public DocumentoEletronicoLote(PelvivioConnection pConexao) : base(pConexao)
         {
         }
@@ -107,6 +113,52 @@ namespace DrateVio.Virtual.BLL
         #region Constantes
         private const int CodigoRejeicaoInicial = 200;
         private const int CodigoFalhaSchema = 225;
+        #endregion
+
+        #region Documentos eletrônicos (NF-e, CT-e, MDF-e)
+        /// <summary>Pede as colunas da chave do lote no próximo Select.</summary>
+        public DocumentoEletronicoLote AddColumnsPK()
+        {
+            foreach (string lColuna in new[] { "grupo", "empresa", "uf", "tipodocumento", "numerolote" })
+                if (!this.Colunas.Contains(lColuna))
+                    this.Colunas.Add(lColuna);
+            return this;
+        }
+
+        /// <summary>
+        /// O lote mais recente que contém o documento (documentoeletronicolote_documento); com
+        /// pSomentePendente, só um lote ainda a enviar (situação 1). HasRow falso quando não há.
+        /// </summary>
+        public Types.DocumentoEletronicoLote SelectPorDocumento(Enums.TipoDocumento pTipoDocumento, int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pCnpjCpfCodigoEmissor,
+            int pDiferenciadorNumero, int pSerie, int pNumero, bool pSomentePendente = false)
+        {
+            string lColunas = string.Join(", ", this.ColunasCarregar().Select(c => "l." + c));
+            return this.ConsultarUm<Types.DocumentoEletronicoLote>("select " + (lColunas.Length == 0 ? "l.*" : lColunas) + " from documentoeletronicolote l " +
+                "join documentoeletronicolote_documento d on d.grupo = l.grupo and d.empresa = l.empresa and d.uf = l.uf and d.tipodocumento = l.tipodocumento and d.numerolote = l.numerolote " +
+                "where l.tipodocumento = @tipodocumento and l.grupo = @grupo and l.empresa = @empresa and d.filialdocumento = @filial and d.unidadedocumento = @unidade " +
+                "and coalesce(d.cnpjcpfcodigoemissordocumento, '') = coalesce(@cnpjcpfcodigoemissor, coalesce(d.cnpjcpfcodigoemissordocumento, '')) " +
+                "and d.diferenciadornumerodocumento = @diferenciadornumero and d.seriedocumento = @serie and d.numerosequenciadocumento = @numero " +
+                "and (not @somentependente or l.situacao = 1) order by l.numerolote desc limit 1",
+                Parametro("tipodocumento", (int)pTipoDocumento), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                Parametro("cnpjcpfcodigoemissor", pCnpjCpfCodigoEmissor), Parametro("diferenciadornumero", pDiferenciadorNumero), Parametro("serie", pSerie),
+                Parametro("numero", (long)pNumero), Parametro("somentependente", pSomentePendente));
+        }
+
+        /// <summary>Guarda o DigestValue da assinatura do XML enviado (o do primeiro documento), que identifica o que foi transmitido.</summary>
+        public void UpdateDigestValueEnvio(int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote, System.Xml.XmlDocument pXmlEnvio)
+        {
+            System.Xml.XmlNode lDigest = pXmlEnvio.GetElementsByTagName("DigestValue", "http://www.w3.org/2000/09/xmldsig#").Cast<System.Xml.XmlNode>().FirstOrDefault();
+            this.Executar("update documentoeletronicolote set digestvalueenvio = @digest where grupo = @grupo and empresa = @empresa and uf = @uf and tipodocumento = @tipodocumento and numerolote = @numerolote",
+                Parametro("digest", lDigest == null ? null : lDigest.InnerText), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUf),
+                Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote));
+        }
+
+        /// <summary>O número do recibo de entrega do lote; 0 quando não há.</summary>
+        public static long PegarNumeroRecibo(PelvivioConnection pConexao, int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                return lLote.AddColumn(Types.Enums.Columns.DocumentoEletronicoLote.NumeroReciboEntrega).Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote).NumeroReciboEntrega ?? 0;
+        }
         #endregion
     }
 }

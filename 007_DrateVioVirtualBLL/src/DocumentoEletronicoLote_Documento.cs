@@ -12,6 +12,11 @@ namespace DrateVio.Virtual.BLL
     public class DocumentoEletronicoLote_Documento : BaseBLL
     {
         #region Construtores
+        /// <summary>Works on the default connection (Generico.SetDefaultConnection).</summary>
+        public DocumentoEletronicoLote_Documento() : base()
+        {
+        }
+
         public DocumentoEletronicoLote_Documento(PelvivioConnection pConexao) : base(pConexao)
         {
         }
@@ -67,6 +72,18 @@ namespace DrateVio.Virtual.BLL
                 + Where.Format("uf", "varchar", OperadorRelacional.Igual, pUf, OperadorLogico.AND)
                 + Where.Format("tipodocumento", "int4", OperadorRelacional.Igual, pTipoDocumento, OperadorLogico.AND)
                 + Where.Format("numerolote", "int8", OperadorRelacional.Igual, pNumeroLote, OperadorLogico.AND);
+        }
+        #endregion
+
+        #region Documentos eletrônicos (NF-e, CT-e, MDF-e)
+        /// <summary>O documento da chave de acesso, pelo lote mais recente que o contém; HasRow falso quando nenhum lote o tem.</summary>
+        public static Types.DocumentoEletronicoGenerico DocumentoGenericoByChaveAcesso(PelvivioConnection pConexao, string pChaveAcesso)
+        {
+            using (var lDocumento = new DocumentoEletronicoLote_Documento(pConexao))
+                return lDocumento.ConsultarUm<Types.DocumentoEletronicoGenerico>("select tipodocumento, grupo, empresa, filialdocumento as filial, unidadedocumento as unidade, " +
+                    "cnpjcpfcodigoemissordocumento as cnpjcpfcodigoemissor, diferenciadornumerodocumento as diferenciadornumero, seriedocumento as serie, " +
+                    "numerosequenciadocumento as numerosequencia, chaveacesso from documentoeletronicolote_documento where chaveacesso = @chaveacesso order by numerolote desc limit 1",
+                    Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
     }

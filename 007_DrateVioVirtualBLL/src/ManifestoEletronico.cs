@@ -46,7 +46,7 @@ namespace DrateVio.Virtual.BLL
 
         #region Documento eletrônico
         /// <summary>O MDF-e, com as colunas pedidas por AddColumn; novo quando não existe.</summary>
-        public Types.ManifestoEletronico Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero)
+        public Types.ManifestoEletronico Select(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, long pNumero)
         {
             return this.ConsultarUm<Types.ManifestoEletronico>("select " + this.ListaColunas() + " from manifestoeletronico where grupo = @grupo and empresa = @empresa and filial = @filial " +
                 "and unidade = @unidade and diferenciadornumero = @diferenciadornumero and serie = @serie and numero = @numero",

@@ -13,7 +13,6 @@ using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util;
-using DrateVio.Helpers.Enum;
 using DocumentoEletronicoGenerico = DrateVio.Virtual.Types.DocumentoEletronicoGenerico;
 using System.Net;
 using System.ServiceModel;
@@ -163,8 +162,8 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                     // The endpoint follows the configured environment, and the same environment is
                     // written to tpAmb in the request.
-                    this.Configuracao.UrlWebService = this.Configuracao.AmbienteEmissao == Ambiente.Producao ? parametroDocumentoEletronico.URLWebServiceDocumentoEletronicoProducao : parametroDocumentoEletronico.URLWebServiceDocumentoEletronicoHomologacao;
-                    this.Configuracao.Versao = (int)parametroDocumentoEletronico.VersaoLayout;
+                    this.Configuracao.UrlWebService = this.Configuracao.AmbienteEmissao == Types.Enums.Ambiente.Producao ? parametroDocumentoEletronico.URLWebServiceDocumentoEletronicoProducao : parametroDocumentoEletronico.URLWebServiceDocumentoEletronicoHomologacao;
+                    this.Configuracao.Versao = parametroDocumentoEletronico.VersaoLayout;
                     this.Configuracao.VersaoProjeto = BLL.Estado_ParametroDocumentoEletronico.VersaoLayout(base.Conexao, this.Configuracao.UF.ToString(), this.Configuracao.TipoDocumento);
                 }
                 catch (Exception ex)

@@ -131,7 +131,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     // rejected, so a rejected batch can be resent. Any other state counts as
                     // already transmitted.
                     bool lote_rejeitado = objDocumentoEletronicoLote.LoteRejeitado(pGrupo, pEmpresa, pUF,(int) pTipoDocumento, pNumeroLote);
-                    if ( situacao != (int) SituacaoDocumentoEletronicoLote.AAguardarEnvio && !lote_rejeitado)
+                    if ( situacao != (int) SituacaoLote.Pendente && !lote_rejeitado)
                     {
                         mensagem.AppendLine("Este Lote já foi transmitido.");
                     }
@@ -217,11 +217,11 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     retornoDrateVioVirtual2.SituacaoProcessamento = DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.Erro;
                     retornoDrateVioVirtual2.Mensagem = retorno.MensagemErro;
 
-                    if (retorno.FormaGeracao == DrateVio.Virtual.BLL.DrateVioVirtual2.FormaGeracaoXml.EdiEntrada)
+                    if (retorno.FormaGeracao == DrateVio.Virtual.BLL.DrateVioVirtual2.FormaGeracaoXml.ViaRelatorioEDI)
                     {
                         mensagemLog = string.Format("Verifique o relatório de Log de Exportação de EDI, Sequência do Lote {0}.", retorno.LoteExportacaoEdi.Sequencia);
                     }
-                    else if (retorno.FormaGeracao == DrateVio.Virtual.BLL.DrateVioVirtual2.FormaGeracaoXml.Virtual)
+                    else if (retorno.FormaGeracao == DrateVio.Virtual.BLL.DrateVioVirtual2.FormaGeracaoXml.ViaBllGeneratorXml)
                     {
                         mensagemLog = "Erro ao gerar o Xml.";
                     }
@@ -271,7 +271,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                 // Contingency is tried only in the production environment, when contingency is
                 // enabled in the configuration and VerificarContingenciaHabilitadaDesabilitado is
                 // set. Whatever that attempt does, the caller still gets the transmission error.
-                if (Configuracao.AmbienteEmissao == Ambiente.WsProducao && Configuracao.Contingencia == ContingenciaEmissao.Sim && VerificarContingenciaHabilitadaDesabilitado)
+                if (Configuracao.AmbienteEmissao == Types.Enums.Ambiente.Producao && Configuracao.Contingencia == ContingenciaEmissao.Sim && VerificarContingenciaHabilitadaDesabilitado)
                 {
                     ContingenciaSVCHabilitarDesabilitarAutomaticamente((int)this.TipoDocumento, pGrupo, pEmpresa, pUF, pNumeroLote);
                 }

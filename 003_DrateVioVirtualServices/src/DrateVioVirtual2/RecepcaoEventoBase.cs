@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
         /// <param name="pServicoEnvio">Tipo do Serviço de Envio do Documento Eletrônico</param>
         /// <param name="pServicoRetorno">Tipo do serviço de Retorno do Documento Eletrônico</param>
         /// <param name="pCodigoCaquEDI">Código do caque que deve ser usado para enviar o EDI</param>
-        public RecepcaoEventoBase(PelvivioConnection pConexao, TipoDocumento pTipoDocumento, ServicoDocumentoEletronico pServicoEnvio, ServicoDocumentoEletronico pServicoRetorno, CaquEDICodigo pCodigoCaquEDI) : this(pConexao)
+        public RecepcaoEventoBase(PelvivioConnection pConexao, Types.Enums.TipoDocumento pTipoDocumento, ServicoDocumentoEletronico pServicoEnvio, ServicoDocumentoEletronico pServicoRetorno, CaquEDICodigo pCodigoCaquEDI) : this(pConexao)
         {
             this.TipoDocumento = pTipoDocumento;
             this.ServicoEnvio = pServicoEnvio;
