@@ -3,11 +3,13 @@ using System;
 namespace DrateVio.Virtual.Types.Enums
 {
 	/// <summary>
-	/// Ambiente de emissão dos documentos eletrônicos (tpAmb): 1 produção, 2 homologação.
+	/// Ambiente de emissão dos documentos eletrônicos (tpAmb): 1 produção, 2 homologação; no XML, o código.
 	/// </summary>
 	public enum Ambiente
 	{
+		[System.Xml.Serialization.XmlEnum("1")]
 		Producao = 1,
+		[System.Xml.Serialization.XmlEnum("2")]
 		Homologacao = 2
 	}
 }
