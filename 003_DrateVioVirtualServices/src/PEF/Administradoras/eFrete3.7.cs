@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.PPR;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
@@ -65,7 +64,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                     _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 else
-                    _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                    _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                 _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
 
@@ -182,7 +181,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         try
                         {
                             if (_retornoProcessado.ArquivoRetorno != null)
-                                DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pef.Grupo, pef.Empresa, pef.SequenciaPEF, _retornoProcessado.AdministradoraPEF, DrateVio.Virtual.Types.PEF.Enums.TipoProcessamento.Cadastro_Motorista, null, _retornoProcessado.ArquivoEnvio, _retornoProcessado.ArquivoRetorno, true);
+                                DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Arquivo.Gravar(pelvivioConnection, pef.Grupo, pef.Empresa, pef.SequenciaPEF, _retornoProcessado.AdministradoraPEF, DrateVio.Virtual.Types.PEF.Enums.TipoProcessamento.CadastroMotorista, null, _retornoProcessado.ArquivoEnvio, _retornoProcessado.ArquivoRetorno, true);
                         }
                         catch
                         {
@@ -196,7 +195,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                             _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         else
-                            _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                            _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                         _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
                     }
@@ -205,7 +204,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             {
                 // Any exception, including the validation exceptions from the address and phone
                 // builders, is reported as a generic untyped error with the exception text.
-                _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 _retorno.CodigoSituacaoDrateVio = (int)SituacaoDratevio.ErroGenericoNaoTipificado;
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -218,7 +217,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // error is still logged and returned.
                 try
                 {
-                    DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.Cadastro_Motorista, string.Format("DRATEVIO: {0}", _retorno.MensagemCompleta));
+                    DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.CadastroMotorista, string.Format("DRATEVIO: {0}", _retorno.MensagemCompleta));
                 }
                 catch
                 {
@@ -480,7 +479,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (_retornoProcessado.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Sucesso)
                             _retorno.SituacaoEnvio = SituacaoEnvio.Sucesso;
                         else
-                            _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                            _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                         _retornoProcessado.Mensagens.ForEach(x => _retorno.MensagemCompleta += x.Descricao);
 
@@ -488,7 +487,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                _retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                _retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 _retorno.CodigoSituacaoDrateVio = (int)SituacaoDratevio.ErroGenericoNaoTipificado;
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");

@@ -72,6 +72,22 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ManterViagem = 64,
 		ProcessadoCIOT = 65,
 		RegistrarOperacaoViagem = 66,
-		BaixarViagem = 67
+		BaixarViagem = 67,
+		AdicionarPagamentoIntegracao = 68,
+		EnvioViagemAdicionaisIntegracao = 69,
+		CancelarOperacaoTransporte = 70,
+		ENCERRARCIOT = 71,
+		CONSULTARCIOT = 72,
+		RetificarPef = 73,
+		GravarProprietario = 74,
+		GravarVeiculo = 75,
+		Virtual = 76,
+		CancelarOperacao = 77,
+		ConsultarCIOT = 78,
+		ConsultarPagamento = 79,
+		DeclararOperacao = 80,
+		EncerrarOperacao = 81,
+		EncerrarOperacaoTransporte = 82,
+		RetificarOperacao = 83
 	}
 }
