@@ -3225,3 +3225,25 @@ create table if not exists documentoeletronicolote_documentoqrcode (
     dtinc timestamp,
     primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
 );
+-- The numbers voided at the authority (BLL.DrateVioVirtual2.NFe.Retorno.RetornoInutilizacao).
+create table if not exists documentoeletronicoinutilizacao (
+    id serial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4,
+    unidade int4,
+    uf varchar(2),
+    tipodocumento int4 not null,
+    diferenciadornumero int4,
+    serie int4,
+    numeroinicial int4,
+    numerofinal int4,
+    codigousuario int4,
+    justificativa varchar,
+    codigostatusresposta int4,
+    descricaostatusresposta varchar,
+    numeroprotocolo varchar,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
+);

@@ -176,6 +176,14 @@ namespace DrateVio.Virtual.BLL
             using (var lLote = new DocumentoEletronicoLote(pConexao))
                 return lLote.AddColumn(Types.Enums.Columns.DocumentoEletronicoLote.NumeroReciboEntrega).Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote).NumeroReciboEntrega ?? 0;
         }
+
+        /// <summary>Se o lote foi emitido em contingência: guarda o serviço virtual de contingência (SVC) pelo qual saiu.</summary>
+        public static bool LoteEmissaoContingencia(PelvivioConnection pConexao, int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                return !string.IsNullOrEmpty(lLote.AddColumn(Types.Enums.Columns.DocumentoEletronicoLote.ServicoVirtualContingencia)
+                    .Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote).ServicoVirtualContingencia);
+        }
         #endregion
     }
 }

@@ -29,5 +29,8 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 			this.SituacaoProcessamento = Enums.SituacaoProcessamento.Erro;
 		}
 		public DrateVio.Virtual.Types.Enums.Ambiente AmbienteEmissao { get; set; }
+
+		/// <summary>The receipt of the earlier delivery the authority pointed to (a duplicate's [nRec:…]); 0 when none.</summary>
+		public long NumeroReciboEntregaOriginal { get; set; }
 	}
 }

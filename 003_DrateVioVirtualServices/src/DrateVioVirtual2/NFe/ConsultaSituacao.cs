@@ -2,7 +2,6 @@ using DrateVio.Virtual.BLL.DrateVioVirtual2.NFe;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
-using DrateVio.Virtual.Types.DrateVioVirtual2.NFe;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util.Helpers;
 using System;

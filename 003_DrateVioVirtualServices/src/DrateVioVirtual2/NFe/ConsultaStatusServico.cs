@@ -1,5 +1,4 @@
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Types.DrateVioVirtual2.NFe;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util.Helpers;
 using System;

@@ -8,12 +8,10 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Services.WS.NFe.RecepcaoEvento;
-using DrateVio.Virtual.Types.Causal;
-using DrateVio.Virtual.Types.Exceptions;
+using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Util.Helpers;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
-using DrateVio.Virtual.Util.Helpers.NFe;
 
 namespace DrateVio.Virtual.Services.DrateVioVirtual2.NFe
 {

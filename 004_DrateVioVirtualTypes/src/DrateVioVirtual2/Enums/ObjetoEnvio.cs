@@ -7,6 +7,6 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2.Enums
 		Lote = 1,
 		Documento = 2,
 		Evento = 3,
-		Nenhum = 1
+		Nenhum = 0
 	}
 }

@@ -16,6 +16,7 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2.Enums
 		ProcessadoComErro = 10,
 		RetornoErro = 11,
 		Sucesso = 12,
-		SucessoSemRetornoWS = 13
+		SucessoSemRetornoWS = 13,
+		RejeitadoProcessamento = 14
 	}
 }
