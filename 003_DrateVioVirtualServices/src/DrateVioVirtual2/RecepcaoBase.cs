@@ -583,7 +583,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                             // document type and state, so the branch is left as it is.
                             if (!string.IsNullOrEmpty(codigoDestinatario))
                             {
-                                using (var statusServico = new StatusServico(this.Conexao))
+                                using (var statusServico = new StatusServico(this.Conexao, null))
                                 {
                                     var retornoStatusServico = statusServico.Consultar(
                                             documentoEletronicoLote.TipoDocumento,
@@ -591,7 +591,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                                             documentoEletronicoLote.Empresa,
                                             documentoEletronicoLote.Filial,
                                             documentoEletronicoLote.Unidade,
-                                            filtroCaquEDICodigoTranslate: codigoDestinatario);
+                                            pServicoVirtualContingencia: codigoDestinatario);
 
                                     // Contingency is entered only when the contingency service
                                     // itself answers the status query successfully. Its reply

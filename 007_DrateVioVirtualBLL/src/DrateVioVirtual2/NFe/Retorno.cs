@@ -151,7 +151,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
                 string lChave = Valor(lInfEvento, "chNFe");
                 string lId = "ID" + Valor(lInfEvento, "tpEvento") + lChave + Convert.ToInt32(Valor(lInfEvento, "nSeqEvento")).ToString("00");
                 var lParametros = new[] { Parametro("idevento", lId), Parametro("cstat", Status(lInfEvento)), Parametro("xmotivo", Valor(lInfEvento, "xMotivo")),
-                    Parametro("nprot", Valor(lInfEvento, "nProt")), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial),
+                    Parametro("nprot", Protocolo(lInfEvento)), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial),
                     Parametro("unidade", pUnidade), Parametro("cnpj", pCnpjCpfCodigoEmissor), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie),
                     Parametro("numero", pNumero), Parametro("seqevento", Convert.ToInt32(Valor(lInfEvento, "nSeqEvento"))), Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.NFe) };
                 if (this.Executar("update documentoeletronicoeventoregistrado set codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, numeroprotocolo = @nprot " +
@@ -200,7 +200,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
                 bool lRegistrado = EventosRegistrados.Contains(lStatusEvento);
                 this.Executar("update documentoeletronicoeventoregistrado set codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, numeroprotocolo = @nprot " +
                     "where idevento = @idevento or sequencia = @sequencia",
-                    Parametro("cstat", lStatusEvento), Parametro("xmotivo", Valor(lInfEvento, "xMotivo")), Parametro("nprot", Valor(lInfEvento, "nProt")),
+                    Parametro("cstat", lStatusEvento), Parametro("xmotivo", Valor(lInfEvento, "xMotivo")), Parametro("nprot", Protocolo(lInfEvento)),
                     Parametro("idevento", lId), Parametro("sequencia", pPropriedades.Evento.Sequencia));
                 if (!lRegistrado)
                 {
@@ -271,6 +271,13 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
         private static IEnumerable<XmlElement> Elementos(XmlElement pElemento, string pNome)
         {
             return pElemento.SelectNodes(".//*[local-name()='" + pNome + "']").Cast<XmlElement>();
+        }
+
+        /// <summary>The protocol number (nProt) as the event table keeps it; null when there is none.</summary>
+        private static object Protocolo(XmlElement pElemento)
+        {
+            string lProtocolo = Valor(pElemento, "nProt");
+            return string.IsNullOrEmpty(lProtocolo) ? null : (object)Convert.ToInt64(lProtocolo);
         }
 
         private static int Status(XmlElement pElemento)
