@@ -3247,3 +3247,36 @@ create table if not exists documentoeletronicoinutilizacao (
     xmlretorno text,
     dtinc timestamp
 );
+alter table documentoeletronicolote_documento add column if not exists numeroprotocolo int8;
+-- Cancellations of electronic documents and the XML of each cancellation event.
+create table if not exists documentoeletronicocancelamento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    sequencia int4 not null,
+    filialdocumento int4,
+    unidadedocumento int4,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    justificativa varchar,
+    numeroprotocolo int8,
+    codigostatusresposta int4,
+    descricaostatusresposta varchar,
+    dtprocessamento timestamp,
+    ambienteemissao int4,
+    usuario int4,
+    xmlenvio text,
+    xmlretornoprocessamento text,
+    primary key (grupo, empresa, uf, tipodocumento, sequencia)
+);
+create table if not exists xmldocumentoeletronicocancelamento (
+    id serial primary key,
+    idevento varchar,
+    dhevento timestamp,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
+);

@@ -13,19 +13,19 @@ namespace DrateVio.Virtual.Types
 		private int? _CodigoStatusResposta;
 		private string _DescricaoStatusResposta;
 		private int? _DiferenciadorNumeroDocumento;
-		private DateTime _DtProcessamento;
+		private DateTime? _DtProcessamento;
 		private int _Empresa;
 		private int? _FilialDocumento;
 		private int _Grupo;
 		private string _Justificativa;
-		private string _NumeroProtocolo;
+		private long? _NumeroProtocolo;
 		private int? _NumeroSequenciaDocumento;
 		private int _Sequencia;
 		private int? _SerieDocumento;
 		private int _TipoDocumento;
 		private string _Uf;
 		private int? _UnidadeDocumento;
-		private string _Usuario;
+		private int? _Usuario;
 
 		[AtributoCampo(NomeCampo = "xmlenvio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string XmlEnvio
@@ -112,7 +112,7 @@ namespace DrateVio.Virtual.Types
 		}
 
 		[AtributoCampo(NomeCampo = "dtprocessamento", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.DateTime)]
-		public DateTime DtProcessamento
+		public DateTime? DtProcessamento
 		{
 			get { return _DtProcessamento; }
 			set
@@ -171,8 +171,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numeroprotocolo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string NumeroProtocolo
+		[AtributoCampo(NomeCampo = "numeroprotocolo", TipoSql = "int8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int64)]
+		public long? NumeroProtocolo
 		{
 			get { return _NumeroProtocolo; }
 			set
@@ -255,8 +255,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "usuario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Usuario
+		[AtributoCampo(NomeCampo = "usuario", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		public int? Usuario
 		{
 			get { return _Usuario; }
 			set

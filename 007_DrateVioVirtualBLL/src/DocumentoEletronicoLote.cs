@@ -184,6 +184,22 @@ namespace DrateVio.Virtual.BLL
                 return !string.IsNullOrEmpty(lLote.AddColumn(Types.Enums.Columns.DocumentoEletronicoLote.ServicoVirtualContingencia)
                     .Select(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote).ServicoVirtualContingencia);
         }
+
+        /// <summary>Grava pLote (a linha da sua chave).</summary>
+        public static void Update(PelvivioConnection pConexao, Types.DocumentoEletronicoLote pLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                lLote.Update(pLote);
+        }
+
+        /// <summary>Quantos documentos o lote tem.</summary>
+        public static int QuantidadeDocumentos(PelvivioConnection pConexao, int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                return Convert.ToInt32(lLote.Escalar("select count(*) from documentoeletronicolote_documento where grupo = @grupo and empresa = @empresa and uf = @uf " +
+                    "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUf),
+                    Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote)));
+        }
         #endregion
     }
 }

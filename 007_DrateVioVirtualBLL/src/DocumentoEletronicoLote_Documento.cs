@@ -91,6 +91,21 @@ namespace DrateVio.Virtual.BLL
                     "numerosequenciadocumento as numerosequencia, chaveacesso from documentoeletronicolote_documento where chaveacesso = @chaveacesso order by numerolote desc limit 1",
                     Parametro("chaveacesso", pChaveAcesso));
         }
+
+        /// <summary>O documento pelas suas chaves, pelo lote mais recente que o contém; HasRow falso quando nenhum lote o tem.</summary>
+        public static Types.DocumentoEletronicoGenerico DocumentoGenericoByDoc(PelvivioConnection pConexao, int pTipoDocumento, int pGrupo, int pEmpresa, int pFilial, int pUnidade,
+            string pCnpjCpfCodigoEmissor, int pDiferenciadorNumero, int pSerie, int pNumero)
+        {
+            using (var lDocumento = new DocumentoEletronicoLote_Documento(pConexao))
+                return lDocumento.ConsultarUm<Types.DocumentoEletronicoGenerico>("select tipodocumento, grupo, empresa, filialdocumento as filial, unidadedocumento as unidade, " +
+                    "cnpjcpfcodigoemissordocumento as cnpjcpfcodigoemissor, diferenciadornumerodocumento as diferenciadornumero, seriedocumento as serie, " +
+                    "numerosequenciadocumento as numerosequencia, chaveacesso from documentoeletronicolote_documento where tipodocumento = @tipodocumento and grupo = @grupo " +
+                    "and empresa = @empresa and filialdocumento = @filial and unidadedocumento = @unidade " +
+                    "and coalesce(cnpjcpfcodigoemissordocumento, '') = coalesce(@cnpj, coalesce(cnpjcpfcodigoemissordocumento, '')) and diferenciadornumerodocumento = @diferenciador " +
+                    "and seriedocumento = @serie and numerosequenciadocumento = @numero order by numerolote desc limit 1",
+                    Parametro("tipodocumento", pTipoDocumento), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
+                    Parametro("cnpj", pCnpjCpfCodigoEmissor), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", (long)pNumero));
+        }
         #endregion
     }
 }

@@ -5,6 +5,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Types.Enums;
+using Columns = DrateVio.Virtual.Types.Enums.Columns;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 using System;
@@ -199,7 +200,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     // fields stay as they were, and they appear unfilled in the usage log.
                     if (evento.NumeroLote.HasValue)
                     {
-                        args.PreencheLote(evento.GrupoDocumento.Value, evento.EmpresaDocumento.Value, TipoDocumento.DocumentoEletronicoLote, evento.UfEmissorDocumento, evento.NumeroLote.Value);
+                        args.PreencheLote(evento.GrupoDocumento.Value, evento.EmpresaDocumento.Value, Types.Enums.TipoDocumento.DocumentoEletronicoLote, evento.UfEmissorDocumento, evento.NumeroLote.Value);
                     }
                     args.PreencheDocumento(evento.GrupoDocumento.Value, evento.EmpresaDocumento.Value, evento.FilialDocumento.Value, evento.UnidadeDocumento.Value, evento.CnpjCpfCodigoEmissorDocumento, evento.DiferenciadorNumeroDocumento.Value, evento.SerieDocumento.Value, evento.NumeroSequenciaDocumento.Value);
                     // The check for an earlier cancellation applies only to ICMS cancellation

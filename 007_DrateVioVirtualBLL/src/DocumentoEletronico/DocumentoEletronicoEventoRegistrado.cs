@@ -15,6 +15,44 @@ namespace DrateVio.Virtual.BLL
         public DocumentoEletronicoEventoRegistrado(PelvivioConnection pConexao) : base(pConexao)
         {
         }
+
+        /// <summary>
+        /// Registers a new event of type pTipoEvento for the document, to be sent: its Id "ID" +
+        /// event code + access key + sequence (2 digits), the justification and the user. With
+        /// pReaproveitarPendente an event of that type not yet answered by the authority is used
+        /// instead; with pExigirChaveAcesso a document without access key is refused; with
+        /// pIncrementarSequencia the sequence follows the document's last one of that type (else 1).
+        /// Returns the event's sequence.
+        /// </summary>
+        public long GerarEvento(Types.DocumentoEletronicoGenerico pDocumento, Enums.TipoEventoDocumentoEletronico pTipoEvento, string pJustificativa, int pCodigoUsuario,
+            bool pReaproveitarPendente, bool pExigirChaveAcesso, bool pIncrementarSequencia)
+        {
+            if (pExigirChaveAcesso && string.IsNullOrEmpty(pDocumento.ChaveAcesso))
+                throw new Exception(string.Format("Documento de número {0} sem chave de acesso.", pDocumento.NumeroSequencia));
+            var lChave = new[] { Parametro("chaveacesso", pDocumento.ChaveAcesso), Parametro("evento", (int)pTipoEvento) };
+            const string lDoDocumento = "from documentoeletronicoeventoregistrado where substr(idevento, 9, 44) = @chaveacesso and documentoeletronicoevento = @evento";
+            if (pReaproveitarPendente)
+            {
+                object lPendente = this.Escalar("select max(sequencia) " + lDoDocumento + " and numeroprotocolo is null", lChave);
+                if (lPendente != null && lPendente != DBNull.Value)
+                    return Convert.ToInt64(lPendente);
+            }
+            int lSequenciaEvento = pIncrementarSequencia ? Convert.ToInt32(this.Escalar("select coalesce(max(sequenciaevento), 0) + 1 " + lDoDocumento, lChave)) : 1;
+            long lSequencia = Convert.ToInt64(this.Escalar("select coalesce(max(sequencia), 0) + 1 from documentoeletronicoeventoregistrado"));
+            this.Executar("insert into documentoeletronicoeventoregistrado (sequencia, idevento, tipodocumento, grupodocumento, empresadocumento, filialdocumento, unidadedocumento, " +
+                "ufemissordocumento, cnpjcpfcodigoemissordocumento, diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, documentoeletronicoevento, sequenciaevento, " +
+                "descricao, codigousuario, ambienteemissao) values (@sequencia, @idevento, @tipodocumento, @grupo, @empresa, @filial, @unidade, " +
+                "(select uf from estado where codigoibge = @cuf limit 1), @cnpj, @diferenciador, @serie, @numero, @evento, @sequenciaevento, @descricao, @usuario, " +
+                "(select l.ambienteemissao from documentoeletronicolote l join documentoeletronicolote_documento d on d.grupo = l.grupo and d.empresa = l.empresa and d.uf = l.uf " +
+                "and d.tipodocumento = l.tipodocumento and d.numerolote = l.numerolote where d.chaveacesso = @chaveacesso order by l.numerolote desc limit 1))",
+                Parametro("sequencia", lSequencia), Parametro("idevento", "ID" + CodigoEvento(pTipoEvento) + pDocumento.ChaveAcesso + lSequenciaEvento.ToString("00")),
+                Parametro("tipodocumento", (int)pDocumento.TipoDocumento), Parametro("grupo", pDocumento.Grupo), Parametro("empresa", pDocumento.Empresa),
+                Parametro("filial", pDocumento.Filial), Parametro("unidade", pDocumento.Unidade), Parametro("cuf", Convert.ToInt32(pDocumento.ChaveAcesso.Substring(0, 2))),
+                Parametro("cnpj", pDocumento.CnpjCpfCodigoEmissor), Parametro("diferenciador", pDocumento.DiferenciadorNumero), Parametro("serie", pDocumento.Serie),
+                Parametro("numero", pDocumento.NumeroSequencia), Parametro("evento", (int)pTipoEvento), Parametro("sequenciaevento", lSequenciaEvento),
+                Parametro("descricao", pJustificativa), Parametro("usuario", pCodigoUsuario), Parametro("chaveacesso", pDocumento.ChaveAcesso));
+            return lSequencia;
+        }
         #endregion
 
         #region Métodos de instância
@@ -62,6 +100,18 @@ namespace DrateVio.Virtual.BLL
             if (!lEvento.HasRow || !lEvento.TipoDocumento.HasValue)
                 throw new Exception(string.Format("Evento registrado do lote {0} ({1}) não encontrado.", pNumeroLote, pUF));
             return (Enums.TipoDocumento)lEvento.TipoDocumento.Value;
+        }
+
+        /// <summary>The authorities' code of an event type (tpEvento): 110111 a cancellation.</summary>
+        public static string CodigoEvento(Enums.TipoEventoDocumentoEletronico pTipoEvento)
+        {
+            switch (pTipoEvento)
+            {
+                case Enums.TipoEventoDocumentoEletronico.CancelamentoDocumentoICMS:
+                    return "110111";
+                default:
+                    throw new NotImplementedException(string.Format("Evento {0} sem código de evento do SEFAZ.", pTipoEvento));
+            }
         }
         #endregion
     }

@@ -10,5 +10,11 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
         {
             return new GeradorXmlLote(pConexao, pConfiguracao);
         }
+
+        /// <summary>The generator of a registered event's sending XML.</summary>
+        public static GeradorXmlEvento GetXmlEventoInterface(PelvivioConnection pConexao, Services.DrateVioVirtual2.Configuracao pConfiguracao)
+        {
+            return new GeradorXmlEvento(pConexao, pConfiguracao);
+        }
     }
 }

@@ -7,6 +7,7 @@ using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.Enums;
+using Columns = DrateVio.Virtual.Types.Enums.Columns;
 using DrateVio.Virtual.Services.WS.NFe.RecepcaoEvento;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Util.Helpers;
@@ -28,7 +29,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.NFe
         public RecepcaoEvento(PelvivioConnection pConexao)
             : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.NotaFiscalEventosEletronica;
+            TipoDocumento = Types.Enums.TipoDocumento.NotaFiscalEventosEletronica;
             ServicoEnvio = ServicoDocumentoEletronico.RecepcaoEvento;
             ServicoRetorno = ServicoDocumentoEletronico.RecepcaoEventoRetorno;
             SufixoArquivoEnvio = "-ped-eve";

@@ -106,10 +106,10 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
                         continue;
                     }
                 }
-                this.Executar("update documentoeletronicolote_documento set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo " +
-                    "where " + ChaveLote + " and chaveacesso = @chaveacesso",
+                this.Executar("update documentoeletronicolote_documento set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, " +
+                    "numeroprotocolo = @nprot where " + ChaveLote + " and chaveacesso = @chaveacesso",
                     Parametros(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("situacao", lAutorizado ? (int)Types.Enums.SituacaoLote.Concluido : (int)Types.Enums.SituacaoLote.Rejeitado),
-                        Parametro("cstat", lStatusDocumento), Parametro("xmotivo", lMotivoDocumento), Parametro("chaveacesso", lChave)));
+                        Parametro("cstat", lStatusDocumento), Parametro("xmotivo", lMotivoDocumento), Parametro("nprot", Protocolo(lProtocolo)), Parametro("chaveacesso", lChave)));
             }
             if (!lReprocessar)
                 this.AtualizarLote(pGrupo, pEmpresa, pUF, pNumeroLote, Types.Enums.SituacaoLote.Concluido, lStatus, lMotivo);
