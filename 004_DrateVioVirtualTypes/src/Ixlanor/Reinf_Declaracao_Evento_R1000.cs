@@ -104,7 +104,7 @@ namespace DrateVio.Virtual.Types.Ixlanor
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "situacaopj", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.String)]
+		[AtributoCampo(NomeCampo = "situacaopj", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public uint Situacaopj
 		{
 			get { return _Situacaopj; }
