@@ -1,6 +1,8 @@
 using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
+using DrateVio.Virtual.Util.Helpers;
+using ApisulAntigo = DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo;
 using Xunit;
 
 namespace DrateVio.Tests
@@ -120,6 +122,71 @@ namespace DrateVio.Tests
             var lCampos = DrateVio.Virtual.Services.Shared.Pamcard.GetFieldsTO2(lDados, true);
             Assert.Equal(new[] { "viagem.id=77", "viagem.frete.valor.bruto=1234.50", "viagem.parcela1.numero=1", "viagem.parcela1.valor=100.00", "viagem.parcela2.numero=2" },
                          System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(lCampos, c => c.key + "=" + c.value)));
+        }
+        private static void LimparApisul()
+        {
+            Programa.Sql("delete from administradorapef_situacao where administradorapef = 2 and situacaoadministradora like 'Teste9128%'");
+            Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9128");
+            Programa.Sql("delete from pagamentoeletronicofrete_parcela where grupo = 9128");
+            Programa.Sql("delete from contaapagar where grupo = 9128");
+        }
+
+        [Fact]
+        public void ApisulArquivos_ContratoSemCiotOuMotivoInconsistente_ArquivoLidoPeloProxyAntigo()
+        {
+            LimparApisul();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora, valortotalfrete, valortotalpedagio) values (9128, 1, 1, 2, 1500, 80)");
+            try
+            {
+                string lArquivo;
+                var lLote = BLL.PEF.Apisul.Apisul.GeraArquivo_EncerrarOperacaoViagem(Conexao(), out lArquivo, 9128, 1, 1L, Types.PEF.Apisul.Enums.TipoViagem.Assistida, "T9128", null);
+                Assert.Single(lLote.ChildLog);
+                Assert.Null(lArquivo);
+
+                Programa.Sql("update pagamentoeletronicofrete set numerociot = 'CIOT9128' where grupo = 9128");
+                Assert.Single(BLL.PEF.Apisul.Apisul.GeraArquivo_CancelarOperacaoViagem(Conexao(), out lArquivo, 9128, 1, 1L, "T9128", " ", null).ChildLog);
+
+                Assert.Empty(BLL.PEF.Apisul.Apisul.GeraArquivo_EncerrarOperacaoViagem(Conexao(), out lArquivo, 9128, 1, 1L, Types.PEF.Apisul.Enums.TipoViagem.Assistida, "T9128", null).ChildLog);
+                var lEncerrar = Serializacao.DeSerialize<ApisulAntigo.EncerrarOperacaoTransporte>(lArquivo);
+                Assert.Equal(new object[] { "T9128", "CIOT9128", 1500m, 80m }, new object[] { lEncerrar.CodigoTransporadora, lEncerrar.NumeroCiot, lEncerrar.ValorFrete, lEncerrar.ValorPedagio });
+
+                Assert.Empty(BLL.PEF.Apisul.Apisul.GeraArquivo_ConsultarCIOT(Conexao(), out lArquivo, 9128, 1, 1L, "T9128", null).ChildLog);
+                var lConsulta = Serializacao.DeSerialize<ApisulAntigo.ConsultarCiotRequest>(lArquivo);
+                Assert.Equal(new[] { "CIOT9128", "T9128" }, new[] { lConsulta.numeroCiot, lConsulta.codigoTransportadora });
+            }
+            finally
+            {
+                LimparApisul();
+            }
+        }
+
+        [Fact]
+        public void ParcelaApisul_SituacaoMapeadaGravadaSoNaDaAdministradora_PefPagoComTodasQuitadas()
+        {
+            LimparApisul();
+            Programa.Sql("insert into administradorapef_situacao (administradorapef, tipo, situacaoadministradora, versao, situacaointerna) values (2, 'Parcela', 'Teste9128Pago', null, 1)");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9128, 1, 1, 2), (9128, 1, 2, 19)");
+            Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, filial, unidade, sequenciacontaapagar) values (9128, 1, 1, 1, 1, 1, 11), (9128, 1, 1, 2, 1, 1, 12), (9128, 1, 2, 1, 1, 1, 21)");
+            Programa.Sql("insert into contaapagar (grupo, empresa, filial, unidade, sequencia, dtpagamento) values (9128, 1, 1, 1, 11, now()), (9128, 1, 1, 1, 12, null)");
+            try
+            {
+                var lApisul = Types.PEF.Enums.Adiministradora.Apisul;
+                Assert.Equal(Types.PEF.Enums.SituacaoDrateVioPagamento.Pago, BLL.PEF.Parcela.ObterSituacaoInterna(Conexao(), "Teste9128Pago", lApisul, "1"));
+                Assert.Throws<System.Exception>(() => BLL.PEF.Parcela.ObterSituacaoInterna(Conexao(), "Teste9128Outra", lApisul, "1"));
+
+                BLL.PEF.Parcela.AtualizaSituacao(Conexao(), 9128, 1, 1, 1, 11, lApisul, 1, "Teste9128Pago", null);
+                BLL.PEF.Parcela.AtualizaSituacao(Conexao(), 9128, 1, 1, 1, 21, lApisul, 1, "Teste9128Pago", null);
+                Assert.Equal("1:11|", Valor("select string_agg(coalesce(situacaointerna || ':' || sequenciacontaapagar, ''), '|' order by sequencia, idparcelapef) from pagamentoeletronicofrete_parcela where grupo = 9128 and (sequencia = 1 and idparcelapef = 1 or sequencia = 2)"));
+
+                Assert.False(BLL.ContaAPagar.PefPago(Conexao(), 9128, 1, 1L));
+                Programa.Sql("update contaapagar set dtpagamento = now() where grupo = 9128");
+                Assert.True(BLL.ContaAPagar.PefPago(Conexao(), 9128, 1, 1L));
+                Assert.False(BLL.ContaAPagar.PefPago(Conexao(), 9128, 1, 3L));
+            }
+            finally
+            {
+                LimparApisul();
+            }
         }
     }
 }

@@ -13,7 +13,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string senhaField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Usuario {
             get {
                 return this.usuarioField;
@@ -25,7 +24,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Senha {
             get {
                 return this.senhaField;
@@ -59,7 +57,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string mensagemField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Codigo {
             get {
                 return this.codigoField;
@@ -71,7 +68,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Mensagem {
             get {
                 return this.mensagemField;
@@ -111,7 +107,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private Excecao excecaoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public bool Sucesso {
             get {
                 return this.sucessoField;
@@ -123,7 +118,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -135,7 +129,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int IdentificacaoViagem {
             get {
                 return this.identificacaoViagemField;
@@ -147,7 +140,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string AvisoTransportador {
             get {
                 return this.avisoTransportadorField;
@@ -159,7 +151,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public Excecao Excecao {
             get {
                 return this.excecaoField;
@@ -197,7 +188,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string protocoloEncerramentoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -209,7 +199,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool Sucesso {
             get {
                 return this.sucessoField;
@@ -221,7 +210,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Excecao Excecao {
             get {
                 return this.excecaoField;
@@ -233,7 +221,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string ProtocoloEncerramento {
             get {
                 return this.protocoloEncerramentoField;
@@ -269,7 +256,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private Excecao excecaoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -281,7 +267,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool Sucesso {
             get {
                 return this.sucessoField;
@@ -293,7 +278,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Excecao Excecao {
             get {
                 return this.excecaoField;
@@ -331,7 +315,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string protocoloCancelamentoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -343,7 +326,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public bool Sucesso {
             get {
                 return this.sucessoField;
@@ -355,7 +337,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public Excecao Excecao {
             get {
                 return this.excecaoField;
@@ -367,7 +348,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string ProtocoloCancelamento {
             get {
                 return this.protocoloCancelamentoField;
@@ -399,7 +379,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private Viagem viagemField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public Viagem Viagem {
             get {
                 return this.viagemField;
@@ -433,7 +412,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private StatusPagamento statusPagamentoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public long IdPagamento {
             get {
                 return this.idPagamentoField;
@@ -445,7 +423,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public StatusPagamento StatusPagamento {
             get {
                 return this.statusPagamentoField;
@@ -483,7 +460,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private VeiculoWs[] veiculosField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string CodigoTransporadora {
             get {
                 return this.codigoTransporadoraField;
@@ -495,7 +471,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public ViagemWs Viagem {
             get {
                 return this.viagemField;
@@ -507,7 +482,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public ContratadoWs Contratado {
             get {
                 return this.contratadoField;
@@ -519,7 +493,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public VeiculoWs[] Veiculos {
             get {
                 return this.veiculosField;
@@ -569,7 +542,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string cepRetornoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Tipo {
             get {
                 return this.tipoField;
@@ -581,7 +553,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<System.DateTime> DataInicio {
             get {
                 return this.dataInicioField;
@@ -593,7 +565,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public System.DateTime DataFim {
             get {
                 return this.dataFimField;
@@ -605,7 +576,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorFrete {
             get {
                 return this.valorFreteField;
@@ -617,7 +588,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=4)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorPedagio {
             get {
                 return this.valorPedagioField;
@@ -629,7 +600,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorSestSenat {
             get {
                 return this.valorSestSenatField;
@@ -641,7 +612,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorIrrf {
             get {
                 return this.valorIrrfField;
@@ -653,7 +624,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorInss {
             get {
                 return this.valorInssField;
@@ -665,7 +636,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=8)]
         public bool FreteRetorno {
             get {
                 return this.freteRetornoField;
@@ -677,7 +647,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=9)]
         public string CepRetorno {
             get {
                 return this.cepRetornoField;
@@ -713,7 +682,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string nomeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string CpfCnpj {
             get {
                 return this.cpfCnpjField;
@@ -725,7 +693,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Rntrc {
             get {
                 return this.rntrcField;
@@ -737,7 +704,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string Nome {
             get {
                 return this.nomeField;
@@ -769,7 +735,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string placaField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Placa {
             get {
                 return this.placaField;
@@ -821,7 +786,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private System.Nullable<decimal> valorInssField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string CodigoTransporadora {
             get {
                 return this.codigoTransporadoraField;
@@ -833,7 +797,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -845,7 +808,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string CnpjCpfContratado {
             get {
                 return this.cnpjCpfContratadoField;
@@ -857,7 +819,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string RntrcContratado {
             get {
                 return this.rntrcContratadoField;
@@ -869,7 +830,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public string CnpjCpfContratante {
             get {
                 return this.cnpjCpfContratanteField;
@@ -881,7 +841,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> PesoTotalViagem {
             get {
                 return this.pesoTotalViagemField;
@@ -893,7 +853,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
         public decimal ValorFrete {
             get {
                 return this.valorFreteField;
@@ -905,7 +864,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
         public decimal ValorPedagio {
             get {
                 return this.valorPedagioField;
@@ -917,7 +875,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorSestSenat {
             get {
                 return this.valorSestSenatField;
@@ -929,7 +887,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorIrrf {
             get {
                 return this.valorIrrfField;
@@ -941,7 +899,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorInss {
             get {
                 return this.valorInssField;
@@ -991,7 +949,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private System.Nullable<decimal> valorInssField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string CodigoTransporadora {
             get {
                 return this.codigoTransporadoraField;
@@ -1003,7 +960,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -1015,7 +971,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<System.DateTime> DataInicio {
             get {
                 return this.dataInicioField;
@@ -1027,7 +983,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<System.DateTime> DataFim {
             get {
                 return this.dataFimField;
@@ -1039,7 +995,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
         public VeiculoWs[] Veiculos {
             get {
                 return this.veiculosField;
@@ -1051,7 +1006,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=5)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorFrete {
             get {
                 return this.valorFreteField;
@@ -1063,7 +1018,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorPedagio {
             get {
                 return this.valorPedagioField;
@@ -1075,7 +1030,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorSestSenat {
             get {
                 return this.valorSestSenatField;
@@ -1087,7 +1042,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorIrrf {
             get {
                 return this.valorIrrfField;
@@ -1099,7 +1054,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=9)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public System.Nullable<decimal> ValorInss {
             get {
                 return this.valorInssField;
@@ -1137,7 +1092,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string motivoCancelamentoField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string CodigoTransporadora {
             get {
                 return this.codigoTransporadoraField;
@@ -1149,7 +1103,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -1161,7 +1114,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string CnpjCpfContratado {
             get {
                 return this.cnpjCpfContratadoField;
@@ -1173,7 +1125,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public string MotivoCancelamento {
             get {
                 return this.motivoCancelamentoField;
@@ -1209,7 +1160,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         private string codigoTransporadoraField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string IdPagamento {
             get {
                 return this.idPagamentoField;
@@ -1221,7 +1171,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string NumeroCiot {
             get {
                 return this.numeroCiotField;
@@ -1233,7 +1182,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public string CodigoTransporadora {
             get {
                 return this.codigoTransporadoraField;
