@@ -40,21 +40,21 @@ namespace DrateVio.EDIWS
         [WebMethod(Description="Envia novos Contratos de Frete/ Viagens para as administradoras de pagamento eletronico de frete homologadas.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio EnviarContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Enviar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description="Envia um pagamento avulso.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio EnviarPagamentoAvulso(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.EnviarPagamentoAvulso(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description="Envia todos os Contratos de Frete / Viagens pendentes emitidos por determinado usuario para as administradoras de pagamento de frete homologadas.")]
         public List<DrateVio.Virtual.Types.PEF.RetornoWSDrateVio> EnviarContratosFretePendentes(int pGrupo, int pEmpresa, int pUsuarioEmissor)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             // The service method name is spelled EnviarPendetes and must be kept as is to match
             // the called member.
             return obj.EnviarPendetes(pGrupo, pEmpresa, pUsuarioEmissor);
@@ -63,21 +63,21 @@ namespace DrateVio.EDIWS
         [WebMethod(Description="Cancela um contrato de frete / Viagem cadastrado na administradora de pagamento de frete eletronico")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio CancelarContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF, string pMotivoCancelamento)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Cancelar(pGrupo, pEmpresa, pSequenciaPEF, pMotivoCancelamento);
         }
 
         [WebMethod(Description="Interromper um contrato de frete / Viagem cadastrado na administradora de pagamento de frete eletronico")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio InterromperContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF, string pMotivoInterromper)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Interromper(pGrupo, pEmpresa, pSequenciaPEF, pMotivoInterromper);
         }
 
         [WebMethod(Description="Consulta um contrato de frete / Viagem cadastrado na administradora de pagamento de frete eletronico")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio ConsultarContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Consultar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
@@ -106,35 +106,35 @@ namespace DrateVio.EDIWS
             }
             #endregion
 
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Atualizar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description="Faz o encerramento de uma Viagem no sistema da Administradora")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio EncerrarContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Encerrar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description="Faz a Retificação de um Contrato de Frete Eletrônico no sistema da Administradora")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio RetificarContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Retificar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description="Faz a Alteração de valores de um Contrato de Frete Eletrônico no sistema da Administradora")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio AlterarValoresContratoFrete(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
-            ContratoFrete obj = new ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete obj = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return obj.Alterar(pGrupo, pEmpresa, pSequenciaPEF);
         }
 
         [WebMethod(Description = "Retorna o arquivo PDF do contrato de frete em formato base64.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio ContratoFretePDF(int pGrupo, int pEmpresa, long pSequenciaPEF, string pDocumentoViagem)
         {
-            ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return vContratoFrete.ContratoFretePDF(pGrupo, pEmpresa, pSequenciaPEF, pDocumentoViagem);
         }
 
@@ -144,7 +144,7 @@ namespace DrateVio.EDIWS
         [WebMethod(Description = "Retorna o arquivo PDF do contrato de frete em formato base64.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio ConsultarCartaoFavorecido(int pGrupo, int pEmpresa, int pAdministradoraPEF, string pCnpjCpfCodigo)
         {
-            ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return vContratoFrete.ConsultarCartaoFavorecido(pGrupo, pEmpresa, pAdministradoraPEF, pCnpjCpfCodigo);
         }
 
@@ -154,21 +154,21 @@ namespace DrateVio.EDIWS
         [WebMethod(Description = "Retorna o arquivo PDF do contrato de frete em formato base64.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio AssociarSubstituirCartao(int pGrupo, int pEmpresa, int pAdministradoraPEF, string pCnpjCpfCodigo, string pNumeroCartao)
         {
-            ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return vContratoFrete.AssociarSubstituirCartao(pGrupo, pEmpresa, pAdministradoraPEF, pCnpjCpfCodigo, pNumeroCartao);
         }
 
         [WebMethod(Description = "Enviar Rota para Administradora.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio EnviarRota(int pGrupo, int pEmpresa, int pFilial, int pTrajeto, int pAdministradoraPEF)
         {
-            ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return vContratoFrete.EnviarRota(pGrupo, pEmpresa, pFilial, pTrajeto, pAdministradoraPEF);
         }
 
         [WebMethod(Description = "Importar Lista Operação Administradora.")]
         public DrateVio.Virtual.Types.PEF.RetornoWSDrateVio ImportarOperacao(int pGrupo, int pEmpresa, int pAdministradoraPEF)
         {
-            ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
+            DrateVio.Virtual.Services.PEF.ContratoFrete vContratoFrete = new DrateVio.Virtual.Services.PEF.ContratoFrete(GetConnection());
             return vContratoFrete.ImportarOperacao(pGrupo, pEmpresa, pAdministradoraPEF);
         }
 
