@@ -17,7 +17,7 @@ namespace DrateVio.Virtual.BLL.PEF.Apisul
     public class Apisul
     {
         #region Métodos estáticos
-        /// <summary>The declaration of the trip: carrier code, trip (kind, dates, values), hired party and vehicles.</summary>
+        /// <summary>The declaration of the trip: carrier code, trip (kind, dates, values), hired party and vehicles; the hired party and the trip's end are required.</summary>
         public static Types.LoteExportacaoEdi GeraArquivo_DeclararOperacaoViagem(PelvivioConnection pConexao, out string pArquivo, int pGrupo, int pEmpresa, long pSequenciaPEF, ApisulEnums.TipoViagem pTipoViagem, string pCodigoTransportadora, int? pIxlaNor)
         {
             var lLote = new Types.LoteExportacaoEdi();
@@ -25,6 +25,8 @@ namespace DrateVio.Virtual.BLL.PEF.Apisul
             Types.PEF.PEF lPef = Carregar(pConexao, lLote, pGrupo, pEmpresa, pSequenciaPEF, false);
             if (lPef != null && lPef.Contratado == null)
                 Inconsistencia(lLote, "Contratado não informado no Pagamento Eletrônico de Frete.", pSequenciaPEF);
+            if (lPef != null && lPef.DtPrevisaoChegada == null)
+                Inconsistencia(lLote, "Data de previsão de chegada não informada no Pagamento Eletrônico de Frete.", pSequenciaPEF);
             if (lLote.ChildLog.Count > 0)
                 return lLote;
 
@@ -35,7 +37,7 @@ namespace DrateVio.Virtual.BLL.PEF.Apisul
                 {
                     Tipo = (int)pTipoViagem,
                     DataInicio = lPef.DtPrevisaoSaida,
-                    DataFim = lPef.DtPrevisaoChegada ?? lPef.DtPrevisaoSaida ?? DateTime.Today,
+                    DataFim = lPef.DtPrevisaoChegada.Value,
                     ValorFrete = lPef.ValorTotalFrete,
                     ValorPedagio = lPef.ValorTotalPedagio,
                     ValorSestSenat = lPef.ValorTotalSestSenat,
