@@ -2953,9 +2953,245 @@ begin
     return query select false, null::varchar;
 end;
 $$;
+
+-- DrateVioVirtual2 (NF-e, CT-e, MDF-e): what Services.DrateVioVirtual2.Configuracao loads.
+-- The state's web-service addresses by document type and service; the layout version is text ("4.00").
+alter table estado_parametrodocumentoeletronico add column if not exists tipodocumento int4;
+alter table estado_parametrodocumentoeletronico alter column versaolayout type varchar using versaolayout::varchar;
+create table if not exists estado_configuracao (
+    pais varchar not null,
+    uf varchar(2) not null,
+    compactararquivolotenfe int4,
+    primary key (pais, uf)
+);
+create table if not exists servicovirtualcontingencia_servico (
+    codigo varchar not null,
+    tipodocumento int4 not null,
+    servicodocumentoeletronico int4 not null,
+    urlwebservicedocumentoeletronicohomologacao varchar,
+    urlwebservicedocumentoeletronicoproducao varchar,
+    primary key (codigo, tipodocumento, servicodocumentoeletronico)
+);
+create table if not exists desacordoprestacaoservico (
+    sequencia int4 primary key,
+    chaveacesso varchar
+);
+alter table documentoeletronicolote add column if not exists unidade int4;
+alter table documentoeletronicolote add column if not exists servicovirtualcontingencia varchar;
+alter table documentoeletronicolote add column if not exists dtinc timestamp;
+alter table documentoeletronicolote add column if not exists numerosequenciadocumento int4;
+alter table documentoeletronicocontingencia add column if not exists dt_inc timestamp;
+alter table conhecimento add column if not exists ufemissorcte varchar(2);
+alter table conhecimento add column if not exists ambienteemissaocte int4;
+alter table conhecimento add column if not exists numerolotecte int8;
+alter table notafiscalsaida add column if not exists ufemissornfe varchar(2);
+alter table notafiscalsaida add column if not exists ambienteemissaonfe int4;
+alter table notafiscalsaida add column if not exists numerolotenfe int8;
+alter table manifestoeletronico add column if not exists ufemissormdfe varchar(2);
+alter table manifestoeletronico add column if not exists ambienteemissaomdfe int4;
+alter table manifestoeletronico add column if not exists chaveacessomdfe varchar;
+alter table unidade_parametro add column if not exists contingenciadocumentoeletronico int4 not null default 2;
+alter table unidade_parametro add column if not exists modalidadecontingenciaproducao int4;
+alter table filial_parametro add column if not exists emitirmanifestacaodestinatario int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists contingenciadocumentoeletronico int4 not null default 2;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists modalidadecontingencia int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists diferenciadornumeropadrao int4;
+alter table ixlanor.manifestoeletronico_parametro add column if not exists emitirdocumentoeletronico int4;
+
+-- EFD-Reinf (Services.EFDReinf, BLL.Reinf): the declaration's and its events' columns, the data of
+-- each kind of event, the return codes of the authority and the software house (R-1000).
+alter table estado_parametrodocumentoeletronico alter column versaolayout type varchar using versaolayout::varchar;
+alter table ixlanor.reinf_declaracao add column if not exists tipoambiente int4;
+alter table ixlanor.reinf_declaracao add column if not exists nrinsc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists situacaoevento int4;
+alter table ixlanor.reinf_declaracao_evento add column if not exists tipoambiente int4;
+alter table ixlanor.reinf_declaracao_evento add column if not exists tpinsc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists indretif varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrreciboevento varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrreciboretif varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists nrinsccontribuinte varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists perapur varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists procemi varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists verproc varchar;
+alter table ixlanor.reinf_declaracao_evento add column if not exists idevento varchar;
+create table if not exists ixlanor.reinf_declaracao_evento_r1000 (
+    idreinfdeclaracaoevento int8 primary key,
+    classificacaotributaria varchar,
+    cpfctt varchar,
+    emailctt varchar,
+    fonefixoctt varchar,
+    fonecelctt varchar,
+    nomectt varchar,
+    operacao varchar,
+    situacaopj int4,
+    perfimvalid varchar,
+    perinivalid varchar,
+    indescrituracao varchar,
+    indacordoisenmulta varchar,
+    inddesoneracao varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2010 (
+    idreinfdeclaracaoevento int8 primary key,
+    cnpjprestador varchar,
+    tpinscestab varchar,
+    indobra varchar,
+    indcprb varchar,
+    nrinscestab varchar,
+    vlrtotalbaseret numeric(15,2),
+    vlrtotalbruto numeric(15,2),
+    vlrtotalnretprinc numeric(15,2),
+    vlrtotalnretadic numeric(15,2),
+    vlrtotalretprinc numeric(15,2),
+    vlrtotalretadic numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2020 (
+    idreinfdeclaracaoevento int8 primary key,
+    tpinsctomador varchar,
+    tpinscestabprest varchar,
+    indobra varchar,
+    nrinsctomador varchar,
+    nrinscestabprest varchar,
+    vlrtotalbaseret numeric(15,2),
+    vlrtotalbruto numeric(15,2),
+    vlrtotalnretprinc numeric(15,2),
+    vlrtotalnretadic numeric(15,2),
+    vlrtotalretprinc numeric(15,2),
+    vlrtotalretadic numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2060 (
+    idreinfdeclaracaoevento int8 primary key,
+    nrinscestab varchar,
+    vlrrecbrutatotal numeric(15,2),
+    vlrcpapurtotal numeric(15,2),
+    vlrcprbsusptotal numeric(15,2),
+    tpinscestab int4
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r9000 (
+    idreinfdeclaracaoevento int8 primary key,
+    nrrecevt varchar,
+    tpevento varchar,
+    perapur varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_r2099 (
+    idreinfdeclaracaoeventor2099 int8 primary key,
+    idreinfdeclaracaoevento int8,
+    comsemmovto varchar,
+    cpfresp varchar,
+    email varchar,
+    telefone varchar,
+    evtcomprod varchar,
+    evtservpr varchar,
+    evtservtm varchar,
+    evtassdesprec varchar,
+    evtassdesprep varchar,
+    evtcprb varchar,
+    nmresp varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_nfs (
+    idreinfdeclaracaoeventonfs int8 primary key,
+    idreinfdeclaracaoevento int8,
+    obs varchar,
+    seriedocto varchar,
+    numdocto varchar,
+    vlrbruto numeric(15,2),
+    dtemissaonf timestamp
+);
+create table if not exists ixlanor.reinf_declaracao_evento_nfs_tiposervico (
+    idreinfdeclaracaoeventonfstiposervico int8 primary key,
+    idreinfdeclaracaoeventonfs int8,
+    tiposervico varchar,
+    vlradicional numeric(15,2),
+    vlrbaseret numeric(15,2),
+    vlrretencao numeric(15,2),
+    vlrservicos15 numeric(15,2),
+    vlrservicos20 numeric(15,2),
+    vlrservicos25 numeric(15,2),
+    vlrnretprinc numeric(15,2),
+    vlrnretadic numeric(15,2),
+    vlrretsub numeric(15,2)
+);
+create table if not exists ixlanor.reinf_declaracao_evento_atividade_economica (
+    idreinfdeclaracaoeventoatividade int8 primary key,
+    idreinfdeclaracaoevento int8,
+    vlrcprbapur numeric(15,2),
+    vlrrecbrutaatividade numeric(15,2),
+    vlradicrecbruta numeric(15,2),
+    vlrbccprb numeric(15,2),
+    vlrexcrecbruta numeric(15,2),
+    codatividadeeconomica varchar
+);
+create table if not exists ixlanor.reinf_declaracao_evento_ajuste (
+    idreinfdeclaracaoeventoajuste int8 primary key,
+    idreinfdeclaracaoeventoatividade int8,
+    vlrajuste numeric(15,2),
+    descajuste varchar,
+    dtajuste timestamp,
+    tpajuste varchar,
+    codajuste varchar
+);
+create table if not exists documentoeletronicoretorno (
+    empresa int4 not null,
+    codigoretorno int4 not null,
+    codigostatuslote int4,
+    codigostatusdocumento int4,
+    primary key (empresa, codigoretorno)
+);
+create table if not exists aboutvalsalio (
+    id int4 primary key,
+    cnpjsoftwarehousereinf varchar,
+    razaosocialshreinf varchar,
+    nomecontatoshreinf varchar,
+    telefonecontatoshreinf varchar,
+    emailcontatoshreinf varchar
+);
+alter table documentoeletronicolote_ocorrencia add column if not exists codigoretorno varchar;
+alter table documentoeletronicolote_ocorrencia add column if not exists descricaoretorno varchar;
 -- Apisul (freight payment): an instalment's situation as its administrator reports it and the internal one
 -- (BLL.PEF.Parcela.AtualizaSituacao), and the day an account payable was paid (BLL.ContaAPagar.PefPago).
 alter table pagamentoeletronicofrete_parcela add column if not exists situacaointerna int4;
 alter table pagamentoeletronicofrete_parcela add column if not exists situacaoadministradora varchar;
 alter table pagamentoeletronicofrete_parcela add column if not exists dtpagamento timestamp;
 alter table contaapagar add column if not exists dtpagamento timestamp;
+
+-- e-frete: the notes to the accredited party of a freight contract (ObservacoesAoCredenciado), in their order
+create table if not exists pagamentoeletronicofrete_observacaocredenciado (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    item int4 not null,
+    conteudo varchar(500),
+    primary key (grupo, empresa, sequencia, item)
+);
+
+create or replace function fnc_pef_select_observacoes_credenciado(pgrupo int4, pempresa int4, psequencia int8)
+returns table (erro boolean, conteudo varchar) language plpgsql as $$
+begin
+    if not exists (select 1 from pagamentoeletronicofrete p where p.grupo = pgrupo and p.empresa = pempresa and p.sequencia = psequencia) then
+        return query select true, ('Contrato de frete ' || psequencia || ' não encontrado.')::varchar;
+        return;
+    end if;
+    return query select false, o.conteudo from pagamentoeletronicofrete_observacaocredenciado o
+                  where o.grupo = pgrupo and o.empresa = pempresa and o.sequencia = psequencia order by o.item;
+end
+$$;
+
+-- Risk managers (issue 9, SolriRa): the manifests a user marks to send (manifesto.usuariomark),
+-- the layout of a company's configuration, and the pre-requests of a trip
+-- (BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco).
+alter table manifesto add column if not exists usuariomark int4;
+alter table gerenciadorarisco_configuracao add column if not exists versaolayout int4;
+create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentorisco (
+    id int8 primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    idgerenciadorarisco int4 not null,
+    numeropregerenciamentorisco varchar(50),
+    situacao int4,
+    descricaorespostaenvio varchar,
+    dtrespostaenvio timestamp,
+    dtcancelamento timestamp,
+    sequenciagrcancelou int8,
+    sequenciagrutilizado int4,
+    dtalt timestamp,
+    dtinc timestamp
+);

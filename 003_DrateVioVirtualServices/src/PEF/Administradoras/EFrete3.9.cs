@@ -16,7 +16,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
     using DrateVio.Virtual.Util.Structs;
     using DrateVio.Virtual.Util.Helpers;
 
-    using WS.PEF.Interface;
 
     public partial class EFrete3 : BaseObject
     {
@@ -112,7 +111,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (retornoAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Autorizado)
                         retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
 
                     // The descriptions are joined with no separator, for example "A" and "B"
                     // become "AB".
@@ -121,7 +120,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
 
