@@ -24,6 +24,11 @@ namespace DrateVio.Virtual.Types.Enums
 		Normal = 17,
 		Quebra = 18,
 		ViagemValorAdiantamento = 19,
-		ViagemValorQuitacao = 20
+		ViagemValorQuitacao = 20,
+		Net = 21,
+		Diferenca = 22,
+		Brute = 23,
+		OutrosDebitos = 24,
+		OutrosAdiantamentos = 25
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ExtensionMethods;
 using System.Linq;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;

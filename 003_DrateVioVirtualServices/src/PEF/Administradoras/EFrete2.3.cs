@@ -20,7 +20,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 		#region Adicionar Pagamento
 
-		public RetornoWSDrateVio AdicionarPagamento(PEF pPef)
+		public RetornoWSDrateVio AdicionarPagamento(Types.PEF.PEF pPef)
 		{
 			RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true);
 			retornoWSDrateVio.GrupoPEF = pPef.Grupo;
@@ -80,13 +80,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					}
 					else
 					{
-						retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+						retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+				retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.Enums.PEF.Status_XP15.Falha_Aplicação;
 				retornoWSDrateVio.MensagemCompleta = ex.Message;
 				retornoWSDrateVio.Sucesso = false;
@@ -104,7 +104,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 		}
 
-		private AdicionarPagamentoRequest GerarXmlAdicionarPagamento(PEF pef)
+		private AdicionarPagamentoRequest GerarXmlAdicionarPagamento(Types.PEF.PEF pef)
 		{
 			AdicionarPagamentoRequest tReturn = new AdicionarPagamentoRequest();
 
@@ -128,7 +128,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 
 
-		private List<Pagamento3> Pagamentos3(PEF pef)
+		private List<Pagamento3> Pagamentos3(Types.PEF.PEF pef)
 		{
 			// Stays null when Parcelas is empty, so the caller leaves Pagamentos unset instead of
 			// sending an empty array.
@@ -294,7 +294,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 		#region Adicionar Viagem
 
-		public RetornoWSDrateVio AdicionarViagem(PEF pPef)
+		public RetornoWSDrateVio AdicionarViagem(Types.PEF.PEF pPef)
 		{
 			RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true);
 			retornoWSDrateVio.GrupoPEF = pPef.Grupo;
@@ -352,7 +352,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception ex)
 			{
-				retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.Erro;
+				retornoWSDrateVio.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Types.Enums.PEF.Status_XP15.Falha_Aplicação;
 				retornoWSDrateVio.MensagemCompleta = ex.Message;
 				retornoWSDrateVio.Sucesso = false;
@@ -369,7 +369,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 		}
 
-		private AdicionarViagemRequest GerarXmlAdicionarViagem(PEF pef)
+		private AdicionarViagemRequest GerarXmlAdicionarViagem(Types.PEF.PEF pef)
 		{
 			AdicionarViagemRequest tReturn = new AdicionarViagemRequest();
 
@@ -392,7 +392,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 		}
 		#endregion
 
-		private List<Viagem2> Viagens2(PEF pef)
+		private List<Viagem2> Viagens2(Types.PEF.PEF pef)
 		{
 
 			List<Viagem2> lViagem = new List<Viagem2>();
@@ -499,7 +499,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 		/// values; all others are sent with every value zero, so the contract totals are counted
 		/// once across the trips.
 		/// </summary>
-		private ViagemValores ViagemValores2(int pNumeroManifestoValores, DUV manif, PEF pef)
+		private ViagemValores ViagemValores2(int pNumeroManifestoValores, DUV manif, Types.PEF.PEF pef)
 		{
 			ViagemValores tViagemValores = new ViagemValores();
 

@@ -9,7 +9,6 @@ using System.Threading;
 using System;
 using DrateVio.Virtual.Services.WS.PEF.efrete2;
 using Enums = DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Util.ExtensionMethods;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.BLL;
@@ -203,7 +202,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return listaNota;
         }
 
-        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(NotaFiscal notafiscal)
+        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(Types.PEF.NotaFiscal notafiscal)
         {
 
             ToleranciaDePerdaDeMercadoria1 tolerancia = new ToleranciaDePerdaDeMercadoria1();

@@ -11,6 +11,7 @@ using DrateVio.Virtual.Util;
 using System.Text.RegularExpressions;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Types.PEF.Enums;
+using Enums = DrateVio.Virtual.Types.PEF.Enums;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
@@ -67,7 +68,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoRetornoDrateVio.ErroCritico;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -255,7 +256,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 }
                 retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 // The token is stored whatever the outcome. A null or empty token makes later
@@ -347,7 +348,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         wc.ClientCertificates.Add(DrateVio.Virtual.Util.CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     wc.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.GravarMotorista);
+                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
                     Configuracao.UrlWebService = wc.Url;
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                     Services.WS.PEF.efrete2.motoristasservice.GravarResponse retorno = wc.Gravar(envio);
@@ -371,14 +372,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                     }
                     retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoRetornoDrateVio.ErroCritico;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");

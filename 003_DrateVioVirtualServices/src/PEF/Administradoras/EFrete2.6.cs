@@ -233,16 +233,16 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The files are stored only when a response was serialized.
                     if (retornoAdm.ArquivoRetorno != null)
                         BLL.PagamentoEletronicoFrete_Arquivo.Gravar(
-                            conn : pelvivioConnection,
-                            grupo : pef.Grupo,
-                            empresa : pef.Empresa,
-                            sequencia : pef.SequenciaPEF,
-                            administradora: retornoAdm.AdministradoraPEF,
-                            tipoProcessamento: TipoProcessamento.CadastrarProprietarioVeiculo,
-                            observacao : null,
-                            arquivoEnvio : retornoAdm.ArquivoEnvio,
-                            arquivoRetorno : retornoAdm.ArquivoRetorno,
-                            externalDispose : true
+                            pelvivioConnection,
+                            pef.Grupo,
+                            pef.Empresa,
+                            pef.SequenciaPEF,
+                            retornoAdm.AdministradoraPEF,
+                            TipoProcessamento.CadastrarProprietarioVeiculo,
+                            null,
+                            retornoAdm.ArquivoEnvio,
+                            retornoAdm.ArquivoRetorno,
+                            true
                             );
                     }
                     catch { }
@@ -276,12 +276,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // local error message prefixed by "DRATEVIO:" is stored. Failures here are
                     // swallowed so the original error stays in the result.
                     BLL.PagamentoEletronicoFrete_Retorno.Gravar(
-                        conn : pelvivioConnection,
-                        grupo : this.grupo,
-                        empresa : this.empresa,
-                        sequencia : pSequenciaPEF,
-                        tipoProcessamento: TipoProcessamento.CadastrarProprietarioVeiculo,
-                        observacao : string.Format("DRATEVIO: {0}",_retorno.MensagemCompleta)
+                        pelvivioConnection,
+                        this.grupo,
+                        this.empresa,
+                        pSequenciaPEF,
+                        TipoProcessamento.CadastrarProprietarioVeiculo,
+                        string.Format("DRATEVIO: {0}",_retorno.MensagemCompleta)
                         );
                 }
                 catch { }

@@ -88,7 +88,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                     }
 
                     // Descriptions are joined with no separator.
@@ -101,7 +101,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // Any exception, whether raised while building, calling or processing, marks the
                 // send as failed with local code 1. The exception text replaces any message
                 // already gathered.
-                retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = ex.Message;
 
@@ -319,7 +319,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                        retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                     }
 
                     retornoAdm.Mensagens.ForEach(x => retorno.MensagemCompleta += x.Descricao);
@@ -330,7 +330,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 // Failures here are logged but not recorded as a contract return, unlike in
                 // GravarVeiculo.
-                retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+                retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = ex.Message;
 

@@ -9,10 +9,8 @@ using System.ServiceModel.Description;
 using System.Security.Cryptography.X509Certificates;
 
 using DrateVio.Virtual.Types;
-using DrateVio.Virtual.Types.Util;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Services.PEF.Base;
 using DrateVio.Virtual.Services.WS.PEF.efrete2;
 #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using System.ExtensionMethods;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
@@ -86,7 +85,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.ProprietarioVeiculo.Codigo))
 					{
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioVeiculo.Codigo, pPef);
-						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efretePropr.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioVeiculo.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -95,7 +94,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta1.Codigo))
 					{
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta1.Codigo, pPef);
-						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efretePropr.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta1.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -104,7 +103,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta2.Codigo))
 					{
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta2.Codigo, pPef);
-						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efretePropr.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta2.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -113,7 +112,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta3.Codigo))
 					{
 						var efretePropr = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta3.Codigo, pPef);
-						if (efretePropr.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efretePropr.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta3.Codigo, efretePropr.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -133,7 +132,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.PlacaVeiculo))
 					{
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaVeiculo, pPef);
-						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaVeiculo, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -142,7 +141,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.PlacaCarreta1))
 					{
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta1, pPef);
-						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta1, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -151,7 +150,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.PlacaCarreta2))
 					{
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta2, pPef);
-						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta2, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -160,7 +159,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					if (!string.IsNullOrEmpty(pPef.PlacaCarreta3))
 					{
 						var efreteVeic = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta3, pPef);
-						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.Erro)
+						if (efreteVeic.SituacaoEnvio == SituacaoEnvio.ERRO)
 						{
 							this.pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta3, efreteVeic.MensagemCompleta), TipoMensagemLog.Erro);
 						}
@@ -178,7 +177,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				{
 					//Motorista
 					var efreteMot = GravarMotorista(pPef.SequenciaPEF, pPef);
-					if (efreteMot.SituacaoEnvio == SituacaoEnvio.Erro)
+					if (efreteMot.SituacaoEnvio == SituacaoEnvio.ERRO)
 					{
 						this.pelvivioConnection.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", pPef.Motorista.Codigo, efreteMot.MensagemCompleta), TipoMensagemLog.Erro);
 					}
@@ -243,9 +242,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception ex)
 			{
-				// Any exception after Login ends here, so the caller gets SituacaoEnvio.Erro with
+				// Any exception after Login ends here, so the caller gets SituacaoEnvio.ERRO with
 				// the exception text.
-				Retorno.SituacaoEnvio = SituacaoEnvio.Erro;
+				Retorno.SituacaoEnvio = SituacaoEnvio.ERRO;
 				Retorno.CodigoSituacaoDrateVio = 1; // Erro
 				Retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");

@@ -35,6 +35,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Ticket_Log = 29,
 		Via175 = 30,
 		_50_EFrete_2_0 = 31,
-		extrattapef = 32
+		extrattapef = 32,
+		ANTT_EFRETE2 = 33
 	}
 }

@@ -35,6 +35,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		NaoEnviado = 27,
 		Enviado = 28,
 		Aberto = 29,
-		SucessoProcessamento = 30
+		SucessoProcessamento = 30,
+		Inconsistencia = 31,
+		Envio = 32
 	}
 }

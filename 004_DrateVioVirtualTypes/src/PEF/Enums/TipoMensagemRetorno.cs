@@ -22,6 +22,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Ok = 16,
 		Rejeitado = 17,
 		Reprovado = 18,
-		SCE = 19
+		SCE = 19,
+		Alerta = 20
 	}
 }

@@ -81,6 +81,13 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		RetificarPef = 73,
 		GravarProprietario = 74,
 		GravarVeiculo = 75,
-		Virtual = 76
+		Virtual = 76,
+		ReenvioParcela = 77,
+		EnvioParcelas = 78,
+		EncerrarOperacaoTransporte = 79,
+		CadastrarProprietarioVeiculo = 80,
+		Inicio = 81,
+		Avulso = 82,
+		GravarMotorista = 83
 	}
 }
