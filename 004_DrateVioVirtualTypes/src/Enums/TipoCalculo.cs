@@ -29,6 +29,10 @@ namespace DrateVio.Virtual.Types.Enums
 		Diferenca = 22,
 		Brute = 23,
 		OutrosDebitos = 24,
-		OutrosAdiantamentos = 25
+		OutrosAdiantamentos = 25,
+		Valor = 26,
+		Taf = 27,
+		Complemento = 28,
+		Complemento_Pis_Cofins = 29
 	}
 }

@@ -8,12 +8,10 @@ using DrateVio.Virtual.Services.WS.PEF.efrete;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Types.PEF;
-using DrateVio.Virtual.Types.PEFs;
 using DateTime = System.DateTime;
 using NotaFiscal = DrateVio.Virtual.Services.WS.PEF.efrete.NotaFiscal;
 using DrateVio.Virtual.Services.WS.PEF;
 using System.ServiceModel.Security;
-using PagamentoStatus = DrateVio.Virtual.Services.WS.PEF.efrete.PagamentoStatus;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
@@ -211,7 +209,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             List<Pagamento> result = null;
 
-            foreach (Parcela p in pef.Parcelas)
+            foreach (Types.PEF.Parcela p in pef.Parcelas)
             {
                 if (result == null)
                     result = new List<Pagamento>();
@@ -257,7 +255,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return result;
         }
 
-        private InformacoesBancarias informacoesbancarias(Parcela parcela)
+        private InformacoesBancarias informacoesbancarias(Types.PEF.Parcela parcela)
         {
             InformacoesBancarias result = new InformacoesBancarias();
 
@@ -335,36 +333,36 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return result;
         }
 
-        private List<Veiculo> Veiculos(DrateVio.Virtual.Types.PEF.PEF pef)
+        private List<WS.PEF.efrete.Veiculo> Veiculos(DrateVio.Virtual.Types.PEF.PEF pef)
         {
-            List<Veiculo> result = null;
+            List<WS.PEF.efrete.Veiculo> result = null;
 
             // Returns null when there is no tractor plate. Trailer plates are sent only alongside
             // a tractor plate, always in the order tractor, 1, 2, 3.
             if (!String.IsNullOrEmpty(pef.PlacaVeiculo))
             {
-                result = new List<Veiculo>();
-                Veiculo veiculo = new Veiculo();
+                result = new List<WS.PEF.efrete.Veiculo>();
+                WS.PEF.efrete.Veiculo veiculo = new WS.PEF.efrete.Veiculo();
                 veiculo.Placa = pef.PlacaVeiculo;
                 result.Add(veiculo);
 
                 if (!String.IsNullOrEmpty(pef.PlacaCarreta1))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta1;
                     result.Add(veiculo);
                 }
 
                 if (!String.IsNullOrEmpty(pef.PlacaCarreta2))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta2;
                     result.Add(veiculo);
                 }
 
                 if (!String.IsNullOrEmpty(pef.PlacaCarreta3))
                 {
-                    veiculo = new Veiculo();
+                    veiculo = new WS.PEF.efrete.Veiculo();
                     veiculo.Placa = pef.PlacaCarreta3;
                     result.Add(veiculo);
                 }

@@ -6,7 +6,6 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Structs;
-using mda = DrateVio.Virtual.Util.MensageriaDashboard.MensageriaDashboard;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +13,6 @@ using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Types.PEF.ComposicaoFrete._1._0.TiposBasicos;
 using PEF_ContratoFrete = DrateVio.Virtual.BLL.PEF.ContratoFrete;
 using DrateVio.Virtual.BLL;
 
@@ -69,12 +67,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (efreteRetorno.Sucesso)
                         retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                     else
-                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 }
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)CodigoRetornoDrateVio.ErroRetornoWS;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
 
@@ -286,7 +284,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)CodigoRetornoDrateVio.ErroRetornoWS;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
 

@@ -1,6 +1,5 @@
 using DrateVio.Helpers;
 using DrateVio.Virtual.BLL.PEF;
-using DrateVio.Virtual.BLL.Settings;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.WS.PEF.efrete;
 using DrateVio.Virtual.Types;
@@ -8,7 +7,6 @@ using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
-using DrateVio.Virtual.Util.Helpers.Collections;
 using DrateVio.Virtual.Util.Structs;
 using System;
 using System.Collections.Generic;
@@ -84,7 +82,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // even when the reply's Sucesso is false. In that case the failure shows only
                     // as an ERRO message in rWS.
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
-                    retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoPEF.Cancelada;
+                    retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoPEF.Cancelado;
                 }
             }
             catch (Exception exc)
@@ -293,13 +291,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         // of measure, by contrast, falls back to Indefinido.
                         switch (nf.TipoCalculo)
                         {
-                            case (Int32)TipoCalculo.SemQuebra:
+                            case (Int32)TipoCalculoPEF.SemQuebra:
                                 notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.SemQuebra;
                                 break;
-                            case (Int32)TipoCalculo.QuebraSomenteUltrapassado:
+                            case (Int32)TipoCalculoPEF.QuebraSomenteUltrapassado:
                                 notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.QuebraSomenteUltrapassado;
                                 break;
-                            case (Int32)TipoCalculo.QuebraIntegral:
+                            case (Int32)TipoCalculoPEF.QuebraIntegral:
                                 notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.QuebraIntegral;
                                 break;
                             default:
@@ -350,17 +348,17 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // an unmapped unit becomes Indefinido.
                 switch (doc.TipoCalculo)
                 {
-                    case (Int32)TipoCalculo.SemQuebra:
+                    case (Int32)TipoCalculoPEF.SemQuebra:
                         notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.SemQuebra;
                         break;
-                    case (Int32)TipoCalculo.QuebraSomenteUltrapassado:
+                    case (Int32)TipoCalculoPEF.QuebraSomenteUltrapassado:
                         // The rule has two parts. First, a trip-level loss tolerance is always
                         // sent as type Nenhum with value 0, whatever the note or document holds.
                         // Second, both parameters are unused, so per-item tolerance data never
                         // reaches the provider.
                         notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.QuebraSomenteUltrapassado;
                         break;
-                    case (Int32)TipoCalculo.QuebraIntegral:
+                    case (Int32)TipoCalculoPEF.QuebraIntegral:
                         notafiscal.TipoDeCalculo = ViagemTipoDeCalculo1.QuebraIntegral;
                         break;
                     default:

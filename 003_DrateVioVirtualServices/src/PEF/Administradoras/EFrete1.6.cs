@@ -4,6 +4,7 @@ using efrete_Proxy = DrateVio.Virtual.Services.WS.PEF.efrete;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
+using Enums = DrateVio.Virtual.Types.PEF.Enums;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
@@ -12,7 +13,6 @@ using DrateVio.Virtual.Util;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Services;
 using System.Linq;
-using DrateVio.Virtual.Types.Extensions;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
@@ -112,7 +112,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             {
                 // CodigoSituacaoDrateVio 1 marks a failure raised on this side. The exception
                 // message replaces any text gathered so far.
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -321,7 +321,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 }
 
                 retornoProcessamento.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -422,7 +422,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
 
                     efreteProxy.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteProxy.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.GravarMotoristas);
+                    efreteProxy.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
                     this.Configuracao.UrlWebService = efreteProxy.Url;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -452,7 +452,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                     }
 
                     retornoProcessamento.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -460,7 +460,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");

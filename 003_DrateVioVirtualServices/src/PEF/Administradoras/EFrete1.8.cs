@@ -9,7 +9,6 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.Types.PEF.Enums;
 using DrateVio.Virtual.Util;
-using DrateVio.Virtual.Util.Enum;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Util.Structs;
 using System.Xml;

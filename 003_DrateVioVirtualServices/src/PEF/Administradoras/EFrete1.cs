@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.ProprietarioVeiculo.Codigo))
                     {
                         RetornoWSDrateVio retornoProprietario = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioVeiculo.Codigo, pPef);
-                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioVeiculo.Codigo, retornoProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -91,7 +91,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta1.Codigo))
                     {
                         RetornoWSDrateVio retornoProprietario = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta1.Codigo, pPef);
-                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta1.Codigo, retornoProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -99,7 +99,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta2.Codigo))
                     {
                         RetornoWSDrateVio retornoProprietario = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta2.Codigo, pPef);
-                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta2.Codigo, retornoProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -107,7 +107,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.ProprietarioCarreta3.Codigo))
                     {
                         RetornoWSDrateVio retornoProprietario = GravarProprietario(pPef.SequenciaPEF, pPef.ProprietarioCarreta3.Codigo, pPef);
-                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoProprietario.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarProprietario: {0}, Retorno: {1}", pPef.ProprietarioCarreta3.Codigo, retornoProprietario.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -124,7 +124,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.PlacaVeiculo))
                     {
                         RetornoWSDrateVio retornoVeiculo = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaVeiculo, pPef);
-                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaVeiculo, retornoVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -132,7 +132,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta1))
                     {
                         RetornoWSDrateVio retornoVeiculo = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta1, pPef);
-                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta1, retornoVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -140,7 +140,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta2))
                     {
                         RetornoWSDrateVio retornoVeiculo = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta2, pPef);
-                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta2, retornoVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -148,7 +148,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (!string.IsNullOrEmpty(pPef.PlacaCarreta3))
                     {
                         RetornoWSDrateVio retornoVeiculo = GravarVeiculo(pPef.SequenciaPEF, pPef.PlacaCarreta3, pPef);
-                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.Erro)
+                        if (retornoVeiculo.SituacaoEnvio == SituacaoEnvio.ERRO)
                         {
                             pelvivioConnection.WriteLineLog(string.Format("GravarVeiculo: {0}, Retorno: {1}", pPef.PlacaCarreta3, retornoVeiculo.MensagemCompleta), TipoMensagemLog.Erro);
                         }
@@ -163,7 +163,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 try
                 {
                     RetornoWSDrateVio retornoMotorista = GravarMotorista(pPef.SequenciaPEF, pPef);
-                    if (retornoMotorista.SituacaoEnvio == SituacaoEnvio.Erro)
+                    if (retornoMotorista.SituacaoEnvio == SituacaoEnvio.ERRO)
                     {
                         pelvivioConnection.WriteLineLog(string.Format("GravarMotorista: {0}, Retorno: {1}", pPef.Motorista.Codigo, retornoMotorista.MensagemCompleta), TipoMensagemLog.Erro);
                     }
@@ -218,7 +218,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retOpericional.SituacaoEnvio = SituacaoEnvio.Erro;
+                retOpericional.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retOpericional.CodigoSituacaoDrateVio = 1;
                 retOpericional.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
@@ -328,7 +328,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // the fallback only when it returns null or empty.
             if (pef.EnviarComposicaoAdministradora == 1)
             {
-                if (docMesclado.TipoDocumento == TipoDocumento.ManifestoEletronicoDeDocumentosFiscais)
+                if (docMesclado.TipoDocumento == Types.Enums.TipoDocumento.ManifestoEletronicoDeDocumentosFiscais)
                 {
                     // An electronic manifest uses a seven-part id:
                     // group-company-branch-unit-differentiator-series-number. Other documents use
@@ -346,7 +346,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 idDocumentoViagem = MontarDocumentoViagem(pef);
                 if (string.IsNullOrEmpty(idDocumentoViagem))
                 {
-                    if (docMesclado.TipoDocumento == TipoDocumento.ManifestoEletronicoDeDocumentosFiscais)
+                    if (docMesclado.TipoDocumento == Types.Enums.TipoDocumento.ManifestoEletronicoDeDocumentosFiscais)
                     {
                         idDocumentoViagem = string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6}", docMesclado.Grupo, docMesclado.Empresa, docMesclado.Filial, docMesclado.Unidade, docMesclado.DiferenciadorNumero, docMesclado.Serie, docMesclado.NumeroSequencia);
                     }

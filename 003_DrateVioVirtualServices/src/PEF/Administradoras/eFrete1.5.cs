@@ -8,11 +8,8 @@ using System.ServiceModel;
 using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.Administradoras;
 using DrateVio.Virtual.BLL.PEF;
-using DrateVio.Virtual.DAL.PEF;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Services.PEF.Administradoras.AutorizacaoEFrete;
 using DrateVio.Virtual.Services.WS.PEF.efrete;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
@@ -92,13 +89,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // cancellation protocol wins over a closing protocol, and only a code with
                     // neither protocol counts as Emitido.
                     if (string.IsNullOrEmpty(ret.NumeroCIOT))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                     else if (!string.IsNullOrEmpty(ret.NumeroProtocoloCancelamento))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Cancelado;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Cancelada;
                     else if (!string.IsNullOrEmpty(ret.NumeroProtocoloEncerramento))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Encerrado;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Encerrada;
                     else
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Emitido;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Aberta;
 
                     oRetornoDratevio.CodigoSituacaoAdministradora = ret.StatusViagemConsultada;
                     oRetornoDratevio.NumeroCIOT = ret.NumeroCIOT;
@@ -110,7 +107,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -252,7 +249,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -350,7 +347,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // For free emission the result is first marked as a success with an explanatory
                 // message. Execution then continues, so the transaction query below overwrites
                 // both values.
-                if (pPef.EfreteEmissaoGratuita == (int)DrateVio.Virtual.Types.PEF.Enums.EfreteEmissaoGratuita.Sim)
+                if (pPef.EfreteEmissaoGratuita == (int)DrateVio.Virtual.Types.EnumSimNao.Sim)
                 {
                     oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.RetornoSucesso;
                     oRetornoDratevio.MensagemCompleta = "Emissão gratuita pagamento é por conta do cliente.";
@@ -396,7 +393,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -514,7 +511,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);

@@ -36,6 +36,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Via175 = 30,
 		_50_EFrete_2_0 = 31,
 		extrattapef = 32,
-		ANTT_EFRETE2 = 33
+		ANTT_EFRETE2 = 33,
+		eFrete1 = 34
 	}
 }

@@ -37,6 +37,12 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Aberto = 29,
 		SucessoProcessamento = 30,
 		Inconsistencia = 31,
-		Envio = 32
+		Envio = 32,
+		Autorizado = 33,
+		NaoAutorizada = 34,
+		Dratevio = 35,
+		StatusOK = 36,
+		RetornoSucesso = 37,
+		ErroEnvio = 38
 	}
 }

@@ -9,6 +9,8 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		Cancelado = 2,
 		AguardandoRetornoPagamentoAdministradora = 3,
 		Gerado = 4,
-		CancelamentoEnviado = 5
+		CancelamentoEnviado = 5,
+		Encerrado = 6,
+		Rejeitado = 7
 	}
 }

@@ -88,6 +88,13 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		CadastrarProprietarioVeiculo = 80,
 		Inicio = 81,
 		Avulso = 82,
-		GravarMotorista = 83
+		GravarMotorista = 83,
+		AdicionarViagem = 84,
+		AdicionarPagamento = 85,
+		GravarMotoristaEFrete = 86,
+		InclusaoMotorista = 87,
+		ValidacaoPagamentoEletronico = 88,
+		RetificarOperacao = 89,
+		Integracao = 90
 	}
 }
