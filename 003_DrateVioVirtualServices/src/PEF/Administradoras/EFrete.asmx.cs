@@ -6,7 +6,6 @@ using System.Web.Services.Protocols;
 using System.ServiceModel.Activation;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.BLL.PEF;
-using DrateVio.Virtual.BLL.PEF.EFrete;
 using DrateVio.Virtual.Types.PEF;
 using DrateVio.Virtual.OpenAccess;
 
@@ -87,7 +86,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			{
 				// Every failure, including an unsupported version, is reported through
 				// SituacaoEnvio Error and CodigoSituacaoDrateVio 1 with the exception message.
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -130,7 +129,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				retorno.Sucesso = false;
@@ -171,7 +170,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				retorno.Sucesso = false;
@@ -192,11 +191,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			DrateVio.Virtual.Types.PEF.RetornoWSDrateVio retorno = new DrateVio.Virtual.Types.PEF.RetornoWSDrateVio(true) { GrupoPEF = pef.Grupo, EmpresaPEF = pef.Empresa, SequenciaPEF = pef.SequenciaPEF, Sucesso = true };
 			try
 			{
-				// A contract that is not Agregado returns Delivered before any configuration is
+				// A contract that is not Agregado returns Processado before any configuration is
 				// loaded. No call to the administrator is made and Sucesso stays true.
 				if (!pef.Agregado)
 				{
-					retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Delivered;
+					retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Processado;
 					retorno.MensagemCompleta = "CIOT terceiro não possui viagens adicionais.";
 
 					return retorno;
@@ -224,7 +223,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				retorno.Sucesso = false;
@@ -269,7 +268,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -308,7 +307,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -347,7 +346,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -391,7 +390,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -415,11 +414,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			DrateVio.Virtual.Types.PEF.RetornoWSDrateVio retorno = new DrateVio.Virtual.Types.PEF.RetornoWSDrateVio(true) { GrupoPEF = this.grupo, EmpresaPEF = this.empresa, SequenciaPEF = pSequencia };
 			try
 			{
-				// A free emission (EfreteEmissaoGratuita == 1) returns Delivered without loading
+				// A free emission (EfreteEmissaoGratuita == 1) returns Processado without loading
 				// configuration or querying transactions, because payment is made by the client.
 				if (pef.EfreteEmissaoGratuita == 1)
 				{
-					retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Delivered;
+					retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Processado;
 					retorno.MensagemCompleta = "Emissão gratuita pagamento é por conta do cliente.";
 
 					return retorno;
@@ -445,7 +444,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -488,7 +487,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
@@ -531,7 +530,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			}
 			catch (Exception exp)
 			{
-				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Error;
+				retorno.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.ERRO;
 				retorno.CodigoSituacaoDrateVio = 1;
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
