@@ -121,5 +121,30 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { "viagem.id=77", "viagem.frete.valor.bruto=1234.50", "viagem.parcela1.numero=1", "viagem.parcela1.valor=100.00", "viagem.parcela2.numero=2" },
                          System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(lCampos, c => c.key + "=" + c.value)));
         }
+
+        [Fact]
+        public void ObservacoesAoCredenciado_NaOrdemDoContrato_ContratoInexistenteDaErro()
+        {
+            // Own rows: grupo 9140.
+            System.Action lLimpar = () =>
+            {
+                Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
+                Programa.Sql("delete from pagamentoeletronicofrete_observacaocredenciado where grupo = 9140");
+            };
+            lLimpar();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia) values (9140, 1, 8)");
+            Programa.Sql("insert into pagamentoeletronicofrete_observacaocredenciado values (9140, 1, 8, 2, 'segunda'), (9140, 1, 8, 1, 'primeira'), (9140, 1, 7, 1, 'outro contrato')");
+            try
+            {
+                var lContrato = new BLL.PagamentoEletronicoFrete(Conexao());
+                var lObservacoes = lContrato.SelectPEFObservacoesCredenciado(9140, 1, 8L);
+                Assert.Equal(new[] { "False primeira", "False segunda" }, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(lObservacoes, o => o.Erro + " " + o.Conteudo)));
+                Assert.True(Assert.Single(lContrato.SelectPEFObservacoesCredenciado(9140, 1, 7L)).Erro);
+            }
+            finally
+            {
+                lLimpar();
+            }
+        }
     }
 }
