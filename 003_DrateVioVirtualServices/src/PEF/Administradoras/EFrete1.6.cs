@@ -84,7 +84,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
 
                     efreteProxy.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteProxy.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.RetificarOperacao);
+                    efreteProxy.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.RetificarOperacao);
                     // Login has already overwritten UrlWebService with the logon address. This
                     // must be reassigned before processing, because the processing step writes
                     // UrlWebService into both archived XML files.
@@ -101,7 +101,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     SaveXml("RetificarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)retornoProcessamento.ArquivoEnvio, (XmlDocument)retornoProcessamento.ArquivoRetorno);
 
-                    ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarOperacao, retornoProcessamento, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarOperacao, retornoProcessamento, true);
 
                     // Message descriptions are concatenated with no separator.
                     retornoProcessamento.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
@@ -304,7 +304,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             using (var logonService = new efrete_Proxy.logonservice.LogonService())
             {
                 logonService.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                logonService.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.Login);
+                logonService.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.Login);
                 this.Configuracao.UrlWebService = logonService.Url;
 
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
@@ -394,7 +394,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // exceptions reach the caller instead of becoming an error result.
             if (pef == null)
             {
-                pef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, this.grupo, this.empresa, pSequenciaPEF, 1);
+                pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, this.grupo, this.empresa, pSequenciaPEF, 1);
             }
 
             RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true)
@@ -422,7 +422,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
 
                     efreteProxy.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteProxy.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
+                    efreteProxy.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora.eFrete1, this.Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
                     this.Configuracao.UrlWebService = efreteProxy.Url;
 
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;

@@ -186,7 +186,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         servico.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     servico.Proxy = Network.CreateWebProxy(proxy);
-                    servico.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Enviar);
+                    servico.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Enviar);
                     // The URL is written back into Configuracao because
                     // ProcessarRetornoAdicionarOperacaoTransporte adds it as a header line to both
                     // saved XML files. This must happen before that call, or the files would
@@ -204,9 +204,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     RetornoWSAdministradora retOperacional = ProcessarRetornoAdicionarOperacaoTransporte(envio, retorno);
                     SaveXml("AdicionarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)retOperacional.ArquivoEnvio, (XmlDocument)retOperacional.ArquivoRetorno);
                     // The request and response files are saved before the result is handed to
-                    // ContratoFrete. If that call throws, the files are already on disk, and the
+                    // BLL.PEF.ContratoFrete. If that call throws, the files are already on disk, and the
                     // outer catch turns the result into Erro with code 1.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), TipoProcessamento.Envio, retOperacional, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), TipoProcessamento.Envio, retOperacional, true);
                     retOperacional.Mensagens.ForEach(delegate (MensagemRetorno x)
                     {
                         retOpericional.MensagemCompleta += x.Descricao;
@@ -421,7 +421,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         }
 
         /// <summary>
-        /// Wraps the reply for ContratoFrete. The provider's operation code is copied into both
+        /// Wraps the reply for BLL.PEF.ContratoFrete. The provider's operation code is copied into both
         /// transport code fields, and the exception message is used as the only message even when
         /// the call succeeded. The reply's Excecao must be non-null here, or reading its message
         /// throws.

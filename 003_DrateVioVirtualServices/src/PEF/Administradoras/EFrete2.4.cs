@@ -331,7 +331,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The outcome is persisted before the summary is built. An exception here
                     // turns the returned result into a failure even after the administrator has
                     // answered.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF, pMotivoCancelamento), Enums.TipoProcessamento.CancelarOperacaoTransporte, mensagem, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF, pMotivoCancelamento), Enums.TipoProcessamento.CancelarOperacaoTransporte, mensagem, true);
 
                     mensagem.Mensagens.ForEach(x =>
                     {
@@ -456,7 +456,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("EncerrarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)mensagem.ArquivoEnvio, (XmlDocument)mensagem.ArquivoRetorno);
 
                     // Unlike the cancellation, no reason is passed in the argument container.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.EncerrarOperacaoTransporte, mensagem, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.EncerrarOperacaoTransporte, mensagem, true);
 
                     mensagem.Mensagens.ForEach(x =>
                     {

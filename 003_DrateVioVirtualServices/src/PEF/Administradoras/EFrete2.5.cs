@@ -46,7 +46,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         wc.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     wc.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.AdicionarOperacaoTransporte);
+                    wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.AdicionarOperacaoTransporte);
                     // This is set before the response is processed, so the recorded request and
                     // response name the endpoint actually called.
                     Configuracao.UrlWebService = wc.Url;
@@ -58,7 +58,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     RetificarOperacaoTransporteResponse retorno = wc.RetificarOperacaoTransporte(envio);
                     RetornoWSAdministradora retornoWSAdministradora = ProcessarRetornoRetificarOperacaoTransporte(envio, retorno);
                     SaveXml("RetificarOperacaoTransporte", pPef.SequenciaPEF.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarPef, retornoWSAdministradora, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarPef, retornoWSAdministradora, true);
                     // Messages are joined with no separator between them.
                     retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                     // Sucesso here means only that the exchange completed. A rejection by the
@@ -240,7 +240,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             using (Services.WS.PEF.efrete2.logonservice.LogonService wc = new Services.WS.PEF.efrete2.logonservice.LogonService())
             {
                 wc.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Login);
+                wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Login);
                 Configuracao.UrlWebService = wc.Url;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                 Services.WS.PEF.efrete2.logonservice.LoginResponse retorno = wc.Login(envio);
@@ -325,7 +325,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             if (pef == null)
             {
-                pef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF);
+                pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF);
             }
             RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true);
             retornoWSDrateVio.GrupoPEF = pef.Grupo;
@@ -348,7 +348,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         wc.ClientCertificates.Add(DrateVio.Virtual.Util.CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     wc.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
+                    wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
                     Configuracao.UrlWebService = wc.Url;
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                     Services.WS.PEF.efrete2.motoristasservice.GravarResponse retorno = wc.Gravar(envio);

@@ -258,7 +258,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         pefAdicionarPagamento.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     pefAdicionarPagamento.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    pefAdicionarPagamento.Url = ContratoFrete.PegaUrlWebService(
+                    pefAdicionarPagamento.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(
                         pelvivioConnection,
                         Adiministradora.EFrete3,
                         Configuracao.AmbienteEmissao,
@@ -552,7 +552,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         pefAdicionarViagem.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     pefAdicionarViagem.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    pefAdicionarViagem.Url = ContratoFrete.PegaUrlWebService(
+                    pefAdicionarViagem.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(
                         pelvivioConnection,
                         Adiministradora.EFrete3,
                         Configuracao.AmbienteEmissao,

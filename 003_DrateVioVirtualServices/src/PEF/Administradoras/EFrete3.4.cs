@@ -447,7 +447,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     _proxy.Proxy = Network.CreateWebProxy(this.proxy);
 
                     // URL do arquivo do Web Service
-                    _proxy.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Cancelar);
+                    _proxy.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete, Configuracao.AmbienteEmissao, Operacao.Cancelar);
 
                     // The resolved URL is stored in the configuration so that the serialized
                     // envelopes record which endpoint was called.
@@ -471,7 +471,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The administrator response is persisted before the local status is set. A
                     // failure here reports an error even though the cancellation already reached
                     // the service.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF, pMotivoCancelamento), TipoProcessamento.CancelarOperacaoTransporte, _retornowsadm, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF, pMotivoCancelamento), TipoProcessamento.CancelarOperacaoTransporte, _retornowsadm, true);
 
                     // Message descriptions are concatenated with no separator.
                     _retornowsadm.Mensagens.ForEach(x => _retornoWSDrateVio.MensagemCompleta += x.Descricao);

@@ -79,7 +79,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     // The resolved URL is stored in Configuracao before the call, because the
                     // ProcessarRetorno methods write it into the header of the saved request and
                     // response files. Moving this after the processing step would record a stale
@@ -202,7 +202,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -217,7 +217,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         (System.Xml.XmlDocument)retornoWSContratoFrete.ArquivoRetorno);
 
                     //Processar o retorno
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.ENCERRARCIOT, retornoWSContratoFrete, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.ENCERRARCIOT, retornoWSContratoFrete, true);
 
                     retornoWSContratoFrete.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
@@ -322,7 +322,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -335,7 +335,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         (System.Xml.XmlDocument)retornoWSContratoFrete.ArquivoRetorno);
 
                     //Processar o retorno
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.CONSULTARCIOT, retornoWSContratoFrete, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.CONSULTARCIOT, retornoWSContratoFrete, true);
 
                     retornoWSContratoFrete.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
 
@@ -458,7 +458,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     if (string.IsNullOrEmpty(efretetoken))
                         efreteExterno.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     efreteExterno.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    efreteExterno.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
+                    efreteExterno.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Enums.Operacao.Emissao);
                     Configuracao.UrlWebService = efreteExterno.Url;
                     efreteExterno.Timeout = 300000;
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;

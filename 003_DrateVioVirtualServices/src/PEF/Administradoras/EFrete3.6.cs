@@ -116,7 +116,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     webService.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                 }
                 webService.Proxy = Network.CreateWebProxy(proxy);
-                webService.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
+                webService.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
                 // Stored before the reply is processed, because ProcessarRetorno* writes this URL
                 // into the header of both saved XML files.
                 Configuracao.UrlWebService = webService.Url;
@@ -251,7 +251,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
                     webService.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                 }
                 webService.Proxy = Network.CreateWebProxy(proxy);
-                webService.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
+                webService.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
                 Configuracao.UrlWebService = webService.Url;
 webService.Timeout = 300000;
 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; var retornoDoWebService = webService.ObterVinculoParaTransporte(envio);
@@ -358,7 +358,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
                     webService.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                 }
                 webService.Proxy = Network.CreateWebProxy(proxy);
-                webService.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
+                webService.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Adiministradora.EFrete3, Configuracao.AmbienteEmissao, Operacao.ObterTransacoes);
                 Configuracao.UrlWebService = webService.Url;
 webService.Timeout = 300000;
 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; var retornoDoWebService = webService.RetificarOperacaoTransporte(envio);;
@@ -371,7 +371,7 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
                 // The retification reply is handed to ContratoFrete as a RetificarPef processing
                 // step before the summary message is built. An exception there still marks the
                 // request as ErroProcessamento.
-                ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection,
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection,
                                                       new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF),
                                                       TipoProcessamento.RetificarPef,retORnoGeral, true);
 

@@ -60,7 +60,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // When the caller does not pass a contract, it is loaded here. Every field copied
             // below reads from it.
             if (pef == null)
-                pef = ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, this.grupo, this.empresa, pSequenciaPEF, ContratoFrete.Situacao.DestravarManual);
+                pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(this.pelvivioConnection, this.grupo, this.empresa, pSequenciaPEF, BLL.PEF.ContratoFrete.Situacao.DestravarManual);
 
             RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true);
             retornoWSDrateVio.GrupoPEF = pef.Grupo;
@@ -86,7 +86,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         webservice.ClientCertificates.Add(CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital));
 
                     webservice.Proxy = Network.CreateWebProxy(this.proxy);
-                    webservice.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Adiministradora.EFrete3, this.Configuracao.AmbienteEmissao, Operacao.Consultar);
+                    webservice.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Adiministradora.EFrete3, this.Configuracao.AmbienteEmissao, Operacao.Consultar);
                     // The configuration stores the URL that was actually used, because the
                     // processing step writes it into the saved request and response files.
                     this.Configuracao.UrlWebService = webservice.Url;

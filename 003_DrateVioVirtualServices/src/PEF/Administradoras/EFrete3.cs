@@ -190,7 +190,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                         svc.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     svc.Proxy = Network.CreateWebProxy(proxy);
-                    svc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection,
+                    svc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection,
                         (Adiministradora)Adiministradora.EFrete3,
                         Configuracao.AmbienteEmissao,
                         Operacao.AdicionarOperacaoTransporte);
@@ -209,7 +209,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                     // before the result is processed, so they are kept even if processing throws.
                     SaveXml("AdicionarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)processarRetorno.ArquivoEnvio, (XmlDocument)processarRetorno.ArquivoRetorno);
 
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection,
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection,
                                             new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF),
                                             TipoProcessamento.Virtual, processarRetorno, true);
                     // Message descriptions are appended with no separator. Retorno adds one

@@ -205,7 +205,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					}
 
 					client.Proxy = Network.CreateWebProxy(this.proxy);
-					client.Url = ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora._50_EFrete_2_0, this.Configuracao.AmbienteEmissao, Operacao.RealizarOperacao);
+					client.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(this.pelvivioConnection, Enums.Adiministradora._50_EFrete_2_0, this.Configuracao.AmbienteEmissao, Operacao.RealizarOperacao);
                     // The URL is copied back into the configuration because
                     // ProcessarRetornoAdicionarOperacaoTransporte writes it into the saved request
                     // and response files. It must be assigned before that call.
@@ -224,7 +224,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					// come from the processed return.
 					SaveXml("AdicionarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)retorno.ArquivoEnvio, (XmlDocument)retorno.ArquivoRetorno);
 
-					ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF), TipoProcessamento.Avulso, retorno, true);
+					BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection, new ArgumentContainter(this.grupo, this.empresa, pPef.SequenciaPEF), TipoProcessamento.Avulso, retorno, true);
 
 					// Message descriptions are concatenated with no separator.
 					retorno.Mensagens.ForEach(x =>

@@ -51,7 +51,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     // The URL is stored in shared configuration before the response is processed,
@@ -76,7 +76,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente", pPef.SequenciaPEF.ToString(), ret.ArquivoEnvio, ret.ArquivoRetorno);
                     // The lookup result is written back to the contract through the integration
                     // path before the status is mapped for the caller.
-                    ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
                                                                     new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF),
                                                                     Virtual.Types.PEF.Enums.TipoProcessamento.Integracao, ret, true);
 
@@ -227,7 +227,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     Configuracao.UrlWebService = ws.Url;
@@ -367,7 +367,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // from it. This is the reverse of the order in the other operations, but it
                     // yields the same value in both places.
                     Configuracao.UrlWebService =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
@@ -493,7 +493,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     Configuracao.UrlWebService = ws.Url;
