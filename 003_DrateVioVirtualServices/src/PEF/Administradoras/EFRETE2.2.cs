@@ -258,7 +258,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // rather than an empty list.
             List<Pagamento> retorno = null;
 
-            foreach (Parcela parcela in pef.Parcelas)
+            foreach (Types.PEF.Parcela parcela in pef.Parcelas)
             {
                 if (retorno == null)
                 {
@@ -319,7 +319,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         /// <param name="parcela"></param>
         /// <returns></returns>
-        private InformacoesBancarias informacoesbancarias(Parcela parcela)
+        private InformacoesBancarias informacoesbancarias(Types.PEF.Parcela parcela)
         {
             InformacoesBancarias informacoesBancarias = new InformacoesBancarias();
 

@@ -134,7 +134,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 			// sending an empty array.
 			List<Pagamento3> tReturn = null;
 
-			foreach (Parcela parcela in pef.Parcelas)
+			foreach (Types.PEF.Parcela parcela in pef.Parcelas)
 			{
 				if (tReturn == null)
 					tReturn = new List<Pagamento3>();
