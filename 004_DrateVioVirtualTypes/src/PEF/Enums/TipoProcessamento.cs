@@ -88,6 +88,18 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		DeclararOperacao = 80,
 		EncerrarOperacao = 81,
 		EncerrarOperacaoTransporte = 82,
-		RetificarOperacao = 83
+		RetificarOperacao = 83,
+		ReenvioParcela = 84,
+		EnvioParcelas = 85,
+		CadastrarProprietarioVeiculo = 86,
+		Inicio = 87,
+		Avulso = 88,
+		GravarMotorista = 89,
+		AdicionarViagem = 90,
+		AdicionarPagamento = 91,
+		GravarMotoristaEFrete = 92,
+		InclusaoMotorista = 93,
+		ValidacaoPagamentoEletronico = 94,
+		Integracao = 95
 	}
 }
