@@ -121,8 +121,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         ArgumentContainter arguments2 = new ArgumentContainter(pGrupo, pEmpresa, pSequenciaPEF, pMotivoCancelamento);
 
         // Envia o arquivo ao Web Service e processa o retorno
-        RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments2, TipoProcessamento.CancelarOperacao, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.CancelarOperacaoTransporte);
-        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.CancelarOperacao, retornoAdministradora, true);
+        RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments2, TipoProcessamento.CancelarOperacaoTransporte, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.CancelarOperacaoTransporte);
+        BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.conexao, arguments, TipoProcessamento.CancelarOperacaoTransporte, retornoAdministradora, true);
 
         // Preenche o retorno da Operação
         retorno.MensagemCompleta = retornoAdministradora.MensagemCompleta;
@@ -162,7 +162,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
         this.CarregarConfiguracao(pGrupo, pEmpresa, pSequenciaPEF);
 
         // Envia o arquivo ao Web Service e processa o retorno
-        RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments, TipoProcessamento.ConsultarCIOT, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.ConsultarCIOT);
+        RetornoWSAdministradora retornoAdministradora = this.ExecutarServicoAdministradora(arguments, TipoProcessamento.CONSULTARCIOT, DrateVio.Virtual.Types.PEF.Apisul.Enums.Servico.ConsultarCIOT);
         retorno.MensagemCompleta = retornoAdministradora.MensagemCompleta;
         retorno.NumeroCIOT = retornoAdministradora.NumeroCIOT;
         retorno.IdViagemAdministradora = retornoAdministradora.IdViagemAdministradora;
@@ -303,7 +303,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
       {
         case TipoProcessamento.DeclararOperacao:
         case TipoProcessamento.EncerrarOperacao:
-        case TipoProcessamento.CancelarOperacao:
+        case TipoProcessamento.CancelarOperacaoTransporte:
         case TipoProcessamento.EncerrarOperacaoTransporte:
           PagamentoEletronicoFrete_Arquivo.Gravar(this.conexao, pArguments.Grupo, pArguments.Empresa, pArguments.SequenciaPEF, Adiministradora.Apisul, pTipoProcessamento, null, resultadoProcessamento.ArquivoEnvio, resultadoProcessamento.ArquivoRetorno, true);
           break;

@@ -82,8 +82,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		GravarProprietario = 74,
 		GravarVeiculo = 75,
 		Virtual = 76,
-		CancelarOperacao = 77,
-		ConsultarCIOT = 78,
 		ConsultarPagamento = 79,
 		DeclararOperacao = 80,
 		EncerrarOperacao = 81,
