@@ -2,8 +2,10 @@ using System;
 
 namespace DrateVio.Virtual.Types.SolriRa.Raster
 {
+	/// <summary>The query of a pre-request (pre-SM) at Raster.</summary>
 	[Serializable]
-	public class GetPreSM
+	public class GetPreSM : DrateVio.Virtual.Types.SolriRa.Raster.Requisicao
 	{
+		public int CodPreSM { get; set; }
 	}
 }

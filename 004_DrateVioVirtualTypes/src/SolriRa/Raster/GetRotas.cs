@@ -2,8 +2,13 @@ using System;
 
 namespace DrateVio.Virtual.Types.SolriRa.Raster
 {
+	/// <summary>The query of the routes registered at Raster, filtered by the fields that are set.</summary>
 	[Serializable]
-	public class GetRotas
+	public class GetRotas : DrateVio.Virtual.Types.SolriRa.Raster.Requisicao
 	{
+		public int TipoRota { get; set; }
+		public int? CodRota { get; set; }
+		public string Descricao { get; set; }
+		public int? CodIBGECidadeOrigem { get; set; }
 	}
 }

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DrateVio.Virtual.OpenAccess;
+using DrateVio.Virtual.Types.SolriRa;
+using R = DrateVio.Virtual.Types.SolriRa.Raster;
+
+namespace DrateVio.Virtual.BLL.SolriRa.Raster
+{
+    /// <summary>The query of the routes registered at Raster, of the route type pTipoRota, filtered by the arguments that are not null.</summary>
+    public class GetRotas : BaseRaster
+    {
+        #region Construtores
+        public GetRotas(PelvivioConnection pConexao) : base(pConexao)
+        {
+        }
+        #endregion
+
+        #region Métodos Públicos
+        public R.GetRotas GerarGetRotas(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pTipoRota, int? pCodRota, string pDescricao, int? pCodIBGECidadeOrigem)
+        {
+            R.GetRotas lConsulta = Requisicao<R.GetRotas>(pConfiguracao);
+            lConsulta.TipoRota = pTipoRota;
+            lConsulta.CodRota = pCodRota;
+            lConsulta.Descricao = pDescricao;
+            lConsulta.CodIBGECidadeOrigem = pCodIBGECidadeOrigem;
+            return lConsulta;
+        }
+        #endregion
+    }
+}
