@@ -24,6 +24,14 @@ namespace System
         }
         #endregion
 
+        #region IsNotNullOrWhiteSpace
+        /// <summary>Se o texto tem algum caractere que não é espaço.</summary>
+        public static bool IsNotNullOrWhiteSpace(this string pTexto)
+        {
+            return !string.IsNullOrWhiteSpace(pTexto);
+        }
+        #endregion
+
         #region RemoveDiacritics
         /// <summary>O texto sem acentos nem cedilhas (as letras com diacríticos viram a letra base); nulo fica nulo.</summary>
         public static string RemoveDiacritics(this string pTexto)
@@ -53,6 +61,14 @@ namespace System
             Reflection.FieldInfo lCampo = pValor.GetType().GetField(pValor.ToString());
             var lAtributo = lCampo == null ? null : (Xml.Serialization.XmlEnumAttribute)Attribute.GetCustomAttribute(lCampo, typeof(Xml.Serialization.XmlEnumAttribute));
             return lAtributo != null && lAtributo.Name != null ? lAtributo.Name : pValor.ToString();
+        }
+        #endregion
+
+        #region ToInt32
+        /// <summary>O valor (número, enum ou texto numérico) como int, por Convert.ToInt32.</summary>
+        public static int ToInt32(this object pValor)
+        {
+            return Convert.ToInt32(pValor);
         }
         #endregion
     }
