@@ -67,5 +67,73 @@ namespace DrateVio.Tests
                 Programa.Sql(Limpar);
             }
         }
+
+        private static object Escalar(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+            {
+                lConexao.Open();
+                return lComando.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
+        private static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
+        {
+            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
+            lPorta.Stop();
+            var lServidor = new System.Net.HttpListener();
+            lServidor.Prefixes.Add(lUrl);
+            lServidor.Start();
+            new System.Threading.Thread(() =>
+            {
+                foreach (string lResposta in pRespostas)
+                {
+                    var lContexto = lServidor.GetContext();
+                    pCaminhos.Add(lContexto.Request.Url.AbsolutePath);
+                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
+                    lContexto.Response.ContentType = "application/json";
+                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
+                    lContexto.Response.Close();
+                }
+                lServidor.Close();
+            }) { IsBackground = true }.Start();
+            return lUrl;
+        }
+
+        [Fact]
+        public void MonisatImportarLista_LinhasGravadasPeloCodigoDaGerenciadora_RejeicaoComInconformidades()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_rota where codigorotagerenciadora = '909150'; delete from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'";
+            Programa.Sql(lLimpar);
+            var lCaminhos = new System.Collections.Generic.List<string>();
+            string lUrl = MonisatResponde(lCaminhos,
+                "{\"status\":\"success\",\"error\":\"\",\"return\":[{\"IDROUTE\":909150,\"NOME\":\"ROTA 9091\"}]}",
+                "{\"status\":\"SUCCESS\",\"return\":[{\"ID\":\"T9091OP\",\"NOME\":\"OPERACAO 9091\"}]}",
+                "{\"status\":\"success\",\"return\":[{\"IDROUTE\":909150,\"NOME\":\"ROTA 9091 NOVA\"}]}",
+                "{\"status\":\"error\",\"return\":\"\",\"error\":{\"msg\":\"login invalido\",\"inconformidade\":[\"usuario\",\"senha\"]}}");
+            var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { URL = lUrl.TrimEnd('/'), Usuario = "u9091", Senha = "s9091" } };
+            try
+            {
+                var lMonisat = new DrateVio.Virtual.Services.SolriRa.Monisat(Conexao());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarOperacao").SituacaoEnvio);
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
+                Assert.Equal("1 ROTA 9091 NOVA", Escalar("select count(*) || ' ' || max(descricao) from gerenciadorarisco_rota where codigorotagerenciadora = '909150' and idgerenciadorarisco = " + (int)Types.SolriRa.Enums.GerenciadoraRisco.Monisat));
+                Assert.Equal("OPERACAO 9091", Escalar("select descricao from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'"));
+
+                Types.SolriRa.RetornoWSDrateVio lRejeicao = lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarCidade");
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRejeicao.SituacaoEnvio);
+                Assert.Equal("Rejeitado pela gerenciadora de risco: login invalido" + Environment.NewLine + "usuario" + Environment.NewLine + "senha", lRejeicao.Mensagem);
+                Assert.Equal(new[] { "/ws/listarRotas.php", "/ws/listarOperacao.php", "/ws/listarRotas.php", "/ws/listarCidade.php" }, lCaminhos);
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
     }
 }
