@@ -18,6 +18,20 @@ namespace DrateVio.Virtual.BLL
         #endregion
 
         #region Select
+        /// <summary>Asks Select for a column beyond the default ones.</summary>
+        public PagamentoEletronicoFrete AddColumn(Enum pColuna)
+        {
+            this.AdicionarColuna(pColuna);
+            return this;
+        }
+
+        /// <summary>Whether the company has the contract.</summary>
+        public static bool Exists(PelvivioConnection pConexao, int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            using (var lContrato = new PagamentoEletronicoFrete(pConexao))
+                return lContrato.Select(pGrupo, pEmpresa, pSequenciaPEF).Sequencia != 0;
+        }
+
         /// <summary>The contract; Sequencia 0 when there is none.</summary>
         public Types.PagamentoEletronicoFrete Select(int pGrupo, int pEmpresa, long pSequenciaPEF)
         {
@@ -40,6 +54,20 @@ namespace DrateVio.Virtual.BLL
             return this.ConsultarUm<Types.PEF.FncPEFProcConciliacaoFinanceira>(
                 "select erro, mensagem from fnc_pef_proc_conciliacao_financeira(@usuario, @grupo, @empresa, @administradora, @json)",
                 Parametro("usuario", pUsuario), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("administradora", pAdministradoraPEF), Parametro("json", pJson));
+        }
+        #endregion
+
+        #region SelectPEFObservacoesCredenciado
+        /// <summary>
+        /// The notes to the accredited party (e-frete's ObservacoesAoCredenciado) recorded for the
+        /// contract, in their order (fnc_pef_select_observacoes_credenciado); a contract that does not
+        /// exist gives one row with Erro set.
+        /// </summary>
+        public List<Types.PEF.PEFSelectObservacoesCredenciado> SelectPEFObservacoesCredenciado(int pGrupo, int pEmpresa, long pSequenciaPEF)
+        {
+            return this.Consultar<Types.PEF.PEFSelectObservacoesCredenciado>(
+                "select erro, conteudo from fnc_pef_select_observacoes_credenciado(@grupo, @empresa, @sequencia)",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
         }
         #endregion
 
