@@ -67,5 +67,100 @@ namespace DrateVio.Tests
                 Programa.Sql(Limpar);
             }
         }
+
+        private const string LimparRisco = "delete from gerenciamentorisco where sequencia between 909200 and 909299; delete from manifesto where grupo = 9092; " +
+            "delete from gerenciadorarisco_configuracao where id between 909200 and 909299; delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299";
+
+        private static string Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+                    return Convert.ToString(lComando.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void Manifestos_MarcadosDoUsuarioComAUltimaSolicitacaoDoDUV_GerenciadoraELayoutDaConfiguracao()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, versaolayout) values (909201, 9092, 1, 1, 1)");
+            Programa.Sql("insert into manifesto (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, usuariomark) values " +
+                "(9092, 1, 1, 1, 0, 1, 1, 77), (9092, 1, 1, 1, 0, 1, 2, 78), (9092, 1, 1, 1, 0, 1, 3, 77)");
+            Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
+                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, idgerenciadorarisco, situacao) values
+                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 5, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
+            try
+            {
+                var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());
+                Types.SolriRa.DUVResumido lMarcado = Assert.Single(lSolriRa.CarregaManifestosMarcadosPK(9092, 1, 1, 1, 77));
+                Assert.Equal(909202, lMarcado.SequenciaGR);
+                Assert.Equal(1, lMarcado.NumeroSequencia);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lMarcado.GerenciadoraRisco);
+                Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lMarcado.VersaoLayout);
+                Assert.Equal(909203, Assert.Single(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 2)).SequenciaGR);
+                Assert.Empty(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 3));
+
+                Types.SolriRa.Configuracao lConfiguracao = new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 1);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lConfiguracao.GerenciadoraRisco);
+                Assert.Null(new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 4));
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
+
+        [Fact]
+        public void PreGerenciamentoRisco_SemCancelamentoAteSerCancelado()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, numeropregerenciamentorisco) values (909201, 9092, 1, 4, 'P-1')");
+            try
+            {
+                var lBll = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(Conexao());
+                Types.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco lPre = lBll.Select(909201);
+                Assert.Equal(4, lPre.idGerenciadoraRisco);
+                Assert.Null(lPre.DtCancelamento);
+                lPre.DtCancelamento = DateTime.Now;
+                lPre.SequenciagrCancelou = 909201;
+                lBll.Update(lPre);
+                Assert.NotNull(lBll.Select(909201).DtCancelamento);
+                Assert.Equal(0, lBll.Select(909299).id);
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
+
+        [Fact]
+        public void TrafegusViagem_AceitaGravaOCodigo_RejeicaoEmListaOuValorGravaOMotivo()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into gerenciamentorisco (sequencia, situacao) values (909205, 0)");
+            try
+            {
+                var lTrafegus = new DrateVio.Virtual.Services.SolriRa.Trafegus(Conexao());
+                var lGR = new Types.SolriRa.GerenciamentoRiscoSelectRetorno { Sequencia = 909205 };
+                var lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"sucesso\":[{\"status\":\"OK\",\"cod_viagem\":\"TV-1\"}]}" }, lGR, new System.Collections.Generic.List<string>());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lRetorno.SituacaoEnvio);
+                Assert.Equal("TV-1", Valor("select numerogerenciamentorisco from gerenciamentorisco where sequencia = 909205 and situacao = 5"));
+
+                lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"error\":[{\"cod\":\"12\",\"campo\":\"placa\",\"valor\":\"X\",\"mensagem\":\"invalida\"}]}" }, lGR, new System.Collections.Generic.List<string> { "[CADASTRO MOTORISTA]: m" });
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRetorno.SituacaoEnvio);
+                Assert.Contains("invalida", lRetorno.Mensagem);
+                Assert.Contains("[CADASTRO MOTORISTA]: m", lRetorno.Mensagem);
+                Assert.Contains("placa", Valor("select mensagemretornogerenciadorarisco from gerenciamentorisco where sequencia = 909205 and situacao = 6"));
+
+                lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"error\":\"Token expirado\"}" }, lGR, new System.Collections.Generic.List<string>());
+                Assert.Contains("Token expirado", lRetorno.Mensagem);
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
     }
 }
