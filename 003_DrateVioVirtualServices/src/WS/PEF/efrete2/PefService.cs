@@ -143,10 +143,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2 {
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        
-        public long? ProtocoloServico { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -432,12 +428,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2 {
         
         public int? CodigoMunicipioDestino { get; set; }
         
-        public string CepOrigem { get; set; }
-        
-        public string CepDestino { get; set; }
-        
-        public uint? DistanciaPercorrida { get; set; }
-        
         public System.DateTime? DataInicioViagem { get; set; }
         
         public System.DateTime? DataFimViagem { get; set; }
@@ -453,8 +443,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2 {
         public int? QuantidadeTransferencias { get; set; }
         
         public decimal? ValorTransferencias { get; set; }
-        
-        public ushort? CodigoTipoCarga { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

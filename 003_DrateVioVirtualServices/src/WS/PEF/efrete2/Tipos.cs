@@ -227,14 +227,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2 {
         
         public int CodigoMunicipioDestino { get; set; }
         
-        public string CepOrigem { get; set; }
-        
-        public string CepDestino { get; set; }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        
-        public uint? DistanciaPercorrida { get; set; }
-        
         public ViagemValores Valores { get; set; }
         
         public TipoPagamento TipoPagamento { get; set; }
@@ -254,14 +246,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2 {
         public int CodigoMunicipioOrigem { get; set; }
         
         public int CodigoMunicipioDestino { get; set; }
-        
-        public string CepOrigem { get; set; }
-        
-        public string CepDestino { get; set; }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        
-        public uint? DistanciaPercorrida { get; set; }
         
         public ViagemValores Valores { get; set; }
         

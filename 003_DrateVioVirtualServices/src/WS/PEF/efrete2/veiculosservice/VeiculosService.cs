@@ -60,10 +60,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2.veiculosservice {
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        
-        public long? ProtocoloServico { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
