@@ -8,11 +8,8 @@ using System.ServiceModel;
 using System.Web;
 using System.Web.Services;
 using DrateVio.Virtual.BLL;
-using DrateVio.Virtual.BLL.Administradoras;
 using DrateVio.Virtual.BLL.PEF;
-using DrateVio.Virtual.DAL.PEF;
 using DrateVio.Virtual.OpenAccess;
-using DrateVio.Virtual.Services.PEF.Administradoras.AutorizacaoEFrete;
 using DrateVio.Virtual.Services.WS.PEF.efrete;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.PEF;
@@ -54,7 +51,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     // The URL is stored in shared configuration before the response is processed,
@@ -79,7 +76,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente", pPef.SequenciaPEF.ToString(), ret.ArquivoEnvio, ret.ArquivoRetorno);
                     // The lookup result is written back to the contract through the integration
                     // path before the status is mapped for the caller.
-                    ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(this.pelvivioConnection,
                                                                     new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF),
                                                                     Virtual.Types.PEF.Enums.TipoProcessamento.Integracao, ret, true);
 
@@ -92,13 +89,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // cancellation protocol wins over a closing protocol, and only a code with
                     // neither protocol counts as Emitido.
                     if (string.IsNullOrEmpty(ret.NumeroCIOT))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                     else if (!string.IsNullOrEmpty(ret.NumeroProtocoloCancelamento))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Cancelado;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Cancelada;
                     else if (!string.IsNullOrEmpty(ret.NumeroProtocoloEncerramento))
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Encerrado;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Encerrada;
                     else
-                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Emitido;
+                        oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.Aberta;
 
                     oRetornoDratevio.CodigoSituacaoAdministradora = ret.StatusViagemConsultada;
                     oRetornoDratevio.NumeroCIOT = ret.NumeroCIOT;
@@ -110,7 +107,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -230,7 +227,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     Configuracao.UrlWebService = ws.Url;
@@ -252,7 +249,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -350,7 +347,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // For free emission the result is first marked as a success with an explanatory
                 // message. Execution then continues, so the transaction query below overwrites
                 // both values.
-                if (pPef.EfreteEmissaoGratuita == (int)DrateVio.Virtual.Types.PEF.Enums.EfreteEmissaoGratuita.Sim)
+                if (pPef.EfreteEmissaoGratuita == (int)DrateVio.Virtual.Types.EnumSimNao.Sim)
                 {
                     oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.RetornoSucesso;
                     oRetornoDratevio.MensagemCompleta = "Emissão gratuita pagamento é por conta do cliente.";
@@ -370,7 +367,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // from it. This is the reverse of the order in the other operations, but it
                     // yields the same value in both places.
                     Configuracao.UrlWebService =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
@@ -396,7 +393,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
@@ -496,7 +493,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     ws.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
 
                     ws.Url =
-                        ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
+                        BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Virtual.Types.PEF.Enums.Adiministradora.EFrete,
                                             Configuracao.AmbienteEmissao, DrateVio.Virtual.Types.PEF.Enums.Operacao.ObterCodigoIdentificacaoOperacaoTransportePorIdOperacaoCliente);
 
                     Configuracao.UrlWebService = ws.Url;
@@ -514,7 +511,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             catch (Exception ex)
             {
                 oRetornoDratevio.SituacaoEnvio = Virtual.Types.PEF.Enums.SituacaoEnvio.ErroEnvio;
-                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.DratevioStatus.Pendente;
+                oRetornoDratevio.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoContratoFrete.ESperarIntegracao;
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);

@@ -82,12 +82,22 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		GravarProprietario = 74,
 		GravarVeiculo = 75,
 		Virtual = 76,
-		CancelarOperacao = 77,
-		ConsultarCIOT = 78,
 		ConsultarPagamento = 79,
 		DeclararOperacao = 80,
 		EncerrarOperacao = 81,
 		EncerrarOperacaoTransporte = 82,
-		RetificarOperacao = 83
+		RetificarOperacao = 83,
+		ReenvioParcela = 84,
+		EnvioParcelas = 85,
+		CadastrarProprietarioVeiculo = 86,
+		Inicio = 87,
+		Avulso = 88,
+		GravarMotorista = 89,
+		AdicionarViagem = 90,
+		AdicionarPagamento = 91,
+		GravarMotoristaEFrete = 92,
+		InclusaoMotorista = 93,
+		ValidacaoPagamentoEletronico = 94,
+		Integracao = 95
 	}
 }
