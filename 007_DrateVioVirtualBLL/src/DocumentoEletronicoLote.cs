@@ -200,6 +200,18 @@ namespace DrateVio.Virtual.BLL
                     "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUf),
                     Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote)));
         }
+
+        /// <summary>
+        /// Dá por concluído o lote cujo retorno foi obtido de outro modo (a consulta de situação de cada
+        /// documento), com a data da troca como data de resposta.
+        /// </summary>
+        public static void TrocaSituacao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                lLote.Executar("update documentoeletronicolote set situacao = @situacao, dtresposta = localtimestamp where grupo = @grupo and empresa = @empresa and uf = @uf " +
+                    "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("situacao", (int)Types.Enums.SituacaoLote.Concluido), Parametro("grupo", pGrupo),
+                    Parametro("empresa", pEmpresa), Parametro("uf", pUf), Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote));
+        }
         #endregion
     }
 }

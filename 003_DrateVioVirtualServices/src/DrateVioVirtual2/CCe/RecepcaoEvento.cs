@@ -8,6 +8,7 @@ using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Util;
+using DrateVio.Virtual.Util.Helpers;
 using System;
 using System.Configuration;
 using System.Diagnostics;
@@ -59,7 +60,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
             Types.LoteExportacaoEdi lote = new Types.LoteExportacaoEdi();
             RetornoDrateVioVirtual2 retorno = new RetornoDrateVioVirtual2()
             {
-                TipoDocumento = TipoDocumento.CCe,
+                TipoDocumento = Types.Enums.TipoDocumento.CCe,
                 Grupo = pGrupo,
                 Empresa = pEmpresa,
                 UF = pUF,
@@ -70,7 +71,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
             {
                 // The trailing false is passed through as given; a load failure ends the call
                 // before any XML is built.
-                configuracao.Carregar(pGrupo, pEmpresa, pUF, TipoDocumento.CCe, pNumeroLote, ServicoDocumentoEletronico.RecepcaoEvento, false);
+                configuracao.Carregar(pGrupo, pEmpresa, pUF, Types.Enums.TipoDocumento.CCe, pNumeroLote, ServicoDocumentoEletronico.RecepcaoEvento, false);
                 retorno.AmbienteEmissao = configuracao.AmbienteEmissao;
             }
             catch (Exception ex)
@@ -120,7 +121,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
 
                 using (BLL.DocumentoEletronicoLote documentoEletLote = new BLL.DocumentoEletronicoLote(Conexao))
                 {
-                    documentoEletLote.UpdateFalhaSchemaEnvio(pGrupo, pEmpresa, pUF, (int)TipoDocumento.CCe, pNumeroLote, ex.Message);
+                    documentoEletLote.UpdateFalhaSchemaEnvio(pGrupo, pEmpresa, pUF, (int)Types.Enums.TipoDocumento.CCe, pNumeroLote, ex.Message);
                 }
 
                 return retorno;
@@ -182,7 +183,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
 
             using (DrateVio.Virtual.BLL.DrateVioVirtual2.ValidaDocumento validaDocumento = new BLL.DrateVioVirtual2.ValidaDocumento(Conexao))
             {
-                var validateXml = validaDocumento.ValidarSchema(xmlRecepcaoEvento, TipoDocumento.CCe, configuracao);
+                var validateXml = validaDocumento.ValidarSchema(xmlRecepcaoEvento, Types.Enums.TipoDocumento.CCe, configuracao);
 
                 if (!string.IsNullOrEmpty(validateXml))
                 {
@@ -221,7 +222,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
                 documentoEletronico.Grupo = pGrupo;
                 documentoEletronico.Empresa = pEmpresa;
                 documentoEletronico.Uf = pUF;
-                documentoEletronico.TipoDocumento = (int)TipoDocumento.CCe;
+                documentoEletronico.TipoDocumento = (int)Types.Enums.TipoDocumento.CCe;
                 documentoEletronico.NumeroLote = pNumeroLote;
                 // The send date comes from the database server clock, not the local machine.
                 documentoEletronico.DtEnvio = BLL.Generico.DataHoraServidor(Conexao);
@@ -296,7 +297,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
                 {
                     Grupo = pGrupo,
                     Empresa = pEmpresa,
-                    TipoDocumento = (int)TipoDocumento.CCe,
+                    TipoDocumento = (int)Types.Enums.TipoDocumento.CCe,
                     Uf = pUF,
                     NumeroLote = pNumeroLote,
                     XmlEnvio = pXmlEnvio.OuterXml,
@@ -306,7 +307,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.CCe
 
                 // The insert is skipped when a row already exists for the lot, so a resend keeps
                 // the XML from the first exchange.
-                if(!BLL.XmlDocumentoEletronicoLote.Exists(Conexao, pGrupo, pEmpresa, pUF, TipoDocumento.CCe, pNumeroLote))
+                if(!BLL.XmlDocumentoEletronicoLote.Exists(Conexao, pGrupo, pEmpresa, pUF, Types.Enums.TipoDocumento.CCe, pNumeroLote))
                     BLL.XmlDocumentoEletronicoLote.Insert(Conexao, documento);
             }
             catch (Exception ex)

@@ -7,7 +7,6 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Services.WS.MDFe.Recepcao;
-using DrateVio.Virtual.Types.Exceptions;
 using DrateVio.Virtual.Util.Helpers;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
@@ -22,7 +21,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
         public ConsultaRecibo(PelvivioConnection pConexao)
             : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.ManifestoEletronico;
+            TipoDocumento = Types.Enums.TipoDocumento.ManifestoEletronico;
             ServicoEnvio = ServicoDocumentoEletronico.ConsultaReciboMDFeEnvio;
             ServicoRetorno = ServicoDocumentoEletronico.ConsultaReciboMDFeRetorno;
             Transmitir += new TransmitirXmlLoteAddHandler(ConsultaRecibo_Transmitir);
@@ -77,7 +76,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
             catch (Exception ex)
             {
                 Conexao.RollbackTransaction();
-                e.RetornoProcessamento.SituacaoProcessamento = SituacaoProcessamento.RejeitadoProcessamento;
+                e.RetornoProcessamento.SituacaoProcessamento = Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RejeitadoProcessamento;
                 e.RetornoProcessamento.SetMensagem("Ocorreu um erro ao tentar processar o retorno do MDF-e", ex);
                 e.Rejeitar = true;
             }

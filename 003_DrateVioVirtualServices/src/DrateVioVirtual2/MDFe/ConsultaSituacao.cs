@@ -6,7 +6,6 @@ using DrateVio.Virtual.Services.WS.MDFe.RecepcaoEvento;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.Enums;
-using DrateVio.Virtual.Types.Exceptions;
 using DrateVio.Virtual.Util.Helpers;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
@@ -22,7 +21,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
         public ConsultaSituacao(PelvivioConnection pConexao)
             : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.ManifestoEletronico;
+            TipoDocumento = Types.Enums.TipoDocumento.ManifestoEletronico;
             ServicoEnvio = ServicoDocumentoEletronico.ConsultaSituacaoMDFeEnvio;
             ServicoRetorno = ServicoDocumentoEletronico.ConsultaSituacaoMDFeRetorno;
             Transmitir += new TransmitirXmlDocumentoAddHandler(ConsultaSituacao_Transmitir);
@@ -81,7 +80,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
                     {
                         using (Retorno retorno = new Retorno(Conexao, Configuracao))
                         {
-                            DocumentoEletronicoGenerico documento = e.DocumentoEletronico;
+                            DocumentoEletronicoGenerico documento = (DocumentoEletronicoGenerico)e.DocumentoEletronico;
                             e.RetornoProcessamento = retorno.ConsultaSituacao(
                                 documento.Grupo,
                                 documento.Empresa,

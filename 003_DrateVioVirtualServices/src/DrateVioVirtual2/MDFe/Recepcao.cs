@@ -22,7 +22,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
         public Recepcao(PelvivioConnection pConexao)
             : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.ManifestoEletronico;
+            TipoDocumento = Types.Enums.TipoDocumento.ManifestoEletronico;
             ServicoEnvio = ServicoDocumentoEletronico.RecepcaoMDFeLoteEnvio;
             ServicoRetorno = ServicoDocumentoEletronico.RecepcaoMDFeLoteRetorno; 
             CaquEDICodigo = CaquEDICodigo.ManifestoEletronico;
@@ -74,7 +74,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
             catch (Exception ex)
             {
                 Conexao.RollbackTransaction();
-                e.RetornoProcessamento.SituacaoProcessamento = SituacaoProcessamento.RejeitadoProcessamento;
+                e.RetornoProcessamento.SituacaoProcessamento = Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RejeitadoProcessamento;
                 e.RetornoProcessamento.SetMensagem("Ocorreu um erro ao tentar processar o retorno do MDF-e", ex);
                 e.Rejeitar = true;
             }

@@ -6,7 +6,6 @@ using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.Enums;
-using DrateVio.Virtual.Types.Exceptions;
 using DrateVio.Virtual.Util.Helpers;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
@@ -22,7 +21,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
         public RecepcaoEvento(PelvivioConnection pConexao)
             : base(pConexao)
         {
-            TipoDocumento = TipoDocumento.ManifestoEletronico;
+            TipoDocumento = Types.Enums.TipoDocumento.ManifestoEletronico;
             ServicoEnvio = ServicoDocumentoEletronico.EventosEnvio;
             ServicoRetorno = ServicoDocumentoEletronico.EventosRetorno;
             SufixoArquivoEnvio = "-ped-eve";
@@ -81,14 +80,14 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDFe
             catch (NotImplementedException ex)
             {
                 Conexao.RollbackTransaction();
-                e.RetornoProcessamento.SituacaoProcessamento = SituacaoProcessamento.RejeitadoProcessamento;
+                e.RetornoProcessamento.SituacaoProcessamento = Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RejeitadoProcessamento;
                 e.RetornoProcessamento.SetMensagem("Ocorreu um erro ao tentar processar o retorno do MDF-e", ex);
                 e.Rejeitar = false;
             }
             catch (Exception ex)
             {
                 Conexao.RollbackTransaction();
-                e.RetornoProcessamento.SituacaoProcessamento = SituacaoProcessamento.RejeitadoProcessamento;
+                e.RetornoProcessamento.SituacaoProcessamento = Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RejeitadoProcessamento;
                 e.RetornoProcessamento.SetMensagem("Ocorreu um erro ao tentar processar o retorno do MDF-e", ex);
                 e.Rejeitar = true;
             }

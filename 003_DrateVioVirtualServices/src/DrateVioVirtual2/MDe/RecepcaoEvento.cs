@@ -133,7 +133,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
         /// The files are named after the access key of the lot's event instead of the base naming,
         /// and then the shared send runs.
         /// </summary>
-        public override RetornoDrateVioVirtual2 Enviar(int pGrupo, int pEmpresa, string pUF, TipoDocumento pTipoDocumento, long pNumeroLote)
+        public override RetornoDrateVioVirtual2 Enviar(int pGrupo, int pEmpresa, string pUF, Types.Enums.TipoDocumento pTipoDocumento, long pNumeroLote)
         {
             BLL.DocumentoEletronicoEventoRegistrado devc = new BLL.DocumentoEletronicoEventoRegistrado(Conexao);
             var de = devc.SelectByLote(pGrupo, pEmpresa, pUF, pNumeroLote);

@@ -8,7 +8,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDFe
     public class Retorno : RetornoSefaz
     {
         #region Construtores
-        public Retorno(PelvivioConnection pConexao, IConfiguracao pConfiguracao) : base(pConexao, pConfiguracao, Types.Enums.TipoDocumento.MDFe, "MDFe")
+        public Retorno(PelvivioConnection pConexao, IConfiguracao pConfiguracao) : base(pConexao, pConfiguracao, Types.Enums.TipoDocumento.ManifestoEletronico, "MDFe")
         {
         }
         #endregion
