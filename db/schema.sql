@@ -3280,3 +3280,27 @@ create table if not exists xmldocumentoeletronicocancelamento (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- MD-e (DrateVioVirtual2.MDe): the NF-e addressed to a branch as the authority reports them
+-- (consNFeDest), one row per access key with its NSU, issuer, values and situations; a user marks
+-- rows for download (downloadNFe), and the downloaded XML goes to xmldocumentoeletronico.
+create table if not exists manifestacaodestinatario (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    chaveacesso varchar(44) not null,
+    sequencia serial,
+    nsu int8,
+    cnpjcpfemitente varchar,
+    nomeemitente varchar,
+    inscricaoestadualemitente varchar,
+    dtemissao date,
+    tiponf int4,
+    valornf numeric(15,2),
+    situacaonfe int4,
+    situacaomanifestacao int4,
+    usuariomarcadownload int4,
+    dtdownload timestamp,
+    primary key (grupo, empresa, filial, chaveacesso)
+);
+alter table filial_parametro add column if not exists ibuscarmdedocumentoemitidoconta int4;

@@ -26,6 +26,16 @@ namespace DrateVio.Virtual.BLL
             return this.ConsultarUm<Types.Filial_Parametro>("select " + this.ListaColunas() + " from filial_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and parametro = @parametro",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("parametro", (int)pParametro));
         }
+
+        /// <summary>
+        /// Os parâmetros de Manifestação do Destinatário da filial (assunto NFeDistribuicaoDFe, o mesmo que
+        /// Configuracao lê para o MD-e); novos quando não existem.
+        /// </summary>
+        public Types.Filial_Parametro Select(int pGrupo, int pEmpresa, int pFilial)
+        {
+            return this.ConsultarUm<Types.Filial_Parametro>("select " + this.ListaColunas() + " from filial_parametro where grupo = @grupo and empresa = @empresa and filial = @filial and parametro = @parametro",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("parametro", (int)Types.Enums.TipoDocumento.NFeDistribuicaoDFe));
+        }
         #endregion
 
         /// <summary>Os parâmetros da filial para o tipo de documento pTipoDocumento; HasRow falso quando não há.</summary>

@@ -42,7 +42,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
             {
                 // Any failure loading the settings ends the call with Sucesso false before
                 // anything is sent.
-                Configuracao.Carregar(TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, pUnidade, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeConsultarNotasEnvio);
+                Configuracao.Carregar(Types.Enums.TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, pUnidade, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeConsultarNotasEnvio);
             }
             catch (Exception e)
             {
@@ -59,7 +59,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
 
             using (DrateVio.Virtual.BLL.Filial_Parametro filParam = new DrateVio.Virtual.BLL.Filial_Parametro(Conexao))
             {
-                var fP = filParam.AddColumn(Columns.Filial_Parametro.iBuscarMDeDocumentoEmitidoConta).Select(pGrupo, pEmpresa, pFilial);
+                var fP = filParam.AddColumn(Types.Enums.Columns.Filial_Parametro.iBuscarMDeDocumentoEmitidoConta).Select(pGrupo, pEmpresa, pFilial);
                 // When the value is 2, the query resumes from the highest sequence number already
                 // stored for this branch instead of starting again from zero.
                 if (fP.BuscarDocumentos == 2)
@@ -163,7 +163,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
             FileSystem FS = new FileSystem(pGrupo, pEmpresa);
             using (ValidaDocumento valida = new ValidaDocumento(Conexao))
             {
-                string erro = valida.ValidarSchema(XmlRecepcaoConsulta, TipoDocumento.NFeDistribuicaoDFe, Configuracao);
+                string erro = valida.ValidarSchema(XmlRecepcaoConsulta, Types.Enums.TipoDocumento.NFeDistribuicaoDFe, Configuracao);
                 // A request that fails the schema is still archived, so the rejected XML can be
                 // inspected. It is never sent.
                 if (!String.IsNullOrEmpty(erro))
@@ -252,7 +252,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
             {
                 // No unit is passed here, unlike Consultar, so the settings are loaded at branch
                 // level.
-                Configuracao.Carregar(TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeDownloadNotasEnvio);
+                Configuracao.Carregar(Types.Enums.TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeDownloadNotasEnvio);
             }
             catch (Exception e)
             {
@@ -330,7 +330,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
             DrateVio.Virtual.Types.DrateVioVirtual2.RetornoDrateVioVirtual2Simples retorno = new RetornoDrateVioVirtual2Simples();
             try
             {
-                Configuracao.Carregar(TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeDownloadNotasEnvio);
+                Configuracao.Carregar(Types.Enums.TipoDocumento.NFeDistribuicaoDFe, pGrupo, pEmpresa, pFilial, DrateVio.Virtual.Types.Enums.ServicoDocumentoEletronico.MDeDownloadNotasEnvio);
             }
             catch (Exception e)
             {
@@ -409,7 +409,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
             FileSystem FS = new FileSystem(pGrupo, pEmpresa);
             using (ValidaDocumento valida = new ValidaDocumento(Conexao))
             {
-                string erro = valida.ValidarSchema(XmlRecepcaoConsulta, TipoDocumento.NFeDistribuicaoDFe, Configuracao);
+                string erro = valida.ValidarSchema(XmlRecepcaoConsulta, Types.Enums.TipoDocumento.NFeDistribuicaoDFe, Configuracao);
                 if (!String.IsNullOrEmpty(erro))
                 {
                     // A request that fails the schema is archived under the send service before

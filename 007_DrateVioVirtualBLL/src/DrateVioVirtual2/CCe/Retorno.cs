@@ -36,9 +36,15 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
         /// </summary>
         public RetornoDrateVioVirtual2 ProcessarRetEnvCCe(int pGrupo, int pEmpresa, string pUF, long pNumeroLote, XmlDocument pXmlResposta, string pVersao)
         {
+            return this.ProcessarRetEnvEvento(pGrupo, pEmpresa, pUF, pNumeroLote, pXmlResposta, Types.Enums.TipoDocumento.CCe);
+        }
+
+        /// <summary>O retEnvEvento de um lote de eventos de NF-e do tipo pTipoDocumento (CC-e, MD-e), como ProcessarRetEnvCCe.</summary>
+        internal RetornoDrateVioVirtual2 ProcessarRetEnvEvento(int pGrupo, int pEmpresa, string pUF, long pNumeroLote, XmlDocument pXmlResposta, Types.Enums.TipoDocumento pTipoDocumento)
+        {
             RetornoDrateVioVirtual2 lRetorno = new RetornoDrateVioVirtual2()
             {
-                TipoDocumento = Types.Enums.TipoDocumento.CCe,
+                TipoDocumento = pTipoDocumento,
                 Grupo = pGrupo,
                 Empresa = pEmpresa,
                 UF = pUF,
@@ -57,7 +63,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
                           "where grupo = @grupo and empresa = @empresa and uf = @uf and tipodocumento = @tipodocumento and numerolote = @numerolote",
                 Parametro("situacao", (int)(lProcessado ? SituacaoLote.Concluido : SituacaoLote.Rejeitado)), Parametro("cstat", lStatusLote), Parametro("xmotivo", lMotivoLote),
                 Parametro("agora", lAgora), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUF),
-                Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.CCe), Parametro("numerolote", pNumeroLote));
+                Parametro("tipodocumento", (int)pTipoDocumento), Parametro("numerolote", pNumeroLote));
 
             if (!lProcessado)
             {
