@@ -244,6 +244,41 @@ namespace DrateVio.Tests
             }
         }
 
+        [Fact]
+        public void DrateVioVirtual2_MDe_ConsultaGravaAsNFeDestinadasEContinuaDoUltimoNSU()
+        {
+            const string lLimpa = "delete from filial where grupo = 9860; delete from filial_parametro where grupo = 9860; delete from manifestacaodestinatario where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into filial (grupo, empresa, codigo, cnpj, uf) values (9860, 1, 1, '00000000000191', 'SP'), (9860, 1, 2, '00000000000272', 'SP'); " +
+                         "insert into filial_parametro (grupo, empresa, filial, parametro, emitirmanifestacaodestinatario) values (9860, 1, 1, 29, 2)");
+            try
+            {
+                var lConexao = ConexaoDV2();
+                string lXml;
+                Assert.Empty(DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.ArquivoXML.ConsultaMDe(lConexao, out lXml, 9860, 1, 1, "1.01", "0").ChildLog);
+                XNamespace lNfe = "http://www.portalfiscal.inf.br/nfe";
+                Assert.Equal("2|00000000000191|0", string.Join("|", XDocument.Parse(lXml).Root.Elements().Where(e => new[] { "tpAmb", "CNPJ", "ultNSU" }.Contains(e.Name.LocalName)).Select(e => e.Value)));
+                Assert.Single(DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.ArquivoXML.ConsultaMDe(lConexao, out lXml, 9860, 1, 2, "1.01", "0").ChildLog);
+
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.Retorno(lConexao);
+                var lConsulta = lRetorno.ProcessarRetconsNFeDest(9860, 1, 1, 1, Xml("<retConsNFeDest xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>138</cStat><xMotivo>Documento localizado</xMotivo>" +
+                    "<indCont>1</indCont><ultNSU>15</ultNSU><ret><resNFe NSU='14'><chNFe>" + ChaveNFe + "</chNFe><CNPJ>11111111000191</CNPJ><xNome>Emitente</xNome><dEmi>2020-01-02</dEmi>" +
+                    "<tpNF>1</tpNF><vNF>150.25</vNF><cSitNFe>1</cSitNFe><cSitConf>0</cSitConf></resNFe></ret><ret><resCanc NSU='15'><chNFe>" + ChaveNFe + "</chNFe><cSitNFe>3</cSitNFe></resCanc></ret></retConsNFeDest>"), "1.01");
+                Assert.True(lConsulta.Sucesso);
+                Assert.True(lRetorno.indicadorContinuacao);
+                Assert.Equal("15", lRetorno.ultNSU);
+                Assert.Equal("15 11111111000191 150.25 3 0", Valor("select nsu || ' ' || cnpjcpfemitente || ' ' || valornf || ' ' || situacaonfe || ' ' || situacaomanifestacao from manifestacaodestinatario where grupo = 9860"));
+                Assert.Equal("15", new DrateVio.Virtual.BLL.ManifestacaoDestinatario(lConexao).MaximoNSU(9860, 1, 1));
+
+                Assert.False(lRetorno.ProcessarRetconsNFeDest(9860, 1, 1, 1, Xml("<retConsNFeDest><cStat>656</cStat><xMotivo>Consumo indevido</xMotivo><indCont>1</indCont></retConsNFeDest>"), "1.01").Sucesso);
+                Assert.False(lRetorno.indicadorContinuacao);
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
         private static System.Xml.XmlDocument Xml(string pXml)
         {
             var lXml = new System.Xml.XmlDocument();
