@@ -77,7 +77,11 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
             {
                 DocumentoEletronicoRejeicaoEventArgs lRejeicao = this.Rejeitar(pGrupo, pEmpresa, pUF, pNumeroLote, LocalRejeicao.Lote, null, lStatus, lMotivo);
                 if (lRejeicao.CancelarUpdateSituacao)
-                    return this.NovoRetorno(pGrupo, pEmpresa, pUF, pNumeroLote, lRejeicao.SituacaoReprocessamento, lStatus, lRejeicao.MensagemReprocessamento);
+                {
+                    RetornoDrateVioVirtual2 lReprocessado = this.NovoRetorno(pGrupo, pEmpresa, pUF, pNumeroLote, lRejeicao.SituacaoReprocessamento, lStatus, lMotivo);
+                    lReprocessado.Mensagem = lRejeicao.MensagemReprocessamento;
+                    return lReprocessado;
+                }
                 this.AtualizarLote(pGrupo, pEmpresa, pUF, pNumeroLote, Types.Enums.SituacaoLote.Rejeitado, lStatus, lMotivo);
                 RetornoDrateVioVirtual2 lRetornoLote = this.NovoRetorno(pGrupo, pEmpresa, pUF, pNumeroLote, SituacaoProcessamento.RejeitadoProcessamento, lStatus, lMotivo);
                 this.ReciboOriginal(lRetornoLote, pGrupo, pEmpresa, pUF, pNumeroLote, lMotivo);
