@@ -67,5 +67,168 @@ namespace DrateVio.Tests
                 Programa.Sql(Limpar);
             }
         }
+
+        private static object Escalar(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+            {
+                lConexao.Open();
+                return lComando.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
+        private static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
+        {
+            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
+            lPorta.Stop();
+            var lServidor = new System.Net.HttpListener();
+            lServidor.Prefixes.Add(lUrl);
+            lServidor.Start();
+            new System.Threading.Thread(() =>
+            {
+                foreach (string lResposta in pRespostas)
+                {
+                    var lContexto = lServidor.GetContext();
+                    pCaminhos.Add(lContexto.Request.Url.AbsolutePath);
+                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
+                    lContexto.Response.ContentType = "application/json";
+                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
+                    lContexto.Response.Close();
+                }
+                lServidor.Close();
+            }) { IsBackground = true }.Start();
+            return lUrl;
+        }
+
+        [Fact]
+        public void MonisatImportarLista_LinhasGravadasPeloCodigoDaGerenciadora_RejeicaoComInconformidades()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_rota where codigorotagerenciadora = '909150'; delete from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'";
+            Programa.Sql(lLimpar);
+            var lCaminhos = new System.Collections.Generic.List<string>();
+            string lUrl = MonisatResponde(lCaminhos,
+                "{\"status\":\"success\",\"error\":\"\",\"return\":[{\"IDROUTE\":909150,\"NOME\":\"ROTA 9091\"}]}",
+                "{\"status\":\"SUCCESS\",\"return\":[{\"ID\":\"T9091OP\",\"NOME\":\"OPERACAO 9091\"}]}",
+                "{\"status\":\"success\",\"return\":[{\"IDROUTE\":909150,\"NOME\":\"ROTA 9091 NOVA\"}]}",
+                "{\"status\":\"error\",\"return\":\"\",\"error\":{\"msg\":\"login invalido\",\"inconformidade\":[\"usuario\",\"senha\"]}}");
+            var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { URL = lUrl.TrimEnd('/'), Usuario = "u9091", Senha = "s9091" } };
+            try
+            {
+                var lMonisat = new DrateVio.Virtual.Services.SolriRa.Monisat(Conexao());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarOperacao").SituacaoEnvio);
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
+                Assert.Equal("1 ROTA 9091 NOVA", Escalar("select count(*) || ' ' || max(descricao) from gerenciadorarisco_rota where codigorotagerenciadora = '909150' and idgerenciadorarisco = " + (int)Types.SolriRa.Enums.GerenciadoraRisco.Monisat));
+                Assert.Equal("OPERACAO 9091", Escalar("select descricao from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'"));
+
+                Types.SolriRa.RetornoWSDrateVio lRejeicao = lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarCidade");
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRejeicao.SituacaoEnvio);
+                Assert.Equal("Rejeitado pela gerenciadora de risco: login invalido" + Environment.NewLine + "usuario" + Environment.NewLine + "senha", lRejeicao.Mensagem);
+                Assert.Equal(new[] { "/ws/listarRotas.php", "/ws/listarOperacao.php", "/ws/listarRotas.php", "/ws/listarCidade.php" }, lCaminhos);
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        private const string LimparRisco = "delete from gerenciamentorisco where sequencia between 909200 and 909299; delete from manifesto where grupo = 9092; " +
+            "delete from gerenciadorarisco_configuracao where id between 909200 and 909299; delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299";
+
+        private static string Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+                    return Convert.ToString(lComando.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void Manifestos_MarcadosDoUsuarioComAUltimaSolicitacaoDoDUV_GerenciadoraELayoutDaConfiguracao()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, versaolayout) values (909201, 9092, 1, 1, 1)");
+            Programa.Sql("insert into manifesto (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, usuariomark) values " +
+                "(9092, 1, 1, 1, 0, 1, 1, 77), (9092, 1, 1, 1, 0, 1, 2, 78), (9092, 1, 1, 1, 0, 1, 3, 77)");
+            Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
+                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, idgerenciadorarisco, situacao) values
+                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 5, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
+            try
+            {
+                var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());
+                Types.SolriRa.DUVResumido lMarcado = Assert.Single(lSolriRa.CarregaManifestosMarcadosPK(9092, 1, 1, 1, 77));
+                Assert.Equal(909202, lMarcado.SequenciaGR);
+                Assert.Equal(1, lMarcado.NumeroSequencia);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lMarcado.GerenciadoraRisco);
+                Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lMarcado.VersaoLayout);
+                Assert.Equal(909203, Assert.Single(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 2)).SequenciaGR);
+                Assert.Empty(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 3));
+
+                Types.SolriRa.Configuracao lConfiguracao = new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 1);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lConfiguracao.GerenciadoraRisco);
+                Assert.Null(new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 4));
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
+
+        [Fact]
+        public void PreGerenciamentoRisco_SemCancelamentoAteSerCancelado()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, numeropregerenciamentorisco) values (909201, 9092, 1, 4, 'P-1')");
+            try
+            {
+                var lBll = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(Conexao());
+                Types.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco lPre = lBll.Select(909201);
+                Assert.Equal(4, lPre.idGerenciadoraRisco);
+                Assert.Null(lPre.DtCancelamento);
+                lPre.DtCancelamento = DateTime.Now;
+                lPre.SequenciagrCancelou = 909201;
+                lBll.Update(lPre);
+                Assert.NotNull(lBll.Select(909201).DtCancelamento);
+                Assert.Equal(0, lBll.Select(909299).id);
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
+
+        [Fact]
+        public void TrafegusViagem_AceitaGravaOCodigo_RejeicaoEmListaOuValorGravaOMotivo()
+        {
+            Programa.Sql(LimparRisco);
+            Programa.Sql("insert into gerenciamentorisco (sequencia, situacao) values (909205, 0)");
+            try
+            {
+                var lTrafegus = new DrateVio.Virtual.Services.SolriRa.Trafegus(Conexao());
+                var lGR = new Types.SolriRa.GerenciamentoRiscoSelectRetorno { Sequencia = 909205 };
+                var lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"sucesso\":[{\"status\":\"OK\",\"cod_viagem\":\"TV-1\"}]}" }, lGR, new System.Collections.Generic.List<string>());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lRetorno.SituacaoEnvio);
+                Assert.Equal("TV-1", Valor("select numerogerenciamentorisco from gerenciamentorisco where sequencia = 909205 and situacao = 5"));
+
+                lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"error\":[{\"cod\":\"12\",\"campo\":\"placa\",\"valor\":\"X\",\"mensagem\":\"invalida\"}]}" }, lGR, new System.Collections.Generic.List<string> { "[CADASTRO MOTORISTA]: m" });
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRetorno.SituacaoEnvio);
+                Assert.Contains("invalida", lRetorno.Mensagem);
+                Assert.Contains("[CADASTRO MOTORISTA]: m", lRetorno.Mensagem);
+                Assert.Contains("placa", Valor("select mensagemretornogerenciadorarisco from gerenciamentorisco where sequencia = 909205 and situacao = 6"));
+
+                lRetorno = lTrafegus.ProcessarRetornoEnviarViagem(new DrateVio.Virtual.Services.SolriRa.Trafegus.retornoWSTrafegus { xmlRetorno = "{\"error\":\"Token expirado\"}" }, lGR, new System.Collections.Generic.List<string>());
+                Assert.Contains("Token expirado", lRetorno.Mensagem);
+            }
+            finally
+            {
+                Programa.Sql(LimparRisco);
+            }
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ExtensionMethods;
 using System.Linq;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
@@ -259,7 +258,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // rather than an empty list.
             List<Pagamento> retorno = null;
 
-            foreach (Parcela parcela in pef.Parcelas)
+            foreach (Types.PEF.Parcela parcela in pef.Parcelas)
             {
                 if (retorno == null)
                 {
@@ -320,7 +319,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// </summary>
         /// <param name="parcela"></param>
         /// <returns></returns>
-        private InformacoesBancarias informacoesbancarias(Parcela parcela)
+        private InformacoesBancarias informacoesbancarias(Types.PEF.Parcela parcela)
         {
             InformacoesBancarias informacoesBancarias = new InformacoesBancarias();
 

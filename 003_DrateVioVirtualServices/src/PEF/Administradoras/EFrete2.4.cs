@@ -9,7 +9,6 @@ using System.Threading;
 using System;
 using DrateVio.Virtual.Services.WS.PEF.efrete2;
 using Enums = DrateVio.Virtual.Types.PEF.Enums;
-using DrateVio.Virtual.Util.ExtensionMethods;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.BLL.PEF;
 using DrateVio.Virtual.BLL;
@@ -203,7 +202,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             return listaNota;
         }
 
-        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(NotaFiscal notafiscal)
+        private ToleranciaDePerdaDeMercadoria1 toleranciadeperdademercadoriaNotaFiscal1(Types.PEF.NotaFiscal notafiscal)
         {
 
             ToleranciaDePerdaDeMercadoria1 tolerancia = new ToleranciaDePerdaDeMercadoria1();
@@ -332,7 +331,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // The outcome is persisted before the summary is built. An exception here
                     // turns the returned result into a failure even after the administrator has
                     // answered.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF, pMotivoCancelamento), Enums.TipoProcessamento.CancelarOperacaoTransporte, mensagem, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF, pMotivoCancelamento), Enums.TipoProcessamento.CancelarOperacaoTransporte, mensagem, true);
 
                     mensagem.Mensagens.ForEach(x =>
                     {
@@ -457,7 +456,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     SaveXml("EncerrarOperacaoTransporte", pPef.SequenciaPEF.ToString(), (XmlDocument)mensagem.ArquivoEnvio, (XmlDocument)mensagem.ArquivoRetorno);
 
                     // Unlike the cancellation, no reason is passed in the argument container.
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.EncerrarOperacaoTransporte, mensagem, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.EncerrarOperacaoTransporte, mensagem, true);
 
                     mensagem.Mensagens.ForEach(x =>
                     {

@@ -35,6 +35,14 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		NaoEnviado = 27,
 		Enviado = 28,
 		Aberto = 29,
-		SucessoProcessamento = 30
+		SucessoProcessamento = 30,
+		Inconsistencia = 31,
+		Envio = 32,
+		Autorizado = 33,
+		NaoAutorizada = 34,
+		Dratevio = 35,
+		StatusOK = 36,
+		RetornoSucesso = 37,
+		ErroEnvio = 38
 	}
 }
