@@ -3281,3 +3281,4 @@ create table if not exists xmldocumentoeletronicocancelamento (
     xmlretorno text,
     dtinc timestamp
 );
+alter table notafiscalsaida add column if not exists cancelado boolean not null default false;

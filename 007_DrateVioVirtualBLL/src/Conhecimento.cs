@@ -90,5 +90,20 @@ namespace DrateVio.Virtual.BLL
             return this.ConsultarUm<Types.Conhecimento>("select " + this.ListaColunas() + " from conhecimento where chaveacessocte = @chaveacesso limit 1", Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
+
+
+        /// <summary>
+        /// Why the CT-e may not be cancelled (pOperacao "C"), deleted ("D") or altered ("A"); empty
+        /// when it may: it must exist and not be cancelled; a cancellation needs its authorisation
+        /// protocol, and an authorised CT-e is neither deleted nor altered.
+        /// </summary>
+        public string ConhecimentoIntegridadeCancelarDeletarAlterar(string pOperacao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorNumero, int pSerie, int pNumero, int pCodigoUsuario)
+        {
+            object lCancelado = this.Escalar("select cancelado from conhecimento where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade " +
+                "and diferenciadornumero = @diferenciador and serie = @serie and numero = @numero limit 1", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa),
+                Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+            return DrateVio.Virtual.BLL.DrateVioVirtual2.Integridade.Mensagem(this.Conexao, pOperacao, "CT-e", pNumero, lCancelado, (int)Types.Enums.TipoDocumento.CTe,
+                pGrupo, pEmpresa, pFilial, pUnidade, null, pDiferenciadorNumero, pSerie);
+        }
     }
 }

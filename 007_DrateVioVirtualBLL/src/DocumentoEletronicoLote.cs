@@ -200,6 +200,14 @@ namespace DrateVio.Virtual.BLL
                     "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUf),
                     Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote)));
         }
+
+        /// <summary>O lote da filial entregue com o recibo pNumeroRecibo; HasRow falso quando não há.</summary>
+        public Types.DocumentoEletronicoLote SelectPorRecibo(int pGrupo, int pEmpresa, int pFilial, int pTipoDocumento, long pNumeroRecibo)
+        {
+            return this.ConsultarUm<Types.DocumentoEletronicoLote>("select * from documentoeletronicolote where grupo = @grupo and empresa = @empresa " +
+                "and coalesce(filial, @filial) = @filial and tipodocumento = @tipodocumento and numeroreciboentrega = @recibo order by numerolote desc limit 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("tipodocumento", pTipoDocumento), Parametro("recibo", pNumeroRecibo));
+        }
         #endregion
     }
 }

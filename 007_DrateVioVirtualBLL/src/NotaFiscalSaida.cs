@@ -74,5 +74,22 @@ namespace DrateVio.Virtual.BLL
             return this.ConsultarUm<Types.NotaFiscalSaida>("select " + this.ListaColunas() + " from notafiscalsaida where chaveacessonfe = @chaveacesso limit 1", Parametro("chaveacesso", pChaveAcesso));
         }
         #endregion
+
+
+        /// <summary>
+        /// Why the NF-e may not be cancelled (pOperacao "C"), deleted ("D") or altered ("A"); empty
+        /// when it may: it must exist and not be cancelled; a cancellation needs its authorisation
+        /// protocol, and an authorised NF-e is neither deleted nor altered.
+        /// </summary>
+        public string NotaFiscalSaidaIntegridadeCancelarDeletarAlterar(string pOperacao, int pGrupo, int pEmpresa, int pFilial, int pUnidade, string pCnpjCpfCodigoEmissor,
+            int pDiferenciadorNumero, int pSerie, int pNumero, int pCodigoUsuario)
+        {
+            object lCancelado = this.Escalar("select cancelado from notafiscalsaida where grupo = @grupo and empresa = @empresa and filial = @filial and unidade = @unidade " +
+                "and cnpjcpfcodigoemissor = @cnpj and diferenciadornumero = @diferenciador and serie = @serie and numero = @numero limit 1", Parametro("grupo", pGrupo),
+                Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("cnpj", pCnpjCpfCodigoEmissor),
+                Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", pNumero));
+            return DrateVio.Virtual.BLL.DrateVioVirtual2.Integridade.Mensagem(this.Conexao, pOperacao, "NF-e", pNumero, lCancelado, (int)Types.Enums.TipoDocumento.NFe,
+                pGrupo, pEmpresa, pFilial, pUnidade, pCnpjCpfCodigoEmissor, pDiferenciadorNumero, pSerie);
+        }
     }
 }

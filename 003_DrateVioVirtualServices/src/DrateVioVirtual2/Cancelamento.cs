@@ -4,6 +4,7 @@ using DrateVio.Virtual.Types;
 using DrateVio.Virtual.Types.Enums;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Services.DrateVioVirtual2;
+using TipoDocumento = DrateVio.Virtual.Types.Enums.TipoDocumento;
 
 namespace DrateVio.Virtual.Services.DrateVioVirtual2
 {
