@@ -3281,3 +3281,7 @@ create table if not exists xmldocumentoeletronicocancelamento (
     xmlretorno text,
     dtinc timestamp
 );
+
+-- The administrator's own code for the contract's operation (e-frete's CodigoIdentificacaoOperacao), kept from its answer
+-- and sent back by the later calls (cancel, close, payments, trips).
+alter table pagamentoeletronicofrete add column if not exists numerociotadministradorapef varchar;

@@ -213,5 +213,26 @@ namespace DrateVio.Tests
                 lLimpar();
             }
         }
+
+        [Fact]
+        public void CodigoDaOperacaoNaAdministradora_GuardadoDoRetornoEVoltaNoContrato()
+        {
+            // Own rows: grupo 9140.
+            Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia) values (9140, 1, 9)");
+            try
+            {
+                var lArgumentos = new Types.PEF.ArgumentContainter(9140, 1, 9L);
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem,
+                    new Types.PEF.RetornoWSAdministradora { NumeroCIOT = "123456789012", NumeroCIOTAdministradoraPef = "123456789012/3456" }, true);
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem,
+                    new Types.PEF.RetornoWSAdministradora(), true);
+                Assert.Equal("123456789012/3456", BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9140, 1, 9L).NumeroCIOTAdministradoraPef);
+            }
+            finally
+            {
+                Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
+            }
+        }
     }
 }

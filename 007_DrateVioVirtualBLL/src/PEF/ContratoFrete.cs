@@ -82,7 +82,7 @@ namespace DrateVio.Virtual.BLL.PEF
 
         /// <summary>
         /// Applies an administrator's answer to the contract pArgumentos names: with pValidar it is
-        /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT and protocols that the
+        /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT (ours and the administrator's own code) and protocols that the
         /// answer brings are written on the contract (what it leaves empty stays as it was).
         /// </summary>
         public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar = true)
@@ -93,10 +93,11 @@ namespace DrateVio.Virtual.BLL.PEF
             using (var lContrato = new ContratoFrete(pConexao))
                 lContrato.Executar(
                     @"update pagamentoeletronicofrete set idviagemadministradora = coalesce(@idviagem, idviagemadministradora), numerociot = coalesce(@ciot, numerociot),
+                             numerociotadministradorapef = coalesce(@ciotadministradora, numerociotadministradorapef),
                              numeroprotocoloabertura = coalesce(@abertura, numeroprotocoloabertura), numeroprotocolocancelamento = coalesce(@cancelamento, numeroprotocolocancelamento),
                              numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento)
                        where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
-                    Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)),
+                    Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)), Parametro("ciotadministradora", lValor(pRetorno.NumeroCIOTAdministradoraPef)),
                     Parametro("abertura", lValor(pRetorno.NumeroProtocolo)), Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento)),
                     Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)),
                     Parametro("grupo", pArgumentos.Grupo), Parametro("empresa", pArgumentos.Empresa), Parametro("sequencia", pArgumentos.SequenciaPEF));
@@ -117,7 +118,7 @@ namespace DrateVio.Virtual.BLL.PEF
             var lChave = new[] { Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF) };
             Types.PEF.PEF lPef = this.ConsultarUm<Types.PEF.PEF>(
                 @"select grupo, empresa, sequencia as sequenciapef, filial, unidade, administradora, coalesce(integracao, 0) as integracao, coalesce(agregado, false) as agregado,
-                         coalesce(ixlanor, 0) as ixlanor, idviagemadministradora, numerociot, dtvencimentociot, cnpjfilialmatriz, cnpjfilialcontratante,
+                         coalesce(ixlanor, 0) as ixlanor, idviagemadministradora, numerociot, numerociotadministradorapef, dtvencimentociot, cnpjfilialmatriz, cnpjfilialcontratante,
                          placaveiculo, placacarreta1, placacarreta2, placacarreta3, categoriaveiculo, tipocarga, dtprevisaosaida, dtprevisaochegada,
                          coalesce(pesototalcarga, 0) as pesototalcarga, coalesce(freteretorno, 0) as freteretorno, coalesce(valortotalfrete, 0) as valortotalfrete,
                          coalesce(valortotalinss, 0) as valortotalinss, coalesce(valortotalirrf, 0) as valortotalirrf, coalesce(valortotalsestsenat, 0) as valortotalsestsenat,
