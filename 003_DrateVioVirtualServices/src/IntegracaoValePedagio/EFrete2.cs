@@ -85,7 +85,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             // The constructor overwrites UrlWebService on the passed configuration object, so the
             // caller's instance is modified. Login uses a separate URL looked up for the Login
             // operation.
-            this.Configuracao.UrlWebService = BLLPEF.ContratoFrete.PegaUrlWebService(pConexao, EnumPEF.Adiministradora.EFrete, this.Configuracao.AmbienteEmissao, EnumPEF.Operacao.ValePedagioIntegracao);
+            this.Configuracao.UrlWebService = BLLPEF.ContratoFrete.PegaUrlWebService(pConexao, EnumPEF.Adiministradora.EFrete, this.Configuracao.AmbienteEmissao, EnumPEF.Operacao.IntegracaoValePedagio);
         }
 
         public TypesIntegracaoValePedagio.RetornoValePedagio Login(int pGrupo, int pEmpresa, int pFilial, int pUnidade, int pDiferenciadorSequencia, int pSequencia)
