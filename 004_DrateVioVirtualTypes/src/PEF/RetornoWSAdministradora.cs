@@ -16,6 +16,7 @@ namespace DrateVio.Virtual.Types.PEF
 		{
 			this.Mensagens = new List<DrateVio.Virtual.Types.PEF.MensagemRetorno>();
 			this.Administradora = pAdministradora;
+			this.AdministradoraPEF = (int)pAdministradora;
 		}
 		#endregion
 
