@@ -3306,3 +3306,7 @@ create table if not exists manifestacaodestinatario (
     primary key (grupo, empresa, filial, chaveacesso)
 );
 alter table filial_parametro add column if not exists ibuscarmdedocumentoemitidoconta int4;
+
+-- The administrator's own code for the contract's operation (e-frete's CodigoIdentificacaoOperacao), kept from its answer
+-- and sent back by the later calls (cancel, close, payments, trips).
+alter table pagamentoeletronicofrete add column if not exists numerociotadministradorapef varchar;
