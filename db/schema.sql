@@ -3195,3 +3195,49 @@ create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentor
     dtalt timestamp,
     dtinc timestamp
 );
+
+-- Raster's pre-requests (Services.SolriRa.Raster): the vehicles and driver of a pre-request, the
+-- manager's alerts on it and what each alert makes it take, and the XML exchanged for it; the
+-- file types an account sends with a record, and the files attached to a record (its table and key).
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists veiculo varchar(10);
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists carreta1 varchar(10);
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists carreta2 varchar(10);
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists carreta3 varchar(10);
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists motorista varchar(20);
+alter table manutencao.gerardocumentoautomatico_pregerenciamentorisco add column if not exists codigousuario int4;
+create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentorisco_aviso (
+    id int4 primary key,
+    idpregerenciamentorisco int8 not null,
+    idgerenciadorariscoalerta int8 not null,
+    acao int4 not null,
+    dtinc timestamp not null
+);
+create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentorisco_xml (
+    id int4 primary key,
+    idpregerenciamentorisco int8,
+    operacao int4,
+    complemento varchar(100),
+    xmlenvio text,
+    xmlretorno text,
+    mensagemretornodetalhada text,
+    dtinc timestamp,
+    dtalt timestamp
+);
+create table if not exists gerenciadorarisco_alerta (
+    id int4 primary key,
+    idgerenciadorarisco int4 not null,
+    codigoexterno varchar(50) not null,
+    descricao varchar,
+    acaopregerenciamentorisco int4 not null,
+    dtinc timestamp not null
+);
+create table if not exists gerenciadorarisco_configuracaoenvioanexos (
+    idcontagerenciadorarisco int8 not null,
+    idtipoarquivobinario int8 not null,
+    primary key (idcontagerenciadorarisco, idtipoarquivobinario)
+);
+alter table arquivo.arquivobinario add column if not exists tabela varchar(50);
+alter table arquivo.arquivobinario add column if not exists chave varchar(50);
+alter table arquivo.arquivobinario add column if not exists nomearquivo varchar;
+alter table arquivo.arquivobinario add column if not exists extensao varchar(10);
+alter table arquivo.arquivobinario add column if not exists observacao varchar;

@@ -6,6 +6,10 @@ namespace DrateVio.Virtual.BLL
     public class Aboutjetclass : BaseBLL
     {
         #region Construtores
+        public Aboutjetclass() : base()
+        {
+        }
+
         public Aboutjetclass(PelvivioConnection pConexao) : base(pConexao)
         {
         }

@@ -2,6 +2,7 @@ using System;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.OpenAccess;
+using Enums = DrateVio.Virtual.Types.SolriRa.Enums;
 using S = DrateVio.Virtual.Types.SolriRa.Raster;
 
 namespace DrateVio.Virtual.Services.SolriRa

@@ -8,6 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Web;
 using DrateVio.Virtual.OpenAccess;
+using Enums = DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.DAL;
@@ -59,7 +60,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         // the update writes the current row, changing only the pre-SM situation to
                         // CANCELADO.
                         DrateVio.Virtual.Types.GerenciamentoRisco gGerenciamentoRisco = gbllGerenciamentoRisco.Select(pGerenciamentoRiscoSelect.Sequencia);
-                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoEnvioPreSM.CANCELADO;
+                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoPreGerenciamentoRisco.Cancelado;
 
                         gbllGerenciamentoRisco.Update(gGerenciamentoRisco); //Update Situacao Pre SM para Cancelado
                     }
@@ -72,7 +73,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
                     {
                         DrateVio.Virtual.Types.GerenciamentoRisco gGerenciamentoRisco = gbllGerenciamentoRisco.Select(pGerenciamentoRiscoSelect.Sequencia);
-                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoEnvioPreSM.CANCELADO;
+                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoPreGerenciamentoRisco.Cancelado;
 
                         gbllGerenciamentoRisco.Update(gGerenciamentoRisco); //Update Situacao Pre SM para Cancelado
                     }
@@ -85,7 +86,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
                     {
                         DrateVio.Virtual.Types.GerenciamentoRisco gGerenciamentoRisco = gbllGerenciamentoRisco.Select(pGerenciamentoRiscoSelect.Sequencia);
-                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoEnvioPreSM.CANCELADO;
+                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoPreGerenciamentoRisco.Cancelado;
 
                         gbllGerenciamentoRisco.Update(gGerenciamentoRisco); //Update Situacao Pre SM para Cancelado
                     }
@@ -98,7 +99,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     using (DrateVio.Virtual.BLL.GerenciamentoRisco gbllGerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(conexao))
                     {
                         DrateVio.Virtual.Types.GerenciamentoRisco gGerenciamentoRisco = gbllGerenciamentoRisco.Select(pGerenciamentoRiscoSelect.Sequencia);
-                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoEnvioPreSM.CANCELADO;
+                        gGerenciamentoRisco.SituacaoPreGerenciamentoRisco = (int)Types.SolriRa.Enums.SituacaoPreGerenciamentoRisco.Cancelado;
 
                         gbllGerenciamentoRisco.Update(gGerenciamentoRisco); //Update Situacao Pre SM para Cancelado
                     }
@@ -622,9 +623,9 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // type, the driver or plate, and the time as HHmmss, for example group 1,
                     // company 2 and driver 123 at 14:05:09 give "1_2_<type>_123_140509". Two
                     // queries for the same key in the same second share a name.
-                    cEnvioRetornoComplemento = pGrupo.ToString() + "_" + pEmpresa.ToString() + "_" + Convert.ToInt32(Types.SolriRa.Enums.TipoWS.WEBSERVICERASTER).ToString() +
+                    cEnvioRetornoComplemento = pGrupo.ToString() + "_" + pEmpresa.ToString() + "_" + Convert.ToInt32(Types.SolriRa.Enums.idGerenciadoraRisco.Raster).ToString() +
                             "_" + pComplemento + "_" + DateTime.Now.ToString("HHmmss");
-                    SaveXmlBDGRRETWS(pGrupo, pEmpresa, Convert.ToInt32(Types.SolriRa.Enums.TipoWS.WEBSERVICERASTER), Types.SolriRa.Enums.Operacao.ConsultarResultadoSegurançaMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario, cCodigoStatusRetornoDetalhada);
+                    SaveXmlBDGRRETWS(pGrupo, pEmpresa, Convert.ToInt32(Types.SolriRa.Enums.idGerenciadoraRisco.Raster), Types.SolriRa.Enums.Operacao.ConsultarResultadoSegurançaMotorista, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, cMensagemRetornoDetalhada, pCodigoUsuario, cCodigoStatusRetornoDetalhada);
                 }
                 LogProvider.LogAtual.AddMensagem("Gravou xml", TipoMensagemLog.Debug);
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DrateVio.Virtual.Types;
 using DrateVio.Virtual.OpenAccess;
+using Enums = DrateVio.Virtual.Types.SolriRa.Enums;
 using DrateVio.Virtual.Util.Helpers;
 using DrateVio.Virtual.Types.SolriRa;
 using DrateVio.Virtual.Services.SolriRa;
@@ -229,7 +230,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                 // Printing is only allowed for a risk-management record whose situation is
                 // Autorizado. Any other situation aborts before the configuration is loaded.
-                if (gerenciamentoRiscoSelect.Situacao != (int)Enums.SituacaoGerenciamentoRisco.Autorizado) { throw new Exception("Processo Abortado! Situação do gerenciamento de risco diferente de autorizado."); }
+                if (gerenciamentoRiscoSelect.Situacao != (int)Enums.SituacaoEnvioGR.Autorizado) { throw new Exception("Processo Abortado! Situação do gerenciamento de risco diferente de autorizado."); }
 
                 // The configuration passed in by the caller is replaced with the one stored for
                 // this sequence. The caller's value is only used if this lookup throws, and in
@@ -501,7 +502,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             using (var gerenciamentoRisco = new DrateVio.Virtual.BLL.GerenciamentoRisco(this.conexao))
             {
                 //Altera para Transmitir Cancelamento SM Completo as Pré Gerenciamento de Risco que estiverem com PreSM com Atraso
-                var preGerenciamentosRisco = gerenciamentoRisco.SelectPreGerenciamentoRisco(preGerenciamentoRiscoSelect.IdGerenciadoraRisco, preGerenciamentoRiscoSelect.Veiculo, (int)Enums.SituacaoGerenciamentoRisco.Atraso);
+                var preGerenciamentosRisco = gerenciamentoRisco.SelectPreGerenciamentoRisco(preGerenciamentoRiscoSelect.IdGerenciadoraRisco, preGerenciamentoRiscoSelect.Veiculo, (int)Enums.SituacaoPreGerenciamentoRisco.Atraso);
                 // An empty result from the select cancels nothing.
                 foreach (var preGerenciamentoRisco in preGerenciamentosRisco)
                 {

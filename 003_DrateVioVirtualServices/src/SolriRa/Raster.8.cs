@@ -234,8 +234,8 @@ namespace DrateVio.Virtual.Services.SolriRa
         private retornoWSRaster TransmitirViagem(DrateVio.Virtual.Types.SolriRa.Configuracao pConfiguracao, DrateVio.Virtual.Types.SolriRa.Raster.SetPreSM pSetPreSM)
         {
             // The operation name passed here selects the remote method. It must match the request
-            // type given as the generic argument.
-            var taskSetPreSM = WebServiceRasterEnviar<DrateVio.Virtual.Types.SolriRa.Raster.SetPreSM>(pSetPreSM, "setPreSM", pConfiguracao.LoginWS.URL);
+            // type sent.
+            var taskSetPreSM = WebServiceRasterEnviar(pSetPreSM, "setPreSM", pConfiguracao.LoginWS.URL);
             while (!taskSetPreSM.IsCompleted) { }
 
             return taskSetPreSM.Result;
@@ -243,7 +243,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
         private retornoWSRaster TransmitirSetEfetivaPreSM(DrateVio.Virtual.Types.SolriRa.Configuracao pConfiguracao, DrateVio.Virtual.Types.SolriRa.Raster.SetEfetivaPreSM pSetEfetivaPreSM)
         {
-            var taskSetPreSM = WebServiceRasterEnviar<DrateVio.Virtual.Types.SolriRa.Raster.SetEfetivaPreSM>(pSetEfetivaPreSM, "setEfetivaPreSM", pConfiguracao.LoginWS.URL);
+            var taskSetPreSM = WebServiceRasterEnviar(pSetEfetivaPreSM, "setEfetivaPreSM", pConfiguracao.LoginWS.URL);
             while (!taskSetPreSM.IsCompleted) { }
 
             return taskSetPreSM.Result;
@@ -251,7 +251,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
         private retornoWSRaster TransmitirGetStatusPreSM(DrateVio.Virtual.Types.SolriRa.Configuracao pConfiguracao, DrateVio.Virtual.Types.SolriRa.Raster.GetStatusPreSM pGetStatusPreSM)
         {
-            var taskSetPreSM = WebServiceRasterEnviar<DrateVio.Virtual.Types.SolriRa.Raster.GetStatusPreSM>(pGetStatusPreSM, "getStatusPreSM", pConfiguracao.LoginWS.URL);
+            var taskSetPreSM = WebServiceRasterEnviar(pGetStatusPreSM, "getStatusPreSM", pConfiguracao.LoginWS.URL);
             while (!taskSetPreSM.IsCompleted) { }
 
             return taskSetPreSM.Result;
@@ -259,7 +259,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 
         private retornoWSRaster TransmitirGetPreSM(DrateVio.Virtual.Types.SolriRa.Configuracao pConfiguracao, DrateVio.Virtual.Types.SolriRa.Raster.GetPreSM pGetPreSM)
         {
-            var taskSetPreSM = WebServiceRasterEnviar<DrateVio.Virtual.Types.SolriRa.Raster.GetPreSM>(pGetPreSM, "getPreSM", pConfiguracao.LoginWS.URL);
+            var taskSetPreSM = WebServiceRasterEnviar(pGetPreSM, "getPreSM", pConfiguracao.LoginWS.URL);
             while (!taskSetPreSM.IsCompleted) { }
 
             return taskSetPreSM.Result;
@@ -270,7 +270,7 @@ namespace DrateVio.Virtual.Services.SolriRa
         /// integration, the partner "RASTER" and the service name. pComplementoNome distinguishes
         /// the files of each shipment.
         /// </summary>
-        private void SaveXml(string pNomeServico, string pComplementoNome, System.Xml.XmlDocument pXmlEnvio, System.Xml.XmlDocument pXmlRetorno)
+        private void SaveXml(string pNomeServico, string pComplementoNome, System.Xml.XmlDocument pXmlEnvio, System.Xml.XmlDocument pXmlRetorno = null)
         {
             using (var fileSystemHelper = new DrateVio.Virtual.Util.FileSystemHelper())
             {

@@ -610,7 +610,7 @@ namespace DrateVio.Virtual.Services.SolriRa
             {
                 Types.SolriRa.Raster.GetTabela getTabela = new DrateVio.Virtual.Types.SolriRa.Raster.GetTabela();
                 // Any environment other than Producao is sent as "Homologacao".
-                getTabela.Ambiente = pConfiguracao.AmbienteIntegracao == Ambiente.Producao ? "Producao" : "Homologacao";
+                getTabela.Ambiente = pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao ? "Producao" : "Homologacao";
                 getTabela.Login = pConfiguracao.LoginWS.Usuario;
                 getTabela.Senha = pConfiguracao.LoginWS.Senha;
                 getTabela.TipoRetorno = "XML";

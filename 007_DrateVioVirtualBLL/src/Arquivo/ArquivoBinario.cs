@@ -33,6 +33,13 @@ namespace DrateVio.Virtual.BLL.Arquivo
             return this.SelectByID(pID);
         }
 
+        /// <summary>The files attached to the record pChave of pTabela (a vehicle's plate, a person's code), in the order stored.</summary>
+        public List<Types.arquivo.ArquivoBinario> Select(string pTabela, string pChave)
+        {
+            return this.Consultar<Types.arquivo.ArquivoBinario>("select * from arquivo.arquivobinario where tabela = @tabela and chave = @chave order by id",
+                Parametro("tabela", pTabela), Parametro("chave", pChave));
+        }
+
         /// <summary>
         /// The files of type pTipoArquivo stored for the document; a null differentiator or series
         /// is 0, and pCnpjCpfCodigo, when given, must be the one stored. The issue date is not part

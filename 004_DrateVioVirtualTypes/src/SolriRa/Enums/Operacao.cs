@@ -48,6 +48,8 @@ namespace DrateVio.Virtual.Types.SolriRa.Enums
 		RASTREAMENTO = 42,
 		RetornarDocumentoPesquisa = 43,
 		SolicitarMonitoramento = 44,
-		Veiculo = 45
+		Veiculo = 45,
+		ConsultarResultadoPesquisaVeiculo = 46,
+		GetImpressaoSM = 47
 	}
 }

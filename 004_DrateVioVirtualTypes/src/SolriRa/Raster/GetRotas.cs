@@ -6,7 +6,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Raster
 	[Serializable]
 	public class GetRotas : DrateVio.Virtual.Types.SolriRa.Raster.Requisicao
 	{
-		public int TipoRota { get; set; }
 		public int? CodRota { get; set; }
 		public string Descricao { get; set; }
 		public int? CodIBGECidadeOrigem { get; set; }

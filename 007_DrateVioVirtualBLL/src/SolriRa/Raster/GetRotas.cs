@@ -7,7 +7,7 @@ using R = DrateVio.Virtual.Types.SolriRa.Raster;
 
 namespace DrateVio.Virtual.BLL.SolriRa.Raster
 {
-    /// <summary>The query of the routes registered at Raster, of the route type pTipoRota, filtered by the arguments that are not null.</summary>
+    /// <summary>The query of the routes registered at Raster for the risk manager pIdGerenciadoraRisco, filtered by the arguments that are not null.</summary>
     public class GetRotas : BaseRaster
     {
         #region Construtores
@@ -17,10 +17,9 @@ namespace DrateVio.Virtual.BLL.SolriRa.Raster
         #endregion
 
         #region Métodos Públicos
-        public R.GetRotas GerarGetRotas(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pTipoRota, int? pCodRota, string pDescricao, int? pCodIBGECidadeOrigem)
+        public R.GetRotas GerarGetRotas(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, int? pCodRota, string pDescricao, int? pCodIBGECidadeOrigem)
         {
             R.GetRotas lConsulta = Requisicao<R.GetRotas>(pConfiguracao);
-            lConsulta.TipoRota = pTipoRota;
             lConsulta.CodRota = pCodRota;
             lConsulta.Descricao = pDescricao;
             lConsulta.CodIBGECidadeOrigem = pCodIBGECidadeOrigem;
