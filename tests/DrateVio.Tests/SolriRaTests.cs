@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 using BLL = DrateVio.Virtual.BLL;
 using Types = DrateVio.Virtual.Types;
@@ -67,5 +68,82 @@ namespace DrateVio.Tests
                 Programa.Sql(Limpar);
             }
         }
+        #region OpenTech e Raster (gerenciadora 9095, solicitações e pré-solicitações 909500-909599)
+        private const string LimparOpenTechRaster = "delete from gerenciamentorisco where sequencia between 909500 and 909599; delete from gerenciamentorisco_entrega where sequencia between 909500 and 909599; " +
+            "delete from gerenciamentorisco_produto where sequencia between 909500 and 909599; delete from gerenciadorarisco_produto where id between 909500 and 909599; " +
+            "delete from gerenciadorarisco_pais where id between 909500 and 909599; delete from cadastro where codigo like '9095000000%'; " +
+            "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909500 and 909599; " +
+            "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco_aviso where idpregerenciamentorisco between 909500 and 909599; " +
+            "delete from gerenciadorarisco_alerta where codigoexterno like '9095%'";
+
+        [Fact]
+        public void OpenTechAutorizacaoEmbarque_ProdutosSomadosPorCodigo_UmDocumentoPorEntregaComSuasNotas_ProdutoSemCodigoRecusado()
+        {
+            Programa.Sql(LimparOpenTechRaster);
+            Programa.Sql("insert into gerenciadorarisco_pais (id, idgerenciadorarisco, codigopaisgerenciadora, siglapaisgerenciadora, descricao) values (909501, 9095, '1', 'BR', 'BRASIL')");
+            Programa.Sql("insert into gerenciadorarisco_produto (id, idgerenciadorarisco, codigoprodutogerenciadora) values (909501, 9095, '31'), (909502, 9095, '32')");
+            Programa.Sql("insert into cadastro (codigo, razaosocial) values ('90950000000101', 'CLIENTE UM'), ('90950000000102', 'CLIENTE DOIS')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, idgerenciadorarisco, veiculo) values (909501, 9095, 'TST9095')");
+            Programa.Sql("insert into gerenciamentorisco_entrega (sequencia, item, cnpjcpfcodigocliente, valortotalmercadoria) values (909501, 1, '90950000000101', 100), (909501, 2, '90950000000102', 50)");
+            Programa.Sql(@"insert into gerenciamentorisco_produto (sequencia, item, itementrega, cnpjcpfcodigocliente, numeronotafiscal, idproduto, valorproduto) values
+                           (909501, 1, 1, '90950000000101', 11, 909501, 60), (909501, 2, 1, '90950000000101', 12, 909501, 40), (909501, 3, 2, '90950000000102', 13, 909502, 50)");
+            try
+            {
+                var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { ChaveOpenTech = "K9095", CodigoPasOpentech = 7, CodigoClienteOpentech = 8 } };
+                var lBuilder = new BLL.SolriRa.OpenTech.AutorizacaoEmbarque(Conexao());
+                Types.SolriRa.OpenTech.AutorizacaoEmbarque lAE = lBuilder.GerarAutorizacaoEmbarque(lConfiguracao, new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRisco(909501));
+                Assert.Equal("K9095", lAE.ChaveAcesso);
+                Assert.Equal(1, lAE.CdPaisOrigemCavalo);
+                Assert.Equal(new[] { "31:100", "32:50" }, lAE.produtos.Select(p => p.cdprod + ":" + p.valor.ToString("0")).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { "CLIENTE UM", "CLIENTE DOIS" }, lAE.documentos.Select(d => d.dsNome).ToArray());
+                Assert.Equal(new[] { "11", "12" }, lAE.documentos[0].nfs.Select(n => n.dsNF).ToArray());
+                Assert.Equal(31, lAE.documentos[0].produtos.Single().cdprod);
+                Assert.Equal(32, lAE.documentos[1].nfs.Single().produtos.Single().cdprod);
+
+                Programa.Sql("insert into gerenciamentorisco_produto (sequencia, item, itementrega, cnpjcpfcodigocliente, numeronotafiscal, idproduto, valorproduto) values (909501, 4, 2, '90950000000102', 13, 909509, 5)");
+                Assert.Throws<Exception>(() => lBuilder.GerarAutorizacaoEmbarque(lConfiguracao, new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRisco(909501)));
+            }
+            finally
+            {
+                Programa.Sql(LimparOpenTechRaster);
+            }
+        }
+
+        [Fact]
+        public void RasterRetornoPreSM_AlertaBloqueanteDecideASituacao_AvisosDoUltimoRetorno_RecusaLimpaONumero()
+        {
+            Programa.Sql(LimparOpenTechRaster);
+            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, veiculo) values (909501, 9095, 1, 4, 'TST9095')");
+            Programa.Sql("insert into gerenciadorarisco_alerta (id, idgerenciadorarisco, codigoexterno, descricao, acaopregerenciamentorisco, dtinc) values (909501, 4, '90951', 'BLOQUEIA', 1, now())");
+            const string lAlertas = "<retPreSM><CodErro>0</CodErro><PreSM><Codigo>777</Codigo><Inconsistencias><Inconsistencia>{0}</Inconsistencia></Inconsistencias></PreSM></retPreSM>";
+            const string lAlerta = "<SetPreSMInconsistencia><CodAlerta>{0}</CodAlerta><Descricao>ALERTA {0}</Descricao></SetPreSMInconsistencia>";
+            try
+            {
+                var lRaster = new DrateVio.Virtual.Services.SolriRa.Raster(Conexao());
+                var lPreGR = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(Conexao());
+                Types.SolriRa.PreGerenciamentoRiscoSelectRetorno lSelect = lPreGR.SelectPreGerenciamentoRisco(909501);
+                Func<string, Types.SolriRa.RetornoWSDrateVio> lProcessar = x => lRaster.ProcessarRetornoPreGerenciamentoRisco(new Types.SolriRa.Configuracao(),
+                    new DrateVio.Virtual.Services.SolriRa.Raster.retornoWSRaster { xmlRetorno = x }, lSelect, new System.Collections.Generic.List<string>());
+
+                lProcessar(string.Format(lAlertas, string.Format(lAlerta, 90951) + string.Format(lAlerta, 90952)));
+                Assert.Equal(5, lPreGR.Select(909501).Situacao);
+                Assert.Equal("777", lPreGR.Select(909501).NumeroPreGerenciamentoRisco);
+                Assert.Equal(2, new BLL.GerenciadoraRisco_Alerta(Conexao()).Select("90952", 4).AcaoPreGerenciamentoRisco);
+
+                lProcessar(string.Format(lAlertas, string.Format(lAlerta, 90952)));
+                Assert.Equal(3, lPreGR.Select(909501).Situacao);
+                Assert.Single(new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco_Aviso(Conexao()).SelectByPreGerenciamentoRisco(909501));
+
+                lProcessar("<retPreSM><CodErro>139</CodErro><MsgErro>JA EXISTE</MsgErro></retPreSM>");
+                Assert.Equal(1, lPreGR.Select(909501).Situacao);
+                Assert.Null(lPreGR.Select(909501).NumeroPreGerenciamentoRisco);
+                Assert.True(lPreGR.SelectPreGerenciamentoRisco(909599).Erro);
+            }
+            finally
+            {
+                Programa.Sql(LimparOpenTechRaster);
+            }
+        }
+        #endregion
     }
 }
