@@ -3194,6 +3194,7 @@ create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentor
     sequenciagrutilizado int4,
     dtalt timestamp,
     dtinc timestamp
+);
 alter table documentoeletronicolote add column if not exists digestvalueenvio varchar;
 alter table manifestoeletronico add column if not exists ixlanor int4;
 -- The XML of each document of a batch: as generated for sending, or the authority's answer about it.
