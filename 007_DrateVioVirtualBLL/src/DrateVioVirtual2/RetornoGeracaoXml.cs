@@ -23,5 +23,14 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
         public string MensagemErro { get; set; }
         public Types.LoteExportacaoEdi LoteExportacaoEdi { get; set; }
         #endregion
+
+        #region Métodos
+        /// <summary>O XML gerado passa a ser pXml.</summary>
+        public void LoadXml(string pXml)
+        {
+            this.XmlGerado = new XmlDocument();
+            this.XmlGerado.LoadXml(pXml);
+        }
+        #endregion
     }
 }

@@ -111,7 +111,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2.MDe
         {
             BLL.DrateVioVirtual2.RetornoGeracaoXml xmlRetorno = new BLL.DrateVioVirtual2.RetornoGeracaoXml(BLL.DrateVioVirtual2.FormaGeracaoXml.EventoMDe);
 
-            DrateVio.Virtual.Types.DocumentoEletronicoEventoRegistrado _eventoMDe = new BLL.DocumentoEletronicoEventoRegistrado(Conexao).AddColumn(Types.Enums.Columns.DocumentoEletronicoEventoRegistrado.iIdentificadorTag).SelectByLote(pGrupo, pEmpresa, pUF, pNumeroLote);
+            DrateVio.Virtual.Types.DocumentoEletronicoEventoRegistrado _eventoMDe = new BLL.DocumentoEletronicoEventoRegistrado(Conexao).AddColumn(Types.Enums.Columns.DocumentoEletronicoEventoRegistrado.Sequencia).SelectByLote(pGrupo, pEmpresa, pUF, pNumeroLote);
 
             if (_eventoMDe.HasRow)
             {

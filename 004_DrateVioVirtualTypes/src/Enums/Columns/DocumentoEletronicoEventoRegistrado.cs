@@ -15,6 +15,7 @@ namespace DrateVio.Virtual.Types.Enums.Columns
 		IDEvento,
 		NumeroLote,
 		NumeroSequenciaDocumento,
+		Sequencia,
 		SequenciaEvento,
 		SerieDocumento,
 		TipoDocumento,
