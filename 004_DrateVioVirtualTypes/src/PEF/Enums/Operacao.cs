@@ -30,7 +30,7 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		RealizarOperacao = 24,
 		Transmissao = 25,
 		ValePedagioIntegracao = 26,
-		ValePedagio = 1,
+		ValePedagio = 28,
 		RetificarOperacao = 27
 	}
 }
