@@ -279,6 +279,39 @@ namespace DrateVio.Tests
             }
         }
 
+        private static string Gzip(string pTexto)
+        {
+            using (var lSaida = new System.IO.MemoryStream())
+            {
+                using (var lGzip = new System.IO.Compression.GZipStream(lSaida, System.IO.Compression.CompressionMode.Compress))
+                {
+                    byte[] lBytes = System.Text.Encoding.UTF8.GetBytes(pTexto);
+                    lGzip.Write(lBytes, 0, lBytes.Length);
+                }
+                return System.Convert.ToBase64String(lSaida.ToArray());
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_DFe_DownloadGravaSoANFeCompleta()
+        {
+            Programa.Sql("delete from xmldocumentoeletronico where grupo = 9860");
+            try
+            {
+                string lProc = "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe Id=\"NFe" + ChaveNFe + "\"/></NFe></nfeProc>";
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.DFe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                var lBaixado = lRetorno.DownloadNFe(9860, 1, 1, Xml("<retDistDFeInt xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>138</cStat><xMotivo>Documento localizado</xMotivo><loteDistDFeInt>" +
+                    "<docZip NSU='1' schema='resNFe_v1.01.xsd'>" + Gzip("<resNFe/>") + "</docZip><docZip NSU='2' schema='procNFe_v4.00.xsd'>" + Gzip(lProc) + "</docZip></loteDistDFeInt></retDistDFeInt>"));
+                Assert.True(lBaixado.Sucesso);
+                Assert.Equal(ChaveNFe + " 3 NSU2.xml", Valor("select string_agg(chaveacesso || ' ' || origem || ' ' || nomearquivo, ',') from xmldocumentoeletronico where grupo = 9860"));
+                Assert.False(lRetorno.DownloadNFe(9860, 1, 1, Xml("<retDistDFeInt><cStat>137</cStat><xMotivo>Nenhum documento localizado</xMotivo></retDistDFeInt>")).Sucesso);
+            }
+            finally
+            {
+                Programa.Sql("delete from xmldocumentoeletronico where grupo = 9860");
+            }
+        }
+
         private static System.Xml.XmlDocument Xml(string pXml)
         {
             var lXml = new System.Xml.XmlDocument();
