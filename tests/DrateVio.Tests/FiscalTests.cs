@@ -279,6 +279,33 @@ namespace DrateVio.Tests
             }
         }
 
+        [Fact]
+        public void DrateVioVirtual2_CTe_ConsultaSituacaoAutorizaODocumentoECriaOsEventosQueFaltam()
+        {
+            const string lChave = "35200100000000000191570010000000011000000011";
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 5, 1, 1, '" + lChave + "', 11, 1, 1, 0, 1, 1), " +
+                         "(9860, 1, 'SP', 5, 2, 1, '" + lChave + "', 9, 1, 1, 0, 1, 1); " +
+                         "insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento, numerolote) values (986011, 'ID110110" + lChave + "01', 9860, 1, 3)");
+            try
+            {
+                string lEvento = "<procEventoCTe><eventoCTe><infEvento Id='ID{0}" + lChave + "0{1}'><cOrgao>35</cOrgao><tpAmb>2</tpAmb><tpEvento>{0}</tpEvento><nSeqEvento>{1}</nSeqEvento></infEvento></eventoCTe>" +
+                                 "<retEventoCTe><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><nProt>13520000000000{1}</nProt></infEvento></retEventoCTe></procEventoCTe>";
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                var lSituacao = lRetorno.ConsultaSituacao(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitCTe xmlns='http://www.portalfiscal.inf.br/cte'><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo>" +
+                    string.Format(lEvento, "110110", 1) + string.Format(lEvento, "110111", 2) + "</retConsSitCTe>"));
+                Assert.Equal("True 100 - Autorizado o uso do CT-e", lSituacao.Sucesso + " " + lSituacao.DescricaoRetorno);
+                Assert.Equal("1 11,2 2", Valor("select string_agg(numerolote || ' ' || situacao, ',' order by numerolote) from documentoeletronicolote_documento where grupo = 9860"));
+                Assert.Equal("ID110110" + lChave + "01 3 135200000000001,ID110111" + lChave + "02 3 135200000000002", Valor("select string_agg(idevento || ' ' || situacaoevento || ' ' || numeroprotocolo, ',' order by idevento) " +
+                    "from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
+
         private static string Gzip(string pTexto)
         {
             using (var lSaida = new System.IO.MemoryStream())
