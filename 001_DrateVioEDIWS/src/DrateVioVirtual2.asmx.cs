@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 using System.Web.Services;
-using System.ExtensionMethods;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Services.DrateVioVirtual2;
 using DrateVio.Virtual.Services.DrateVioVirtual2.CCe;
@@ -64,7 +63,7 @@ public class DrateVioVirtual2 : WebService
 
             var bllDocLote = new BLL.DocumentoEletronicoLote(conn);
             if (bllDocLote.Exists(pGrupo, pEmpresa, pUF, (int)TipoDocumento.CCeEletronica, pNumeroLote))
-                using (var wsRecepcao = new RecepcaoEvento(conn))
+                using (var wsRecepcao = new DrateVio.Virtual.Services.DrateVioVirtual2.CCe.RecepcaoEvento(conn))
                     return wsRecepcao.Enviar(pGrupo, pEmpresa, pUF, pNumeroLote);
 			
 			return EnviarLoteDocumentoEletronicoLote(null, pGrupo, pEmpresa, pUF, (int)TipoDocumento.EventoCCe, pNumeroLote);
@@ -352,7 +351,7 @@ public class DrateVioVirtual2 : WebService
         try
         {
             var tipoDocumento = BLL.TipoDocumento.TipoDocumentoChaveAcesso(pChaveAcesso);
-            using (var wsInutilizar = new Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
+            using (var wsInutilizar = new DrateVio.Virtual.Services.DrateVioVirtual2.Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
             {
                 AddDebugMsg("InutilizarDocumento", pChaveAcessoWS, pTipoDocumento, pChaveAcesso, pJustificativa);
                 return wsInutilizar.InutilizarDocumento(pTipoDocumento, pChaveAcesso, pJustificativa);
@@ -370,7 +369,7 @@ public class DrateVioVirtual2 : WebService
         try
         {
             var tipoDocumento = BLL.TipoDocumento.TipoDocumentoCodigo(pTipoDocumento);
-            using (var wsInutilizar = new Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
+            using (var wsInutilizar = new DrateVio.Virtual.Services.DrateVioVirtual2.Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
             {
                 AddDebugMsg("InutilizarLote", pChaveAcessoWS, pTipoDocumento, pGrupo, pEmpresa, pUF, pNumeroLote, pJustificativa);
                 return wsInutilizar.InutilizarLote(pTipoDocumento, pGrupo, pEmpresa, pUF, pNumeroLote, pJustificativa);
@@ -388,7 +387,7 @@ public class DrateVioVirtual2 : WebService
         try
         {
             var tipoDocumento = BLL.TipoDocumento.TipoDocumentoCodigo(pTipoDocumento);
-            using (var wsInutilizar = new Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
+            using (var wsInutilizar = new DrateVio.Virtual.Services.DrateVioVirtual2.Inutilizacao(GetConnection(tipoDocumento), pChaveAcessoWS))
             {
                 AddDebugMsg("InutilizarFaixa", pChaveAcessoWS, pTipoDocumento, pGrupo, pEmpresa, pFilial, pUnidade, pSerie, pCodigoUsuario, pAno, pNumeroInicial, pNumeroFinal, pJustificativa);
                 return wsInutilizar.InutilizarFaixa(pTipoDocumento, pGrupo, pEmpresa, pFilial, pUnidade, pSerie, pCodigoUsuario, pAno, pNumeroInicial, pNumeroFinal, pJustificativa);

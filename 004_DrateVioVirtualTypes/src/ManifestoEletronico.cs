@@ -18,6 +18,7 @@ namespace DrateVio.Virtual.Types
 		private string _UfEmissorMDFe;
 		private int? _AmbienteEmissaoMDFe;
 		private int? _Ixlanor;
+		private string _ChaveAcessoMDFe;
 
 		[AtributoCampo(NomeCampo = "qrcodemdfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string QrCodeMDFe
@@ -158,6 +159,17 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("Ixlanor", _Ixlanor, value);
 				this._Ixlanor = value;
 				OnPropertyChanged("Ixlanor");
+			}
+		}
+		[AtributoCampo(NomeCampo = "chaveacessomdfe", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string ChaveAcessoMDFe
+		{
+			get { return _ChaveAcessoMDFe; }
+			set
+			{
+				OnPropertyChanging("ChaveAcessoMDFe", _ChaveAcessoMDFe, value);
+				this._ChaveAcessoMDFe = value;
+				OnPropertyChanged("ChaveAcessoMDFe");
 			}
 		}
 	}
