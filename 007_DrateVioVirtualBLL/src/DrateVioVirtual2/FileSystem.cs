@@ -1,13 +1,13 @@
 using System;
 using System.IO;
 using System.Xml;
-using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2
 {
     /// <summary>
     /// Keeps the XML sent to and received from the authorities on disk, under
-    /// DrateVioVirtual2/Xml/&lt;grupo&gt;/&lt;empresa&gt;/&lt;service&gt;/&lt;year-month&gt;/ of the application folder.
+    /// DrateVioVirtual2/&lt;grupo&gt;/&lt;empresa&gt;/&lt;service&gt;/&lt;year-month&gt;/ of the services' XML folder
+    /// (setting "DrateVio.DiretorioXml", else the system's temporary folder, as Util.FileSystemHelper).
     /// It holds nothing open, so Save still works after Dispose.
     /// </summary>
     public class FileSystem : IDisposable
@@ -26,8 +26,11 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
         {
             if (pXml == null)
                 return;
-            DirectoryInfo lPasta = Directory.CreateDirectory(Path.Combine(Ambiente.AppDirectory.FullName, "DrateVioVirtual2", "Xml",
-                this.grupo.ToString(), this.empresa.ToString(), pServico.ToString(), DateTime.Now.ToString("yyyy-MM")));
+            string lBase = System.Configuration.ConfigurationManager.AppSettings["DrateVio.DiretorioXml"];
+            if (string.IsNullOrEmpty(lBase))
+                lBase = Path.Combine(Path.GetTempPath(), "DrateVio", "Xml");
+            DirectoryInfo lPasta = Directory.CreateDirectory(Path.Combine(lBase, "DrateVioVirtual2", this.grupo.ToString(), this.empresa.ToString(),
+                pServico.ToString(), DateTime.Now.ToString("yyyy-MM")));
             pXml.Save(Path.Combine(lPasta.FullName, pNomeArquivo));
         }
 
