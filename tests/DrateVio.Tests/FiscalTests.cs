@@ -129,6 +129,18 @@ namespace DrateVio.Tests
             }
         }
 
+        [Fact]
+        public void DrateVioVirtual2_WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "CancelamentoDocumentoEletronico", "ConsultarDocumentoEletronico", "ConsultarDocumentoEletronicoTerceiro", "ConsultarNFeDestinatario",
+                                 "ConsultarStatusServico", "ConsultarStatusServicoVirtualContigencia", "DownloadNFeDestinatario", "DownloadNFeDestinatarioSeq",
+                                 "DownloadNFeDistribuicaoDFe", "EnviarEventoCCe", "EnviarLoteDocumentoEletronicoLote", "EnviarLoteDocumentoEletronicoLoteCodigoFilial",
+                                 "ExportXml", "ExportXmlCancelamento", "ExportXmlDynamic", "GerarQRCodeDocumentoEletronicoLote", "InutilizarDocumento", "InutilizarFaixa",
+                                 "InutilizarLote", "RetornoRecepcaoDocumentoEletronicoLote", "SincronizarDocumentoEletronico", "SincronizarDocumentoEletronicoPKDoc",
+                                 "SincronizarEventos", "Versao" },
+                         programa.Operacoes("DrateVioVirtual2"));
+        }
+
         #region DrateVioVirtual2 (grupo 9860)
         private const string ChaveNFe = "35200100000000000191550010000000011000000011";
         private const string LimpaDV2 = "delete from documentoeletronicolote where grupo = 9860; delete from documentoeletronicolote_documento where grupo = 9860; " +
