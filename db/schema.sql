@@ -3195,6 +3195,92 @@ create table if not exists manutencao.gerardocumentoautomatico_pregerenciamentor
     dtalt timestamp,
     dtinc timestamp
 );
+alter table documentoeletronicolote add column if not exists digestvalueenvio varchar;
+alter table manifestoeletronico add column if not exists ixlanor int4;
+-- The XML of each document of a batch: as generated for sending, or the authority's answer about it.
+create table if not exists xmldocumentoeletronicolote_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    filialdocumento int4,
+    unidadedocumento int4,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    dtemissaodocumento timestamp,
+    xmldocumento text,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+create table if not exists documentoeletronicolote_documentoqrcode (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    numerolote int8 not null,
+    sequencia int4 not null,
+    qrcode bytea,
+    dtinc timestamp,
+    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequencia)
+);
+-- The numbers voided at the authority (BLL.DrateVioVirtual2.NFe.Retorno.RetornoInutilizacao).
+create table if not exists documentoeletronicoinutilizacao (
+    id serial primary key,
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4,
+    unidade int4,
+    uf varchar(2),
+    tipodocumento int4 not null,
+    diferenciadornumero int4,
+    serie int4,
+    numeroinicial int4,
+    numerofinal int4,
+    codigousuario int4,
+    justificativa varchar,
+    codigostatusresposta int4,
+    descricaostatusresposta varchar,
+    numeroprotocolo varchar,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
+);
+alter table documentoeletronicolote_documento add column if not exists numeroprotocolo int8;
+-- Cancellations of electronic documents and the XML of each cancellation event.
+create table if not exists documentoeletronicocancelamento (
+    grupo int4 not null,
+    empresa int4 not null,
+    uf varchar(2) not null,
+    tipodocumento int4 not null,
+    sequencia int4 not null,
+    filialdocumento int4,
+    unidadedocumento int4,
+    cnpjcpfcodigoemissordocumento varchar,
+    diferenciadornumerodocumento int4,
+    seriedocumento int4,
+    numerosequenciadocumento int4,
+    justificativa varchar,
+    numeroprotocolo int8,
+    codigostatusresposta int4,
+    descricaostatusresposta varchar,
+    dtprocessamento timestamp,
+    ambienteemissao int4,
+    usuario int4,
+    xmlenvio text,
+    xmlretornoprocessamento text,
+    primary key (grupo, empresa, uf, tipodocumento, sequencia)
+);
+create table if not exists xmldocumentoeletronicocancelamento (
+    id serial primary key,
+    idevento varchar,
+    dhevento timestamp,
+    xmlenvio text,
+    xmlretorno text,
+    dtinc timestamp
+);
 
 -- Raster's pre-requests (Services.SolriRa.Raster): the vehicles and driver of a pre-request, the
 -- manager's alerts on it and what each alert makes it take, and the XML exchanged for it; the

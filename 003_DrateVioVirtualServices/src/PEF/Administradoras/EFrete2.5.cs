@@ -11,6 +11,7 @@ using DrateVio.Virtual.Util;
 using System.Text.RegularExpressions;
 using DrateVio.Virtual.BLL;
 using DrateVio.Virtual.Types.PEF.Enums;
+using Enums = DrateVio.Virtual.Types.PEF.Enums;
 
 namespace DrateVio.Virtual.Services.PEF.Administradoras
 {
@@ -45,7 +46,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         wc.ClientCertificates.Add(CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     wc.Proxy = Util.Helpers.Network.CreateWebProxy(proxy);
-                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.AdicionarOperacaoTransporte);
+                    wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.AdicionarOperacaoTransporte);
                     // This is set before the response is processed, so the recorded request and
                     // response name the endpoint actually called.
                     Configuracao.UrlWebService = wc.Url;
@@ -57,7 +58,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     RetificarOperacaoTransporteResponse retorno = wc.RetificarOperacaoTransporte(envio);
                     RetornoWSAdministradora retornoWSAdministradora = ProcessarRetornoRetificarOperacaoTransporte(envio, retorno);
                     SaveXml("RetificarOperacaoTransporte", pPef.SequenciaPEF.ToString(), retornoWSAdministradora.ArquivoEnvio, retornoWSAdministradora.ArquivoRetorno);
-                    ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarPef, retornoWSAdministradora, true);
+                    BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarPef, retornoWSAdministradora, true);
                     // Messages are joined with no separator between them.
                     retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                     // Sucesso here means only that the exchange completed. A rejection by the
@@ -67,7 +68,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoRetornoDrateVio.ErroCritico;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
@@ -239,7 +240,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             using (Services.WS.PEF.efrete2.logonservice.LogonService wc = new Services.WS.PEF.efrete2.logonservice.LogonService())
             {
                 wc.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Login);
+                wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Login);
                 Configuracao.UrlWebService = wc.Url;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                 Services.WS.PEF.efrete2.logonservice.LoginResponse retorno = wc.Login(envio);
@@ -255,7 +256,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 }
                 else
                 {
-                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                    retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 }
                 retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 // The token is stored whatever the outcome. A null or empty token makes later
@@ -324,7 +325,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             if (pef == null)
             {
-                pef = ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF);
+                pef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(pelvivioConnection, grupo, empresa, pSequenciaPEF);
             }
             RetornoWSDrateVio retornoWSDrateVio = new RetornoWSDrateVio(true);
             retornoWSDrateVio.GrupoPEF = pef.Grupo;
@@ -347,7 +348,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         wc.ClientCertificates.Add(DrateVio.Virtual.Util.CertificadoDigital.GetCertificado(Configuracao.SerialCertificadoDigital));
                     }
                     wc.Proxy = DrateVio.Virtual.Util.Helpers.Network.CreateWebProxy(proxy);
-                    wc.Url = ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.GravarMotorista);
+                    wc.Url = BLL.PEF.ContratoFrete.PegaUrlWebService(pelvivioConnection, Enums.Adiministradora.ANTT_EFRETE2, Configuracao.AmbienteEmissao, Enums.Operacao.Motorista_Gravar);
                     Configuracao.UrlWebService = wc.Url;
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                     Services.WS.PEF.efrete2.motoristasservice.GravarResponse retorno = wc.Gravar(envio);
@@ -371,14 +372,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     }
                     else
                     {
-                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                        retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                     }
                     retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                 }
             }
             catch (Exception ex)
             {
-                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.Erro;
+                retornoWSDrateVio.SituacaoEnvio = Enums.SituacaoEnvio.ERRO;
                 retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoRetornoDrateVio.ErroCritico;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
