@@ -3327,3 +3327,16 @@ alter table arquivo.arquivobinario add column if not exists chave varchar(50);
 alter table arquivo.arquivobinario add column if not exists nomearquivo varchar;
 alter table arquivo.arquivobinario add column if not exists extensao varchar(10);
 alter table arquivo.arquivobinario add column if not exists observacao varchar;
+-- The contacts of a person of the register, the personal references of a driver at OpenTech
+-- (BLL.SolriRa.OpenTech.CadastroMotorista).
+create table if not exists cadastro_contato (
+    codigo varchar(20) not null,
+    item int4 not null,
+    nome varchar(200),
+    relacionamento varchar(100),
+    dddfone varchar(5),
+    fonesemddd varchar(20),
+    dddcelular varchar(5),
+    celularsemddd varchar(20),
+    primary key (codigo, item)
+);

@@ -238,7 +238,8 @@ namespace DrateVio.Tests
             "delete from gerenciadorarisco_pais where id between 909500 and 909599; delete from cadastro where codigo like '9095000000%'; " +
             "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909500 and 909599; " +
             "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco_aviso where idpregerenciamentorisco between 909500 and 909599; " +
-            "delete from gerenciadorarisco_alerta where codigoexterno like '9095%'";
+            "delete from gerenciadorarisco_alerta where codigoexterno like '9095%'; delete from cadastro_contato where codigo like '9095000000%'; " +
+            "delete from gerenciadorarisco_tiporelacionamento where id between 909500 and 909599";
 
         [Fact]
         public void OpenTechAutorizacaoEmbarque_ProdutosSomadosPorCodigo_UmDocumentoPorEntregaComSuasNotas_ProdutoSemCodigoRecusado()
@@ -266,6 +267,29 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into gerenciamentorisco_produto (sequencia, item, itementrega, cnpjcpfcodigocliente, numeronotafiscal, idproduto, valorproduto) values (909501, 4, 2, '90950000000102', 13, 909509, 5)");
                 Assert.Throws<Exception>(() => lBuilder.GerarAutorizacaoEmbarque(lConfiguracao, new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRisco(909501)));
+            }
+            finally
+            {
+                Programa.Sql(LimparOpenTechRaster);
+            }
+        }
+
+        [Fact]
+        public void OpenTechCadastroMotorista_ContatosDoCadastroSaoAsReferencias_SemContatoNenhuma()
+        {
+            Programa.Sql(LimparOpenTechRaster);
+            Programa.Sql("insert into cadastro (codigo, razaosocial) values ('90950000000201', 'MOTORISTA 9095'), ('90950000000202', 'MOTORISTA SEM CONTATO')");
+            Programa.Sql("insert into gerenciadorarisco_tiporelacionamento (id, idgerenciadorarisco, codigotiporelacionamento, descricao) values (909501, 9095, '3', 'IRMAO')");
+            Programa.Sql("insert into cadastro_contato (codigo, item, nome, relacionamento, dddfone, fonesemddd) values ('90950000000201', 2, 'SEGUNDO', 'AMIGO', '48', '2222'), ('90950000000201', 1, 'PRIMEIRO', 'irmao', '47', '1111')");
+            try
+            {
+                var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { ChaveOpenTech = "K9095" } };
+                var lBuilder = new BLL.SolriRa.OpenTech.CadastroMotorista(Conexao());
+                Types.SolriRa.OpenTech.CadastroMotoristaCompleto lCadastro = lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000201");
+                Assert.Equal("MOTORISTA 9095", lCadastro.cadastroMotRapido.StrDpNome);
+                Assert.Equal(new[] { "PRIMEIRO 3 471111", "SEGUNDO 0 482222" }, lCadastro.Referencias.Select(r => r.strNome + " " + r.numTpRelacionamento + " " + r.strDDD1 + r.strFone1).ToArray());
+                Assert.Null(lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000202").Referencias);
+                Assert.Throws<Exception>(() => lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000299"));
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.SolriRa;
 
@@ -8,7 +9,8 @@ namespace DrateVio.Virtual.BLL.SolriRa.OpenTech
     /// The record of a driver for OpenTech (sgrGerarPessoaFisicaV4 and its quick form): his
     /// documents, birth, parents, address and phones as the risk manager's driver query gives
     /// them (GerenciamentoRisco.SelectGerenciamentoRiscoMotorista), with OpenTech's codes of his
-    /// city, state, profile and RG's issuer.
+    /// city, state, profile and RG's issuer; his contacts in the register (cadastro_contato) are
+    /// his personal references, none when he has no contact.
     /// </summary>
     public class CadastroMotorista : BaseOpenTech
     {
@@ -63,6 +65,13 @@ namespace DrateVio.Virtual.BLL.SolriRa.OpenTech
             lCompleto.strEndComplemento = lMotorista.EnderecoComplemento;
             lCompleto.strEndBairro = lMotorista.EnderecoBairro;
             lCompleto.strEndCEP = lMotorista.EnderecoCep;
+            List<Types.SolriRa.OpenTech.ReferenciaPessoal> lReferencias = this.Consultar<Types.SolriRa.OpenTech.ReferenciaPessoal>(
+                @"select c.nome as strnome, nullif(regexp_replace(t.codigotiporelacionamento, '\D', '', 'g'), '')::int4 as numtprelacionamento,
+                         c.dddfone as strddd1, c.fonesemddd as strfone1, c.dddcelular as strddd2, c.celularsemddd as strfone2
+                    from cadastro_contato c
+                    left join gerenciadorarisco_tiporelacionamento t on t.idgerenciadorarisco = @id and upper(t.descricao) = upper(c.relacionamento)
+                   where c.codigo = @motorista order by c.item", Parametro("id", pIdGerenciadoraRisco), Parametro("motorista", pMotorista));
+            lCompleto.Referencias = lReferencias.Count > 0 ? lReferencias : null;
             return lCompleto;
         }
         #endregion
