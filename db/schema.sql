@@ -3281,6 +3281,35 @@ create table if not exists xmldocumentoeletronicocancelamento (
     xmlretorno text,
     dtinc timestamp
 );
+alter table notafiscalsaida add column if not exists cancelado boolean not null default false;
+
+-- MD-e (DrateVioVirtual2.MDe): the NF-e addressed to a branch as the authority reports them
+-- (consNFeDest), one row per access key with its NSU, issuer, values and situations; a user marks
+-- rows for download (downloadNFe), and the downloaded XML goes to xmldocumentoeletronico.
+create table if not exists manifestacaodestinatario (
+    grupo int4 not null,
+    empresa int4 not null,
+    filial int4 not null,
+    chaveacesso varchar(44) not null,
+    sequencia serial,
+    nsu int8,
+    cnpjcpfemitente varchar,
+    nomeemitente varchar,
+    inscricaoestadualemitente varchar,
+    dtemissao date,
+    tiponf int4,
+    valornf numeric(15,2),
+    situacaonfe int4,
+    situacaomanifestacao int4,
+    usuariomarcadownload int4,
+    dtdownload timestamp,
+    primary key (grupo, empresa, filial, chaveacesso)
+);
+alter table filial_parametro add column if not exists ibuscarmdedocumentoemitidoconta int4;
+
+-- The administrator's own code for the contract's operation (e-frete's CodigoIdentificacaoOperacao), kept from its answer
+-- and sent back by the later calls (cancel, close, payments, trips).
+alter table pagamentoeletronicofrete add column if not exists numerociotadministradorapef varchar;
 
 -- Raster's pre-requests (Services.SolriRa.Raster): the vehicles and driver of a pre-request, the
 -- manager's alerts on it and what each alert makes it take, and the XML exchanged for it; the
