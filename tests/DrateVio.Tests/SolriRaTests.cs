@@ -310,4 +310,29 @@ namespace DrateVio.Tests
         }
         #endregion
     }
+
+    /// <summary>The SolriRa web service (001 SolriRa.cs) as the started program publishes it.</summary>
+    [Collection("Programa")]
+    public class SolriRaWebServiceTests
+    {
+        private readonly Programa programa;
+
+        public SolriRaWebServiceTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] {
+                "CadastrarMotorista", "CadastrarRota", "CadastrarVeiculo", "CancelarGerenciamentoRisco", "CancelarPreGerenciamentoRisco",
+                "ConsultarResultadoPesquisaMotorista", "ConsultarResultadoPesquisaVeiculo", "ConsultarStatusGerenciamentoRisco",
+                "DownloadImpressaoDocumentoPesquisa", "DownloadImpressaoGerenciamentoRisco", "EnviarGerenciamentoRisco", "EnviarPreGerenciamentoRisco",
+                "ImportarApolice", "ImportarCidades", "ImportarCores", "ImportarEmpresasRastreamento", "ImportarEmpresasRastreamentoModelo", "ImportarEstadoCivil",
+                "ImportarFiliais", "ImportarMarcas", "ImportarModelos", "ImportarMoeda", "ImportarOrgaoEmissorRG", "ImportarPaises", "ImportarPerfilSeguranca",
+                "ImportarProdutos", "ImportarRotas", "ImportarTipoCarroceria", "ImportarTipoEndereco", "ImportarTipoOperacao", "ImportarTipoRelacionamento",
+                "ImportarTipoSituacaoResidencia", "ImportarTiposVeiculos", "ImportarUF", "PesquisarMotorista", "PesquisarVeiculo" }, programa.Operacoes("SolriRa"));
+        }
+    }
 }
