@@ -212,9 +212,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         
         private string placaVeiculoField;
         
-        private ConsultarViagensRequestOrigemRota origemRotaField;
+        private ManterRotaRequestOrigemRota origemRotaField;
         
-        private ConsultarViagensRequestDestinoRota destinoRotaField;
+        private ManterRotaRequestDestinoRota destinoRotaField;
         
         private ConsultarViagensRequestSituacaoViagem situacaoViagemField;
         
@@ -312,7 +312,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ConsultarViagensRequestOrigemRota OrigemRota {
+        public ManterRotaRequestOrigemRota OrigemRota {
             get {
                 return this.origemRotaField;
             }
@@ -322,7 +322,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ConsultarViagensRequestDestinoRota DestinoRota {
+        public ManterRotaRequestDestinoRota DestinoRota {
             get {
                 return this.destinoRotaField;
             }
@@ -977,11 +977,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterMotoristaResponse {
         
-        private ManterMotoristaResponseRetornoMensagem retornoMensagemField;
+        private ManterContratoAgregadoResponseRetornoMensagem retornoMensagemField;
         
         private ManterMotoristaResponseMotoristas[] motoristasField;
         
-        public ManterMotoristaResponseRetornoMensagem RetornoMensagem {
+        public ManterContratoAgregadoResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1162,11 +1162,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterTransportadorResponse {
         
-        private ManterTransportadorResponseRetornoMensagem retornoMensagemField;
+        private ManterContratoAgregadoResponseRetornoMensagem retornoMensagemField;
         
         private ManterTransportadorResponseTranportadorRetorno[] tranportadorRetornoField;
         
-        public ManterTransportadorResponseRetornoMensagem RetornoMensagem {
+        public ManterContratoAgregadoResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1340,11 +1340,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterVeiculoResponse {
         
-        private ManterVeiculoResponseRetornoMensagem retornoMensagemField;
+        private DetalharRotaResponseRetornoMensagem retornoMensagemField;
         
         private ManterVeiculoResponseVeiculos[] veiculosField;
         
-        public ManterVeiculoResponseRetornoMensagem RetornoMensagem {
+        public DetalharRotaResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1449,7 +1449,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         
         private bool quantidadeEventoFieldSpecified;
         
-        private RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacaoCombustivel combustivelField;
+        private EncerrarViagemRequestOperacaoViagemEventoOperacaoCombustivel combustivelField;
         
         private bool combustivelFieldSpecified;
         
@@ -1510,7 +1510,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
             }
         }
         
-        public RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacaoCombustivel Combustivel {
+        public EncerrarViagemRequestOperacaoViagemEventoOperacaoCombustivel Combustivel {
             get {
                 return this.combustivelField;
             }
@@ -1586,13 +1586,13 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public class RegistrarOperacaoViagemResponse {
         
-        private RegistrarOperacaoViagemResponseRetornoMensagem retornoMensagemField;
+        private DetalharViagemResponseRetornoMensagem retornoMensagemField;
         
         private string numeroViagemField;
         
         private RegistrarOperacaoViagemResponseRegistroOperacaoRetorno[] registroOperacaoRetornoField;
         
-        public RegistrarOperacaoViagemResponseRetornoMensagem RetornoMensagem {
+        public DetalharViagemResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1641,7 +1641,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         
         private string numeroViagemField;
         
-        private ArrayOfListaViagensViagemViagemCIOT cIOTField;
+        private DetalharViagemResponseCIOT cIOTField;
         
         private DadosContratanteType dadosContratanteField;
         
@@ -1649,11 +1649,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         
         private string[] listaNomeMotoristasField;
         
-        private ArrayOfListaViagensViagemViagemTransportador transportadorField;
+        private DetalharViagemResponseTransportador transportadorField;
         
-        private ArrayOfListaViagensViagemViagemOrigemRota origemRotaField;
+        private ManterRotaRequestOrigemRota origemRotaField;
         
-        private ArrayOfListaViagensViagemViagemDestinoRota destinoRotaField;
+        private ManterRotaRequestDestinoRota destinoRotaField;
         
         private System.DateTime dataSituacaoViagemField;
         
@@ -1692,7 +1692,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ArrayOfListaViagensViagemViagemCIOT CIOT {
+        public DetalharViagemResponseCIOT CIOT {
             get {
                 return this.cIOTField;
             }
@@ -1733,7 +1733,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ArrayOfListaViagensViagemViagemTransportador Transportador {
+        public DetalharViagemResponseTransportador Transportador {
             get {
                 return this.transportadorField;
             }
@@ -1743,7 +1743,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ArrayOfListaViagensViagemViagemOrigemRota OrigemRota {
+        public ManterRotaRequestOrigemRota OrigemRota {
             get {
                 return this.origemRotaField;
             }
@@ -1753,7 +1753,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         /// <remarks/>
-        public ArrayOfListaViagensViagemViagemDestinoRota DestinoRota {
+        public ManterRotaRequestDestinoRota DestinoRota {
             get {
                 return this.destinoRotaField;
             }
@@ -1921,272 +1921,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
             }
             set {
                 this.excecaoField = value;
-            }
-        }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ConsultarViagensRequestDestinoRota {
-        
-        private Estado uFDestinoField;
-        
-        private bool uFDestinoFieldSpecified;
-        
-        private string localidadeDestinoField;
-        
-        private string codigoIBGEDestinoField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFDestino {
-            get {
-                return this.uFDestinoField;
-            }
-            set {
-                this.uFDestinoField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFDestinoSpecified {
-            get {
-                return this.uFDestinoFieldSpecified;
-            }
-            set {
-                this.uFDestinoFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeDestino {
-            get {
-                return this.localidadeDestinoField;
-            }
-            set {
-                this.localidadeDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEDestino {
-            get {
-                return this.codigoIBGEDestinoField;
-            }
-            set {
-                this.codigoIBGEDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ConsultarViagensRequestOrigemRota {
-        
-        private Estado uFOrigemField;
-        
-        private bool uFOrigemFieldSpecified;
-        
-        private string localidadeOrigemField;
-        
-        private string codigoIBGEOrigemField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFOrigem {
-            get {
-                return this.uFOrigemField;
-            }
-            set {
-                this.uFOrigemField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFOrigemSpecified {
-            get {
-                return this.uFOrigemFieldSpecified;
-            }
-            set {
-                this.uFOrigemFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeOrigem {
-            get {
-                return this.localidadeOrigemField;
-            }
-            set {
-                this.localidadeOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEOrigem {
-            get {
-                return this.codigoIBGEOrigemField;
-            }
-            set {
-                this.codigoIBGEOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
             }
         }
     }
@@ -2476,88 +2210,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterMotoristaResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private StatusRetornoType statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public StatusRetornoType StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterTransportadorResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private StatusRetornoType statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public StatusRetornoType StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterTransportadorResponseTranportadorRetorno {
         
         private ManterTransportadorResponseTranportadorRetornoStatusRetorno statusRetornoField;
@@ -2588,54 +2240,13 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterVeiculoResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterVeiculoResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ManterVeiculoResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterVeiculoResponseVeiculos {
         
-        private ManterVeiculoResponseVeiculosStatusRetorno statusRetornoField;
+        private DetalharRotaResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
-        public ManterVeiculoResponseVeiculosStatusRetorno StatusRetorno {
+        public DetalharRotaResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -2674,18 +2285,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         public System.DateTime? DataPagamento { get; set; }
     }
 
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacaoCombustivel
-    {
-        GASOLINA,
-        DIESEL,
-        BIODIESEL,
-        ETANOL,
-        GNV
-    }
-
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -2697,7 +2296,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         
         private string codigoOperacaoField;
         
-        private RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacao eventoOperacaoField;
+        private EncerrarViagemRequestOperacaoViagemEventoOperacao eventoOperacaoField;
         
         private decimal codigoAutorizacaoField;
         
@@ -2725,7 +2324,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
             }
         }
         
-        public RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacao EventoOperacao {
+        public EncerrarViagemRequestOperacaoViagemEventoOperacao EventoOperacao {
             get {
                 return this.eventoOperacaoField;
             }
@@ -2754,47 +2353,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
         
         public RegistrarOperacaoViagemResponseRegistroOperacaoRetornoStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public class RegistrarOperacaoViagemResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private RetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public RetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -2843,305 +2401,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         public decimal ValorIRRF { get; set; }
 
         public decimal ValorSestSenat { get; set; }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ArrayOfListaViagensViagemViagemCIOT {
-        
-        private string codigoOperacaoTransporteField;
-        
-        private string codigoOperacaoTransporteDVField;
-        
-        /// <remarks/>
-        public string CodigoOperacaoTransporte {
-            get {
-                return this.codigoOperacaoTransporteField;
-            }
-            set {
-                this.codigoOperacaoTransporteField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoOperacaoTransporteDV {
-            get {
-                return this.codigoOperacaoTransporteDVField;
-            }
-            set {
-                this.codigoOperacaoTransporteDVField = value;
-            }
-        }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ArrayOfListaViagensViagemViagemDestinoRota {
-        
-        private Estado uFDestinoField;
-        
-        private bool uFDestinoFieldSpecified;
-        
-        private string localidadeDestinoField;
-        
-        private string codigoIBGEDestinoField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFDestino {
-            get {
-                return this.uFDestinoField;
-            }
-            set {
-                this.uFDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFDestinoSpecified {
-            get {
-                return this.uFDestinoFieldSpecified;
-            }
-            set {
-                this.uFDestinoFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeDestino {
-            get {
-                return this.localidadeDestinoField;
-            }
-            set {
-                this.localidadeDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEDestino {
-            get {
-                return this.codigoIBGEDestinoField;
-            }
-            set {
-                this.codigoIBGEDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ArrayOfListaViagensViagemViagemOrigemRota {
-        
-        private Estado uFOrigemField;
-        
-        private bool uFOrigemFieldSpecified;
-        
-        private string localidadeOrigemField;
-        
-        private string codigoIBGEOrigemField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFOrigem {
-            get {
-                return this.uFOrigemField;
-            }
-            set {
-                this.uFOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFOrigemSpecified {
-            get {
-                return this.uFOrigemFieldSpecified;
-            }
-            set {
-                this.uFOrigemFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeOrigem {
-            get {
-                return this.localidadeOrigemField;
-            }
-            set {
-                this.localidadeOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEOrigem {
-            get {
-                return this.codigoIBGEOrigemField;
-            }
-            set {
-                this.codigoIBGEOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
     }
 
     /// <remarks/>
@@ -3238,51 +2497,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class ArrayOfListaViagensViagemViagemTransportador {
-        
-        private string cNPJCPFTransportadorField;
-        
-        private string rNTRCField;
-        
-        private string nomeTransportadorField;
-        
-        /// <remarks/>
-        public string CNPJCPFTransportador {
-            get {
-                return this.cNPJCPFTransportadorField;
-            }
-            set {
-                this.cNPJCPFTransportadorField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string RNTRC {
-            get {
-                return this.rNTRCField;
-            }
-            set {
-                this.rNTRCField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string NomeTransportador {
-            get {
-                return this.nomeTransportadorField;
-            }
-            set {
-                this.nomeTransportadorField = value;
-            }
-        }
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -3290,15 +2504,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
     public partial class DadosContratanteType
     {    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ManterContratoAgregadoResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
@@ -3314,212 +2519,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterMotoristaResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterTransportadorResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public enum ManterTransportadorResponseTranportadorRetornoStatusRetorno {
         
         /// <remarks/>
         Sucesso,
         SUCESSO,
         ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseVeiculosStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public class RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacao {
-        
-        private string codigoEventoOperacaoField;
-        
-        private decimal valorEventoField;
-        
-        private bool valorEventoFieldSpecified;
-        
-        private decimal quantidadeEventoField;
-        
-        private bool quantidadeEventoFieldSpecified;
-        
-        private RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacaoCombustivel combustivelField;
-        
-        private bool combustivelFieldSpecified;
-        
-        private System.DateTime dataEventoField;
-        
-        private bool dataEventoFieldSpecified;
-        
-        private string observacaoEventoField;
-        
-        private ClassificacaoCombustivelType[] listaClassificacaoCombustivelField;
-        
-        private string documentoRefOperacaoField;
-        
-        public string CodigoEventoOperacao {
-            get {
-                return this.codigoEventoOperacaoField;
-            }
-            set {
-                this.codigoEventoOperacaoField = value;
-            }
-        }
-        
-        public decimal ValorEvento {
-            get {
-                return this.valorEventoField;
-            }
-            set {
-                this.valorEventoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool ValorEventoSpecified {
-            get {
-                return this.valorEventoFieldSpecified;
-            }
-            set {
-                this.valorEventoFieldSpecified = value;
-            }
-        }
-        
-        public decimal QuantidadeEvento {
-            get {
-                return this.quantidadeEventoField;
-            }
-            set {
-                this.quantidadeEventoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool QuantidadeEventoSpecified {
-            get {
-                return this.quantidadeEventoFieldSpecified;
-            }
-            set {
-                this.quantidadeEventoFieldSpecified = value;
-            }
-        }
-        
-        public RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacaoCombustivel Combustivel {
-            get {
-                return this.combustivelField;
-            }
-            set {
-                this.combustivelField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CombustivelSpecified {
-            get {
-                return this.combustivelFieldSpecified;
-            }
-            set {
-                this.combustivelFieldSpecified = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
-        public System.DateTime DataEvento {
-            get {
-                return this.dataEventoField;
-            }
-            set {
-                this.dataEventoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool DataEventoSpecified {
-            get {
-                return this.dataEventoFieldSpecified;
-            }
-            set {
-                this.dataEventoFieldSpecified = value;
-            }
-        }
-        
-        public string ObservacaoEvento {
-            get {
-                return this.observacaoEventoField;
-            }
-            set {
-                this.observacaoEventoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlArrayItemAttribute("ClassificacaoCombustivel", IsNullable=false)]
-        public ClassificacaoCombustivelType[] ListaClassificacaoCombustivel {
-            get {
-                return this.listaClassificacaoCombustivelField;
-            }
-            set {
-                this.listaClassificacaoCombustivelField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        public string DocumentoRefOperacao {
-            get {
-                return this.documentoRefOperacaoField;
-            }
-            set {
-                this.documentoRefOperacaoField = value;
-            }
-        }
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum RegistrarOperacaoViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum RegistrarOperacaoViagemResponseRegistroOperacaoRetornoEventoOperacaoCombustivel
-    {
-        GASOLINA,
-        DIESEL,
-        BIODIESEL,
-        ETANOL,
-        GNV
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]

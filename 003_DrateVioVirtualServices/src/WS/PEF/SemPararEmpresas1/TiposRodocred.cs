@@ -92,9 +92,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
 
         private string descricaoRotaField;
 
-        private DetalharRotaResponseRotaOrigemRota origemRotaField;
+        private ManterRotaRequestOrigemRota origemRotaField;
 
-        private DetalharRotaResponseRotaDestinoRota destinoRotaField;
+        private ManterRotaRequestDestinoRota destinoRotaField;
 
         private decimal distanciaTotalField;
 
@@ -106,7 +106,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
 
         private ArrayOfDetalharRotaResponseRotaPontoPassagemPontoPassagem[] listaPontoPassagemField;
 
-        private ArrayOfEstabelecimentoEstabelecimento[] listaEstabelecimentosRotaField;
+        private ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEstabelecimento[] listaEstabelecimentosRotaField;
 
         private PracaType[] listaPracasRotaField;
 
@@ -137,7 +137,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
             }
         }
 
-        public DetalharRotaResponseRotaOrigemRota OrigemRota {
+        public ManterRotaRequestOrigemRota OrigemRota {
             get {
                 return this.origemRotaField;
             }
@@ -146,7 +146,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
             }
         }
 
-        public DetalharRotaResponseRotaDestinoRota DestinoRota {
+        public ManterRotaRequestDestinoRota DestinoRota {
             get {
                 return this.destinoRotaField;
             }
@@ -204,7 +204,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Estabelecimento", IsNullable=false)]
-        public ArrayOfEstabelecimentoEstabelecimento[] ListaEstabelecimentosRota {
+        public ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEstabelecimento[] ListaEstabelecimentosRota {
             get {
                 return this.listaEstabelecimentosRotaField;
             }
@@ -232,15 +232,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         INSS,
         IRRF,
         SENAT
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum DetalharViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1067,291 +1058,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public class ArrayOfEstabelecimentoEstabelecimento {
-
-        private int iDEstabelecimentoField;
-
-        private string cNPJEstabelecimentoField;
-
-        private string nomeEstabelecimentoField;
-
-        public int IDEstabelecimento {
-            get {
-                return this.iDEstabelecimentoField;
-            }
-            set {
-                this.iDEstabelecimentoField = value;
-            }
-        }
-
-        public string CNPJEstabelecimento {
-            get {
-                return this.cNPJEstabelecimentoField;
-            }
-            set {
-                this.cNPJEstabelecimentoField = value;
-            }
-        }
-
-        public string NomeEstabelecimento {
-            get {
-                return this.nomeEstabelecimentoField;
-            }
-            set {
-                this.nomeEstabelecimentoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public class DetalharRotaResponseRotaDestinoRota {
-
-        private Estado uFDestinoField;
-
-        private bool uFDestinoFieldSpecified;
-
-        private string localidadeDestinoField;
-
-        private string codigoIBGEDestinoField;
-
-        private int codigoLocalidadeField;
-
-        private bool codigoLocalidadeFieldSpecified;
-
-        private decimal latitudeField;
-
-        private bool latitudeFieldSpecified;
-
-        private decimal longitudeField;
-
-        private bool longitudeFieldSpecified;
-
-        public Estado UFDestino {
-            get {
-                return this.uFDestinoField;
-            }
-            set {
-                this.uFDestinoField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFDestinoSpecified {
-            get {
-                return this.uFDestinoFieldSpecified;
-            }
-            set {
-                this.uFDestinoFieldSpecified = value;
-            }
-        }
-
-        public string LocalidadeDestino {
-            get {
-                return this.localidadeDestinoField;
-            }
-            set {
-                this.localidadeDestinoField = value;
-            }
-        }
-
-        public string CodigoIBGEDestino {
-            get {
-                return this.codigoIBGEDestinoField;
-            }
-            set {
-                this.codigoIBGEDestinoField = value;
-            }
-        }
-
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public class DetalharRotaResponseRotaOrigemRota {
-
-        private Estado uFOrigemField;
-
-        private bool uFOrigemFieldSpecified;
-
-        private string localidadeOrigemField;
-
-        private string codigoIBGEOrigemField;
-
-        private int codigoLocalidadeField;
-
-        private bool codigoLocalidadeFieldSpecified;
-
-        private decimal latitudeField;
-
-        private bool latitudeFieldSpecified;
-
-        private decimal longitudeField;
-
-        private bool longitudeFieldSpecified;
-
-        public Estado UFOrigem {
-            get {
-                return this.uFOrigemField;
-            }
-            set {
-                this.uFOrigemField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFOrigemSpecified {
-            get {
-                return this.uFOrigemFieldSpecified;
-            }
-            set {
-                this.uFOrigemFieldSpecified = value;
-            }
-        }
-
-        public string LocalidadeOrigem {
-            get {
-                return this.localidadeOrigemField;
-            }
-            set {
-                this.localidadeOrigemField = value;
-            }
-        }
-
-        public string CodigoIBGEOrigem {
-            get {
-                return this.codigoIBGEOrigemField;
-            }
-            set {
-                this.codigoIBGEOrigemField = value;
-            }
-        }
-
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
@@ -1532,24 +1238,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public enum ValePedagioViagemTypePracasComprarPedagio {
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum EncerrarViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ManterViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
