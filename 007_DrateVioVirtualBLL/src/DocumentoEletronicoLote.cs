@@ -200,6 +200,26 @@ namespace DrateVio.Virtual.BLL
                     "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUf),
                     Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote)));
         }
+
+        /// <summary>O lote da filial entregue com o recibo pNumeroRecibo; HasRow falso quando não há.</summary>
+        public Types.DocumentoEletronicoLote SelectPorRecibo(int pGrupo, int pEmpresa, int pFilial, int pTipoDocumento, long pNumeroRecibo)
+        {
+            return this.ConsultarUm<Types.DocumentoEletronicoLote>("select * from documentoeletronicolote where grupo = @grupo and empresa = @empresa " +
+                "and coalesce(filial, @filial) = @filial and tipodocumento = @tipodocumento and numeroreciboentrega = @recibo order by numerolote desc limit 1",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("tipodocumento", pTipoDocumento), Parametro("recibo", pNumeroRecibo));
+        }
+
+        /// <summary>
+        /// Dá por concluído o lote cujo retorno foi obtido de outro modo (a consulta de situação de cada
+        /// documento), com a data da troca como data de resposta.
+        /// </summary>
+        public static void TrocaSituacao(PelvivioConnection pConexao, int pGrupo, int pEmpresa, string pUf, int pTipoDocumento, long pNumeroLote)
+        {
+            using (var lLote = new DocumentoEletronicoLote(pConexao))
+                lLote.Executar("update documentoeletronicolote set situacao = @situacao, dtresposta = localtimestamp where grupo = @grupo and empresa = @empresa and uf = @uf " +
+                    "and tipodocumento = @tipodocumento and numerolote = @numerolote", Parametro("situacao", (int)Types.Enums.SituacaoLote.Concluido), Parametro("grupo", pGrupo),
+                    Parametro("empresa", pEmpresa), Parametro("uf", pUf), Parametro("tipodocumento", pTipoDocumento), Parametro("numerolote", pNumeroLote));
+        }
         #endregion
     }
 }
