@@ -2371,38 +2371,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="https://ws.rodocred.com.br/")]
-    public partial class TransportadorType {
-
-        public TipoTransportadorType TipoTransportador { get; set; }
-
-        public string CNPJCPF { get; set; }
-
-        public string RNTRC { get; set; }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="https://ws.rodocred.com.br/")]
-    public partial class ValoresViagemType {
-
-        public decimal ValorFrete { get; set; }
-
-        public decimal ValorPedagio { get; set; }
-
-        public decimal ValorINSS { get; set; }
-
-        public decimal ValorIRRF { get; set; }
-
-        public decimal ValorSestSenat { get; set; }
-    }
-
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]

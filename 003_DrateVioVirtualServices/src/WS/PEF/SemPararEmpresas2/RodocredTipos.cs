@@ -31,7 +31,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         
         private string localRealizacaoField;
         
-        private ArrayOfOperacaoViagemOperacaoViagemEstabelecimento estabelecimentoField;
+        private ArrayOfEstabelecimentoEstabelecimento estabelecimentoField;
         
         private ArrayOfOperacaoViagemOperacaoViagemFilialEmpresa filialEmpresaField;
         
@@ -117,7 +117,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         }
         
         /// <remarks/>
-        public ArrayOfOperacaoViagemOperacaoViagemEstabelecimento Estabelecimento {
+        public ArrayOfEstabelecimentoEstabelecimento Estabelecimento {
             get {
                 return this.estabelecimentoField;
             }
@@ -387,9 +387,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class AutenticarClienteResponse {
         
-        private AutenticarClienteResponseRetornoMensagem retornoMensagemField;
+        private ConsultarViagensResponseRetornoMensagem retornoMensagemField;
         
-        public AutenticarClienteResponseRetornoMensagem RetornoMensagem {
+        public ConsultarViagensResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -423,7 +423,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class EncerrarViagemResponse {
         
-        private EncerrarViagemResponseRetornoMensagem retornoMensagemField;
+        private DetalharViagemResponseRetornoMensagem retornoMensagemField;
         
         private string numeroViagemField;
         
@@ -431,7 +431,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         
         private bool situacaoViagemFieldSpecified;
 
-        public EncerrarViagemResponseRetornoMensagem RetornoMensagem {
+        public DetalharViagemResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -549,11 +549,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterMotoristaResponse {
         
-        private ManterMotoristaResponseRetornoMensagem retornoMensagemField;
+        private ConsultarTarifasResponseRetornoMensagem retornoMensagemField;
         
         private ManterMotoristaResponseMotoristas[] motoristasField;
         
-        public ManterMotoristaResponseRetornoMensagem RetornoMensagem {
+        public ConsultarTarifasResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -734,11 +734,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterTransportadorResponse {
         
-        private ManterTransportadorResponseRetornoMensagem retornoMensagemField;
+        private ConsultarTarifasResponseRetornoMensagem retornoMensagemField;
         
         private ManterTransportadorResponseTranportadorRetorno[] tranportadorRetornoField;
         
-        public ManterTransportadorResponseRetornoMensagem RetornoMensagem {
+        public ConsultarTarifasResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1710,11 +1710,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterViagemResponse {
         
-        private ManterViagemResponseRetornoMensagem retornoMensagemField;
+        private DetalharViagemResponseRetornoMensagem retornoMensagemField;
         
         private string numeroViagemField;
         
-        private ManterViagemResponseCIOT cIOTField;
+        private ArrayOfListaViagensViagemViagemCIOT cIOTField;
         
         private ArrayOfPedidoValePedagioPedidoValePedagio[] listaPedidosValePedagioField;
         
@@ -1733,7 +1733,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         private ManterViagemResponseRecargaCartaoViagem recargaCartaoViagemField;
         
         /// <remarks/>
-        public ManterViagemResponseRetornoMensagem RetornoMensagem {
+        public DetalharViagemResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -1753,7 +1753,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         }
         
         /// <remarks/>
-        public ManterViagemResponseCIOT CIOT {
+        public ArrayOfListaViagensViagemViagemCIOT CIOT {
             get {
                 return this.cIOTField;
             }
@@ -1879,51 +1879,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     public partial class ValoresViagemEncerrarType {
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ArrayOfOperacaoViagemOperacaoViagemEstabelecimento {
-        
-        private int iDEstabelecimentoField;
-        
-        private string cNPJEstabelecimentoField;
-        
-        private string nomeEstabelecimentoField;
-        
-        /// <remarks/>
-        public int IDEstabelecimento {
-            get {
-                return this.iDEstabelecimentoField;
-            }
-            set {
-                this.iDEstabelecimentoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CNPJEstabelecimento {
-            get {
-                return this.cNPJEstabelecimentoField;
-            }
-            set {
-                this.cNPJEstabelecimentoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string NomeEstabelecimento {
-            get {
-                return this.nomeEstabelecimentoField;
-            }
-            set {
-                this.nomeEstabelecimentoField = value;
-            }
-        }
-    }
-
     /// <summary>
     /// Matches the fuel list of the detailed programming operation; keep both in step when the
     /// service adds a fuel.
@@ -1979,88 +1934,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class AutenticarClienteResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private RetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public RetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.Serializable()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class EncerrarViagemResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private EncerrarViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public EncerrarViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
@@ -2081,93 +1954,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterMotoristaResponseMotoristas {
         
-        private ManterMotoristaResponseMotoristasStatusRetorno statusRetornoField;
+        private ConsultarTarifasResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
-        public ManterMotoristaResponseMotoristasStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterMotoristaResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterMotoristaResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ManterMotoristaResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterTransportadorResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterTransportadorResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ManterTransportadorResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public ConsultarTarifasResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -2193,11 +1984,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterTransportadorResponseTranportadorRetorno {
         
-        private ManterTransportadorResponseTranportadorRetornoStatusRetorno statusRetornoField;
+        private ConsultarTarifasResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
-        public ManterTransportadorResponseTranportadorRetornoStatusRetorno StatusRetorno {
+        public ConsultarTarifasResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -2372,39 +2163,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         G,
         KG,
         TON
-    }
-
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterViagemResponseCIOT {
-        
-        private string codigoOperacaoTransporteField;
-        
-        private string codigoOperacaoTransporteDVField;
-        
-        /// <remarks/>
-        public string CodigoOperacaoTransporte {
-            get {
-                return this.codigoOperacaoTransporteField;
-            }
-            set {
-                this.codigoOperacaoTransporteField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoOperacaoTransporteDV {
-            get {
-                return this.codigoOperacaoTransporteDVField;
-            }
-            set {
-                this.codigoOperacaoTransporteDVField = value;
-            }
-        }
     }
 
     /// <remarks/>
@@ -2805,51 +2563,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         }
     }
 
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterViagemResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterViagemResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        /// <remarks/>
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ManterViagemResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
@@ -2883,63 +2596,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         public System.DateTime? DataPagamento { get; set; }
     }
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="https://ws.rodocred.com.br/")]
-    public partial class TransportadorType {
-
-        public TipoTransportadorType TipoTransportador { get; set; }
-
-        public string CNPJCPF { get; set; }
-
-        public string RNTRC { get; set; }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [XmlType(Namespace="https://ws.rodocred.com.br/")]
-    public partial class ValoresViagemType {
-
-        public decimal ValorFrete { get; set; }
-
-        public decimal ValorPedagio { get; set; }
-
-        public decimal ValorINSS { get; set; }
-
-        public decimal ValorIRRF { get; set; }
-
-        public decimal ValorSestSenat { get; set; }
-    }
-
-    /// <summary>
-    /// Each operation has its own status enum with the same two names, so the types are not
-    /// interchangeable; converting between them must go by name, not by cast of a different enum
-    /// type.
-    /// </summary>
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum AutenticarClienteResponseRetornoMensagemStatusRetorno
-    {
-        /// <summary>
-        /// SUCESSO is value 0, so a status field that was never set or never assigned reads as
-        /// SUCESSO; check the reply message as well before trusting a default.
-        /// </summary>
-        SUCESSO,
-        ERRO,
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum EncerrarViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(IncludeInSchema = false, Namespace = "https://ws.rodocred.com.br/")]
@@ -2947,54 +2603,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     {
         CNPJFilial,
         IDFilial
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterMotoristaResponseMotoristasStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterMotoristaResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterTransportadorResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterTransportadorResponseTranportadorRetornoStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseVeiculosStatusRetorno {
-        SUCESSO,
-        ERRO,
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -3005,15 +2613,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         INSS,
         IRRF,
         SENAT
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ManterViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]

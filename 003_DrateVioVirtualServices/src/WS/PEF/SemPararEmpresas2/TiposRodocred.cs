@@ -31,7 +31,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
 
         private string localRealizacaoField;
 
-        private ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEstabelecimento estabelecimentoField;
+        private ArrayOfEstabelecimentoEstabelecimento estabelecimentoField;
 
         private ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemFilialEmpresa filialEmpresaField;
 
@@ -121,7 +121,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         }
 
         /// <remarks/>
-        public ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEstabelecimento Estabelecimento {
+        public ArrayOfEstabelecimentoEstabelecimento Estabelecimento {
             get {
                 return this.estabelecimentoField;
             }
@@ -504,13 +504,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     }
 
     [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum CancelarViagemResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO,
-    }
-
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
     public enum CancelarViagemResponseSituacaoViagem
     {
         ABE,
@@ -571,7 +564,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ConsultarLocalidadesResponseRetornoMensagem {
 
-        public ConsultarLocalidadesResponseRetornoMensagemStatusRetorno StatusRetorno { get; set; }
+        public ConsultarClausulasResponseRetornoMensagemStatusRetorno StatusRetorno { get; set; }
 
         public ExcecaoType Excecao { get; set; }
     }
@@ -580,13 +573,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public enum ConsultarTarifasResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ConsultarViagensResponseRetornoMensagemStatusRetorno
-    {
         SUCESSO,
         ERRO,
     }
@@ -1317,50 +1303,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEstabelecimento {
-
-        private int iDEstabelecimentoField;
-
-        private string cNPJEstabelecimentoField;
-
-        private string nomeEstabelecimentoField;
-
-        /// <remarks/>
-        public int IDEstabelecimento {
-            get {
-                return this.iDEstabelecimentoField;
-            }
-            set {
-                this.iDEstabelecimentoField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string CNPJEstabelecimento {
-            get {
-                return this.cNPJEstabelecimentoField;
-            }
-            set {
-                this.cNPJEstabelecimentoField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string NomeEstabelecimento {
-            get {
-                return this.nomeEstabelecimentoField;
-            }
-            set {
-                this.nomeEstabelecimentoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ArrayOfDetalheProgramacaoViagemOperacaoViagemOperacaoViagemEventoOperacao {
 
         private string codigoEventoOperacaoField;
@@ -1571,13 +1513,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
         Item,
     }
 
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ConsultarLocalidadesResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO,
-    }
-
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
@@ -1657,15 +1592,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
     public enum ManterConsumidorPessoaResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ManterContratoAgregadoResponseRetornoMensagemStatusRetorno
     {
         SUCESSO,
         ERRO
