@@ -3,6 +3,7 @@ using DrateVio.Virtual.OpenAccess;
 using Types = DrateVio.Virtual.Types;
 using DrateVio.Virtual.Util.Helpers;
 using ApisulAntigo = DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo;
+using System.Xml.Linq;
 using Xunit;
 
 namespace DrateVio.Tests
@@ -11,6 +12,13 @@ namespace DrateVio.Tests
     [Collection("Programa")]
     public class PEFTests
     {
+        private readonly Programa programa;
+
+        public PEFTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+        }
+
         private static PelvivioConnection Conexao()
         {
             return new PelvivioConnection("Npgsql", Programa.ConnectionString);
@@ -232,6 +240,39 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
+            }
+        }
+        [Fact]
+        public void WSDL_ListaAsOperacoes()
+        {
+            Assert.Equal(new[] { "AlterarSituacaoParcela", "AlterarValoresContratoFrete", "AssociarSubstituirCartao", "AtualizarContratoFrete", "AtualizarSituacaoParacelasEmProcessamento",
+                                 "AtualizarSituacaoParcela", "BuscarValorValePedagio", "CancelarContratoFrete", "ConsultarCartaoFavorecido", "ConsultarContratoFrete", "ConsultarRNTRC",
+                                 "ConsultarSituacaoParcela", "ConsultarTagPedagio", "ContratoFretePDF", "EncerrarContratoFrete", "EnviarContratoFrete", "EnviarContratosFretePendentes",
+                                 "EnviarPagamentoAvulso", "EnviarRota", "ImportarOperacao", "IncluirAdesaoTagPedagio", "IncluirRota", "InterromperContratoFrete", "PagamentoFrotaPropria",
+                                 "PagarParcela", "PagarParcelasMarcadas", "RetificarContratoFrete" }, programa.Operacoes("PEF"));
+        }
+
+        [Fact]
+        public void ParcelaApisul_PagamentoQueFalhaDesmarca_AlterarSituacaoRecusada()
+        {
+            LimparApisul();
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9128, 1, 3, 2)");
+            Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, filial, unidade, sequenciacontaapagar) values (9128, 1, 3, 1, 1, 1, 31)");
+            Programa.Sql("insert into contaapagar (grupo, empresa, filial, unidade, sequencia, usuariomark) values (9128, 1, 1, 1, 31, 5)");
+            try
+            {
+                XNamespace ns = "DrateVio";
+                XDocument lPagar = programa.Get("PEF.asmx/PagarParcela?pGrupo=9128&pEmpresa=1&pFilial=1&pUnidade=1&pSequencia=31");
+                Assert.Equal("ERRO", (string)lPagar.Root.Element(ns + "SituacaoEnvio"));
+                Assert.Equal("", Valor("select usuariomark from contaapagar where grupo = 9128 and sequencia = 31"));
+
+                XDocument lAlterar = programa.Get("PEF.asmx/AlterarSituacaoParcela?pGrupo=9128&pEmpresa=1&pFilial=1&pUnidade=1&pSequencia=31&pSituacaoParcela=1");
+                Assert.Equal("ERRO", (string)lAlterar.Root.Element(ns + "SituacaoEnvio"));
+                Assert.StartsWith("O sistema Apisul nao possui", (string)lAlterar.Root.Element(ns + "MensagemCompleta"));
+            }
+            finally
+            {
+                LimparApisul();
             }
         }
     }
