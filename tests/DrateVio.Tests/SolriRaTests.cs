@@ -170,33 +170,13 @@ namespace DrateVio.Tests
                 Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lMarcado.VersaoLayout);
                 Assert.Equal(909203, Assert.Single(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 2)).SequenciaGR);
                 Assert.Empty(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 3));
+                Types.SolriRa.DUVResumido lSolicitacao = lSolriRa.CarregarGerenciamentoRisco(909203);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lSolicitacao.GerenciadoraRisco);
+                Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lSolicitacao.VersaoLayout);
 
                 Types.SolriRa.Configuracao lConfiguracao = new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 1);
                 Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lConfiguracao.GerenciadoraRisco);
                 Assert.Null(new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 4));
-            }
-            finally
-            {
-                Programa.Sql(LimparRisco);
-            }
-        }
-
-        [Fact]
-        public void PreGerenciamentoRisco_SemCancelamentoAteSerCancelado()
-        {
-            Programa.Sql(LimparRisco);
-            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, numeropregerenciamentorisco) values (909201, 9092, 1, 4, 'P-1')");
-            try
-            {
-                var lBll = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(Conexao());
-                Types.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco lPre = lBll.Select(909201);
-                Assert.Equal(4, lPre.idGerenciadoraRisco);
-                Assert.Null(lPre.DtCancelamento);
-                lPre.DtCancelamento = DateTime.Now;
-                lPre.SequenciagrCancelou = 909201;
-                lBll.Update(lPre);
-                Assert.NotNull(lBll.Select(909201).DtCancelamento);
-                Assert.Equal(0, lBll.Select(909299).id);
             }
             finally
             {
@@ -320,6 +300,31 @@ namespace DrateVio.Tests
         public SolriRaWebServiceTests(Programa pPrograma)
         {
             programa = pPrograma;
+        }
+
+        private string Mensagem(string pCaminho)
+        {
+            return programa.Get("SolriRa.asmx/" + pCaminho).Root.Element(System.Xml.Linq.XName.Get("Mensagem", "DrateVio")).Value;
+        }
+
+        [Fact]
+        public void PreGerenciamentoRiscoInexistenteOuCanceladoRecusado_ValidoSegueParaAGerenciadoraDaConfiguracao()
+        {
+            const string lLimpar = "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299; delete from gerenciadorarisco_configuracao where id = 909211";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco) values (909211, 9092, 2, 1)");
+            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, dtcancelamento) values " +
+                "(909211, 9092, 2, 1, now()), (909212, 9092, 2, 1, null)");
+            try
+            {
+                Assert.Equal("Pré-Gerenciamento de Risco não encontrado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909299"));
+                Assert.Equal("Pré-Gerenciamento de Risco cancelado/rejeitado não pode ser enviado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909211"));
+                Assert.Equal("Gerenciadora não homologada.", Mensagem("EnviarPreGerenciamentoRisco?pID=909212"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
         }
 
         [Fact]

@@ -45,15 +45,18 @@ namespace DrateVio.Virtual.BLL.SolriRa
         }
         #endregion
         #region Solicitação
-        /// <summary>The request pSequenciaGR with the keys of its origin document and its situation; a new DUVResumido (SequenciaGR 0) when there is none.</summary>
+        /// <summary>The request pSequenciaGR with the keys of its origin document, its situation, its manager and the layout of the company's configuration; a new DUVResumido (SequenciaGR 0) when there is none.</summary>
         public DUVResumido CarregarGerenciamentoRisco(long pSequenciaGR)
         {
             return this.ConsultarUm<DUVResumido>(
-                @"select sequencia as sequenciagr, coalesce(situacao, 0) as situacaoenviogr, coalesce(tipodocumentoorigem, 0) as tipodocumento,
-                         coalesce(grupodocumentoorigem, 0) as grupo, coalesce(empresadocumentoorigem, 0) as empresa, coalesce(filialdocumentoorigem, 0) as filial,
-                         coalesce(unidadedocumentoorigem, 0) as unidade, coalesce(diferenciadornumerodocumentoorigem, 0) as diferenciadornumero,
-                         coalesce(seriedocumentoorigem, 0) as serie, coalesce(numerosequenciadocumentoorigem, 0) as numerosequencia
-                    from gerenciamentorisco where sequencia = @sequencia", Parametro("sequencia", pSequenciaGR));
+                @"select g.sequencia as sequenciagr, coalesce(g.situacao, 0) as situacaoenviogr, coalesce(g.tipodocumentoorigem, 0) as tipodocumento,
+                         coalesce(g.grupodocumentoorigem, 0) as grupo, coalesce(g.empresadocumentoorigem, 0) as empresa, coalesce(g.filialdocumentoorigem, 0) as filial,
+                         coalesce(g.unidadedocumentoorigem, 0) as unidade, coalesce(g.diferenciadornumerodocumentoorigem, 0) as diferenciadornumero,
+                         coalesce(g.seriedocumentoorigem, 0) as serie, coalesce(g.numerosequenciadocumentoorigem, 0) as numerosequencia,
+                         coalesce(g.idgerenciadorarisco, 0) as gerenciadorarisco, coalesce(c.versaolayout, 0) as versaolayout
+                    from gerenciamentorisco g
+                    left join gerenciadorarisco_configuracao c on c.grupo = g.grupodocumentoorigem and c.empresa = g.empresadocumentoorigem and c.idgerenciadorarisco = g.idgerenciadorarisco
+                   where g.sequencia = @sequencia", Parametro("sequencia", pSequenciaGR));
         }
         #endregion
 

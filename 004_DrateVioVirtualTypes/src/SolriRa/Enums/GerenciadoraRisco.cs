@@ -5,10 +5,12 @@ namespace DrateVio.Virtual.Types.SolriRa.Enums
 	/// <summary>
 	/// A gerenciadora de risco de uma configuração ou de um documento: escolhe, em
 	/// Services.SolriRa.Viagem e TabelasAuxiliares, o cliente da gerenciadora que atende o pedido.
-	/// O valor é o id da gerenciadora (idgerenciadorarisco), como Monisat e AtlasConnect (7) o gravam.
+	/// O valor é o id da gerenciadora (idgerenciadorarisco), como Monisat, AtlasConnect (7) e Raster (4)
+	/// o gravam; Nenhuma (0) é a de um retorno que não nomeia gerenciadora.
 	/// </summary>
 	public enum GerenciadoraRisco
 	{
+		Nenhuma = 0,
 		Apisul = 1,
 		OpenTech,
 		AngelLira,
