@@ -32,13 +32,13 @@ namespace DrateVio.Virtual.BLL
         {
             switch (pTipoDocumento)
             {
-                case Enums.TipoDocumento.ConhecimentoEletronico:
+                case Enums.TipoDocumento.ConhecimentoTransporteTercerizacao:
                     return "CTe";
-                case Enums.TipoDocumento.NotaFiscal:
+                case Enums.TipoDocumento.NotaFiscalEletronica:
                     return "NFe";
-                case Enums.TipoDocumento.ManifestoEletronico:
+                case Enums.TipoDocumento.ManifestoEletronicoDeDocumentosFiscais:
                     return "MDFe";
-                case Enums.TipoDocumento.NotaFiscaldeServicosEletrônicaNFS_e:
+                case Enums.TipoDocumento.NFServico:
                     return "NFSe";
                 default:
                     return pTipoDocumento.ToString();

@@ -73,7 +73,7 @@ namespace DrateVio.Tests
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, unidadedocumento, " +
                          "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9108, 1, 'MT', 35, 2, 1, 1, 1, 0, 1, 21), (9108, 1, 'MT', 35, 3, 1, 1, 1, 0, 1, 22)");
             Programa.Sql("insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, ufcoleta, paiscoleta, valoricmsoutrauf) values " +
-                         "(9108, 1, 1, 1, 0, 1, 21, 5, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 5, 'ZZ', 'BRA', 12.5)");
+                         "(9108, 1, 1, 1, 0, 1, 21, 6, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 6, 'ZZ', 'BRA', 12.5)");
             try
             {
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
@@ -220,9 +220,9 @@ namespace DrateVio.Tests
             Programa.Sql(LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860");
             Programa.Sql("insert into empresa_configuracao (grupo, empresa, prazocteaguardandoprocessarchaveacesso) values (9860, 1, '2'); " +
                          "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, dtenvio) values " +
-                         "(9860, 1, 'SP', 5, 1, 2, localtimestamp), (9860, 1, 'SP', 5, 2, 2, localtimestamp), (9860, 1, 'SP', 5, 3, 2, localtimestamp - interval '3 hours'); " +
+                         "(9860, 1, 'SP', 6, 1, 2, localtimestamp), (9860, 1, 'SP', 6, 2, 2, localtimestamp), (9860, 1, 'SP', 6, 3, 2, localtimestamp - interval '3 hours'); " +
                          "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao) values " +
-                         "(9860, 1, 'SP', 5, 1, 1, '" + lChave1 + "', 9), (9860, 1, 'SP', 5, 1, 2, '" + lChave2 + "', 9), (9860, 1, 'SP', 5, 2, 1, '" + lChave1 + "', 9)");
+                         "(9860, 1, 'SP', 6, 1, 1, '" + lChave1 + "', 9), (9860, 1, 'SP', 6, 1, 2, '" + lChave2 + "', 9), (9860, 1, 'SP', 6, 2, 1, '" + lChave1 + "', 9)");
             try
             {
                 var lRejeicoes = new System.Collections.Generic.List<string>();
@@ -304,10 +304,10 @@ namespace DrateVio.Tests
             const string lChave = "35200100000000000191570010000000011000000011";
             const string lCTe = "<CTe xmlns=\"http://www.portalfiscal.inf.br/cte\"><infCte Id=\"CTe" + lChave + "\" versao=\"3.00\"/></CTe>";
             Programa.Sql(LimpaDV2);
-            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 5, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 5, 2, 1, '" + lChave + "'); " +
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 6, 2, 1, '" + lChave + "'); " +
                          "insert into xmldocumentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, xmlenvio, xmlretornoprocessamento, dtinc) values " +
-                         "(9860, 1, 'SP', 5, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
-                         "(9860, 1, 'SP', 5, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
+                         "(9860, 1, 'SP', 6, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
+                         "(9860, 1, 'SP', 6, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
             try
             {
                 using (var lArquivo = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.ArquivoXml(ConexaoDV2()))

@@ -285,17 +285,17 @@ namespace DrateVio.Tests
             var lConexao = new DrateVio.Virtual.OpenAccess.PelvivioConnection("Npgsql", Programa.ConnectionString);
             var lSalvar = new DrateVio.Virtual.Services.Maintenance.SalvarXMLDistribuicao(lConexao);
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, situacao, chaveacesso) values " +
-                         "(9730, 1, 'SP', 5, 1, 1, 2, '" + Chave + "'), (9730, 1, 'SP', 5, 1, 2, 4, '97300000000000000000000000000000000000000002')");
+                         "(9730, 1, 'SP', 6, 1, 1, 2, '" + Chave + "'), (9730, 1, 'SP', 6, 1, 2, 4, '97300000000000000000000000000000000000000002')");
             Programa.Sql("insert into xmldocumentoeletronico (grupo, empresa, filial, chaveacesso, conteudoxml, origem) values (9730, 1, 1, '" + Chave + "', " +
                          "'<cteProc><CTe><infCte><rem><CPF>123</CPF></rem><dest><CNPJ>456</CNPJ></dest></infCte></CTe></cteProc>', 1)");
 
-            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 5, 1);
+            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 6, 1);
             Assert.Equal("false", new DrateVio.Virtual.Services.Interno.ConsultaParametro(lConexao).RetornaValor(7, DrateVio.Virtual.Services.Maintenance.Enums.enuFormatoCampo.Varchar, "XMLDistribuicao_Salvar", "", "true"));
             Assert.False(System.IO.Directory.Exists(Pasta));
 
             Programa.Sql("update manutencao.gerenciamentoservico_parametro set valorparametro = 'true' where codigoservico = 7 and nomeparametro = 'XMLDistribuicao_Salvar'");
             Programa.Sql("update manutencao.gerenciamentoservico_parametro set valorparametro = @pasta where codigoservico = 7 and nomeparametro = 'XMLDistribuicao_Caminho'", new Npgsql.NpgsqlParameter("pasta", Pasta));
-            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 5, 1);
+            lSalvar.SalvarXMLEmissao(9730, 1, "SP", 6, 1);
             Assert.Equal(new[] { System.IO.Path.Combine(Pasta, "CTe", "123", Chave + "-cte.xml") }, System.IO.Directory.GetFiles(Pasta, "*", System.IO.SearchOption.AllDirectories));
         }
     }

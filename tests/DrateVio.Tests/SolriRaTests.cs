@@ -46,7 +46,7 @@ namespace DrateVio.Tests
         {
             Programa.Sql(Limpar);
             Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
-                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem) values (909102, 5, 9091, 1, 1, 1, 0, 1, 9091), (909103, 5, 9091, 1, 1, 1, 0, 1, 9091)");
+                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem) values (909102, 6, 9091, 1, 1, 1, 0, 1, 9091), (909103, 6, 9091, 1, 1, 1, 0, 1, 9091)");
             try
             {
                 var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());
@@ -159,7 +159,7 @@ namespace DrateVio.Tests
                 "(9092, 1, 1, 1, 0, 1, 1, 77), (9092, 1, 1, 1, 0, 1, 2, 78), (9092, 1, 1, 1, 0, 1, 3, 77)");
             Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
                            diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, idgerenciadorarisco, situacao) values
-                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 5, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
+                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 6, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
             try
             {
                 var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());

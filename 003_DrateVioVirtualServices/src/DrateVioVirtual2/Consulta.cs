@@ -69,15 +69,11 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
         {
             switch (pTipoDocumento)
             {
-                case TipoDocumento.NFe:
-                case TipoDocumento.NotaFiscal:
                 case TipoDocumento.NotaFiscalEletronica:
                     return new NFe.ConsultaRecibo(this.Conexao);
-                case TipoDocumento.CTe:
-                case TipoDocumento.ConhecimentoEletronico:
+                case TipoDocumento.ConhecimentoTransporteTercerizacao:
                     return new CTe.ConsultaRecibo(this.Conexao);
-                case TipoDocumento.MDFe:
-                case TipoDocumento.ManifestoEletronico:
+                case TipoDocumento.ManifestoEletronicoDeDocumentosFiscais:
                     return new MDFe.ConsultaRecibo(this.Conexao);
                 default:
                     throw new NotImplementedException(string.Format("Tipo de documento {0} não homologado para consulta de recibo.", EnumHelper.DescriptionOf(pTipoDocumento)));

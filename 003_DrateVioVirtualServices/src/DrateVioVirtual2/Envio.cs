@@ -41,15 +41,11 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
         {
             switch (pTipoDocumento)
             {
-                case TipoDocumento.NFe:
-                case TipoDocumento.NotaFiscal:
                 case TipoDocumento.NotaFiscalEletronica:
                     return new NFe.Recepcao(this.Conexao);
-                case TipoDocumento.CTe:
-                case TipoDocumento.ConhecimentoEletronico:
+                case TipoDocumento.ConhecimentoTransporteTercerizacao:
                     return new CTe.Recepcao(this.Conexao);
-                case TipoDocumento.MDFe:
-                case TipoDocumento.ManifestoEletronico:
+                case TipoDocumento.ManifestoEletronicoDeDocumentosFiscais:
                     return new MDFe.Recepcao(this.Conexao);
                 default:
                     throw new NotImplementedException(string.Format("Tipo de documento {0} não homologado para envio de lote.", EnumHelper.DescriptionOf(pTipoDocumento)));
@@ -60,15 +56,11 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
         {
             switch (pTipoDocumentoOriginal)
             {
-                case TipoDocumento.NFe:
-                case TipoDocumento.NotaFiscal:
                 case TipoDocumento.NotaFiscalEletronica:
                     return new NFe.RecepcaoEvento(this.Conexao, this.chaveAcessoWS);
-                case TipoDocumento.CTe:
-                case TipoDocumento.ConhecimentoEletronico:
+                case TipoDocumento.ConhecimentoTransporteTercerizacao:
                     return new CTe.RecepcaoEvento(this.Conexao);
-                case TipoDocumento.MDFe:
-                case TipoDocumento.ManifestoEletronico:
+                case TipoDocumento.ManifestoEletronicoDeDocumentosFiscais:
                     return new MDFe.RecepcaoEvento(this.Conexao);
                 default:
                     throw new NotImplementedException(string.Format("Tipo de documento {0} não homologado para envio de eventos.", EnumHelper.DescriptionOf(pTipoDocumentoOriginal)));
