@@ -324,6 +324,22 @@ namespace DrateVio.Tests
                 Programa.Sql(LimpaDV2);
             }
         }
+
+        [Fact]
+        public void DrateVioVirtual2_InutilizarDocumento_OCodigoDoTipoLevaAoServicoDoDocumento()
+        {
+            // The web method takes the stored code: 6 reaches the CT-e voiding, 12 the NF-e one (both look the key up); MDF-e (142) has none.
+            const string lCTe = "35200100000000000191570010000098601000000011", lNFe = "35200100000000000191550010000098601000000011";
+            Assert.Equal("Documento de chave de acesso " + lCTe + " não localizado.", Inutilizar(6, lCTe));
+            Assert.Equal("Documento de chave de acesso " + lNFe + " não localizado.", Inutilizar(12, lNFe));
+            Assert.StartsWith("Tipo de documento ", Inutilizar(142, lCTe));
+        }
+
+        private string Inutilizar(int pTipoDocumento, string pChave)
+        {
+            XDocument lRetorno = programa.Get("DrateVioVirtual2.asmx/InutilizarDocumento?pChaveAcessoWS=x&pTipoDocumento=" + pTipoDocumento + "&pChaveAcesso=" + pChave + "&pJustificativa=teste");
+            return lRetorno.Descendants().Single(e => e.Name.LocalName == "DescricaoRetorno").Value;
+        }
         #endregion
 
         [Fact]
