@@ -3,7 +3,7 @@ namespace DrateVio.Virtual.Services.Interno.ImpCodigos
     /// <summary>The electronic documents whose schema fills the table of corrections (codes of Types.Enums.TipoDocumento).</summary>
     public enum Documento
     {
-        CTe = 5,
-        MDFe = 19
+        CTe = Types.Enums.TipoDocumento.ConhecimentoTransporteTercerizacao,
+        MDFe = Types.Enums.TipoDocumento.ManifestoEletronicoDeDocumentosFiscais
     }
 }
