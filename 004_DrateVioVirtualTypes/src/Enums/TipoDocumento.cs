@@ -42,6 +42,6 @@ namespace DrateVio.Virtual.Types.Enums
 		NotaFiscalEletronica = 12,
 		NotaFiscalEventosEletronica = 33,
 		NotaFiscaldeServicosEletrônicaNFS_e = 12,
-		NFSeAutorizacao = 35
+		NFSeAutorizacao = 39
 	}
 }
