@@ -50,9 +50,9 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class AutenticarClienteResponse {
         
-        private AutenticarClienteResponseRetornoMensagem retornoMensagemField;
+        private ManterRotaResponseRetornoMensagem retornoMensagemField;
         
-        public AutenticarClienteResponseRetornoMensagem RetornoMensagem {
+        public ManterRotaResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -60,54 +60,5 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
                 this.retornoMensagemField = value;
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class AutenticarClienteResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private AutenticarClienteResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public AutenticarClienteResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum AutenticarClienteResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
     }
 }

@@ -96,11 +96,11 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ConsultarTarifasResponse {
         
-        private ConsultarTarifasResponseRetornoMensagem retornoMensagemField;
+        private ManterRotaResponseRetornoMensagem retornoMensagemField;
         
         private ConsultarTarifasResponseListaTarifas[] listaTarifasField;
         
-        public ConsultarTarifasResponseRetornoMensagem RetornoMensagem {
+        public ManterRotaResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -118,55 +118,6 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
                 this.listaTarifasField = value;
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ConsultarTarifasResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ConsultarTarifasResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ConsultarTarifasResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ConsultarTarifasResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]

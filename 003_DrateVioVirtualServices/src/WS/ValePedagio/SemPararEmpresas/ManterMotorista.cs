@@ -74,11 +74,11 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterMotoristaResponse {
         
-        private ManterMotoristaResponseRetornoMensagem retornoMensagemField;
+        private ManterRotaResponseRetornoMensagem retornoMensagemField;
         
         private ManterMotoristaResponseMotoristas[] motoristasField;
         
-        public ManterMotoristaResponseRetornoMensagem RetornoMensagem {
+        public ManterRotaResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -103,62 +103,13 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterMotoristaResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterMotoristaResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ManterMotoristaResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterMotoristaResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterMotoristaResponseMotoristas {
         
-        private ManterMotoristaResponseMotoristasStatusRetorno statusRetornoField;
+        private CertificadoValePedagioResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
-        public ManterMotoristaResponseMotoristasStatusRetorno StatusRetorno {
+        public CertificadoValePedagioResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -175,13 +126,5 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
                 this.excecaoField = value;
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterMotoristaResponseMotoristasStatusRetorno {
-        SUCESSO,
-        ERRO,
     }
 }

@@ -156,11 +156,11 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterVeiculoResponse {
         
-        private ManterVeiculoResponseRetornoMensagem retornoMensagemField;
+        private ManterRotaResponseRetornoMensagem retornoMensagemField;
         
         private ManterVeiculoResponseVeiculos[] veiculosField;
         
-        public ManterVeiculoResponseRetornoMensagem RetornoMensagem {
+        public ManterRotaResponseRetornoMensagem RetornoMensagem {
             get {
                 return this.retornoMensagemField;
             }
@@ -185,62 +185,13 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterVeiculoResponseRetornoMensagem {
-        
-        private IdentificacaoIntegracaoType identificacaoIntegracaoField;
-        
-        private ManterVeiculoResponseRetornoMensagemStatusRetorno statusRetornoField;
-        
-        private ExcecaoType excecaoField;
-        
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao {
-            get {
-                return this.identificacaoIntegracaoField;
-            }
-            set {
-                this.identificacaoIntegracaoField = value;
-            }
-        }
-        
-        public ManterVeiculoResponseRetornoMensagemStatusRetorno StatusRetorno {
-            get {
-                return this.statusRetornoField;
-            }
-            set {
-                this.statusRetornoField = value;
-            }
-        }
-        
-        public ExcecaoType Excecao {
-            get {
-                return this.excecaoField;
-            }
-            set {
-                this.excecaoField = value;
-            }
-        }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterVeiculoResponseVeiculos {
         
-        private ManterVeiculoResponseVeiculosStatusRetorno statusRetornoField;
+        private CertificadoValePedagioResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
-        public ManterVeiculoResponseVeiculosStatusRetorno StatusRetorno {
+        public CertificadoValePedagioResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -257,13 +208,5 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
                 this.excecaoField = value;
             }
         }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterVeiculoResponseVeiculosStatusRetorno {
-        SUCESSO,
-        ERRO,
     }
 }

@@ -2154,7 +2154,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         
         private IdentificacaoIntegracaoType identificacaoIntegracaoField;
         
-        private ManterRotaResponseRetornoMensagemStatusRetorno statusRetornoField;
+        private CertificadoValePedagioResponseRetornoMensagemStatusRetorno statusRetornoField;
         
         private ExcecaoType excecaoField;
         
@@ -2169,7 +2169,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         }
         
         /// <remarks/>
-        public ManterRotaResponseRetornoMensagemStatusRetorno StatusRetorno {
+        public CertificadoValePedagioResponseRetornoMensagemStatusRetorno StatusRetorno {
             get {
                 return this.statusRetornoField;
             }
@@ -2204,9 +2204,9 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         
         private string descricaoRotaField;
         
-        private ManterRotaResponseRotaOrigemRota origemRotaField;
+        private ManterRotaRequestOrigemRota origemRotaField;
         
-        private ManterRotaResponseRotaDestinoRota destinoRotaField;
+        private ManterRotaRequestDestinoRota destinoRotaField;
         
         private decimal distanciaTotalField;
         
@@ -2245,7 +2245,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         }
         
         /// <remarks/>
-        public ManterRotaResponseRotaOrigemRota OrigemRota {
+        public ManterRotaRequestOrigemRota OrigemRota {
             get {
                 return this.origemRotaField;
             }
@@ -2255,7 +2255,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         }
         
         /// <remarks/>
-        public ManterRotaResponseRotaDestinoRota DestinoRota {
+        public ManterRotaRequestDestinoRota DestinoRota {
             get {
                 return this.destinoRotaField;
             }
@@ -2690,272 +2690,8 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     }
 
     // from WS/PEF/SemPararEmpresas2/Reference.2.cs
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterRotaResponseRotaDestinoRota {
-        
-        private Estado uFDestinoField;
-        
-        private bool uFDestinoFieldSpecified;
-        
-        private string localidadeDestinoField;
-        
-        private string codigoIBGEDestinoField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFDestino {
-            get {
-                return this.uFDestinoField;
-            }
-            set {
-                this.uFDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFDestinoSpecified {
-            get {
-                return this.uFDestinoFieldSpecified;
-            }
-            set {
-                this.uFDestinoFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeDestino {
-            get {
-                return this.localidadeDestinoField;
-            }
-            set {
-                this.localidadeDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEDestino {
-            get {
-                return this.codigoIBGEDestinoField;
-            }
-            set {
-                this.codigoIBGEDestinoField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
 
     // from WS/PEF/SemPararEmpresas2/Reference.2.cs
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterRotaResponseRotaOrigemRota {
-        
-        private Estado uFOrigemField;
-        
-        private bool uFOrigemFieldSpecified;
-        
-        private string localidadeOrigemField;
-        
-        private string codigoIBGEOrigemField;
-        
-        private int codigoLocalidadeField;
-        
-        private bool codigoLocalidadeFieldSpecified;
-        
-        private decimal latitudeField;
-        
-        private bool latitudeFieldSpecified;
-        
-        private decimal longitudeField;
-        
-        private bool longitudeFieldSpecified;
-        
-        /// <remarks/>
-        public Estado UFOrigem {
-            get {
-                return this.uFOrigemField;
-            }
-            set {
-                this.uFOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool UFOrigemSpecified {
-            get {
-                return this.uFOrigemFieldSpecified;
-            }
-            set {
-                this.uFOrigemFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string LocalidadeOrigem {
-            get {
-                return this.localidadeOrigemField;
-            }
-            set {
-                this.localidadeOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public string CodigoIBGEOrigem {
-            get {
-                return this.codigoIBGEOrigemField;
-            }
-            set {
-                this.codigoIBGEOrigemField = value;
-            }
-        }
-        
-        /// <remarks/>
-        public int CodigoLocalidade {
-            get {
-                return this.codigoLocalidadeField;
-            }
-            set {
-                this.codigoLocalidadeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool CodigoLocalidadeSpecified {
-            get {
-                return this.codigoLocalidadeFieldSpecified;
-            }
-            set {
-                this.codigoLocalidadeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Latitude {
-            get {
-                return this.latitudeField;
-            }
-            set {
-                this.latitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LatitudeSpecified {
-            get {
-                return this.latitudeFieldSpecified;
-            }
-            set {
-                this.latitudeFieldSpecified = value;
-            }
-        }
-        
-        /// <remarks/>
-        public decimal Longitude {
-            get {
-                return this.longitudeField;
-            }
-            set {
-                this.longitudeField = value;
-            }
-        }
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public bool LongitudeSpecified {
-            get {
-                return this.longitudeFieldSpecified;
-            }
-            set {
-                this.longitudeFieldSpecified = value;
-            }
-        }
-    }
 
     // from WS/PEF/DbTrans/Enums.cs
     /// <summary>
@@ -2984,14 +2720,6 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
 
     // Written from IntegracaoValePedagio/SemPararEmpresas.cs (ConsultarLocalidades, ManterMotorista,
     // ManterRota, ManterTransportador): the members and codes it uses.
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ManterRotaResponseRetornoMensagemStatusRetorno {
-        SUCESSO,
-        ERRO,
-    }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
@@ -3026,7 +2754,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ConsultarLocalidadesResponseRetornoMensagem {
         
-        public ConsultarLocalidadesResponseRetornoMensagemStatusRetorno StatusRetorno { get; set; }
+        public CancelarViagemResponseRetornoMensagemStatusRetorno StatusRetorno { get; set; }
         
         public ExcecaoType Excecao { get; set; }
     }
@@ -3052,10 +2780,4 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     }
 
     // from WS/PEF/SemPararEmpresas1/Enums.cs
-    [XmlTypeAttribute(AnonymousType = true, Namespace = "https://ws.rodocred.com.br/")]
-    public enum ConsultarLocalidadesResponseRetornoMensagemStatusRetorno
-    {
-        SUCESSO,
-        ERRO,
-    }
 }
