@@ -574,6 +574,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class EncerrarViagemRequest {
+        /// <remarks/>
+        public string NumeroViagem { get; set; }
+        /// <remarks/>
+        public EncerrarViagemRequestImpostosViagem ImpostosViagem { get; set; }
+        /// <remarks/>
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao { get; set; }
+        /// <remarks/>
+        public TarifasCIOTType TarifasCIOT { get; set; }
+        /// <remarks/>
+        public bool IdClienteResponsavelSpecified { get; set; }
+        /// <remarks/>
+        public ValoresViagemEncerrarType ValoresViagemEncerrar { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -582,6 +594,10 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class EncerrarViagemRequestImpostosViagem {
+        /// <remarks/>
+        public decimal ValorTotalImpostos { get; set; }
+        /// <remarks/>
+        public EncerrarViagemRequestImpostosViagemImpostos[] Impostos { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -590,6 +606,14 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class EnvolvidosTransporteViagemTypeEnvolvidosTransporte {
+        /// <remarks/>
+        public EnderecoType Endereco { get; set; }
+        /// <remarks/>
+        public string NomeEnvolvido { get; set; }
+        /// <remarks/>
+        public EnvolvidosTransporteViagemTypeEnvolvidosTransporteTipoEnvolvido TipoEnvolvido { get; set; }
+        /// <remarks/>
+        public string CNPJCPF { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1007,6 +1031,22 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequest {
+        /// <remarks/>
+        public ManterOperacaoViagemRequestOperacaoViagem[] OperacaoViagem { get; set; }
+        /// <remarks/>
+        public string NumeroViagem { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestImpostosViagem ImpostosViagem { get; set; }
+        /// <remarks/>
+        public ArrayOfDocumentosViagemDocumentoDocumento[] DocumentosViagem { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestValoresViagem ValoresViagem { get; set; }
+        /// <remarks/>
+        public IdentificacaoIntegracaoType IdentificacaoIntegracao { get; set; }
+        /// <remarks/>
+        public bool IdClienteResponsavelSpecified { get; set; }
+        /// <remarks/>
+        public TipoOperacaoType Operacao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1015,6 +1055,10 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequestImpostosViagem {
+        /// <remarks/>
+        public decimal ValorTotalImpostos { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestImpostosViagemImpostos[] Impostos { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1023,6 +1067,22 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequestOperacaoViagem {
+        /// <remarks/>
+        public bool OperacaoSpecified { get; set; }
+        /// <remarks/>
+        public bool IDOperacaoViagemSpecified { get; set; }
+        /// <remarks/>
+        public string CondicaoLiberacaoOperacao { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestOperacaoViagemEventoOperacao[] EventoOperacao { get; set; }
+        /// <remarks/>
+        public string CodigoOperacao { get; set; }
+        /// <remarks/>
+        public string LocalRealizacao { get; set; }
+        /// <remarks/>
+        public int IDOperacaoViagem { get; set; }
+        /// <remarks/>
+        public bool DataOperacaoSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1031,6 +1091,14 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequestOperacaoViagemEventoOperacao {
+        /// <remarks/>
+        public bool ValorEventoSpecified { get; set; }
+        /// <remarks/>
+        public decimal ValorEvento { get; set; }
+        /// <remarks/>
+        public string CodigoEventoOperacao { get; set; }
+        /// <remarks/>
+        public bool DataEventoSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1039,6 +1107,34 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequestValoresViagem {
+        /// <remarks/>
+        public bool ValorCargaSpecified { get; set; }
+        /// <remarks/>
+        public decimal PesoCarga { get; set; }
+        /// <remarks/>
+        public int ValorFrete { get; set; }
+        /// <remarks/>
+        public bool TipoPagamentoFreteSpecified { get; set; }
+        /// <remarks/>
+        public bool ValorFreteToneladaSpecified { get; set; }
+        /// <remarks/>
+        public int QuantidadeCarga { get; set; }
+        /// <remarks/>
+        public bool UnidadeMedidaPesoSpecified { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestValoresViagemTipoPagamentoFrete TipoPagamentoFrete { get; set; }
+        /// <remarks/>
+        public int ValorDespesas { get; set; }
+        /// <remarks/>
+        public bool QuantidadeCargaSpecified { get; set; }
+        /// <remarks/>
+        public int ValorCombustivel { get; set; }
+        /// <remarks/>
+        public ManterOperacaoViagemRequestValoresViagemUnidadeMedidaPeso UnidadeMedidaPeso { get; set; }
+        /// <remarks/>
+        public bool PesoCargaSpecified { get; set; }
+        /// <remarks/>
+        public decimal ValorCarga { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1047,6 +1143,8 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemResponse {
+        /// <remarks/>
+        public ManterOperacaoViagemResponseRetornoMensagem RetornoMensagem { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1406,6 +1504,32 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterViagemRequestDadosViagem {
+        /// <remarks/>
+        public bool SemTransporteCarga { get; set; }
+        /// <remarks/>
+        public int QtdeViagens { get; set; }
+        /// <remarks/>
+        public string NumeroViagem { get; set; }
+        /// <remarks/>
+        public System.DateTime DataVigencia { get; set; }
+        /// <remarks/>
+        public System.DateTime PrevisaoEntrega { get; set; }
+        /// <remarks/>
+        public bool DataVigenciaSpecified { get; set; }
+        /// <remarks/>
+        public bool QtdeViagensSpecified { get; set; }
+        /// <remarks/>
+        public System.DateTime Embarque { get; set; }
+        /// <remarks/>
+        public ManterViagemRequestDadosViagemForo Foro { get; set; }
+        /// <remarks/>
+        public bool PrevisaoEntregaSpecified { get; set; }
+        /// <remarks/>
+        public bool GerarCIOT { get; set; }
+        /// <remarks/>
+        public string DocumentoRef { get; set; }
+        /// <remarks/>
+        public bool EmbarqueSpecified { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3761.0")]
@@ -1430,6 +1554,16 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class RegistrarOperacaoViagemRequestRegistroOperacaoViagem {
+        /// <remarks/>
+        public RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao EventoOperacao { get; set; }
+        /// <remarks/>
+        public string CodigoOperacao { get; set; }
+        /// <remarks/>
+        public int IDOperacaoViagem { get; set; }
+        /// <remarks/>
+        public string CPFMotorista { get; set; }
+        /// <remarks/>
+        public string NumeroCartao { get; set; }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1627,6 +1761,18 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ValoresViagemEncerrarType {
+        /// <remarks/>
+        public bool ValorFreteSpecified { get; set; }
+        /// <remarks/>
+        public decimal PesoCarga { get; set; }
+        /// <remarks/>
+        public int ValorFrete { get; set; }
+        /// <remarks/>
+        public bool UnidadeMedidaPesoSpecified { get; set; }
+        /// <remarks/>
+        public ValoresViagemEncerrarTypeUnidadeMedidaPeso UnidadeMedidaPeso { get; set; }
+        /// <remarks/>
+        public bool PesoCargaSpecified { get; set; }
     }
 
     /// <remarks/>
@@ -2630,127 +2776,11 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         /// <remarks/>
         public ContratoAgregadoTypeCIOT CIOT { get; set; }
     }
-    public partial class EncerrarViagemRequest {
-        /// <remarks/>
-        public string NumeroViagem { get; set; }
-        /// <remarks/>
-        public EncerrarViagemRequestImpostosViagem ImpostosViagem { get; set; }
-        /// <remarks/>
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao { get; set; }
-        /// <remarks/>
-        public TarifasCIOTType TarifasCIOT { get; set; }
-        /// <remarks/>
-        public bool IdClienteResponsavelSpecified { get; set; }
-        /// <remarks/>
-        public ValoresViagemEncerrarType ValoresViagemEncerrar { get; set; }
-    }
-    public partial class EncerrarViagemRequestImpostosViagem {
-        /// <remarks/>
-        public decimal ValorTotalImpostos { get; set; }
-        /// <remarks/>
-        public EncerrarViagemRequestImpostosViagemImpostos[] Impostos { get; set; }
-    }
     public partial class EnvolvidosTransporteViagemType {
         /// <remarks/>
         public TipoFreteType TipoFrete { get; set; }
         /// <remarks/>
         public EnvolvidosTransporteViagemTypeEnvolvidosTransporte[] EnvolvidosTransporte { get; set; }
-    }
-    public partial class EnvolvidosTransporteViagemTypeEnvolvidosTransporte {
-        /// <remarks/>
-        public EnderecoType Endereco { get; set; }
-        /// <remarks/>
-        public string NomeEnvolvido { get; set; }
-        /// <remarks/>
-        public EnvolvidosTransporteViagemTypeEnvolvidosTransporteTipoEnvolvido TipoEnvolvido { get; set; }
-        /// <remarks/>
-        public string CNPJCPF { get; set; }
-    }
-    public partial class ManterOperacaoViagemRequest {
-        /// <remarks/>
-        public ManterOperacaoViagemRequestOperacaoViagem[] OperacaoViagem { get; set; }
-        /// <remarks/>
-        public string NumeroViagem { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestImpostosViagem ImpostosViagem { get; set; }
-        /// <remarks/>
-        public ArrayOfDocumentosViagemDocumentoDocumento[] DocumentosViagem { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestValoresViagem ValoresViagem { get; set; }
-        /// <remarks/>
-        public IdentificacaoIntegracaoType IdentificacaoIntegracao { get; set; }
-        /// <remarks/>
-        public bool IdClienteResponsavelSpecified { get; set; }
-        /// <remarks/>
-        public TipoOperacaoType Operacao { get; set; }
-    }
-    public partial class ManterOperacaoViagemRequestImpostosViagem {
-        /// <remarks/>
-        public decimal ValorTotalImpostos { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestImpostosViagemImpostos[] Impostos { get; set; }
-    }
-    public partial class ManterOperacaoViagemRequestOperacaoViagem {
-        /// <remarks/>
-        public bool OperacaoSpecified { get; set; }
-        /// <remarks/>
-        public bool IDOperacaoViagemSpecified { get; set; }
-        /// <remarks/>
-        public string CondicaoLiberacaoOperacao { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestOperacaoViagemEventoOperacao[] EventoOperacao { get; set; }
-        /// <remarks/>
-        public string CodigoOperacao { get; set; }
-        /// <remarks/>
-        public string LocalRealizacao { get; set; }
-        /// <remarks/>
-        public int IDOperacaoViagem { get; set; }
-        /// <remarks/>
-        public bool DataOperacaoSpecified { get; set; }
-    }
-    public partial class ManterOperacaoViagemRequestOperacaoViagemEventoOperacao {
-        /// <remarks/>
-        public bool ValorEventoSpecified { get; set; }
-        /// <remarks/>
-        public decimal ValorEvento { get; set; }
-        /// <remarks/>
-        public string CodigoEventoOperacao { get; set; }
-        /// <remarks/>
-        public bool DataEventoSpecified { get; set; }
-    }
-    public partial class ManterOperacaoViagemRequestValoresViagem {
-        /// <remarks/>
-        public bool ValorCargaSpecified { get; set; }
-        /// <remarks/>
-        public decimal PesoCarga { get; set; }
-        /// <remarks/>
-        public int ValorFrete { get; set; }
-        /// <remarks/>
-        public bool TipoPagamentoFreteSpecified { get; set; }
-        /// <remarks/>
-        public bool ValorFreteToneladaSpecified { get; set; }
-        /// <remarks/>
-        public int QuantidadeCarga { get; set; }
-        /// <remarks/>
-        public bool UnidadeMedidaPesoSpecified { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestValoresViagemTipoPagamentoFrete TipoPagamentoFrete { get; set; }
-        /// <remarks/>
-        public int ValorDespesas { get; set; }
-        /// <remarks/>
-        public bool QuantidadeCargaSpecified { get; set; }
-        /// <remarks/>
-        public int ValorCombustivel { get; set; }
-        /// <remarks/>
-        public ManterOperacaoViagemRequestValoresViagemUnidadeMedidaPeso UnidadeMedidaPeso { get; set; }
-        /// <remarks/>
-        public bool PesoCargaSpecified { get; set; }
-        /// <remarks/>
-        public decimal ValorCarga { get; set; }
-    }
-    public partial class ManterOperacaoViagemResponse {
-        /// <remarks/>
-        public ManterOperacaoViagemResponseRetornoMensagem RetornoMensagem { get; set; }
     }
     public partial class ManterViagemRequest {
         /// <remarks/>
@@ -2776,49 +2806,9 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         /// <remarks/>
         public TipoOperacaoType Operacao { get; set; }
     }
-    public partial class ManterViagemRequestDadosViagem {
-        /// <remarks/>
-        public bool SemTransporteCarga { get; set; }
-        /// <remarks/>
-        public int QtdeViagens { get; set; }
-        /// <remarks/>
-        public string NumeroViagem { get; set; }
-        /// <remarks/>
-        public System.DateTime DataVigencia { get; set; }
-        /// <remarks/>
-        public System.DateTime PrevisaoEntrega { get; set; }
-        /// <remarks/>
-        public bool DataVigenciaSpecified { get; set; }
-        /// <remarks/>
-        public bool QtdeViagensSpecified { get; set; }
-        /// <remarks/>
-        public System.DateTime Embarque { get; set; }
-        /// <remarks/>
-        public ManterViagemRequestDadosViagemForo Foro { get; set; }
-        /// <remarks/>
-        public bool PrevisaoEntregaSpecified { get; set; }
-        /// <remarks/>
-        public bool GerarCIOT { get; set; }
-        /// <remarks/>
-        public string DocumentoRef { get; set; }
-        /// <remarks/>
-        public bool EmbarqueSpecified { get; set; }
-    }
     public partial class RegistrarOperacaoViagemRequest {
         /// <remarks/>
         public RegistrarOperacaoViagemRequestRegistroOperacaoViagem[] RegistroOperacaoViagem { get; set; }
-    }
-    public partial class RegistrarOperacaoViagemRequestRegistroOperacaoViagem {
-        /// <remarks/>
-        public RegistrarOperacaoViagemRequestRegistroOperacaoViagemEventoOperacao EventoOperacao { get; set; }
-        /// <remarks/>
-        public string CodigoOperacao { get; set; }
-        /// <remarks/>
-        public int IDOperacaoViagem { get; set; }
-        /// <remarks/>
-        public string CPFMotorista { get; set; }
-        /// <remarks/>
-        public string NumeroCartao { get; set; }
     }
     public partial class TarifasCIOTType {
         /// <remarks/>
@@ -2834,56 +2824,21 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         /// <remarks/>
         public int QtdeSaquesObrigatorios { get; set; }
     }
-    public partial class ValoresViagemEncerrarType {
-        /// <remarks/>
-        public bool ValorFreteSpecified { get; set; }
-        /// <remarks/>
-        public decimal PesoCarga { get; set; }
-        /// <remarks/>
-        public int ValorFrete { get; set; }
-        /// <remarks/>
-        public bool UnidadeMedidaPesoSpecified { get; set; }
-        /// <remarks/>
-        public ValoresViagemEncerrarTypeUnidadeMedidaPeso UnidadeMedidaPeso { get; set; }
-        /// <remarks/>
-        public bool PesoCargaSpecified { get; set; }
-    }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ContratoAgregadoTypeCIOT {
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class EncerrarViagemRequestImpostosViagemImpostos {
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterOperacaoViagemRequestImpostosViagemImpostos {
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public partial class ManterOperacaoViagemResponseRetornoMensagem {
-    }
-
     public partial class ContratoAgregadoTypeCIOT {
         public string CodigoOperacaoTransporte { get; set; }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class EncerrarViagemRequestImpostosViagemImpostos {
         /// <remarks/>
         public decimal BaseCalculoImposto { get; set; }
@@ -2896,6 +2851,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         /// <remarks/>
         public EncerrarViagemRequestImpostosViagemImpostosCodigoImposto CodigoImposto { get; set; }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemRequestImpostosViagemImpostos {
         /// <remarks/>
         public decimal BaseCalculoImposto { get; set; }
@@ -2908,6 +2869,12 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         /// <remarks/>
         public ManterOperacaoViagemRequestImpostosViagemImpostosCodigoImposto CodigoImposto { get; set; }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public partial class ManterOperacaoViagemResponseRetornoMensagem {
         public ExcecaoType Excecao { get; set; }
         public StatusRetornoType StatusRetorno { get; set; }
