@@ -309,13 +309,6 @@ namespace DrateVio.Virtual.Types
 		}
 
 		
-		/// <summary>The internal situation of a toll voucher (SituacaoInterno); 6 is the one a cancellation stores.</summary>
-		public enum enumSituacaoInterno
-		{
-			Cancelado = 6,
-			SucessoTAG1 = 7
-		}
-
 		[AtributoCampo(NomeCampo = "usuarioemissor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? UsuarioEmissor
 		{

@@ -1108,7 +1108,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         Unidade = pUnidade,
                         DiferenciadorSequencia = pDiferenciadorSequencia,
                         Sequencia = pSequencia,
-                        SituacaoInterno = (int)DrateVio.Virtual.Types.ValePedagio.enumSituacaoInterno.Cancelado,
+                        SituacaoInterno = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Cancelado,
                         DtCancelamento = DateTime.Now,
                         SituacaoAdministradora = null,
                     };
@@ -1547,7 +1547,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         Unidade = pUnidade,
                         DiferenciadorSequencia = pDiferenciadorSequencia,
                         Sequencia = pSequencia,
-                        SituacaoInterno = (int)DrateVio.Virtual.Types.ValePedagio.enumSituacaoInterno.SucessoTAG1,
+                        SituacaoInterno = (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.SucessoTAG1,
                         SituacaoAdministradora = null,
                     };
 
