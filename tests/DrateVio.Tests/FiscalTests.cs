@@ -297,8 +297,8 @@ namespace DrateVio.Tests
             const string lChave = "35200100000000000191570010000000011000000011";
             Programa.Sql(LimpaDV2);
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
-                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 5, 1, 1, '" + lChave + "', 11, 1, 1, 0, 1, 1), " +
-                         "(9860, 1, 'SP', 5, 2, 1, '" + lChave + "', 9, 1, 1, 0, 1, 1); " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "', 11, 1, 1, 0, 1, 1), " +
+                         "(9860, 1, 'SP', 6, 2, 1, '" + lChave + "', 9, 1, 1, 0, 1, 1); " +
                          "insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento, numerolote) values (986011, 'ID110110" + lChave + "01', 9860, 1, 3)");
             try
             {
