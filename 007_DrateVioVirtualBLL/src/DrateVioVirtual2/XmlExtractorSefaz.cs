@@ -3,9 +3,24 @@ using System.Xml;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2
 {
-    /// <summary>Values read from the XML exchanged with the authorities (the first of each, at any depth).</summary>
+    /// <summary>
+    /// Values read from the XML exchanged with the authorities (the first of each, at any depth), and
+    /// the elements added to the NF-e requests built here.
+    /// </summary>
     public static class XmlExtractorSefaz
     {
+        internal const string NamespaceNFe = "http://www.portalfiscal.inf.br/nfe";
+
+        /// <summary>Acrescenta a pPai o elemento pNome (namespace da NF-e) com o texto pValor, quando dado.</summary>
+        internal static XmlElement Filho(XmlElement pPai, string pNome, string pValor)
+        {
+            XmlElement lFilho = pPai.OwnerDocument.CreateElement(pNome, NamespaceNFe);
+            if (pValor != null)
+                lFilho.InnerText = pValor;
+            pPai.AppendChild(lFilho);
+            return lFilho;
+        }
+
         /// <summary>The status of the event answered (retEvento's cStat, else the first cStat); null when there is none.</summary>
         public static int? ExtrairCodigoStatus(string pXml)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
 {
@@ -13,7 +14,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
     public class ArquivoXML : BaseBLL
     {
         #region Constantes
-        private const string NamespaceNFe = "http://www.portalfiscal.inf.br/nfe";
         private const string TipoEventoCCe = "110110";
         private const string CondicaoUso = "A Carta de Correcao e disciplinada pelo paragrafo 1o-A do art. 7o do Convenio S/N, de 15 de dezembro de 1970 " +
             "e pode ser utilizada para regularizacao de erro ocorrido na emissao de documento fiscal, desde que o erro nao esteja relacionado com: " +
@@ -138,16 +138,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
         #endregion
 
         #region Métodos Privados
-        /// <summary>Acrescenta a pPai o elemento pNome (namespace da NF-e) com o texto pValor, quando dado.</summary>
-        private static XmlElement Filho(XmlElement pPai, string pNome, string pValor)
-        {
-            XmlElement lFilho = pPai.OwnerDocument.CreateElement(pNome, NamespaceNFe);
-            if (pValor != null)
-                lFilho.InnerText = pValor;
-            pPai.AppendChild(lFilho);
-            return lFilho;
-        }
-
         /// <summary>O texto do filho pNome do infEvento de pEvento; vazio quando não há.</summary>
         private static string Valor(XmlElement pEvento, string pNome)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.DFe
@@ -11,10 +12,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.DFe
     /// </summary>
     public class ArquivoXml : BaseBLL
     {
-        #region Constantes
-        private const string NamespaceNFe = "http://www.portalfiscal.inf.br/nfe";
-        #endregion
-
         #region Construtores
         public ArquivoXml(PelvivioConnection pConexao, IConfiguracao pConfiguracao) : base(pConexao)
         {
@@ -47,17 +44,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.DFe
             Filho(Filho(lRaiz, "consChNFe", null), "chNFe", pChaveAcesso);
 
             return new RetornoGeracaoXml(FormaGeracaoXml.ViaBllGeneratorXml) { XmlGerado = lXml };
-        }
-        #endregion
-
-        #region Métodos Privados
-        private static XmlElement Filho(XmlElement pPai, string pNome, string pValor)
-        {
-            XmlElement lFilho = pPai.OwnerDocument.CreateElement(pNome, NamespaceNFe);
-            if (pValor != null)
-                lFilho.InnerText = pValor;
-            pPai.AppendChild(lFilho);
-            return lFilho;
         }
         #endregion
     }

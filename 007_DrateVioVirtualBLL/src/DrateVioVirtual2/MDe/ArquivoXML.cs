@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDe
 {
@@ -13,7 +14,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDe
     public class ArquivoXML : BaseBLL
     {
         #region Constantes
-        private const string NamespaceNFe = "http://www.portalfiscal.inf.br/nfe";
         private const string OrgaoAmbienteNacional = "91";
         private const int MaximoChavesDownload = 10;
         #endregion
@@ -153,14 +153,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDe
             }
         }
 
-        private static XmlElement Filho(XmlElement pPai, string pNome, string pValor)
-        {
-            XmlElement lFilho = pPai.OwnerDocument.CreateElement(pNome, NamespaceNFe);
-            if (pValor != null)
-                lFilho.InnerText = pValor;
-            pPai.AppendChild(lFilho);
-            return lFilho;
-        }
         #endregion
     }
 }
