@@ -386,6 +386,58 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void DrateVioVirtual2_NFe_ConsultaReciboSituacaoDoLoteEDosDocumentosPeloCStat()
+        {
+            const string lLimpa = "delete from documentoeletronicolote where grupo = 9271; delete from documentoeletronicolote_documento where grupo = 9271";
+            const string lChaveA = "35111111111111111111111111111111111111111111", lChaveB = "35222222222222222222222222222222222222222222";
+            System.Func<string, System.Xml.XmlDocument> lRetConsReci = pTexto => Xml("<retConsReciNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\">" + pTexto + "</retConsReciNFe>");
+            System.Func<string, int, string, string, string> lProtocolo = (pChave, pStatus, pMotivo, pProtocolo) => string.Format(
+                "<protNFe versao=\"4.00\"><infProt><chNFe>{0}</chNFe><nProt>{3}</nProt><cStat>{1}</cStat><xMotivo>{2}</xMotivo></infProt></protNFe>", pChave, pStatus, pMotivo, pProtocolo);
+            const string lLote = " from documentoeletronicolote where grupo = 9271";
+            var lConexao = ConexaoDV2();
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, numeroreciboentrega) values (9271, 1, 'SP', 12, 1, 2, 351000000000009); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao) values " +
+                         "(9271, 1, 'SP', 12, 1, 1, '" + lChaveA + "', 2), (9271, 1, 'SP', 12, 1, 2, '" + lChaveB + "', 2)");
+            try
+            {
+                var lRejeicoes = new System.Collections.Generic.List<DrateVio.Virtual.BLL.DrateVioVirtual2.DocumentoEletronicoRejeicaoEventArgs>();
+                using (var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.NFe.Retorno(lConexao, new DrateVio.Virtual.Services.DrateVioVirtual2.Configuracao(lConexao)))
+                {
+                    lRetorno.DocumentoRejeitado += (s, e) => lRejeicoes.Add(e);
+
+                    // 105: still being processed, nothing written.
+                    Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.Pendente, lRetorno.ConsultaRecibo(9271, 1, "SP", 1, lRetConsReci("<cStat>105</cStat><xMotivo>Lote em processamento</xMotivo>")).SituacaoProcessamento);
+                    Assert.Equal("2", Valor("select situacao::text" + lLote));
+
+                    // 104: each document by its protNFe; a duplicate points to the earlier delivery's receipt.
+                    var lProcessado = lRetorno.ConsultaRecibo(9271, 1, "SP", 1, lRetConsReci("<cStat>104</cStat><xMotivo>Lote processado</xMotivo>" +
+                        lProtocolo(lChaveA, 100, "Autorizado o uso da NF-e", "135000000000001") + lProtocolo(lChaveB, 204, "Duplicidade de NF-e [nRec:351000000000001]", "")));
+                    Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.ProcessadoComErro, lProcessado.SituacaoProcessamento);
+                    Assert.Equal(351000000000001, lProcessado.NumeroReciboEntregaOriginal);
+                    Assert.Equal("Documento|" + lChaveB + "|204", string.Join(";", lRejeicoes.ConvertAll(r => r.LocalRejeicao + "|" + r.ChaveAcesso + "|" + r.CodigoStatus)));
+                    Assert.Equal("1|3|100|135000000000001;2|4|204|", Valor("select string_agg(sequencia || '|' || situacao || '|' || codigostatusresposta || '|' || coalesce(numeroprotocolo::text, ''), ';' order by sequencia) " +
+                        "from documentoeletronicolote_documento where grupo = 9271"));
+                    Assert.Equal("3|104|351000000000001", Valor("select situacao || '|' || codigostatusresposta || '|' || numeroreciboentrega" + lLote));
+                }
+
+                // Any other status refuses the batch, unless the handler recovers it.
+                using (var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.NFe.Retorno(lConexao, new DrateVio.Virtual.Services.DrateVioVirtual2.Configuracao(lConexao)))
+                {
+                    lRetorno.DocumentoRejeitado += (s, e) => { e.CancelarUpdateSituacao = e.CodigoStatus == 106; e.SituacaoReprocessamento = DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.Pendente; e.MensagemReprocessamento = "consultado"; };
+                    Assert.Equal("consultado", lRetorno.ConsultaRecibo(9271, 1, "SP", 1, lRetConsReci("<cStat>106</cStat><xMotivo>Lote não localizado</xMotivo>")).Mensagem);
+                    Assert.Equal("3", Valor("select situacao::text" + lLote));
+                    Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.RejeitadoProcessamento, lRetorno.ConsultaRecibo(9271, 1, "SP", 1, lRetConsReci("<cStat>248</cStat><xMotivo>UF do Recibo diverge</xMotivo>")).SituacaoProcessamento);
+                    Assert.Equal("4|248", Valor("select situacao || '|' || codigostatusresposta" + lLote));
+                }
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
+        [Fact]
         public void DrateVioVirtual2_InutilizarDocumento_OCodigoDoTipoLevaAoServicoDoDocumento()
         {
             // The web method takes the stored code: 6 reaches the CT-e voiding, 12 the NF-e one (both look the key up); MDF-e (142) has none.
