@@ -12,12 +12,10 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
     /// </summary>
     public class Consulta : BLL.BaseBLL
     {
-        private string chaveAcessoWS;
-
+        /// <param name="pChaveAcessoWS">The caller's web service key, which the queries do not need.</param>
         public Consulta(PelvivioConnection pConexao, string pChaveAcessoWS)
             : base(pConexao)
         {
-            this.chaveAcessoWS = pChaveAcessoWS;
         }
 
         #region Métodos Públicos
