@@ -143,10 +143,6 @@ namespace DrateVio.Virtual.Services.WS.VALEPEDAGIO {
         System.Threading.Tasks.Task<ValoresPracas> obterValoresPracasAsync(CategoriaVeiculo categoria, TipoVeiculo tipoVeiculo, long sessao);
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public interface ValePedagioChannel : ValePedagio, System.ServiceModel.IClientChannel {
-    }
-    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace="ValePedagio")]
