@@ -1380,14 +1380,15 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         public ExcecaoType Excecao { get; set; }
     }
 
+    /// <summary>What the completed-event arguments of the Rodocred operations share: the operation's results.</summary>
     [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    public partial class AutenticarClienteCompletedEventArgs : AsyncCompletedEventArgs
+    public abstract class RodocredCompletedEventArgs : AsyncCompletedEventArgs
     {
         private readonly object[] results;
 
-        internal AutenticarClienteCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
+        internal RodocredCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
         {
             this.results = results;
         }
@@ -1402,576 +1403,157 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
         }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class CancelarViagemCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class AutenticarClienteCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal CancelarViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal AutenticarClienteCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class CertificadoViagemCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class CancelarViagemCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal CertificadoViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal CancelarViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarAbastecimentosCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class CertificadoViagemCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarAbastecimentosCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarAbastecimentosResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarAbastecimentosResponse)(this.results[0]));
-            }
-        }
+        internal CertificadoViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarBoletoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarAbastecimentosCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarAbastecimentosCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarBoletoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        public new ConsultarAbastecimentosResponse Result { get { return ((ConsultarAbastecimentosResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarCartaoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarBoletoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarCartaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarCartaoResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarCartaoResponse)(this.results[0]));
-            }
-        }
+        internal ConsultarBoletoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarCentroCustoEmpresaCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarCartaoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarCartaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarCentroCustoEmpresaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarCentroCustoEmpresaResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarCentroCustoEmpresaResponse)(this.results[0]));
-            }
-        }
+        public new ConsultarCartaoResponse Result { get { return ((ConsultarCartaoResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarClassificacaoCombustivelCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarCentroCustoEmpresaCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarCentroCustoEmpresaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarClassificacaoCombustivelCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarClassificacaoCombustivelResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarClassificacaoCombustivelResponse)(this.results[0]));
-            }
-        }
+        public new ConsultarCentroCustoEmpresaResponse Result { get { return ((ConsultarCentroCustoEmpresaResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarClausulasCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarClassificacaoCombustivelCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarClassificacaoCombustivelCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarClausulasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        public new ConsultarClassificacaoCombustivelResponse Result { get { return ((ConsultarClassificacaoCombustivelResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarConsumidorPessoaCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarClausulasCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarConsumidorPessoaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarConsumidorPessoaResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarConsumidorPessoaResponse)(this.results[0]));
-            }
-        }
+        internal ConsultarClausulasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarContestacaoAbastecimentoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarConsumidorPessoaCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarConsumidorPessoaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarContestacaoAbastecimentoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        public new ConsultarConsumidorPessoaResponse Result { get { return ((ConsultarConsumidorPessoaResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarContratoAgregadoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarContestacaoAbastecimentoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarContratoAgregadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarContestacaoAbastecimentoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarEquipamentoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarContratoAgregadoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarEquipamentoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarEquipamentoResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarEquipamentoResponse)(this.results[0]));
-            }
-        }
+        internal ConsultarContratoAgregadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarEstabelecimentosCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarEquipamentoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarEquipamentoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarEstabelecimentosCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        public new ConsultarEquipamentoResponse Result { get { return ((ConsultarEquipamentoResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarExtratoConsolidadoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarEstabelecimentosCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarExtratoConsolidadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarEstabelecimentosCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarExtratoDetalhadoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarExtratoConsolidadoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarExtratoDetalhadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarExtratoConsolidadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarLocalImpressaoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarExtratoDetalhadoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarLocalImpressaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarExtratoDetalhadoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarLocalidadesCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarLocalImpressaoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarLocalidadesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarLocalImpressaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarRegistroOperacaoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarLocalidadesCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarRegistroOperacaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarLocalidadesCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarRegrasAutorizacaoCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarRegistroOperacaoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarRegrasAutorizacaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public ConsultarRegrasAutorizacaoResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((ConsultarRegrasAutorizacaoResponse)(this.results[0]));
-            }
-        }
+        internal ConsultarRegistroOperacaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarRotasCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarRegrasAutorizacaoCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal ConsultarRegrasAutorizacaoCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal ConsultarRotasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        public new ConsultarRegrasAutorizacaoResponse Result { get { return ((ConsultarRegrasAutorizacaoResponse)(base.Result)); } }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarRotogramaCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarRotasCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarRotogramaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarRotasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarTarifasCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarRotogramaCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarTarifasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarRotogramaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarTransportadorAnttCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarTarifasCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarTransportadorAnttCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarTarifasCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class ConsultarViagensCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarTransportadorAnttCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal ConsultarViagensCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public object Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
-            }
-        }
+        internal ConsultarTransportadorAnttCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class DetalharRotaCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class ConsultarViagensCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
-
-        internal DetalharRotaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
-
-        public DetalharRotaResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((DetalharRotaResponse)(this.results[0]));
-            }
-        }
+        internal ConsultarViagensCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
     }
 
-    [GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public partial class DetalharViagemCompletedEventArgs : AsyncCompletedEventArgs
+    public partial class DetalharRotaCompletedEventArgs : RodocredCompletedEventArgs
     {
-        private readonly object[] results;
+        internal DetalharRotaCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 
-        internal DetalharViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState)
-        {
-            this.results = results;
-        }
+        public new DetalharRotaResponse Result { get { return ((DetalharRotaResponse)(base.Result)); } }
+    }
 
-        public DetalharViagemResponse Result
-        {
-            get
-            {
-                this.RaiseExceptionIfNecessary();
-                return ((DetalharViagemResponse)(this.results[0]));
-            }
-        }
+    public partial class DetalharViagemCompletedEventArgs : RodocredCompletedEventArgs
+    {
+        internal DetalharViagemCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+
+        public new DetalharViagemResponse Result { get { return ((DetalharViagemResponse)(base.Result)); } }
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
