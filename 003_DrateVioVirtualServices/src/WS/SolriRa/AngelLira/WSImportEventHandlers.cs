@@ -51,411 +51,141 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.AngelLira {
 
     public delegate void SolicitarCadastroVeiculoCompletedEventHandler(object sender, SolicitarCadastroVeiculoCompletedEventArgs e);
 
-    public partial class AdicionarVeiculoIntegracaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    // What the event arguments below share: the operation's results, read once any error is raised.
+    public abstract class WSImportCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
-        internal AdicionarVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal WSImportCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
         
-        public RetornoVeiculo[] Result {
+        protected object[] Resultados {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((RetornoVeiculo[])(this.results[0]));
+                return this.results;
             }
         }
     }
 
-    public partial class AgendarViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal AgendarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoViagem[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoViagem[])(this.results[0]));
-            }
-        }
+    public partial class AdicionarVeiculoIntegracaoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal AdicionarVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoVeiculo[] Result { get { return ((RetornoVeiculo[])(this.Resultados[0])); } }
     }
 
-    public partial class AtualizarRotaViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal AtualizarRotaViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoCadTrechoRota Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoCadTrechoRota)(this.results[0]));
-            }
-        }
+    public partial class AgendarViagemCompletedEventArgs : WSImportCompletedEventArgs {
+        internal AgendarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoViagem[] Result { get { return ((RetornoViagem[])(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarAlocacaoDeCustoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarAlocacaoDeCustoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoInclusao Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoInclusao)(this.results[0]));
-            }
-        }
+    public partial class AtualizarRotaViagemCompletedEventArgs : WSImportCompletedEventArgs {
+        internal AtualizarRotaViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoCadTrechoRota Result { get { return ((RetornoCadTrechoRota)(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoCliente[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoCliente[])(this.results[0]));
-            }
-        }
+    public partial class CadastrarAlocacaoDeCustoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarAlocacaoDeCustoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoInclusao Result { get { return ((RetornoInclusao)(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarConsumidorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarConsumidorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoCliente[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoCliente[])(this.results[0]));
-            }
-        }
+    public partial class CadastrarClienteCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoCliente[] Result { get { return ((RetornoCliente[])(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarMotoristaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoMotorista[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoMotorista[])(this.results[0]));
-            }
-        }
+    public partial class CadastrarConsumidorCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarConsumidorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoCliente[] Result { get { return ((RetornoCliente[])(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarProdutoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarProdutoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoCadProduto[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoCadProduto[])(this.results[0]));
-            }
-        }
+    public partial class CadastrarMotoristaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoMotorista[] Result { get { return ((RetornoMotorista[])(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarTipoOcorrenciaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarTipoOcorrenciaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoInclusao Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoInclusao)(this.results[0]));
-            }
-        }
+    public partial class CadastrarProdutoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarProdutoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoCadProduto[] Result { get { return ((RetornoCadProduto[])(this.Resultados[0])); } }
     }
 
-    public partial class CadastrarUnidadePagadoraCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CadastrarUnidadePagadoraCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoInclusao Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoInclusao)(this.results[0]));
-            }
-        }
+    public partial class CadastrarTipoOcorrenciaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarTipoOcorrenciaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoInclusao Result { get { return ((RetornoInclusao)(this.Resultados[0])); } }
     }
 
-    public partial class CancelarEntregaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CancelarEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoEntrega[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoEntrega[])(this.results[0]));
-            }
-        }
+    public partial class CadastrarUnidadePagadoraCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CadastrarUnidadePagadoraCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoInclusao Result { get { return ((RetornoInclusao)(this.Resultados[0])); } }
     }
 
-    public partial class CancelarViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CancelarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoViagem[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoViagem[])(this.results[0]));
-            }
-        }
+    public partial class CancelarEntregaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CancelarEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoEntrega[] Result { get { return ((RetornoEntrega[])(this.Resultados[0])); } }
     }
 
-    public partial class FinalizarViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FinalizarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoViagem Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoViagem)(this.results[0]));
-            }
-        }
+    public partial class CancelarViagemCompletedEventArgs : WSImportCompletedEventArgs {
+        internal CancelarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoViagem[] Result { get { return ((RetornoViagem[])(this.Resultados[0])); } }
     }
 
-    public partial class GetDispositivoAssociadoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetDispositivoAssociadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public UsuarioMobile[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((UsuarioMobile[])(this.results[0]));
-            }
-        }
+    public partial class FinalizarViagemCompletedEventArgs : WSImportCompletedEventArgs {
+        internal FinalizarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoViagem Result { get { return ((RetornoViagem)(this.Resultados[0])); } }
     }
 
-    public partial class GetFaixaTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetFaixaTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoItem[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoItem[])(this.results[0]));
-            }
-        }
+    public partial class GetDispositivoAssociadoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetDispositivoAssociadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public UsuarioMobile[] Result { get { return ((UsuarioMobile[])(this.Resultados[0])); } }
     }
 
-    public partial class GetProcedimentoEmbarqueCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetProcedimentoEmbarqueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoItem[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoItem[])(this.results[0]));
-            }
-        }
+    public partial class GetFaixaTemperaturaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetFaixaTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoItem[] Result { get { return ((RetornoItem[])(this.Resultados[0])); } }
     }
 
-    public partial class GetRotaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoRota[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoRota[])(this.results[0]));
-            }
-        }
+    public partial class GetProcedimentoEmbarqueCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetProcedimentoEmbarqueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoItem[] Result { get { return ((RetornoItem[])(this.Resultados[0])); } }
     }
 
-    public partial class GetRotasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetRotasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoRota[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoRota[])(this.results[0]));
-            }
-        }
+    public partial class GetRotaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoRota[] Result { get { return ((RetornoRota[])(this.Resultados[0])); } }
     }
 
-    public partial class GetVeiculoIntegracaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
+    public partial class GetRotasCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetRotasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoRota[] Result { get { return ((RetornoRota[])(this.Resultados[0])); } }
     }
 
-    public partial class IniciarViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal IniciarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoViagem Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoViagem)(this.results[0]));
-            }
-        }
+    public partial class GetVeiculoIntegracaoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal GetVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string[] Result { get { return ((string[])(this.Resultados[0])); } }
     }
 
-    public partial class ListaTCAFranquiaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListaTCAFranquiaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string[])(this.results[0]));
-            }
-        }
+    public partial class IniciarViagemCompletedEventArgs : WSImportCompletedEventArgs {
+        internal IniciarViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoViagem Result { get { return ((RetornoViagem)(this.Resultados[0])); } }
     }
 
-    public partial class RemoverVeiculoIntegracaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal RemoverVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoVeiculo[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoVeiculo[])(this.results[0]));
-            }
-        }
+    public partial class ListaTCAFranquiaCompletedEventArgs : WSImportCompletedEventArgs {
+        internal ListaTCAFranquiaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string[] Result { get { return ((string[])(this.Resultados[0])); } }
     }
 
-    public partial class SequenciarEntregasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SequenciarEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public WayPoint[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((WayPoint[])(this.results[0]));
-            }
-        }
+    public partial class RemoverVeiculoIntegracaoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal RemoverVeiculoIntegracaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoVeiculo[] Result { get { return ((RetornoVeiculo[])(this.Resultados[0])); } }
     }
 
-    public partial class SolicitarCadastroVeiculoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SolicitarCadastroVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RetornoCadVeiculo[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RetornoCadVeiculo[])(this.results[0]));
-            }
-        }
+    public partial class SequenciarEntregasCompletedEventArgs : WSImportCompletedEventArgs {
+        internal SequenciarEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public WayPoint[] Result { get { return ((WayPoint[])(this.Resultados[0])); } }
+    }
+
+    public partial class SolicitarCadastroVeiculoCompletedEventArgs : WSImportCompletedEventArgs {
+        internal SolicitarCadastroVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RetornoCadVeiculo[] Result { get { return ((RetornoCadVeiculo[])(this.Resultados[0])); } }
     }
 }

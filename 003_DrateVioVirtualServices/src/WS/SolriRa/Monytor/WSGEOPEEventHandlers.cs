@@ -77,632 +77,206 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.Monytor {
 
     public delegate void VerifyAccessCompletedEventHandler(object sender, VerifyAccessCompletedEventArgs e);
 
-    public partial class AVLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    // What the event arguments below share: the operation's results, read once any error is raised.
+    public abstract class WSGEOPECompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
-        internal AVLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal WSGEOPECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
         
-        public object[] Result {
+        protected object[] Resultados {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((object[])(this.results[0]));
+                return this.results;
             }
         }
     }
 
-    public partial class BaixaNFCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal BaixaNFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
-        }
+    public partial class AVLCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal AVLCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public object[] Result { get { return ((object[])(this.Resultados[0])); } }
     }
 
-    public partial class CancelaSMECompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CancelaSMECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class BaixaNFCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal BaixaNFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public int Result { get { return ((int)(this.Resultados[0])); } }
     }
 
-    public partial class CarsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CarsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class CancelaSMECompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal CancelaSMECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class DriversCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal DriversCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class CarsCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal CarsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class FindCarCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindCarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataTable Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataTable)(this.results[0]));
-            }
-        }
+    public partial class DriversCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal DriversCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class FindChecklstCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindChecklstCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class FindCarCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindCarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public System.Data.DataTable Result { get { return ((System.Data.DataTable)(this.Resultados[0])); } }
     }
 
-    public partial class FindCityCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindCityCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataTable Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataTable)(this.results[0]));
-            }
-        }
+    public partial class FindChecklstCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindChecklstCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class FindCityByUFCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindCityByUFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class FindCityCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindCityCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public System.Data.DataTable Result { get { return ((System.Data.DataTable)(this.Resultados[0])); } }
     }
 
-    public partial class FindClienteEntregaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindClienteEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataTable Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataTable)(this.results[0]));
-            }
-        }
+    public partial class FindCityByUFCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindCityByUFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class FindDriverCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindDriverCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public System.Data.DataTable Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((System.Data.DataTable)(this.results[0]));
-            }
-        }
+    public partial class FindClienteEntregaCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindClienteEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public System.Data.DataTable Result { get { return ((System.Data.DataTable)(this.Resultados[0])); } }
     }
 
-    public partial class FindShipperCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindShipperCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class FindDriverCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindDriverCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public System.Data.DataTable Result { get { return ((System.Data.DataTable)(this.Resultados[0])); } }
     }
 
-    public partial class FindShipperByCNPJCPFCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal FindShipperByCNPJCPFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class FindShipperCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindShipperCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class GetKmRodadoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetKmRodadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class FindShipperByCNPJCPFCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal FindShipperByCNPJCPFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class GetStatusSMCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal GetStatusSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class GetKmRodadoCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal GetKmRodadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class Get_SMsByEmpresaIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal Get_SMsByEmpresaIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class GetStatusSMCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal GetStatusSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class LastPositionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal LastPositionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class Get_SMsByEmpresaIDCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal Get_SMsByEmpresaIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class ListWorkCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ListWorkCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public object[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((object[])(this.results[0]));
-            }
-        }
+    public partial class LastPositionCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal LastPositionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class OpenEntregas_APPCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenEntregas_APPCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class ListWorkCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal ListWorkCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public object[] Result { get { return ((object[])(this.Resultados[0])); } }
     }
 
-    public partial class OpenSMCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenEntregas_APPCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenEntregas_APPCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_ApoloCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_ApoloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSMCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_CNPJDiferentesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_CNPJDiferentesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_ApoloCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_ApoloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_CNPJDiferentesPGRbyCNPJEmbarcadorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_CNPJDiferentesPGRbyCNPJEmbarcadorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_CNPJDiferentesCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_CNPJDiferentesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_CNPJEnderecosDiferentesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_CNPJEnderecosDiferentesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_CNPJDiferentesPGRbyCNPJEmbarcadorCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_CNPJDiferentesPGRbyCNPJEmbarcadorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_NFCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_NFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_CNPJEnderecosDiferentesCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_CNPJEnderecosDiferentesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_NFRIGONOSSOCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_NFRIGONOSSOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_NFCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_NFCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_NT_APPEntregasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_NT_APPEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_NFRIGONOSSOCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_NFRIGONOSSOCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class OpenSM_QualityCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal OpenSM_QualityCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public long Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((long)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_NT_APPEntregasCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_NT_APPEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class PedidosByClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal PedidosByClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class OpenSM_QualityCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal OpenSM_QualityCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public long Result { get { return ((long)(this.Resultados[0])); } }
     }
 
-    public partial class PositionIntervalsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal PositionIntervalsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public object[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((object[])(this.results[0]));
-            }
-        }
+    public partial class PedidosByClienteCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal PedidosByClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class ReturnsShippingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ReturnsShippingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class PositionIntervalsCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal PositionIntervalsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public object[] Result { get { return ((object[])(this.Resultados[0])); } }
     }
 
-    public partial class SaveCarCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SaveCarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
-        }
+    public partial class ReturnsShippingCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal ReturnsShippingCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class SavePeopleCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SavePeopleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
-        }
+    public partial class SaveCarCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal SaveCarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public int Result { get { return ((int)(this.Resultados[0])); } }
     }
 
-    public partial class ShowDateTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ShowDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class SavePeopleCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal SavePeopleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public int Result { get { return ((int)(this.Resultados[0])); } }
     }
 
-    public partial class TravelExistCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal TravelExistCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
+    public partial class ShowDateTimeCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal ShowDateTimeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class TypeCarsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal TypeCarsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public object[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((object[])(this.results[0]));
-            }
-        }
+    public partial class TravelExistCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal TravelExistCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public bool Result { get { return ((bool)(this.Resultados[0])); } }
     }
 
-    public partial class VerifyAccessCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal VerifyAccessCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
+    public partial class TypeCarsCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal TypeCarsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public object[] Result { get { return ((object[])(this.Resultados[0])); } }
+    }
+
+    public partial class VerifyAccessCompletedEventArgs : WSGEOPECompletedEventArgs {
+        internal VerifyAccessCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public bool Result { get { return ((bool)(this.Resultados[0])); } }
     }
 }

@@ -589,2026 +589,616 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.OpenTech {
 
     public delegate void sgrVerificaViagemVeiculoCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 
-    public partial class SgrAdicionarContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    // What the event arguments below share: the operation's results, read once any error is raised.
+    public abstract class sgrOpentechCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
-        internal SgrAdicionarContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal sgrOpentechCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
         
-        public sgrData Result {
+        protected object[] Resultados {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
+                return this.results;
             }
         }
     }
 
-    public partial class SgrAdicionarLacresContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrAdicionarLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrDesvincularContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrDesvincularContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrEditarContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrEditarContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrEditarVinculoContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrEditarVinculoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrEmitirAeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrEmitirAeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrLocalizaLacresContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrLocalizaLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrRemoverLacresContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrRemoverLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
-    }
-
-    public partial class SgrRetornaContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrRetornaContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrAdicionarContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrAdicionarContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class SgrRetornaNovoContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrRetornaNovoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrAdicionarLacresContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrAdicionarLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class SgrRetornaTipoContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrRetornaTipoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrDesvincularContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrDesvincularContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class SgrVincularContainerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal SgrVincularContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrEditarContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrEditarContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarIscaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarIscaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrEditarVinculoContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrEditarVinculoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarMotivoCancelaPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrEmitirAeCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrEmitirAeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrLocalizaLacresContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrLocalizaLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarPessoaFisicaRapidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarPessoaFisicaRapidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrRemoverLacresContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrRemoverLacresContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarPessoaFisicaRapidoV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarPessoaFisicaRapidoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrRetornaContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrRetornaContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarPessoaFisicaRapidoV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarPessoaFisicaRapidoV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrRetornaNovoContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrRetornaNovoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarProdutoPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrRetornaTipoContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrRetornaTipoContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarProgramacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class SgrVincularContainerCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal SgrVincularContainerCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarIscaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarIscaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarMotivoCancelaPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarPessoaFisicaRapidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarPessoaFisicaRapidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompV4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarPessoaFisicaRapidoV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarPessoaFisicaRapidoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAdicionarVeiculoRapidoCompV5CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAdicionarVeiculoRapidoCompV5CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarPessoaFisicaRapidoV3CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarPessoaFisicaRapidoV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAlterarControleTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAlterarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarProdutoPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAtualizaFotoVeicCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAtualizaFotoVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarProgramacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAtualizaRotaViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAtualizaRotaViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAtualizarDocumentoAECompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAtualizarDocumentoAECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAtualizarOperacaoVeiculoMotoristaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAtualizarOperacaoVeiculoMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrAtualizarUnidadeRespVeiculoMotoristaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrAtualizarUnidadeRespVeiculoMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompV3CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCancelaAgendaProgramacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCancelaAgendaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompV4CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCancelaProgramacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCancelaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAdicionarVeiculoRapidoCompV5CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAdicionarVeiculoRapidoCompV5CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCancelarDocumentoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCancelarDocumentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAlterarControleTemperaturaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAlterarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCancelarPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCancelarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAtualizaFotoVeicCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAtualizaFotoVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCheckListAnexarDocsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCheckListAnexarDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAtualizaRotaViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAtualizaRotaViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCheckListListarDocsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCheckListListarDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAtualizarDocumentoAECompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAtualizarDocumentoAECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrChecklistDownloadDocsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrChecklistDownloadDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAtualizarOperacaoVeiculoMotoristaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAtualizarOperacaoVeiculoMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCriarAECompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCriarAECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrAtualizarUnidadeRespVeiculoMotoristaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrAtualizarUnidadeRespVeiculoMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrCriarAEv2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrCriarAEv2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCancelaAgendaProgramacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCancelaAgendaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrEditarMotivoCancelaPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrEditarMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCancelaProgramacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCancelaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrEditarPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrEditarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCancelarDocumentoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCancelarDocumentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrEditarProdutoPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrEditarProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCancelarPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCancelarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrFinalizarControleTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrFinalizarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCheckListAnexarDocsCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCheckListAnexarDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEWeltaraCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEWeltaraCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrRetornoWsQuavito Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrRetornoWsQuavito)(this.results[0]));
-            }
-        }
+    public partial class sgrCheckListListarDocsCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCheckListListarDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrChecklistDownloadDocsCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrChecklistDownloadDocsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCriarAECompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCriarAECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrCriarAEv2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrCriarAEv2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv4SCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv4SCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrEditarMotivoCancelaPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrEditarMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrEditarPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrEditarPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrEditarProdutoPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrEditarProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv5CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv5CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrFinalizarControleTemperaturaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrFinalizarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv6CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv6CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEWeltaraCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEWeltaraCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrRetornoWsQuavito Result { get { return ((sgrRetornoWsQuavito)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv7CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv7CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv8CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv8CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv3CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarAEv9CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarAEv9CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv4CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarHashClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarHashClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv4SCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv4SCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarPessoaFisicaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarPessoaFisicaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv5CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv5CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarPessoaFisicaV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarPessoaFisicaV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv6CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv6CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarPessoaFisicaV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarPessoaFisicaV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv7CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv7CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarPessoaFisicaV4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarPessoaFisicaV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv8CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv8CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarRotaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarAEv9CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarAEv9CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarHashClienteCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarHashClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public string Result { get { return ((string)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarPessoaFisicaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarPessoaFisicaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarPessoaFisicaV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarPessoaFisicaV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarPessoaFisicaV3CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarPessoaFisicaV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV6CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV6CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarPessoaFisicaV4CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarPessoaFisicaV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV7CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV7CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarRotaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrGerarVeiculoV8CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrGerarVeiculoV8CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrIniciarControleTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrIniciarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaAtualizacoesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaAtualizacoesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoV3CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaDireitosAcessoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaDireitosAcessoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoV4CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaDominiosCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaDominiosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoV6CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV6CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaModelosGeralCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaModelosGeralCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrGerarVeiculoV7CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV7CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrGerarVeiculoV8CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrGerarVeiculoV8CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrIniciarControleTemperaturaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrIniciarControleTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaMotivoCancelaPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaAtualizacoesCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaAtualizacoesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaPontosApoioClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaPontosApoioClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaDireitosAcessoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaDireitosAcessoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaProdutoPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaDominiosCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaDominiosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaTipoDocumentoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaTipoDocumentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaModelosGeralCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaModelosGeralCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaTipoNConfCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaTipoNConfCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaMotivoCancelaPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaMotivoCancelaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaTipoServicoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaTipoServicoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaPontosApoioClienteCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaPontosApoioClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaUnidadeMedidaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaUnidadeMedidaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaProdutoPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrListaVeicViagAtrasoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrListaVeicViagAtrasoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaTipoDocumentoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaTipoDocumentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaEntregaAlertasTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaEntregaAlertasTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaTipoNConfCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaTipoNConfCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaEntregaDistanciaPercorridaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaEntregaDistanciaPercorridaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaTipoServicoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaTipoServicoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaEntregaHistoricoTemperaturasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaEntregaHistoricoTemperaturasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaUnidadeMedidaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaUnidadeMedidaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaEntregaListaEntregasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaEntregaListaEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrListaVeicViagAtrasoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrListaVeicViagAtrasoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaEntregaTemperaturasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaEntregaTemperaturasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaEntregaAlertasTemperaturaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaEntregaAlertasTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelColetaseEntregasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelColetaseEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaEntregaDistanciaPercorridaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaEntregaDistanciaPercorridaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelDesempenhoViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelDesempenhoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaEntregaHistoricoTemperaturasCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaEntregaHistoricoTemperaturasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelHistViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelHistViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaEntregaListaEntregasCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaEntregaListaEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelInstRastreamentoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelInstRastreamentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaEntregaTemperaturasCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaEntregaTemperaturasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelNaoConformidadesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelNaoConformidadesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelColetaseEntregasCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelColetaseEntregasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelNaoConformidadesPorViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelNaoConformidadesPorViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelDesempenhoViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelDesempenhoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelPFClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelPFClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelHistViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelHistViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelPosVeicCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelPosVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelInstRastreamentoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelInstRastreamentoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelPosicaoVeiculoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelPosicaoVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelNaoConformidadesCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelNaoConformidadesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelPosicaoVeiculoV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelPosicaoVeiculoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelNaoConformidadesPorViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelNaoConformidadesPorViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrRelPFClienteCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelPFClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrRelPosVeicCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelPosVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelProgramacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelPosicaoVeiculoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelPosicaoVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelRelacaoAutorizacaoEmbarqueCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelRelacaoAutorizacaoEmbarqueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelPosicaoVeiculoV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelPosicaoVeiculoV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelRelacaoAutorizacaoEmbarqueOrdenacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelRelacaoAutorizacaoEmbarqueOrdenacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelProgramacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelRelacaoAutorizacaoEmbarqueV2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelRelacaoAutorizacaoEmbarqueV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelRelacaoAutorizacaoEmbarqueCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelRelacaoAutorizacaoEmbarqueCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelRotaClienteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelRotaClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelRelacaoAutorizacaoEmbarqueOrdenacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelRelacaoAutorizacaoEmbarqueOrdenacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelRotasCliCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelRotasCliCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelRelacaoAutorizacaoEmbarqueV2CompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelRelacaoAutorizacaoEmbarqueV2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRelSugestoesReclamacoesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRelSugestoesReclamacoesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelRotaClienteCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelRotaClienteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRemoverProdutoPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRemoverProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelRotasCliCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelRotasCliCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaPedidoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRelSugestoesReclamacoesCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRelSugestoesReclamacoesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaPontosRotaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaPontosRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRemoverProdutoPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRemoverProdutoPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaPosEntregaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaPosEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaPedidoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaPedidoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaProgramacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaPontosRotaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaPontosRotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaRotasModeloCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaRotasModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaPosEntregaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaPosEntregaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaTrocaVeicCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaTrocaVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaProgramacaoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaProgramacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrRetornaUltimaPosicaoVeiculoViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrRetornaUltimaPosicaoVeiculoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaRotasModeloCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaRotasModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrSalvaRotaModeloCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrSalvaRotaModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaTrocaVeicCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaTrocaVeicCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrSituacaoViagemCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrSituacaoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrRetornaUltimaPosicaoVeiculoViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrRetornaUltimaPosicaoVeiculoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrSuspMotDownloadDocumentoEnviadoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrSuspMotDownloadDocumentoEnviadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrSalvaRotaModeloCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrSalvaRotaModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrSuspMotListarDocumentosEnviadosCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrSuspMotListarDocumentosEnviadosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrSituacaoViagemCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrSituacaoViagemCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrSuspMotSolicitarLiberacaoEIncluirDocCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrSuspMotSolicitarLiberacaoEIncluirDocCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrSuspMotDownloadDocumentoEnviadoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrSuspMotDownloadDocumentoEnviadoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrTrocarNotaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrTrocarNotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrSuspMotListarDocumentosEnviadosCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrSuspMotListarDocumentosEnviadosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrValidaAcessoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrValidaAcessoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrSuspMotSolicitarLiberacaoEIncluirDocCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrSuspMotSolicitarLiberacaoEIncluirDocCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 
-    public partial class sgrVerificaVeiculosTesteTemperaturaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sgrVerificaVeiculosTesteTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sgrData Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sgrData)(this.results[0]));
-            }
-        }
+    public partial class sgrTrocarNotaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrTrocarNotaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrValidaAcessoCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrValidaAcessoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
+    }
+
+    public partial class sgrVerificaVeiculosTesteTemperaturaCompletedEventArgs : sgrOpentechCompletedEventArgs {
+        internal sgrVerificaVeiculosTesteTemperaturaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sgrData Result { get { return ((sgrData)(this.Resultados[0])); } }
     }
 }

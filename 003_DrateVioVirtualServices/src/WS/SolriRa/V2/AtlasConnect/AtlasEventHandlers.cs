@@ -51,411 +51,141 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect {
 
     public delegate void sendVeiculoCompletedEventHandler(object sender, sendVeiculoCompletedEventArgs e);
 
-    public partial class cancelaSmCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    // What the event arguments below share: the operation's results, read once any error is raised.
+    public abstract class AtlasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
         private object[] results;
         
-        internal cancelaSmCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+        internal AtlasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
             this.results = results;
         }
         
-        public cancelaSmResponse Result {
+        protected object[] Resultados {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((cancelaSmResponse)(this.results[0]));
+                return this.results;
             }
         }
     }
 
-    public partial class getAlvoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getAlvoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public AlvosResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((AlvosResponse)(this.results[0]));
-            }
-        }
+    public partial class cancelaSmCompletedEventArgs : AtlasCompletedEventArgs {
+        internal cancelaSmCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public cancelaSmResponse Result { get { return ((cancelaSmResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getCidadeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getCidadeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public CidadesResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CidadesResponse)(this.results[0]));
-            }
-        }
+    public partial class getAlvoCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getAlvoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public AlvosResponse Result { get { return ((AlvosResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getEmbarcadorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getEmbarcadorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public EmbarcadorResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((EmbarcadorResponse)(this.results[0]));
-            }
-        }
+    public partial class getCidadeCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getCidadeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public CidadesResponse Result { get { return ((CidadesResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getEmpresaConsultaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getEmpresaConsultaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public EmpresaConsultaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((EmpresaConsultaResponse)(this.results[0]));
-            }
-        }
+    public partial class getEmbarcadorCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getEmbarcadorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public EmbarcadorResponse Result { get { return ((EmbarcadorResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getKMCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getKMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public getKMResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((getKMResponse)(this.results[0]));
-            }
-        }
+    public partial class getEmpresaConsultaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getEmpresaConsultaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public EmpresaConsultaResponse Result { get { return ((EmpresaConsultaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getLogradouroCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getLogradouroCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public LogradourosResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((LogradourosResponse)(this.results[0]));
-            }
-        }
+    public partial class getKMCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getKMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public getKMResponse Result { get { return ((getKMResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getMercadoriaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getMercadoriaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public MercadoriaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((MercadoriaResponse)(this.results[0]));
-            }
-        }
+    public partial class getLogradouroCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getLogradouroCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public LogradourosResponse Result { get { return ((LogradourosResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getMoedaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getMoedaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public MoedaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((MoedaResponse)(this.results[0]));
-            }
-        }
+    public partial class getMercadoriaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getMercadoriaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public MercadoriaResponse Result { get { return ((MercadoriaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getMotoristaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public MotoristaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((MotoristaResponse)(this.results[0]));
-            }
-        }
+    public partial class getMoedaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getMoedaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public MoedaResponse Result { get { return ((MoedaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getOperacaoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getOperacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public OperacaoResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((OperacaoResponse)(this.results[0]));
-            }
-        }
+    public partial class getMotoristaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public MotoristaResponse Result { get { return ((MotoristaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getPgrCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getPgrCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public PgrResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((PgrResponse)(this.results[0]));
-            }
-        }
+    public partial class getOperacaoCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getOperacaoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public OperacaoResponse Result { get { return ((OperacaoResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getRotasCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getRotasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public RotasResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((RotasResponse)(this.results[0]));
-            }
-        }
+    public partial class getPgrCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getPgrCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public PgrResponse Result { get { return ((PgrResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getSMCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public getSMResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((getSMResponse)(this.results[0]));
-            }
-        }
+    public partial class getRotasCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getRotasCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public RotasResponse Result { get { return ((RotasResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VeiculoResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VeiculoResponse)(this.results[0]));
-            }
-        }
+    public partial class getSMCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getSMCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public getSMResponse Result { get { return ((getSMResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoCarroceriaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoCarroceriaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VinculoContratResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VinculoContratResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VeiculoResponse Result { get { return ((VeiculoResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoCorCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoCorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VeiculoCorResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VeiculoCorResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoCarroceriaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoCarroceriaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VinculoContratResponse Result { get { return ((VinculoContratResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoMarcaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoMarcaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VeiculoMarcaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VeiculoMarcaResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoCorCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoCorCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VeiculoCorResponse Result { get { return ((VeiculoCorResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoModeloCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VeiculoModeloResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VeiculoModeloResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoMarcaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoMarcaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VeiculoMarcaResponse Result { get { return ((VeiculoMarcaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVeiculoTipoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVeiculoTipoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VeiculoTipoResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VeiculoTipoResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoModeloCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoModeloCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VeiculoModeloResponse Result { get { return ((VeiculoModeloResponse)(this.Resultados[0])); } }
     }
 
-    public partial class getVinculoContratCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal getVinculoContratCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public VinculoContratResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VinculoContratResponse)(this.results[0]));
-            }
-        }
+    public partial class getVeiculoTipoCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVeiculoTipoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VeiculoTipoResponse Result { get { return ((VeiculoTipoResponse)(this.Resultados[0])); } }
     }
 
-    public partial class sendMotoristaCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sendMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public sendMotoristaResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((sendMotoristaResponse)(this.results[0]));
-            }
-        }
+    public partial class getVinculoContratCompletedEventArgs : AtlasCompletedEventArgs {
+        internal getVinculoContratCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public VinculoContratResponse Result { get { return ((VinculoContratResponse)(this.Resultados[0])); } }
     }
 
-    public partial class sendSmCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sendSmCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public SendSmResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SendSmResponse)(this.results[0]));
-            }
-        }
+    public partial class sendMotoristaCompletedEventArgs : AtlasCompletedEventArgs {
+        internal sendMotoristaCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public sendMotoristaResponse Result { get { return ((sendMotoristaResponse)(this.Resultados[0])); } }
     }
 
-    public partial class sendVeiculoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal sendVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public SendVeiculoResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SendVeiculoResponse)(this.results[0]));
-            }
-        }
+    public partial class sendSmCompletedEventArgs : AtlasCompletedEventArgs {
+        internal sendSmCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public SendSmResponse Result { get { return ((SendSmResponse)(this.Resultados[0])); } }
+    }
+
+    public partial class sendVeiculoCompletedEventArgs : AtlasCompletedEventArgs {
+        internal sendVeiculoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+        public SendVeiculoResponse Result { get { return ((SendVeiculoResponse)(this.Resultados[0])); } }
     }
 }
