@@ -73,7 +73,7 @@ namespace DrateVio.Tests
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, unidadedocumento, " +
                          "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9108, 1, 'MT', 35, 2, 1, 1, 1, 0, 1, 21), (9108, 1, 'MT', 35, 3, 1, 1, 1, 0, 1, 22)");
             Programa.Sql("insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, ufcoleta, paiscoleta, valoricmsoutrauf) values " +
-                         "(9108, 1, 1, 1, 0, 1, 21, 5, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 5, 'ZZ', 'BRA', 12.5)");
+                         "(9108, 1, 1, 1, 0, 1, 21, 6, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 6, 'ZZ', 'BRA', 12.5)");
             try
             {
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
@@ -127,6 +127,18 @@ namespace DrateVio.Tests
             {
                 Programa.Sql(lLimpa);
             }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] { "CancelamentoDocumentoEletronico", "ConsultarDocumentoEletronico", "ConsultarDocumentoEletronicoTerceiro", "ConsultarNFeDestinatario",
+                                 "ConsultarStatusServico", "ConsultarStatusServicoVirtualContigencia", "DownloadNFeDestinatario", "DownloadNFeDestinatarioSeq",
+                                 "DownloadNFeDistribuicaoDFe", "EnviarEventoCCe", "EnviarLoteDocumentoEletronicoLote", "EnviarLoteDocumentoEletronicoLoteCodigoFilial",
+                                 "ExportXml", "ExportXmlCancelamento", "ExportXmlDynamic", "GerarQRCodeDocumentoEletronicoLote", "InutilizarDocumento", "InutilizarFaixa",
+                                 "InutilizarLote", "RetornoRecepcaoDocumentoEletronicoLote", "SincronizarDocumentoEletronico", "SincronizarDocumentoEletronicoPKDoc",
+                                 "SincronizarEventos", "Versao" },
+                         programa.Operacoes("DrateVioVirtual2"));
         }
 
         #region DrateVioVirtual2 (grupo 9860)
@@ -208,9 +220,9 @@ namespace DrateVio.Tests
             Programa.Sql(LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860");
             Programa.Sql("insert into empresa_configuracao (grupo, empresa, prazocteaguardandoprocessarchaveacesso) values (9860, 1, '2'); " +
                          "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, dtenvio) values " +
-                         "(9860, 1, 'SP', 5, 1, 2, localtimestamp), (9860, 1, 'SP', 5, 2, 2, localtimestamp), (9860, 1, 'SP', 5, 3, 2, localtimestamp - interval '3 hours'); " +
+                         "(9860, 1, 'SP', 6, 1, 2, localtimestamp), (9860, 1, 'SP', 6, 2, 2, localtimestamp), (9860, 1, 'SP', 6, 3, 2, localtimestamp - interval '3 hours'); " +
                          "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao) values " +
-                         "(9860, 1, 'SP', 5, 1, 1, '" + lChave1 + "', 9), (9860, 1, 'SP', 5, 1, 2, '" + lChave2 + "', 9), (9860, 1, 'SP', 5, 2, 1, '" + lChave1 + "', 9)");
+                         "(9860, 1, 'SP', 6, 1, 1, '" + lChave1 + "', 9), (9860, 1, 'SP', 6, 1, 2, '" + lChave2 + "', 9), (9860, 1, 'SP', 6, 2, 1, '" + lChave1 + "', 9)");
             try
             {
                 var lRejeicoes = new System.Collections.Generic.List<string>();
@@ -244,6 +256,101 @@ namespace DrateVio.Tests
             }
         }
 
+        [Fact]
+        public void DrateVioVirtual2_MDe_ConsultaGravaAsNFeDestinadasEContinuaDoUltimoNSU()
+        {
+            const string lLimpa = "delete from filial where grupo = 9860; delete from filial_parametro where grupo = 9860; delete from manifestacaodestinatario where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into filial (grupo, empresa, codigo, cnpj, uf) values (9860, 1, 1, '00000000000191', 'SP'), (9860, 1, 2, '00000000000272', 'SP'); " +
+                         "insert into filial_parametro (grupo, empresa, filial, parametro, emitirmanifestacaodestinatario) values (9860, 1, 1, 29, 2)");
+            try
+            {
+                var lConexao = ConexaoDV2();
+                string lXml;
+                Assert.Empty(DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.ArquivoXML.ConsultaMDe(lConexao, out lXml, 9860, 1, 1, "1.01", "0").ChildLog);
+                XNamespace lNfe = "http://www.portalfiscal.inf.br/nfe";
+                Assert.Equal("2|00000000000191|0", string.Join("|", XDocument.Parse(lXml).Root.Elements().Where(e => new[] { "tpAmb", "CNPJ", "ultNSU" }.Contains(e.Name.LocalName)).Select(e => e.Value)));
+                Assert.Single(DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.ArquivoXML.ConsultaMDe(lConexao, out lXml, 9860, 1, 2, "1.01", "0").ChildLog);
+
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.MDe.Retorno(lConexao);
+                var lConsulta = lRetorno.ProcessarRetconsNFeDest(9860, 1, 1, 1, Xml("<retConsNFeDest xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>138</cStat><xMotivo>Documento localizado</xMotivo>" +
+                    "<indCont>1</indCont><ultNSU>15</ultNSU><ret><resNFe NSU='14'><chNFe>" + ChaveNFe + "</chNFe><CNPJ>11111111000191</CNPJ><xNome>Emitente</xNome><dEmi>2020-01-02</dEmi>" +
+                    "<tpNF>1</tpNF><vNF>150.25</vNF><cSitNFe>1</cSitNFe><cSitConf>0</cSitConf></resNFe></ret><ret><resCanc NSU='15'><chNFe>" + ChaveNFe + "</chNFe><cSitNFe>3</cSitNFe></resCanc></ret></retConsNFeDest>"), "1.01");
+                Assert.True(lConsulta.Sucesso);
+                Assert.True(lRetorno.indicadorContinuacao);
+                Assert.Equal("15", lRetorno.ultNSU);
+                Assert.Equal("15 11111111000191 150.25 3 0", Valor("select nsu || ' ' || cnpjcpfemitente || ' ' || valornf || ' ' || situacaonfe || ' ' || situacaomanifestacao from manifestacaodestinatario where grupo = 9860"));
+                Assert.Equal("15", new DrateVio.Virtual.BLL.ManifestacaoDestinatario(lConexao).MaximoNSU(9860, 1, 1));
+
+                Assert.False(lRetorno.ProcessarRetconsNFeDest(9860, 1, 1, 1, Xml("<retConsNFeDest><cStat>656</cStat><xMotivo>Consumo indevido</xMotivo><indCont>1</indCont></retConsNFeDest>"), "1.01").Sucesso);
+                Assert.False(lRetorno.indicadorContinuacao);
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CTe_ConsultaSituacaoAutorizaODocumentoECriaOsEventosQueFaltam()
+        {
+            const string lChave = "35200100000000000191570010000000011000000011";
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "', 11, 1, 1, 0, 1, 1), " +
+                         "(9860, 1, 'SP', 6, 2, 1, '" + lChave + "', 9, 1, 1, 0, 1, 1); " +
+                         "insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento, numerolote) values (986011, 'ID110110" + lChave + "01', 9860, 1, 3)");
+            try
+            {
+                string lEvento = "<procEventoCTe><eventoCTe><infEvento Id='ID{0}" + lChave + "0{1}'><cOrgao>35</cOrgao><tpAmb>2</tpAmb><tpEvento>{0}</tpEvento><nSeqEvento>{1}</nSeqEvento></infEvento></eventoCTe>" +
+                                 "<retEventoCTe><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><nProt>13520000000000{1}</nProt></infEvento></retEventoCTe></procEventoCTe>";
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                var lSituacao = lRetorno.ConsultaSituacao(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitCTe xmlns='http://www.portalfiscal.inf.br/cte'><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo>" +
+                    string.Format(lEvento, "110110", 1) + string.Format(lEvento, "110111", 2) + "</retConsSitCTe>"));
+                Assert.Equal("True 100 - Autorizado o uso do CT-e", lSituacao.Sucesso + " " + lSituacao.DescricaoRetorno);
+                Assert.Equal("1 11,2 2", Valor("select string_agg(numerolote || ' ' || situacao, ',' order by numerolote) from documentoeletronicolote_documento where grupo = 9860"));
+                Assert.Equal("ID110110" + lChave + "01 3 135200000000001,ID110111" + lChave + "02 3 135200000000002", Valor("select string_agg(idevento || ' ' || situacaoevento || ' ' || numeroprotocolo, ',' order by idevento) " +
+                    "from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
+
+        private static string Gzip(string pTexto)
+        {
+            using (var lSaida = new System.IO.MemoryStream())
+            {
+                using (var lGzip = new System.IO.Compression.GZipStream(lSaida, System.IO.Compression.CompressionMode.Compress))
+                {
+                    byte[] lBytes = System.Text.Encoding.UTF8.GetBytes(pTexto);
+                    lGzip.Write(lBytes, 0, lBytes.Length);
+                }
+                return System.Convert.ToBase64String(lSaida.ToArray());
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_DFe_DownloadGravaSoANFeCompleta()
+        {
+            Programa.Sql("delete from xmldocumentoeletronico where grupo = 9860");
+            try
+            {
+                string lProc = "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe Id=\"NFe" + ChaveNFe + "\"/></NFe></nfeProc>";
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.DFe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                var lBaixado = lRetorno.DownloadNFe(9860, 1, 1, Xml("<retDistDFeInt xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>138</cStat><xMotivo>Documento localizado</xMotivo><loteDistDFeInt>" +
+                    "<docZip NSU='1' schema='resNFe_v1.01.xsd'>" + Gzip("<resNFe/>") + "</docZip><docZip NSU='2' schema='procNFe_v4.00.xsd'>" + Gzip(lProc) + "</docZip></loteDistDFeInt></retDistDFeInt>"));
+                Assert.True(lBaixado.Sucesso);
+                Assert.Equal(ChaveNFe + " 3 NSU2.xml", Valor("select string_agg(chaveacesso || ' ' || origem || ' ' || nomearquivo, ',') from xmldocumentoeletronico where grupo = 9860"));
+                Assert.False(lRetorno.DownloadNFe(9860, 1, 1, Xml("<retDistDFeInt><cStat>137</cStat><xMotivo>Nenhum documento localizado</xMotivo></retDistDFeInt>")).Sucesso);
+            }
+            finally
+            {
+                Programa.Sql("delete from xmldocumentoeletronico where grupo = 9860");
+            }
+        }
+
         private static System.Xml.XmlDocument Xml(string pXml)
         {
             var lXml = new System.Xml.XmlDocument();
@@ -257,10 +364,10 @@ namespace DrateVio.Tests
             const string lChave = "35200100000000000191570010000000011000000011";
             const string lCTe = "<CTe xmlns=\"http://www.portalfiscal.inf.br/cte\"><infCte Id=\"CTe" + lChave + "\" versao=\"3.00\"/></CTe>";
             Programa.Sql(LimpaDV2);
-            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 5, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 5, 2, 1, '" + lChave + "'); " +
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 6, 2, 1, '" + lChave + "'); " +
                          "insert into xmldocumentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, xmlenvio, xmlretornoprocessamento, dtinc) values " +
-                         "(9860, 1, 'SP', 5, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
-                         "(9860, 1, 'SP', 5, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
+                         "(9860, 1, 'SP', 6, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
+                         "(9860, 1, 'SP', 6, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
             try
             {
                 using (var lArquivo = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.ArquivoXml(ConexaoDV2()))
@@ -276,6 +383,22 @@ namespace DrateVio.Tests
             {
                 Programa.Sql(LimpaDV2);
             }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_InutilizarDocumento_OCodigoDoTipoLevaAoServicoDoDocumento()
+        {
+            // The web method takes the stored code: 6 reaches the CT-e voiding, 12 the NF-e one (both look the key up); MDF-e (142) has none.
+            const string lCTe = "35200100000000000191570010000098601000000011", lNFe = "35200100000000000191550010000098601000000011";
+            Assert.Equal("Documento de chave de acesso " + lCTe + " não localizado.", Inutilizar(6, lCTe));
+            Assert.Equal("Documento de chave de acesso " + lNFe + " não localizado.", Inutilizar(12, lNFe));
+            Assert.StartsWith("Tipo de documento ", Inutilizar(142, lCTe));
+        }
+
+        private string Inutilizar(int pTipoDocumento, string pChave)
+        {
+            XDocument lRetorno = programa.Get("DrateVioVirtual2.asmx/InutilizarDocumento?pChaveAcessoWS=x&pTipoDocumento=" + pTipoDocumento + "&pChaveAcesso=" + pChave + "&pJustificativa=teste");
+            return lRetorno.Descendants().Single(e => e.Name.LocalName == "DescricaoRetorno").Value;
         }
         #endregion
 

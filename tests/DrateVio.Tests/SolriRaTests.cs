@@ -46,7 +46,7 @@ namespace DrateVio.Tests
         {
             Programa.Sql(Limpar);
             Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
-                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem) values (909102, 5, 9091, 1, 1, 1, 0, 1, 9091), (909103, 5, 9091, 1, 1, 1, 0, 1, 9091)");
+                           diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem) values (909102, 6, 9091, 1, 1, 1, 0, 1, 9091), (909103, 6, 9091, 1, 1, 1, 0, 1, 9091)");
             try
             {
                 var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());
@@ -159,7 +159,7 @@ namespace DrateVio.Tests
                 "(9092, 1, 1, 1, 0, 1, 1, 77), (9092, 1, 1, 1, 0, 1, 2, 78), (9092, 1, 1, 1, 0, 1, 3, 77)");
             Programa.Sql(@"insert into gerenciamentorisco (sequencia, tipodocumentoorigem, grupodocumentoorigem, empresadocumentoorigem, filialdocumentoorigem, unidadedocumentoorigem,
                            diferenciadornumerodocumentoorigem, seriedocumentoorigem, numerosequenciadocumentoorigem, idgerenciadorarisco, situacao) values
-                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 5, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
+                           (909201, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 6), (909202, 8, 9092, 1, 1, 1, 0, 1, 1, 1, 0), (909203, 8, 9092, 1, 1, 1, 0, 1, 2, 1, 0), (909204, 6, 9092, 1, 1, 1, 0, 1, 3, 1, 0)");
             try
             {
                 var lSolriRa = new BLL.SolriRa.SolriRa(Conexao());
@@ -170,33 +170,13 @@ namespace DrateVio.Tests
                 Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lMarcado.VersaoLayout);
                 Assert.Equal(909203, Assert.Single(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 2)).SequenciaGR);
                 Assert.Empty(lSolriRa.CarregaManifestoPK(9092, 1, 1, 1, 0, 1, 3));
+                Types.SolriRa.DUVResumido lSolicitacao = lSolriRa.CarregarGerenciamentoRisco(909203);
+                Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lSolicitacao.GerenciadoraRisco);
+                Assert.Equal(Types.SolriRa.Enums.VersaoLayout.v2_00, lSolicitacao.VersaoLayout);
 
                 Types.SolriRa.Configuracao lConfiguracao = new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 1);
                 Assert.Equal(Types.SolriRa.Enums.GerenciadoraRisco.Apisul, lConfiguracao.GerenciadoraRisco);
                 Assert.Null(new DrateVio.Virtual.DAL.SolriRa.SolriRa(Conexao()).ObterConfiguracaoByGerenciadora(9092, 1, 4));
-            }
-            finally
-            {
-                Programa.Sql(LimparRisco);
-            }
-        }
-
-        [Fact]
-        public void PreGerenciamentoRisco_SemCancelamentoAteSerCancelado()
-        {
-            Programa.Sql(LimparRisco);
-            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, numeropregerenciamentorisco) values (909201, 9092, 1, 4, 'P-1')");
-            try
-            {
-                var lBll = new BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco(Conexao());
-                Types.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco lPre = lBll.Select(909201);
-                Assert.Equal(4, lPre.idGerenciadoraRisco);
-                Assert.Null(lPre.DtCancelamento);
-                lPre.DtCancelamento = DateTime.Now;
-                lPre.SequenciagrCancelou = 909201;
-                lBll.Update(lPre);
-                Assert.NotNull(lBll.Select(909201).DtCancelamento);
-                Assert.Equal(0, lBll.Select(909299).id);
             }
             finally
             {
@@ -238,7 +218,8 @@ namespace DrateVio.Tests
             "delete from gerenciadorarisco_pais where id between 909500 and 909599; delete from cadastro where codigo like '9095000000%'; " +
             "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909500 and 909599; " +
             "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco_aviso where idpregerenciamentorisco between 909500 and 909599; " +
-            "delete from gerenciadorarisco_alerta where codigoexterno like '9095%'";
+            "delete from gerenciadorarisco_alerta where codigoexterno like '9095%'; delete from cadastro_contato where codigo like '9095000000%'; " +
+            "delete from gerenciadorarisco_tiporelacionamento where id between 909500 and 909599";
 
         [Fact]
         public void OpenTechAutorizacaoEmbarque_ProdutosSomadosPorCodigo_UmDocumentoPorEntregaComSuasNotas_ProdutoSemCodigoRecusado()
@@ -266,6 +247,29 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into gerenciamentorisco_produto (sequencia, item, itementrega, cnpjcpfcodigocliente, numeronotafiscal, idproduto, valorproduto) values (909501, 4, 2, '90950000000102', 13, 909509, 5)");
                 Assert.Throws<Exception>(() => lBuilder.GerarAutorizacaoEmbarque(lConfiguracao, new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRisco(909501)));
+            }
+            finally
+            {
+                Programa.Sql(LimparOpenTechRaster);
+            }
+        }
+
+        [Fact]
+        public void OpenTechCadastroMotorista_ContatosDoCadastroSaoAsReferencias_SemContatoNenhuma()
+        {
+            Programa.Sql(LimparOpenTechRaster);
+            Programa.Sql("insert into cadastro (codigo, razaosocial) values ('90950000000201', 'MOTORISTA 9095'), ('90950000000202', 'MOTORISTA SEM CONTATO')");
+            Programa.Sql("insert into gerenciadorarisco_tiporelacionamento (id, idgerenciadorarisco, codigotiporelacionamento, descricao) values (909501, 9095, '3', 'IRMAO')");
+            Programa.Sql("insert into cadastro_contato (codigo, item, nome, relacionamento, dddfone, fonesemddd) values ('90950000000201', 2, 'SEGUNDO', 'AMIGO', '48', '2222'), ('90950000000201', 1, 'PRIMEIRO', 'irmao', '47', '1111')");
+            try
+            {
+                var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { ChaveOpenTech = "K9095" } };
+                var lBuilder = new BLL.SolriRa.OpenTech.CadastroMotorista(Conexao());
+                Types.SolriRa.OpenTech.CadastroMotoristaCompleto lCadastro = lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000201");
+                Assert.Equal("MOTORISTA 9095", lCadastro.cadastroMotRapido.StrDpNome);
+                Assert.Equal(new[] { "PRIMEIRO 3 471111", "SEGUNDO 0 482222" }, lCadastro.Referencias.Select(r => r.strNome + " " + r.numTpRelacionamento + " " + r.strDDD1 + r.strFone1).ToArray());
+                Assert.Null(lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000202").Referencias);
+                Assert.Throws<Exception>(() => lBuilder.GerarCadastroMotorista(lConfiguracao, 9095, 1, 9095, "90950000000299"));
             }
             finally
             {
@@ -309,5 +313,55 @@ namespace DrateVio.Tests
             }
         }
         #endregion
+    }
+
+    /// <summary>The SolriRa web service (001 SolriRa.cs) as the started program publishes it.</summary>
+    [Collection("Programa")]
+    public class SolriRaWebServiceTests
+    {
+        private readonly Programa programa;
+
+        public SolriRaWebServiceTests(Programa pPrograma)
+        {
+            programa = pPrograma;
+        }
+
+        private string Mensagem(string pCaminho)
+        {
+            return programa.Get("SolriRa.asmx/" + pCaminho).Root.Element(System.Xml.Linq.XName.Get("Mensagem", "DrateVio")).Value;
+        }
+
+        [Fact]
+        public void PreGerenciamentoRiscoInexistenteOuCanceladoRecusado_ValidoSegueParaAGerenciadoraDaConfiguracao()
+        {
+            const string lLimpar = "delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299; delete from gerenciadorarisco_configuracao where id = 909211";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco) values (909211, 9092, 2, 1)");
+            Programa.Sql("insert into manutencao.gerardocumentoautomatico_pregerenciamentorisco (id, grupo, empresa, idgerenciadorarisco, dtcancelamento) values " +
+                "(909211, 9092, 2, 1, now()), (909212, 9092, 2, 1, null)");
+            try
+            {
+                Assert.Equal("Pré-Gerenciamento de Risco não encontrado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909299"));
+                Assert.Equal("Pré-Gerenciamento de Risco cancelado/rejeitado não pode ser enviado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909211"));
+                Assert.Equal("Gerenciadora não homologada.", Mensagem("EnviarPreGerenciamentoRisco?pID=909212"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void WsdlListaOsMetodos()
+        {
+            Assert.Equal(new[] {
+                "CadastrarMotorista", "CadastrarRota", "CadastrarVeiculo", "CancelarGerenciamentoRisco", "CancelarPreGerenciamentoRisco",
+                "ConsultarResultadoPesquisaMotorista", "ConsultarResultadoPesquisaVeiculo", "ConsultarStatusGerenciamentoRisco",
+                "DownloadImpressaoDocumentoPesquisa", "DownloadImpressaoGerenciamentoRisco", "EnviarGerenciamentoRisco", "EnviarPreGerenciamentoRisco",
+                "ImportarApolice", "ImportarCidades", "ImportarCores", "ImportarEmpresasRastreamento", "ImportarEmpresasRastreamentoModelo", "ImportarEstadoCivil",
+                "ImportarFiliais", "ImportarMarcas", "ImportarModelos", "ImportarMoeda", "ImportarOrgaoEmissorRG", "ImportarPaises", "ImportarPerfilSeguranca",
+                "ImportarProdutos", "ImportarRotas", "ImportarTipoCarroceria", "ImportarTipoEndereco", "ImportarTipoOperacao", "ImportarTipoRelacionamento",
+                "ImportarTipoSituacaoResidencia", "ImportarTiposVeiculos", "ImportarUF", "PesquisarMotorista", "PesquisarVeiculo" }, programa.Operacoes("SolriRa"));
+        }
     }
 }
