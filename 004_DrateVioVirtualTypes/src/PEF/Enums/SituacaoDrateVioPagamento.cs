@@ -5,8 +5,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	/// <summary>Where an instalment stands as an administrator reports it, mapped through administradorapef_situacao (tipo "Parcela").</summary>
 	public enum SituacaoDrateVioPagamento
 	{
-		Pendente = 0,
-		Pago = 1,
-		Cancelado = 2
+		Pago = 1
 	}
 }

@@ -129,14 +129,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string codigoTransportadora;
-        
-        public ConsultarTipoCargaRequest() {
-        }
-        
-        public ConsultarTipoCargaRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -147,13 +139,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarTipoCargaRetorno ConsultarTipoCargaResult;
-        
-        public ConsultarTipoCargaResponse() {
-        }
-        
-        public ConsultarTipoCargaResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarTipoCargaRetorno ConsultarTipoCargaResult) {
-            this.ConsultarTipoCargaResult = ConsultarTipoCargaResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -173,16 +158,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public int AnoDeclaracao;
-        
-        public ConsultarCiotGeradoRequest() {
-        }
-        
-        public ConsultarCiotGeradoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string NumeroCiot, int AnoDeclaracao) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.NumeroCiot = NumeroCiot;
-            this.AnoDeclaracao = AnoDeclaracao;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -193,13 +168,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarCiotGeradoRetorno ConsultarCiotGeradoResult;
-        
-        public ConsultarCiotGeradoResponse() {
-        }
-        
-        public ConsultarCiotGeradoResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarCiotGeradoRetorno ConsultarCiotGeradoResult) {
-            this.ConsultarCiotGeradoResult = ConsultarCiotGeradoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -213,14 +181,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegrada declararCiot;
-        
-        public DeclararOperacaoTransporteRequest() {
-        }
-        
-        public DeclararOperacaoTransporteRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegrada declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -231,13 +191,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteResult;
-        
-        public DeclararOperacaoTransporteResponse() {
-        }
-        
-        public DeclararOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteResult) {
-            this.DeclararOperacaoTransporteResult = DeclararOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -251,14 +204,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegradaNFavorecidos declararCiot;
-        
-        public DeclararOperacaoTransporteNFavorecidosRequest() {
-        }
-        
-        public DeclararOperacaoTransporteNFavorecidosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegradaNFavorecidos declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -269,13 +214,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteNFavorecidosResult;
-        
-        public DeclararOperacaoTransporteNFavorecidosResponse() {
-        }
-        
-        public DeclararOperacaoTransporteNFavorecidosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteNFavorecidosResult) {
-            this.DeclararOperacaoTransporteNFavorecidosResult = DeclararOperacaoTransporteNFavorecidosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -289,14 +227,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegrada declararCiot;
-        
-        public DeclararOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public DeclararOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.DeclararOperacaoTransporteIntegrada declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -307,13 +237,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string DeclararOperacaoTransporteAssinadoResult;
-        
-        public DeclararOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public DeclararOperacaoTransporteAssinadoResponse(string DeclararOperacaoTransporteAssinadoResult) {
-            this.DeclararOperacaoTransporteAssinadoResult = DeclararOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -345,13 +268,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.EncerrarOperacaoTransporteRetorno EncerrarOperacaoTransporteResult;
-        
-        public EncerrarOperacaoTransporteResponse() {
-        }
-        
-        public EncerrarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.EncerrarOperacaoTransporteRetorno EncerrarOperacaoTransporteResult) {
-            this.EncerrarOperacaoTransporteResult = EncerrarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -383,13 +299,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteResult;
-        
-        public RetificarOperacaoTransporteResponse() {
-        }
-        
-        public RetificarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteResult) {
-            this.RetificarOperacaoTransporteResult = RetificarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -403,14 +312,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteNFavorecidos retificarCiot;
-        
-        public RetificarOperacaoTransporteNFavorecidosRequest() {
-        }
-        
-        public RetificarOperacaoTransporteNFavorecidosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteNFavorecidos retificarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.retificarCiot = retificarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -421,13 +322,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteNFavorecidosResult;
-        
-        public RetificarOperacaoTransporteNFavorecidosResponse() {
-        }
-        
-        public RetificarOperacaoTransporteNFavorecidosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteNFavorecidosResult) {
-            this.RetificarOperacaoTransporteNFavorecidosResult = RetificarOperacaoTransporteNFavorecidosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -441,14 +335,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporte retificarCiot;
-        
-        public RetificarOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public RetificarOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.RetificarOperacaoTransporte retificarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.retificarCiot = retificarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -459,13 +345,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string RetificarOperacaoTransporteAssinadoResult;
-        
-        public RetificarOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public RetificarOperacaoTransporteAssinadoResponse(string RetificarOperacaoTransporteAssinadoResult) {
-            this.RetificarOperacaoTransporteAssinadoResult = RetificarOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -497,13 +376,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.CancelarOperacaoTransporteRetorno CancelarOperacaoTransporteResult;
-        
-        public CancelarOperacaoTransporteResponse() {
-        }
-        
-        public CancelarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.CancelarOperacaoTransporteRetorno CancelarOperacaoTransporteResult) {
-            this.CancelarOperacaoTransporteResult = CancelarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -517,14 +389,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.CancelarOperacaoTransporte cancelarCiot;
-        
-        public CancelarOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public CancelarOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.CancelarOperacaoTransporte cancelarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.cancelarCiot = cancelarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -535,13 +399,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string CancelarOperacaoTransporteAssinadoResult;
-        
-        public CancelarOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public CancelarOperacaoTransporteAssinadoResponse(string CancelarOperacaoTransporteAssinadoResult) {
-            this.CancelarOperacaoTransporteAssinadoResult = CancelarOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -573,13 +430,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoWs[] ConsultarPagamentoResult;
-        
-        public ConsultarPagamentoResponse() {
-        }
-        
-        public ConsultarPagamentoResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoWs[] ConsultarPagamentoResult) {
-            this.ConsultarPagamentoResult = ConsultarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -593,14 +443,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarPagamentoWs consultarPagamento;
-        
-        public ConsultarPagamentoAssinadoRequest() {
-        }
-        
-        public ConsultarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarPagamentoWs consultarPagamento) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -611,13 +453,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarPagamentoAssinadoResult;
-        
-        public ConsultarPagamentoAssinadoResponse() {
-        }
-        
-        public ConsultarPagamentoAssinadoResponse(string ConsultarPagamentoAssinadoResult) {
-            this.ConsultarPagamentoAssinadoResult = ConsultarPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -631,14 +466,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarPagamentoWs consultarPagamento;
-        
-        public ReenviarEfetivacaoPagamentoRequest() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarPagamentoWs consultarPagamento) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -649,13 +476,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public bool ReenviarEfetivacaoPagamentoResult;
-        
-        public ReenviarEfetivacaoPagamentoResponse() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoResponse(bool ReenviarEfetivacaoPagamentoResult) {
-            this.ReenviarEfetivacaoPagamentoResult = ReenviarEfetivacaoPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -672,15 +492,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.ReenviarEfetivacaoPagamentoAssinadoRetorno ret;
-        
-        public ReenviarEfetivacaoPagamentoAssinadoRequest() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.ConsultarPagamentoWs consultarPagamento, DrateVio.Virtual.Services.WS.PEF.Apisul.ReenviarEfetivacaoPagamentoAssinadoRetorno ret) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-            this.ret = ret;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -691,13 +502,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ReenviarEfetivacaoPagamentoAssinadoResult;
-        
-        public ReenviarEfetivacaoPagamentoAssinadoResponse() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoAssinadoResponse(string ReenviarEfetivacaoPagamentoAssinadoResult) {
-            this.ReenviarEfetivacaoPagamentoAssinadoResult = ReenviarEfetivacaoPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -733,13 +537,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Ciot ConsultarCiotResult;
-        
-        public ConsultarCiotResponse() {
-        }
-        
-        public ConsultarCiotResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Ciot ConsultarCiotResult) {
-            this.ConsultarCiotResult = ConsultarCiotResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -762,17 +559,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public string dataFinal;
-        
-        public ConsultarCiotStatusRequest() {
-        }
-        
-        public ConsultarCiotStatusRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string status, string dataInicial, string dataFinal) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.status = status;
-            this.dataInicial = dataInicial;
-            this.dataFinal = dataFinal;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -783,13 +569,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Ciot[] ConsultarCiotStatusResult;
-        
-        public ConsultarCiotStatusResponse() {
-        }
-        
-        public ConsultarCiotStatusResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Ciot[] ConsultarCiotStatusResult) {
-            this.ConsultarCiotStatusResult = ConsultarCiotStatusResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -806,15 +585,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public string codigoTransportadora;
-        
-        public ConsultarCiotAssinadoRequest() {
-        }
-        
-        public ConsultarCiotAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string numeroCiot, string codigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.numeroCiot = numeroCiot;
-            this.codigoTransportadora = codigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -825,13 +595,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarCiotAssinadoResult;
-        
-        public ConsultarCiotAssinadoResponse() {
-        }
-        
-        public ConsultarCiotAssinadoResponse(string ConsultarCiotAssinadoResult) {
-            this.ConsultarCiotAssinadoResult = ConsultarCiotAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -851,16 +614,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string rntrcTransportador;
-        
-        public ConsultarTransportadorRequest() {
-        }
-        
-        public ConsultarTransportadorRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -871,13 +624,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.TransportadorWs ConsultarTransportadorResult;
-        
-        public ConsultarTransportadorResponse() {
-        }
-        
-        public ConsultarTransportadorResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.TransportadorWs ConsultarTransportadorResult) {
-            this.ConsultarTransportadorResult = ConsultarTransportadorResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -897,16 +643,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string rntrcTransportador;
-        
-        public ConsultarTransportadorAssinadoRequest() {
-        }
-        
-        public ConsultarTransportadorAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -917,13 +653,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarTransportadorAssinadoResult;
-        
-        public ConsultarTransportadorAssinadoResponse() {
-        }
-        
-        public ConsultarTransportadorAssinadoResponse(string ConsultarTransportadorAssinadoResult) {
-            this.ConsultarTransportadorAssinadoResult = ConsultarTransportadorAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -946,17 +675,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.placasPlaca[] placas;
-        
-        public ConsultarFrotaTransportadorRequest() {
-        }
-        
-        public ConsultarFrotaTransportadorRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador, DrateVio.Virtual.Services.WS.PEF.Apisul.placasPlaca[] placas) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-            this.placas = placas;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -967,13 +685,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.FrotaTransportadorWs ConsultarFrotaTransportadorResult;
-        
-        public ConsultarFrotaTransportadorResponse() {
-        }
-        
-        public ConsultarFrotaTransportadorResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.FrotaTransportadorWs ConsultarFrotaTransportadorResult) {
-            this.ConsultarFrotaTransportadorResult = ConsultarFrotaTransportadorResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -996,17 +707,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.placasPlaca[] placas;
-        
-        public ConsultarFrotaTransportadorAssinadoRequest() {
-        }
-        
-        public ConsultarFrotaTransportadorAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador, DrateVio.Virtual.Services.WS.PEF.Apisul.placasPlaca[] placas) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-            this.placas = placas;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1017,13 +717,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarFrotaTransportadorAssinadoResult;
-        
-        public ConsultarFrotaTransportadorAssinadoResponse() {
-        }
-        
-        public ConsultarFrotaTransportadorAssinadoResponse(string ConsultarFrotaTransportadorAssinadoResult) {
-            this.ConsultarFrotaTransportadorAssinadoResult = ConsultarFrotaTransportadorAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1037,14 +730,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentosWS pagamentos;
-        
-        public AdicionarPagamentosRequest() {
-        }
-        
-        public AdicionarPagamentosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentosWS pagamentos) {
-            this.Autenticacao = Autenticacao;
-            this.pagamentos = pagamentos;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1055,13 +740,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.AdicionarPagamentosRetorno AdicionarPagamentosResult;
-        
-        public AdicionarPagamentosResponse() {
-        }
-        
-        public AdicionarPagamentosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.AdicionarPagamentosRetorno AdicionarPagamentosResult) {
-            this.AdicionarPagamentosResult = AdicionarPagamentosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1075,14 +753,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentosWS pagamentos;
-        
-        public AdicionarPagamentosAssinadoRequest() {
-        }
-        
-        public AdicionarPagamentosAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentosWS pagamentos) {
-            this.Autenticacao = Autenticacao;
-            this.pagamentos = pagamentos;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1093,13 +763,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string AdicionarPagamentosAssinadoResult;
-        
-        public AdicionarPagamentosAssinadoResponse() {
-        }
-        
-        public AdicionarPagamentosAssinadoResponse(string AdicionarPagamentosAssinadoResult) {
-            this.AdicionarPagamentosAssinadoResult = AdicionarPagamentosAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1113,14 +776,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoWs cancelamento;
-        
-        public CancelarPagamentoRequest() {
-        }
-        
-        public CancelarPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoWs cancelamento) {
-            this.Autenticacao = Autenticacao;
-            this.cancelamento = cancelamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1131,13 +786,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoRetorno CancelarPagamentoResult;
-        
-        public CancelarPagamentoResponse() {
-        }
-        
-        public CancelarPagamentoResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoRetorno CancelarPagamentoResult) {
-            this.CancelarPagamentoResult = CancelarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1151,14 +799,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoWs cancelamento;
-        
-        public CancelarPagamentoAssinadoRequest() {
-        }
-        
-        public CancelarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.PagamentoCancelamentoWs cancelamento) {
-            this.Autenticacao = Autenticacao;
-            this.cancelamento = cancelamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1169,13 +809,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string CancelarPagamentoAssinadoResult;
-        
-        public CancelarPagamentoAssinadoResponse() {
-        }
-        
-        public CancelarPagamentoAssinadoResponse(string CancelarPagamentoAssinadoResult) {
-            this.CancelarPagamentoAssinadoResult = CancelarPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1192,15 +825,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public string CodigoTransportadora;
-        
-        public AprovarPagamentoRequest() {
-        }
-        
-        public AprovarPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, int IDPagamento, string CodigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.IDPagamento = IDPagamento;
-            this.CodigoTransportadora = CodigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1211,13 +835,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public bool AprovarPagamentoResult;
-        
-        public AprovarPagamentoResponse() {
-        }
-        
-        public AprovarPagamentoResponse(bool AprovarPagamentoResult) {
-            this.AprovarPagamentoResult = AprovarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1237,16 +854,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.AprovarPagamentoRetorno ret;
-        
-        public AprovarPagamentoAssinadoRequest() {
-        }
-        
-        public AprovarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Autenticacao Autenticacao, int IDPagamento, string CodigoTransportadora, DrateVio.Virtual.Services.WS.PEF.Apisul.AprovarPagamentoRetorno ret) {
-            this.Autenticacao = Autenticacao;
-            this.IDPagamento = IDPagamento;
-            this.CodigoTransportadora = CodigoTransportadora;
-            this.ret = ret;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1257,12 +864,5 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string AprovarPagamentoAssinadoResult;
-        
-        public AprovarPagamentoAssinadoResponse() {
-        }
-        
-        public AprovarPagamentoAssinadoResponse(string AprovarPagamentoAssinadoResult) {
-            this.AprovarPagamentoAssinadoResult = AprovarPagamentoAssinadoResult;
-        }
     }
 }

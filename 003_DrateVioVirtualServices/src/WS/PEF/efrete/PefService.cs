@@ -138,8 +138,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/objects")]
     public abstract partial class Response {
         
-        public int Versao { get; set; }
-        
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }
@@ -153,8 +151,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     public partial class Excecao {
         
         public string Mensagem { get; set; }
-        
-        public string Codigo { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

@@ -44,18 +44,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/pef/AdicionarOperacaoTransporte")]
     public partial class Subcontratante {
-        
-        public long CpfOuCnpj { get; set; }
-        
-        public string NomeOuRazaoSocial { get; set; }
-        
-        public string EMail { get; set; }
-        
-        public Endereco Endereco { get; set; }
-        
-        public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -64,18 +52,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/pef/AdicionarOperacaoTransporte")]
     public partial class Consignatario {
-        
-        public long CpfOuCnpj { get; set; }
-        
-        public string NomeOuRazaoSocial { get; set; }
-        
-        public string EMail { get; set; }
-        
-        public Endereco Endereco { get; set; }
-        
-        public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -114,8 +90,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
         public Endereco Endereco { get; set; }
         
         public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -148,8 +122,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
         public Telefone Celular { get; set; }
         
         public Telefone Fixo { get; set; }
-        
-        public Telefone Fax { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -440,8 +412,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
         Padrao,
         
         TAC_Agregado,
-        
-        Frota,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -463,11 +433,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
         
         Adiantamento,
         
-        Estadia,
-        
         Quitacao,
-        
-        Frota,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -524,10 +490,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     public enum TipoToleranciaDePerdaDeMercadoria {
         
         Nenhum,
-        
-        Porcentagem,
-        
-        Absoluto,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -536,10 +498,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete {
     public enum TipoToleranciaDePerdaDeMercadoria1 {
         
         Nenhum,
-        
-        Porcentagem,
-        
-        Absoluto,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

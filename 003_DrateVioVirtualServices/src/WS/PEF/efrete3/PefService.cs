@@ -148,8 +148,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/objects")]
     public abstract partial class Response {
         
-        public int Versao { get; set; }
-        
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }

@@ -44,18 +44,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/pef/AdicionarOperacaoTransporte")]
     public partial class Subcontratante {
-        
-        public long CpfOuCnpj { get; set; }
-        
-        public string NomeOuRazaoSocial { get; set; }
-        
-        public string EMail { get; set; }
-        
-        public Endereco Endereco { get; set; }
-        
-        public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -64,18 +52,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/pef/AdicionarOperacaoTransporte")]
     public partial class Consignatario {
-        
-        public long CpfOuCnpj { get; set; }
-        
-        public string NomeOuRazaoSocial { get; set; }
-        
-        public string EMail { get; set; }
-        
-        public Endereco Endereco { get; set; }
-        
-        public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -134,8 +110,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         public Endereco Endereco { get; set; }
         
         public Telefones Telefones { get; set; }
-        
-        public bool ResponsavelPeloPagamento { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -188,8 +162,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         public Telefone Celular { get; set; }
         
         public Telefone Fixo { get; set; }
-        
-        public Telefone Fax { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -298,10 +270,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         public string CepOrigem { get; set; }
         
         public string CepDestino { get; set; }
-        
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
-        
-        public uint? DistanciaPercorrida { get; set; }
         
         public ViagemValores Valores { get; set; }
         
@@ -474,8 +442,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         Padrao,
         
         TAC_Agregado,
-        
-        Frota,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -529,11 +495,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         
         Adiantamento,
         
-        Estadia,
-        
         Quitacao,
-        
-        Frota,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -546,8 +508,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
         ContaCorrente,
         
         ContaPoupanca,
-        
-        ContaPagamentos,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -604,10 +564,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
     public enum TipoToleranciaDePerdaDeMercadoria {
         
         Nenhum,
-        
-        Porcentagem,
-        
-        Absoluto,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -616,10 +572,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3 {
     public enum TipoToleranciaDePerdaDeMercadoria1 {
         
         Nenhum,
-        
-        Porcentagem,
-        
-        Absoluto,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

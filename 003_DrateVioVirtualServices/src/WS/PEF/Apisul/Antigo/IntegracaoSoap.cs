@@ -206,14 +206,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegrada declararCiot;
-        
-        public DeclararOperacaoTransporteRequest() {
-        }
-        
-        public DeclararOperacaoTransporteRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegrada declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -224,13 +216,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteResult;
-        
-        public DeclararOperacaoTransporteResponse() {
-        }
-        
-        public DeclararOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteResult) {
-            this.DeclararOperacaoTransporteResult = DeclararOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -244,14 +229,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegradaNFavorecidos declararCiot;
-        
-        public DeclararOperacaoTransporteNFavorecidosRequest() {
-        }
-        
-        public DeclararOperacaoTransporteNFavorecidosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegradaNFavorecidos declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -262,13 +239,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteNFavorecidosResult;
-        
-        public DeclararOperacaoTransporteNFavorecidosResponse() {
-        }
-        
-        public DeclararOperacaoTransporteNFavorecidosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteRetorno DeclararOperacaoTransporteNFavorecidosResult) {
-            this.DeclararOperacaoTransporteNFavorecidosResult = DeclararOperacaoTransporteNFavorecidosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -282,14 +252,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegrada declararCiot;
-        
-        public DeclararOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public DeclararOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.DeclararOperacaoTransporteIntegrada declararCiot) {
-            this.Autenticacao = Autenticacao;
-            this.declararCiot = declararCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -300,13 +262,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string DeclararOperacaoTransporteAssinadoResult;
-        
-        public DeclararOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public DeclararOperacaoTransporteAssinadoResponse(string DeclararOperacaoTransporteAssinadoResult) {
-            this.DeclararOperacaoTransporteAssinadoResult = DeclararOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -338,13 +293,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.EncerrarOperacaoTransporteRetorno EncerrarOperacaoTransporteResult;
-        
-        public EncerrarOperacaoTransporteResponse() {
-        }
-        
-        public EncerrarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.EncerrarOperacaoTransporteRetorno EncerrarOperacaoTransporteResult) {
-            this.EncerrarOperacaoTransporteResult = EncerrarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -376,13 +324,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteResult;
-        
-        public RetificarOperacaoTransporteResponse() {
-        }
-        
-        public RetificarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteResult) {
-            this.RetificarOperacaoTransporteResult = RetificarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -396,14 +337,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteNFavorecidos retificarCiot;
-        
-        public RetificarOperacaoTransporteNFavorecidosRequest() {
-        }
-        
-        public RetificarOperacaoTransporteNFavorecidosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteNFavorecidos retificarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.retificarCiot = retificarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -414,13 +347,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteNFavorecidosResult;
-        
-        public RetificarOperacaoTransporteNFavorecidosResponse() {
-        }
-        
-        public RetificarOperacaoTransporteNFavorecidosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporteRetorno RetificarOperacaoTransporteNFavorecidosResult) {
-            this.RetificarOperacaoTransporteNFavorecidosResult = RetificarOperacaoTransporteNFavorecidosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -434,14 +360,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporte retificarCiot;
-        
-        public RetificarOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public RetificarOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.RetificarOperacaoTransporte retificarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.retificarCiot = retificarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -452,13 +370,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string RetificarOperacaoTransporteAssinadoResult;
-        
-        public RetificarOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public RetificarOperacaoTransporteAssinadoResponse(string RetificarOperacaoTransporteAssinadoResult) {
-            this.RetificarOperacaoTransporteAssinadoResult = RetificarOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -490,13 +401,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.CancelarOperacaoTransporteRetorno CancelarOperacaoTransporteResult;
-        
-        public CancelarOperacaoTransporteResponse() {
-        }
-        
-        public CancelarOperacaoTransporteResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.CancelarOperacaoTransporteRetorno CancelarOperacaoTransporteResult) {
-            this.CancelarOperacaoTransporteResult = CancelarOperacaoTransporteResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -510,14 +414,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.CancelarOperacaoTransporte cancelarCiot;
-        
-        public CancelarOperacaoTransporteAssinadoRequest() {
-        }
-        
-        public CancelarOperacaoTransporteAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.CancelarOperacaoTransporte cancelarCiot) {
-            this.Autenticacao = Autenticacao;
-            this.cancelarCiot = cancelarCiot;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -528,13 +424,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string CancelarOperacaoTransporteAssinadoResult;
-        
-        public CancelarOperacaoTransporteAssinadoResponse() {
-        }
-        
-        public CancelarOperacaoTransporteAssinadoResponse(string CancelarOperacaoTransporteAssinadoResult) {
-            this.CancelarOperacaoTransporteAssinadoResult = CancelarOperacaoTransporteAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -566,13 +455,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoWs[] ConsultarPagamentoResult;
-        
-        public ConsultarPagamentoResponse() {
-        }
-        
-        public ConsultarPagamentoResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoWs[] ConsultarPagamentoResult) {
-            this.ConsultarPagamentoResult = ConsultarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -586,14 +468,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ConsultarPagamentoWs consultarPagamento;
-        
-        public ConsultarPagamentoAssinadoRequest() {
-        }
-        
-        public ConsultarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ConsultarPagamentoWs consultarPagamento) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -604,13 +478,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarPagamentoAssinadoResult;
-        
-        public ConsultarPagamentoAssinadoResponse() {
-        }
-        
-        public ConsultarPagamentoAssinadoResponse(string ConsultarPagamentoAssinadoResult) {
-            this.ConsultarPagamentoAssinadoResult = ConsultarPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -624,14 +491,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ConsultarPagamentoWs consultarPagamento;
-        
-        public ReenviarEfetivacaoPagamentoRequest() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ConsultarPagamentoWs consultarPagamento) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -642,13 +501,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public bool ReenviarEfetivacaoPagamentoResult;
-        
-        public ReenviarEfetivacaoPagamentoResponse() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoResponse(bool ReenviarEfetivacaoPagamentoResult) {
-            this.ReenviarEfetivacaoPagamentoResult = ReenviarEfetivacaoPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -665,15 +517,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ReenviarEfetivacaoPagamentoAssinadoRetorno ret;
-        
-        public ReenviarEfetivacaoPagamentoAssinadoRequest() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ConsultarPagamentoWs consultarPagamento, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.ReenviarEfetivacaoPagamentoAssinadoRetorno ret) {
-            this.Autenticacao = Autenticacao;
-            this.consultarPagamento = consultarPagamento;
-            this.ret = ret;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -684,13 +527,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ReenviarEfetivacaoPagamentoAssinadoResult;
-        
-        public ReenviarEfetivacaoPagamentoAssinadoResponse() {
-        }
-        
-        public ReenviarEfetivacaoPagamentoAssinadoResponse(string ReenviarEfetivacaoPagamentoAssinadoResult) {
-            this.ReenviarEfetivacaoPagamentoAssinadoResult = ReenviarEfetivacaoPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -707,15 +543,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public string codigoTransportadora;
-        
-        public ConsultarCiotRequest() {
-        }
-        
-        public ConsultarCiotRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string numeroCiot, string codigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.numeroCiot = numeroCiot;
-            this.codigoTransportadora = codigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -726,13 +553,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Ciot ConsultarCiotResult;
-        
-        public ConsultarCiotResponse() {
-        }
-        
-        public ConsultarCiotResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Ciot ConsultarCiotResult) {
-            this.ConsultarCiotResult = ConsultarCiotResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -755,17 +575,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public string dataFinal;
-        
-        public ConsultarCiotStatusRequest() {
-        }
-        
-        public ConsultarCiotStatusRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string codigoTransportadora, string status, string dataInicial, string dataFinal) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.status = status;
-            this.dataInicial = dataInicial;
-            this.dataFinal = dataFinal;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -776,13 +585,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Ciot[] ConsultarCiotStatusResult;
-        
-        public ConsultarCiotStatusResponse() {
-        }
-        
-        public ConsultarCiotStatusResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Ciot[] ConsultarCiotStatusResult) {
-            this.ConsultarCiotStatusResult = ConsultarCiotStatusResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -799,15 +601,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public string codigoTransportadora;
-        
-        public ConsultarCiotAssinadoRequest() {
-        }
-        
-        public ConsultarCiotAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string numeroCiot, string codigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.numeroCiot = numeroCiot;
-            this.codigoTransportadora = codigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -818,13 +611,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarCiotAssinadoResult;
-        
-        public ConsultarCiotAssinadoResponse() {
-        }
-        
-        public ConsultarCiotAssinadoResponse(string ConsultarCiotAssinadoResult) {
-            this.ConsultarCiotAssinadoResult = ConsultarCiotAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -844,16 +630,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string rntrcTransportador;
-        
-        public ConsultarTransportadorRequest() {
-        }
-        
-        public ConsultarTransportadorRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -864,13 +640,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.TransportadorWs ConsultarTransportadorResult;
-        
-        public ConsultarTransportadorResponse() {
-        }
-        
-        public ConsultarTransportadorResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.TransportadorWs ConsultarTransportadorResult) {
-            this.ConsultarTransportadorResult = ConsultarTransportadorResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -890,16 +659,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string rntrcTransportador;
-        
-        public ConsultarTransportadorAssinadoRequest() {
-        }
-        
-        public ConsultarTransportadorAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -910,13 +669,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarTransportadorAssinadoResult;
-        
-        public ConsultarTransportadorAssinadoResponse() {
-        }
-        
-        public ConsultarTransportadorAssinadoResponse(string ConsultarTransportadorAssinadoResult) {
-            this.ConsultarTransportadorAssinadoResult = ConsultarTransportadorAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -939,17 +691,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.placasPlaca[] placas;
-        
-        public ConsultarFrotaTransportadorRequest() {
-        }
-        
-        public ConsultarFrotaTransportadorRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.placasPlaca[] placas) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-            this.placas = placas;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -960,13 +701,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.FrotaTransportadorWs ConsultarFrotaTransportadorResult;
-        
-        public ConsultarFrotaTransportadorResponse() {
-        }
-        
-        public ConsultarFrotaTransportadorResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.FrotaTransportadorWs ConsultarFrotaTransportadorResult) {
-            this.ConsultarFrotaTransportadorResult = ConsultarFrotaTransportadorResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -989,17 +723,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.placasPlaca[] placas;
-        
-        public ConsultarFrotaTransportadorAssinadoRequest() {
-        }
-        
-        public ConsultarFrotaTransportadorAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, string codigoTransportadora, string cnpjTransportador, string rntrcTransportador, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.placasPlaca[] placas) {
-            this.Autenticacao = Autenticacao;
-            this.codigoTransportadora = codigoTransportadora;
-            this.cnpjTransportador = cnpjTransportador;
-            this.rntrcTransportador = rntrcTransportador;
-            this.placas = placas;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1010,13 +733,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string ConsultarFrotaTransportadorAssinadoResult;
-        
-        public ConsultarFrotaTransportadorAssinadoResponse() {
-        }
-        
-        public ConsultarFrotaTransportadorAssinadoResponse(string ConsultarFrotaTransportadorAssinadoResult) {
-            this.ConsultarFrotaTransportadorAssinadoResult = ConsultarFrotaTransportadorAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1030,14 +746,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentosWS pagamentos;
-        
-        public AdicionarPagamentosRequest() {
-        }
-        
-        public AdicionarPagamentosRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentosWS pagamentos) {
-            this.Autenticacao = Autenticacao;
-            this.pagamentos = pagamentos;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1048,13 +756,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.AdicionarPagamentosRetorno AdicionarPagamentosResult;
-        
-        public AdicionarPagamentosResponse() {
-        }
-        
-        public AdicionarPagamentosResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.AdicionarPagamentosRetorno AdicionarPagamentosResult) {
-            this.AdicionarPagamentosResult = AdicionarPagamentosResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1068,14 +769,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentosWS pagamentos;
-        
-        public AdicionarPagamentosAssinadoRequest() {
-        }
-        
-        public AdicionarPagamentosAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentosWS pagamentos) {
-            this.Autenticacao = Autenticacao;
-            this.pagamentos = pagamentos;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1086,13 +779,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string AdicionarPagamentosAssinadoResult;
-        
-        public AdicionarPagamentosAssinadoResponse() {
-        }
-        
-        public AdicionarPagamentosAssinadoResponse(string AdicionarPagamentosAssinadoResult) {
-            this.AdicionarPagamentosAssinadoResult = AdicionarPagamentosAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1106,14 +792,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoWs cancelamento;
-        
-        public CancelarPagamentoRequest() {
-        }
-        
-        public CancelarPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoWs cancelamento) {
-            this.Autenticacao = Autenticacao;
-            this.cancelamento = cancelamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1124,13 +802,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoRetorno CancelarPagamentoResult;
-        
-        public CancelarPagamentoResponse() {
-        }
-        
-        public CancelarPagamentoResponse(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoRetorno CancelarPagamentoResult) {
-            this.CancelarPagamentoResult = CancelarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1144,14 +815,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoWs cancelamento;
-        
-        public CancelarPagamentoAssinadoRequest() {
-        }
-        
-        public CancelarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.PagamentoCancelamentoWs cancelamento) {
-            this.Autenticacao = Autenticacao;
-            this.cancelamento = cancelamento;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1162,13 +825,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string CancelarPagamentoAssinadoResult;
-        
-        public CancelarPagamentoAssinadoResponse() {
-        }
-        
-        public CancelarPagamentoAssinadoResponse(string CancelarPagamentoAssinadoResult) {
-            this.CancelarPagamentoAssinadoResult = CancelarPagamentoAssinadoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1185,15 +841,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
         public string CodigoTransportadora;
-        
-        public AprovarPagamentoRequest() {
-        }
-        
-        public AprovarPagamentoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, int IDPagamento, string CodigoTransportadora) {
-            this.Autenticacao = Autenticacao;
-            this.IDPagamento = IDPagamento;
-            this.CodigoTransportadora = CodigoTransportadora;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1204,13 +851,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public bool AprovarPagamentoResult;
-        
-        public AprovarPagamentoResponse() {
-        }
-        
-        public AprovarPagamentoResponse(bool AprovarPagamentoResult) {
-            this.AprovarPagamentoResult = AprovarPagamentoResult;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1230,16 +870,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.AprovarPagamentoRetorno ret;
-        
-        public AprovarPagamentoAssinadoRequest() {
-        }
-        
-        public AprovarPagamentoAssinadoRequest(DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.Autenticacao Autenticacao, int IDPagamento, string CodigoTransportadora, DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo.AprovarPagamentoRetorno ret) {
-            this.Autenticacao = Autenticacao;
-            this.IDPagamento = IDPagamento;
-            this.CodigoTransportadora = CodigoTransportadora;
-            this.ret = ret;
-        }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1250,12 +880,5 @@ namespace DrateVio.Virtual.Services.WS.PEF.Apisul.Antigo {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string AprovarPagamentoAssinadoResult;
-        
-        public AprovarPagamentoAssinadoResponse() {
-        }
-        
-        public AprovarPagamentoAssinadoResponse(string AprovarPagamentoAssinadoResult) {
-            this.AprovarPagamentoAssinadoResult = AprovarPagamentoAssinadoResult;
-        }
     }
 }

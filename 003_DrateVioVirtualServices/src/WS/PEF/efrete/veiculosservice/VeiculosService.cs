@@ -55,8 +55,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete.veiculosservice {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/objects")]
     public abstract partial class Response {
         
-        public int Versao { get; set; }
-        
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }
@@ -70,8 +68,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete.veiculosservice {
     public partial class Excecao {
         
         public string Mensagem { get; set; }
-        
-        public string Codigo { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]

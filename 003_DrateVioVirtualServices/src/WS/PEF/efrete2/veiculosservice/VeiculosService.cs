@@ -55,8 +55,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2.veiculosservice {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/objects")]
     public abstract partial class Response {
         
-        public int Versao { get; set; }
-        
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }

@@ -45,12 +45,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3.logonservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/logon/objects")]
     public partial class LogoutRequest {
-        
-        public string Integrador { get; set; }
-        
-        public int Versao { get; set; }
-        
-        public string Token { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
@@ -59,8 +53,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3.logonservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/logon/objects")]
     public partial class LoginResponse {
-        
-        public int Versao { get; set; }
         
         public bool Sucesso { get; set; }
         

@@ -55,8 +55,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.ipc.adm.br/efrete/objects")]
     public abstract partial class Response {
         
-        public int Versao { get; set; }
-        
         public bool Sucesso { get; set; }
         
         public Excecao Excecao { get; set; }
@@ -152,8 +150,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3.proprietariosservice {
         public Telefone Celular { get; set; }
         
         public Telefone Fixo { get; set; }
-        
-        public Telefone Fax { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
