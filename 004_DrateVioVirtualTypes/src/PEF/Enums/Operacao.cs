@@ -29,7 +29,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ProcessarTransmitir = 23,
 		RealizarOperacao = 24,
 		Transmissao = 25,
-		ValePedagioIntegracao = 26,
 		ValePedagio = 28,
 		RetificarOperacao = 27
 	}
