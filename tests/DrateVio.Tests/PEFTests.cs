@@ -88,9 +88,11 @@ namespace DrateVio.Tests
 
                 var lSucesso = new Types.PEF.RetornoWSAdministradora();
                 lSucesso.NumeroCIOT = "ciot-novo";
+                lSucesso.NumeroCIOTAdministradoraPef = "ciot-novo/3456";
                 lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));
                 BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lSucesso, true);
-                Assert.Equal("ciot-novo|viagem-1", Valor("select numerociot || '|' || idviagemadministradora from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
+                Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9108, 1, 6L);
+                Assert.Equal(new[] { "ciot-novo", "viagem-1", "ciot-novo/3456" }, new[] { lPef.NumeroCIOT, lPef.IDViagemAdministradora, lPef.NumeroCIOTAdministradoraPef });
             }
             finally
             {
@@ -133,7 +135,6 @@ namespace DrateVio.Tests
         }
         private static void LimparApisul()
         {
-            Programa.Sql("delete from administradorapef_situacao where administradorapef = 2 and situacaoadministradora like 'Teste9128%'");
             Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9128");
             Programa.Sql("delete from pagamentoeletronicofrete_parcela where grupo = 9128");
             Programa.Sql("delete from contaapagar where grupo = 9128");
@@ -169,19 +170,15 @@ namespace DrateVio.Tests
         }
 
         [Fact]
-        public void ParcelaApisul_SituacaoMapeadaGravadaSoNaDaAdministradora_PefPagoComTodasQuitadas()
+        public void ParcelaApisul_SituacaoGravadaSoNaDaAdministradora_PefPagoComTodasQuitadas()
         {
             LimparApisul();
-            Programa.Sql("insert into administradorapef_situacao (administradorapef, tipo, situacaoadministradora, versao, situacaointerna) values (2, 'Parcela', 'Teste9128Pago', null, 1)");
             Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9128, 1, 1, 2), (9128, 1, 2, 19)");
             Programa.Sql("insert into pagamentoeletronicofrete_parcela (grupo, empresa, sequencia, idparcelapef, filial, unidade, sequenciacontaapagar) values (9128, 1, 1, 1, 1, 1, 11), (9128, 1, 1, 2, 1, 1, 12), (9128, 1, 2, 1, 1, 1, 21)");
             Programa.Sql("insert into contaapagar (grupo, empresa, filial, unidade, sequencia, dtpagamento) values (9128, 1, 1, 1, 11, now()), (9128, 1, 1, 1, 12, null)");
             try
             {
                 var lApisul = Types.PEF.Enums.Adiministradora.Apisul;
-                Assert.Equal(Types.PEF.Enums.SituacaoDrateVioPagamento.Pago, BLL.PEF.Parcela.ObterSituacaoInterna(Conexao(), "Teste9128Pago", lApisul, "1"));
-                Assert.Throws<System.Exception>(() => BLL.PEF.Parcela.ObterSituacaoInterna(Conexao(), "Teste9128Outra", lApisul, "1"));
-
                 BLL.PEF.Parcela.AtualizaSituacao(Conexao(), 9128, 1, 1, 1, 11, lApisul, 1, "Teste9128Pago", null);
                 BLL.PEF.Parcela.AtualizaSituacao(Conexao(), 9128, 1, 1, 1, 21, lApisul, 1, "Teste9128Pago", null);
                 Assert.Equal("1:11|", Valor("select string_agg(coalesce(situacaointerna || ':' || sequenciacontaapagar, ''), '|' order by sequencia, idparcelapef) from pagamentoeletronicofrete_parcela where grupo = 9128 and (sequencia = 1 and idparcelapef = 1 or sequencia = 2)"));
@@ -222,26 +219,6 @@ namespace DrateVio.Tests
             }
         }
 
-        [Fact]
-        public void CodigoDaOperacaoNaAdministradora_GuardadoDoRetornoEVoltaNoContrato()
-        {
-            // Own rows: grupo 9140.
-            Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
-            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia) values (9140, 1, 9)");
-            try
-            {
-                var lArgumentos = new Types.PEF.ArgumentContainter(9140, 1, 9L);
-                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem,
-                    new Types.PEF.RetornoWSAdministradora { NumeroCIOT = "123456789012", NumeroCIOTAdministradoraPef = "123456789012/3456" }, true);
-                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem,
-                    new Types.PEF.RetornoWSAdministradora(), true);
-                Assert.Equal("123456789012/3456", BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9140, 1, 9L).NumeroCIOTAdministradoraPef);
-            }
-            finally
-            {
-                Programa.Sql("delete from pagamentoeletronicofrete where grupo = 9140");
-            }
-        }
         [Fact]
         public void WSDL_ListaAsOperacoes()
         {
