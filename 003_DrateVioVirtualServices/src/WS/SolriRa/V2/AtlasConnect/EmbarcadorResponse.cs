@@ -10,48 +10,6 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
     public class EmbarcadorResponse
     {
-
-        private int responseCodeField;
-
-        private string responseMessageField;
-
-        private Embarcador[] dadosField;
-
-        public int responseCode
-        {
-            get
-            {
-                return this.responseCodeField;
-            }
-            set
-            {
-                this.responseCodeField = value;
-            }
-        }
-
-        public string responseMessage
-        {
-            get
-            {
-                return this.responseMessageField;
-            }
-            set
-            {
-                this.responseMessageField = value;
-            }
-        }
-
-        public Embarcador[] dados
-        {
-            get
-            {
-                return this.dadosField;
-            }
-            set
-            {
-                this.dadosField = value;
-            }
-        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]

@@ -15,8 +15,6 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
 
         private string responseMessageField;
 
-        private Moeda[] dadosField;
-
         public int responseCode
         {
             get
@@ -38,18 +36,6 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
             set
             {
                 this.responseMessageField = value;
-            }
-        }
-
-        public Moeda[] dados
-        {
-            get
-            {
-                return this.dadosField;
-            }
-            set
-            {
-                this.dadosField = value;
             }
         }
     }
