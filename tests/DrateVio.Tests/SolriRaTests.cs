@@ -19,6 +19,16 @@ namespace DrateVio.Tests
             return new PelvivioConnection("Npgsql", Programa.ConnectionString);
         }
 
+        private static string Valor(string pSql)
+        {
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
+                    return Convert.ToString(lComando.ExecuteScalar());
+            }
+        }
+
         [Fact]
         public void SelectGerenciamentoRisco_OrigemEACidadeEOEstadoDaParteDeOrigem()
         {
@@ -69,16 +79,6 @@ namespace DrateVio.Tests
             }
         }
 
-        private static object Escalar(string pSql)
-        {
-            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
-            using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
-            {
-                lConexao.Open();
-                return lComando.ExecuteScalar();
-            }
-        }
-
         /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
         private static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
         {
@@ -123,8 +123,8 @@ namespace DrateVio.Tests
                 Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
                 Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarOperacao").SituacaoEnvio);
                 Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarRotas").SituacaoEnvio);
-                Assert.Equal("1 ROTA 9091 NOVA", Escalar("select count(*) || ' ' || max(descricao) from gerenciadorarisco_rota where codigorotagerenciadora = '909150' and idgerenciadorarisco = " + (int)Types.SolriRa.Enums.GerenciadoraRisco.Monisat));
-                Assert.Equal("OPERACAO 9091", Escalar("select descricao from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'"));
+                Assert.Equal("1 ROTA 9091 NOVA", Valor("select count(*) || ' ' || max(descricao) from gerenciadorarisco_rota where codigorotagerenciadora = '909150' and idgerenciadorarisco = " + (int)Types.SolriRa.Enums.GerenciadoraRisco.Monisat));
+                Assert.Equal("OPERACAO 9091", Valor("select descricao from gerenciadorarisco_tipooperacao where codigotipooperacaogerenciadorarisco = 'T9091OP'"));
 
                 Types.SolriRa.RetornoWSDrateVio lRejeicao = lMonisat.ImportarLista(lConfiguracao, 9091, 1, "listarCidade");
                 Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRejeicao.SituacaoEnvio);
@@ -139,16 +139,6 @@ namespace DrateVio.Tests
 
         private const string LimparRisco = "delete from gerenciamentorisco where sequencia between 909200 and 909299; delete from manifesto where grupo = 9092; " +
             "delete from gerenciadorarisco_configuracao where id between 909200 and 909299; delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299";
-
-        private static string Valor(string pSql)
-        {
-            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
-            {
-                lConexao.Open();
-                using (var lComando = new Npgsql.NpgsqlCommand(pSql, lConexao))
-                    return Convert.ToString(lComando.ExecuteScalar());
-            }
-        }
 
         [Fact]
         public void Manifestos_MarcadosDoUsuarioComAUltimaSolicitacaoDoDUV_GerenciadoraELayoutDaConfiguracao()
