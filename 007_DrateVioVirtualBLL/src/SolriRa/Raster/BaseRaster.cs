@@ -49,13 +49,32 @@ namespace DrateVio.Virtual.BLL.SolriRa.Raster
             return pData.HasValue && pData.Value != DateTime.MinValue ? pData.Value.ToString("dd/MM/yyyy HH:mm:ss") : null;
         }
 
-        /// <summary>The person pCodigo (CPF/CNPJ) of the register; an error when he is not there.</summary>
-        protected GerenciamentoRiscoSelectMotoristaRetorno Pessoa(int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pCodigo)
+        /// <summary>The record T of the person pCodigo (CPF/CNPJ) of the register (pPessoa): name, documents, parents, address and phones; an error when he is not there.</summary>
+        protected T Pessoa<T>(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pCodigo, out GerenciamentoRiscoSelectMotoristaRetorno pPessoa) where T : Types.SolriRa.Raster.Pessoa, new()
         {
-            GerenciamentoRiscoSelectMotoristaRetorno lPessoa = new GerenciamentoRisco(this.Conexao).SelectGerenciamentoRiscoMotorista(pGrupo, pEmpresa, pIdGerenciadoraRisco, pCodigo);
-            if (string.IsNullOrEmpty(lPessoa.RazaoSocial))
+            pPessoa = new GerenciamentoRisco(this.Conexao).SelectGerenciamentoRiscoMotorista(pGrupo, pEmpresa, pIdGerenciadoraRisco, pCodigo);
+            if (string.IsNullOrEmpty(pPessoa.RazaoSocial))
                 throw new Exception(string.Format("Cadastro {0} não encontrado.", pCodigo));
-            return lPessoa;
+            T lCadastro = Requisicao<T>(pConfiguracao);
+            lCadastro.Nome = pPessoa.RazaoSocial;
+            lCadastro.RG = pPessoa.NumeroRG;
+            lCadastro.OrgaoEmissorRG = pPessoa.OrgaoExpedidorRG;
+            lCadastro.UFRG = pPessoa.EnderecoEstado;
+            lCadastro.DataNascimento = Data(pPessoa.DataNascimento);
+            lCadastro.NomeMae = pPessoa.NomeMae;
+            lCadastro.NomePai = pPessoa.NomePai;
+            lCadastro.Endereco = pPessoa.EnderecoRua;
+            lCadastro.Numero = pPessoa.EnderecoNumero;
+            lCadastro.Complemento = pPessoa.EnderecoComplemento;
+            lCadastro.Bairro = pPessoa.EnderecoBairro;
+            lCadastro.CEP = pPessoa.EnderecoCep;
+            lCadastro.CodIBGECidade = pPessoa.EnderecoCidadeCodigoIBGE;
+            lCadastro.UF = pPessoa.EnderecoEstado;
+            lCadastro.FoneDDD = pPessoa.DDDFone1;
+            lCadastro.Fone = pPessoa.Fone1;
+            lCadastro.CelularDDD = pPessoa.DDDFone2;
+            lCadastro.Celular = pPessoa.Fone2;
+            return lCadastro;
         }
         #endregion
     }
