@@ -21,6 +21,13 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
             return lFilho;
         }
 
+        /// <summary>O texto (aparado) do filho pNome de pNo; vazio quando não há.</summary>
+        internal static string Valor(XmlNode pNo, string pNome)
+        {
+            XmlNode lFilho = pNo.SelectSingleNode("*[local-name()='" + pNome + "']");
+            return lFilho == null ? string.Empty : lFilho.InnerText.Trim();
+        }
+
         /// <summary>The status of the event answered (retEvento's cStat, else the first cStat); null when there is none.</summary>
         public static int? ExtrairCodigoStatus(string pXml)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 using DrateVio.Virtual.Types.DrateVioVirtual2.Enums;
 using DrateVio.Virtual.Types.Enums;
@@ -102,15 +103,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CCe
             lRetorno.SituacaoProcessamento = lTodosRegistrados ? SituacaoProcessamento.Sucesso : SituacaoProcessamento.ProcessadoComErro;
             lRetorno.Mensagem = string.Join(Environment.NewLine, lMensagens.ToArray());
             return lRetorno;
-        }
-        #endregion
-
-        #region Métodos Privados
-        /// <summary>O texto do filho pNome de pElemento; vazio quando não há.</summary>
-        private static string Valor(XmlElement pElemento, string pNome)
-        {
-            XmlNode lNo = pElemento.SelectSingleNode("*[local-name()='" + pNome + "']");
-            return lNo == null ? string.Empty : lNo.InnerText.Trim();
         }
         #endregion
     }

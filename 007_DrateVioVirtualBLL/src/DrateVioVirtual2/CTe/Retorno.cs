@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CTe
@@ -47,15 +48,15 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CTe
             XmlNode lRetorno = pXmlResposta.SelectSingleNode("//*[local-name()='retInutCTe']/*[local-name()='infInut']");
             if (lInutilizacao == null || lRetorno == null)
                 throw new XmlException("O envio ou o retorno da inutilização do CT-e não contém o elemento infInut.");
-            int lStatus = Convert.ToInt32(Texto(lRetorno, "cStat"));
-            string lMotivo = Texto(lRetorno, "xMotivo");
+            int lStatus = Convert.ToInt32(Valor(lRetorno, "cStat"));
+            string lMotivo = Valor(lRetorno, "xMotivo");
             this.Executar("insert into documentoeletronicoinutilizacao (grupo, empresa, filial, unidade, uf, tipodocumento, diferenciadornumero, serie, numeroinicial, numerofinal, " +
                 "codigousuario, justificativa, codigostatusresposta, descricaostatusresposta, numeroprotocolo, xmlenvio, xmlretorno, dtinc) values (@grupo, @empresa, @filial, " +
                 "@unidade, @uf, @tipodocumento, @diferenciador, @serie, @inicial, @final, @usuario, @justificativa, @cstat, @xmotivo, @nprot, @xmlenvio, @xmlretorno, now())",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("uf", pUF),
                 Parametro("tipodocumento", (int)this.TipoDocumento), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie),
-                Parametro("inicial", Convert.ToInt32(Texto(lInutilizacao, "nCTIni"))), Parametro("final", Convert.ToInt32(Texto(lInutilizacao, "nCTFin"))), Parametro("usuario", pCodigoUsuario),
-                Parametro("justificativa", Texto(lInutilizacao, "xJust")), Parametro("cstat", lStatus), Parametro("xmotivo", lMotivo), Parametro("nprot", Texto(lRetorno, "nProt")),
+                Parametro("inicial", Convert.ToInt32(Valor(lInutilizacao, "nCTIni"))), Parametro("final", Convert.ToInt32(Valor(lInutilizacao, "nCTFin"))), Parametro("usuario", pCodigoUsuario),
+                Parametro("justificativa", Valor(lInutilizacao, "xJust")), Parametro("cstat", lStatus), Parametro("xmotivo", lMotivo), Parametro("nprot", Valor(lRetorno, "nProt")),
                 Parametro("xmlenvio", pXmlEnvio.OuterXml), Parametro("xmlretorno", pXmlResposta.OuterXml));
             return new RetornoDrateVioVirtual2Simples(lStatus == 102, lStatus + " - " + lMotivo);
         }
@@ -63,15 +64,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.CTe
         public RetornoDrateVioVirtual2 RecepcaoEvento(ArgumentContainter pPropriedades, XmlDocument pXmlResposta)
         {
             return this.GravarRetornoEvento(pPropriedades.Lote.Grupo, pPropriedades.Lote.Empresa, pPropriedades.Lote.UF, pPropriedades.Lote.NumeroLote, pXmlResposta);
-        }
-        #endregion
-
-        #region Métodos Privados
-        /// <summary>O texto do filho pNome de pNo; vazio quando não há.</summary>
-        private static string Texto(XmlNode pNo, string pNome)
-        {
-            XmlNode lFilho = pNo.SelectSingleNode("*[local-name()='" + pNome + "']");
-            return lFilho == null ? string.Empty : lFilho.InnerText.Trim();
         }
         #endregion
 

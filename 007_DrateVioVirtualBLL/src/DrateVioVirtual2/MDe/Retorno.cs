@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
 using DrateVio.Virtual.OpenAccess;
+using static DrateVio.Virtual.BLL.DrateVioVirtual2.XmlExtractorSefaz;
 using DrateVio.Virtual.Types.DrateVioVirtual2;
 
 namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDe
@@ -121,12 +122,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.MDe
             if (lRaiz == null)
                 throw new XmlException("O retorno do SEFAZ não contém o elemento " + pNome + ".");
             return lRaiz;
-        }
-
-        private static string Valor(XmlElement pElemento, string pNome)
-        {
-            XmlNode lNo = pElemento.SelectSingleNode("*[local-name()='" + pNome + "']");
-            return lNo == null ? string.Empty : lNo.InnerText.Trim();
         }
 
         private static object Numero(string pTexto)
