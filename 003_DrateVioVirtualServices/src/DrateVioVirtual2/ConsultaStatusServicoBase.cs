@@ -57,15 +57,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             XmlDocument lXmlResposta;
             try
             {
-                using (var lValida = new BLL.DrateVioVirtual2.ValidaDocumento(this.Conexao))
-                {
-                    string lErroSchema = lValida.ValidarSchema(lXmlEnvio, this.TipoDocumento, this.Configuracao);
-                    if (!string.IsNullOrEmpty(lErroSchema))
-                        throw new XmlException(lErroSchema);
-                }
-                var lArgs = new TransmitirXmlSefazEventArgs(CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital), lXmlEnvio, this.Configuracao);
-                this.TentarTransmitir(this.Transmitir, lArgs);
-                lXmlResposta = lArgs.XmlResposta;
+                lXmlResposta = this.ValidarTransmitir(this.Transmitir, CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital), lXmlEnvio);
             }
             catch (Exception ex)
             {

@@ -102,15 +102,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                 var lCertificado = CertificadoDigital.GetCertificado(this.Configuracao.SerialCertificadoDigital);
                 using (var lAssinatura = new AssinaturaDigital())
                     lXmlEnvio = lAssinatura.AssinaDocumento(lCertificado, this.TagAssinar, lXmlEnvio, TipoAssinatura.Envelopada);
-                using (var lValida = new BLL.DrateVioVirtual2.ValidaDocumento(this.Conexao))
-                {
-                    string lErroSchema = lValida.ValidarSchema(lXmlEnvio, this.TipoDocumento, this.Configuracao);
-                    if (!string.IsNullOrEmpty(lErroSchema))
-                        throw new XmlException(lErroSchema);
-                }
-                var lArgs = new TransmitirXmlSefazEventArgs(lCertificado, lXmlEnvio, this.Configuracao);
-                this.TentarTransmitir(this.Transmitir, lArgs);
-                lXmlResposta = lArgs.XmlResposta;
+                lXmlResposta = this.ValidarTransmitir(this.Transmitir, lCertificado, lXmlEnvio);
             }
             catch (Exception ex)
             {

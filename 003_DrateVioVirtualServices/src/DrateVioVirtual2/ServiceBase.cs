@@ -52,6 +52,23 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                 }
             }
         }
+
+        /// <summary>
+        /// pXmlEnvio checked against the authority's schema (an XmlException with the errors), then
+        /// transmitted through pTransmitir (TentarTransmitir); the authority's answer.
+        /// </summary>
+        protected System.Xml.XmlDocument ValidarTransmitir(Delegate pTransmitir, System.Security.Cryptography.X509Certificates.X509Certificate2 pCertificado, System.Xml.XmlDocument pXmlEnvio)
+        {
+            using (var lValida = new BLL.DrateVioVirtual2.ValidaDocumento(this.Conexao))
+            {
+                string lErroSchema = lValida.ValidarSchema(pXmlEnvio, this.TipoDocumento, this.Configuracao);
+                if (!string.IsNullOrEmpty(lErroSchema))
+                    throw new System.Xml.XmlException(lErroSchema);
+            }
+            var lArgs = new TransmitirXmlSefazEventArgs(pCertificado, pXmlEnvio, this.Configuracao);
+            this.TentarTransmitir(pTransmitir, lArgs);
+            return lArgs.XmlResposta;
+        }
         #endregion
     }
 }
