@@ -1,4 +1,3 @@
-using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.Reinf
@@ -6,19 +5,11 @@ namespace DrateVio.Virtual.BLL.Reinf
     /// <summary>
     /// The data of an EFD-Reinf event of the contributor record (R-1000), one row an event (ixlanor.reinf_declaracao_evento_r1000).
     /// </summary>
-    public class Reinf_Declaracao_Evento_R1000 : BaseBLL
+    public class Reinf_Declaracao_Evento_R1000 : Reinf_Declaracao_Evento_Dados<Types.Ixlanor.Reinf_Declaracao_Evento_R1000>
     {
         #region Construtores
-        public Reinf_Declaracao_Evento_R1000(PelvivioConnection pConexao) : base(pConexao)
+        public Reinf_Declaracao_Evento_R1000(PelvivioConnection pConexao) : base(pConexao, "reinf_declaracao_evento_r1000")
         {
-        }
-        #endregion
-
-        #region Métodos Públicos
-        /// <summary>The R1000 data of the event pIdReinfDeclaracaoEvento; null when there is none.</summary>
-        public Types.Ixlanor.Reinf_Declaracao_Evento_R1000 SelectByEvento(long pIdReinfDeclaracaoEvento)
-        {
-            return this.Consultar<Types.Ixlanor.Reinf_Declaracao_Evento_R1000>("select * from ixlanor.reinf_declaracao_evento_r1000 where idreinfdeclaracaoevento = @id", Parametro("id", pIdReinfDeclaracaoEvento)).FirstOrDefault();
         }
         #endregion
     }

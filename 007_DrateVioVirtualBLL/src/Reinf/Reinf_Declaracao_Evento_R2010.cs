@@ -1,4 +1,3 @@
-using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.Reinf
@@ -6,19 +5,11 @@ namespace DrateVio.Virtual.BLL.Reinf
     /// <summary>
     /// The data of an EFD-Reinf event of the services taken (R-2010), one row an event (ixlanor.reinf_declaracao_evento_r2010).
     /// </summary>
-    public class Reinf_Declaracao_Evento_R2010 : BaseBLL
+    public class Reinf_Declaracao_Evento_R2010 : Reinf_Declaracao_Evento_Dados<Types.Ixlanor.Reinf_Declaracao_Evento_R2010>
     {
         #region Construtores
-        public Reinf_Declaracao_Evento_R2010(PelvivioConnection pConexao) : base(pConexao)
+        public Reinf_Declaracao_Evento_R2010(PelvivioConnection pConexao) : base(pConexao, "reinf_declaracao_evento_r2010")
         {
-        }
-        #endregion
-
-        #region Métodos Públicos
-        /// <summary>The R2010 data of the event pIdReinfDeclaracaoEvento; null when there is none.</summary>
-        public Types.Ixlanor.Reinf_Declaracao_Evento_R2010 SelectByEvento(long pIdReinfDeclaracaoEvento)
-        {
-            return this.Consultar<Types.Ixlanor.Reinf_Declaracao_Evento_R2010>("select * from ixlanor.reinf_declaracao_evento_r2010 where idreinfdeclaracaoevento = @id", Parametro("id", pIdReinfDeclaracaoEvento)).FirstOrDefault();
         }
         #endregion
     }

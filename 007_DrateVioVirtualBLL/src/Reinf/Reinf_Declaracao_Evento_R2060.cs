@@ -1,4 +1,3 @@
-using System.Linq;
 using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.Reinf
@@ -6,19 +5,11 @@ namespace DrateVio.Virtual.BLL.Reinf
     /// <summary>
     /// The data of an EFD-Reinf event of the contribution on gross revenue (R-2060), one row an event (ixlanor.reinf_declaracao_evento_r2060).
     /// </summary>
-    public class Reinf_Declaracao_Evento_R2060 : BaseBLL
+    public class Reinf_Declaracao_Evento_R2060 : Reinf_Declaracao_Evento_Dados<Types.Ixlanor.Reinf_Declaracao_Evento_R2060>
     {
         #region Construtores
-        public Reinf_Declaracao_Evento_R2060(PelvivioConnection pConexao) : base(pConexao)
+        public Reinf_Declaracao_Evento_R2060(PelvivioConnection pConexao) : base(pConexao, "reinf_declaracao_evento_r2060")
         {
-        }
-        #endregion
-
-        #region Métodos Públicos
-        /// <summary>The R2060 data of the event pIdReinfDeclaracaoEvento; null when there is none.</summary>
-        public Types.Ixlanor.Reinf_Declaracao_Evento_R2060 SelectByEvento(long pIdReinfDeclaracaoEvento)
-        {
-            return this.Consultar<Types.Ixlanor.Reinf_Declaracao_Evento_R2060>("select * from ixlanor.reinf_declaracao_evento_r2060 where idreinfdeclaracaoevento = @id", Parametro("id", pIdReinfDeclaracaoEvento)).FirstOrDefault();
         }
         #endregion
     }

@@ -5,19 +5,11 @@ namespace DrateVio.Virtual.BLL.Reinf
     /// <summary>
     /// The totals that the EFD-Reinf closing event (R-2099) returned, one row each (ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_info).
     /// </summary>
-    public class Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info : BaseBLL
+    public class Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info : Reinf_Declaracao_Evento_R2099_Sumario<Types.Ixlanor.Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info>
     {
         #region Construtores
-        public Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info(PelvivioConnection pConexao) : base(pConexao)
+        public Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info(PelvivioConnection pConexao) : base(pConexao, "reinf_declaracao_evento_r2099_sumario_rtom_info")
         {
-        }
-        #endregion
-
-        #region Métodos Públicos
-        /// <summary>Writes the total as a new row (its id from DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info.GeraSequencia).</summary>
-        public void Insert(Types.Ixlanor.Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info pTotal)
-        {
-            this.Inserir("ixlanor.reinf_declaracao_evento_r2099_sumario_rtom_info", pTotal);
         }
         #endregion
     }
