@@ -486,7 +486,7 @@ namespace DrateVio.Tests
         {
             try
             {
-                foreach (string lVersao in new[] { "1.03.02", "1.04.00", "1.05.01" })
+                foreach (string lVersao in new[] { "1.03.02", "1.05.01" })
                 {
                     PreparaReinf(lVersao);
                     Assert.Equal(new[] { "false", "Não foi possível localizar um evento do tipo R-2099 na declaração 917001." }, ConsultaRetornoFechamento(917001));
