@@ -86,12 +86,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum Origem {
-        
-        /// <remarks/>
-        Web,
-        
-        /// <remarks/>
-        Integracao,
     }
     
     /// <remarks/>
@@ -99,15 +93,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum StatusViagem {
-        
-        /// <remarks/>
-        Aberta,
-        
-        /// <remarks/>
-        Encerrada,
-        
-        /// <remarks/>
-        Cancelada,
     }
     
     /// <remarks/>
@@ -115,12 +100,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum TipoOperacao {
-        
-        /// <remarks/>
-        Acrescimo,
-        
-        /// <remarks/>
-        Retirada,
     }
     
     /// <remarks/>
@@ -128,12 +107,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum SentidoPraca {
-        
-        /// <remarks/>
-        Ida,
-        
-        /// <remarks/>
-        Volta,
     }
     
     /// <remarks/>
@@ -141,12 +114,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum TipoPraca {
-        
-        /// <remarks/>
-        Manual,
-        
-        /// <remarks/>
-        Automatica,
     }
     
     /// <remarks/>
@@ -154,15 +121,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum StatusVP {
-        
-        /// <remarks/>
-        Pendente,
-        
-        /// <remarks/>
-        Comprado,
-        
-        /// <remarks/>
-        Cancelado,
     }
     
     /// <remarks/>
@@ -170,12 +128,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum Tipo {
-        
-        /// <remarks/>
-        Cartao,
-        
-        /// <remarks/>
-        Tag,
     }
     
     /// <remarks/>
@@ -183,11 +135,5 @@ namespace DrateVio.Virtual.Services.WS.PEF.ApisulWR {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum TipoVeiculoDeclaracao {
-        
-        /// <remarks/>
-        Cavalo,
-        
-        /// <remarks/>
-        Carreta,
     }
 }
