@@ -49,6 +49,25 @@ namespace DrateVio.Virtual.BLL.SolriRa.Raster
             return pData.HasValue && pData.Value != DateTime.MinValue ? pData.Value.ToString("dd/MM/yyyy HH:mm:ss") : null;
         }
 
+        /// <summary>The record T of the vehicle pVeiculo as the risk manager's vehicle query gave it (pVeiculoSelect, with Raster's codes of its colour, make and model), its owner and the files of its documents (pDocumentos, null when none are sent).</summary>
+        protected static T Veiculo<T>(Configuracao pConfiguracao, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pVeiculoSelect, System.Collections.Generic.List<Types.SolriRa.Raster.Documentos> pDocumentos) where T : Types.SolriRa.Raster.Veiculo, new()
+        {
+            T lCadastro = Requisicao<T>(pConfiguracao);
+            lCadastro.Placa = pVeiculo;
+            lCadastro.Frota = pVeiculoSelect.NumeroFrota;
+            lCadastro.CPFCNPJProprietario = pVeiculoSelect.NumeroCPFprop;
+            lCadastro.AnoFabricacao = pVeiculoSelect.AnoFabricacao;
+            lCadastro.Chassi = pVeiculoSelect.NumeroChassi;
+            lCadastro.Renavam = pVeiculoSelect.NumeroRenavam == 0 ? null : pVeiculoSelect.NumeroRenavam.ToString();
+            lCadastro.Cor = pVeiculoSelect.CodigoExternoCorVeiculo;
+            lCadastro.Marca = pVeiculoSelect.CodigoExternoMarca;
+            lCadastro.Modelo = pVeiculoSelect.CodigoExternoModelo;
+            lCadastro.UFEmplacamento = pVeiculoSelect.UFEmplacamento;
+            lCadastro.CodIBGECidadeEmplacamento = pVeiculoSelect.CidadeEmplacamentoCodigoIbge;
+            lCadastro.Documentos = pDocumentos;
+            return lCadastro;
+        }
+
         /// <summary>The record T of the person pCodigo (CPF/CNPJ) of the register (pPessoa): name, documents, parents, address and phones; an error when he is not there.</summary>
         protected T Pessoa<T>(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pCodigo, out GerenciamentoRiscoSelectMotoristaRetorno pPessoa) where T : Types.SolriRa.Raster.Pessoa, new()
         {

@@ -21,20 +21,8 @@ namespace DrateVio.Virtual.BLL.SolriRa.Raster
         #region Métodos Públicos
         public R.SetCarreta GerarSetCarreta(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pVeiculoSelect, List<R.Documentos> pDocumentos)
         {
-            R.SetCarreta lCadastro = Requisicao<R.SetCarreta>(pConfiguracao);
-            lCadastro.Placa = pVeiculo;
-            lCadastro.Frota = pVeiculoSelect.NumeroFrota;
-            lCadastro.CPFCNPJProprietario = pVeiculoSelect.NumeroCPFprop;
-            lCadastro.AnoFabricacao = pVeiculoSelect.AnoFabricacao;
-            lCadastro.Chassi = pVeiculoSelect.NumeroChassi;
-            lCadastro.Renavam = pVeiculoSelect.NumeroRenavam == 0 ? null : pVeiculoSelect.NumeroRenavam.ToString();
-            lCadastro.Cor = pVeiculoSelect.CodigoExternoCorVeiculo;
-            lCadastro.Marca = pVeiculoSelect.CodigoExternoMarca;
-            lCadastro.Modelo = pVeiculoSelect.CodigoExternoModelo;
-            lCadastro.UFEmplacamento = pVeiculoSelect.UFEmplacamento;
-            lCadastro.CodIBGECidadeEmplacamento = pVeiculoSelect.CidadeEmplacamentoCodigoIbge;
+            R.SetCarreta lCadastro = Veiculo<R.SetCarreta>(pConfiguracao, pVeiculo, pVeiculoSelect, pDocumentos);
             lCadastro.TipoCarreta = pVeiculoSelect.CodigoExternoTipoCarroceria;
-            lCadastro.Documentos = pDocumentos;
             return lCadastro;
         }
         #endregion

@@ -21,22 +21,10 @@ namespace DrateVio.Virtual.BLL.SolriRa.Raster
         #region Métodos Públicos
         public R.SetVeiculo GerarSetVeiculo(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pVeiculoSelect, List<R.Documentos> pDocumentos)
         {
-            R.SetVeiculo lCadastro = Requisicao<R.SetVeiculo>(pConfiguracao);
-            lCadastro.Placa = pVeiculo;
-            lCadastro.Frota = pVeiculoSelect.NumeroFrota;
-            lCadastro.CPFCNPJProprietario = pVeiculoSelect.NumeroCPFprop;
-            lCadastro.AnoFabricacao = pVeiculoSelect.AnoFabricacao;
-            lCadastro.Chassi = pVeiculoSelect.NumeroChassi;
-            lCadastro.Renavam = pVeiculoSelect.NumeroRenavam == 0 ? null : pVeiculoSelect.NumeroRenavam.ToString();
-            lCadastro.Cor = pVeiculoSelect.CodigoExternoCorVeiculo;
-            lCadastro.Marca = pVeiculoSelect.CodigoExternoMarca;
-            lCadastro.Modelo = pVeiculoSelect.CodigoExternoModelo;
-            lCadastro.UFEmplacamento = pVeiculoSelect.UFEmplacamento;
-            lCadastro.CodIBGECidadeEmplacamento = pVeiculoSelect.CidadeEmplacamentoCodigoIbge;
+            R.SetVeiculo lCadastro = Veiculo<R.SetVeiculo>(pConfiguracao, pVeiculo, pVeiculoSelect, pDocumentos);
             lCadastro.TipoVeiculo = pVeiculoSelect.CodigoExternoTipoVeiculo;
             lCadastro.Tecnologia = pVeiculoSelect.CodigoExternoEmpresaRastreamento;
             lCadastro.NumeroTerminal = pVeiculoSelect.NumeroAntena;
-            lCadastro.Documentos = pDocumentos;
             return lCadastro;
         }
         #endregion
