@@ -4,23 +4,11 @@ namespace DrateVio.Virtual.Types.SolriRa.Monisat
 {
 	/// <summary>Monisat's tractor record (veiculo.php), as the risk manager's vehicle query gives it.</summary>
 	[Serializable]
-	public class CadastroVeiculo
+	public class CadastroVeiculo : DrateVio.Virtual.Types.SolriRa.Monisat.Veiculo
 	{
-		public string usuario { get; set; }
-		public string senha { get; set; }
-		public string placa { get; set; }
-		public int renavam { get; set; }
-		public string chassi { get; set; }
-		public string ufPlaca { get; set; }
-		public string cidadePlaca { get; set; }
 		public string tipoVeiculo { get; set; }
-		public string marca { get; set; }
-		public string modelo { get; set; }
-		public string cor { get; set; }
 		public string frota { get; set; }
 		public string rastreadora { get; set; }
 		public string antena { get; set; }
-		public string cpfCnpjProprietario { get; set; }
-		public string nomeProprietario { get; set; }
 	}
 }

@@ -18,20 +18,8 @@ namespace DrateVio.Virtual.BLL.SolriRa.Monisat
         #region Métodos Públicos
         public Types.SolriRa.Monisat.CadastroSemiReboque GerarCadastroSemiReboque(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pDadosVeiculo)
         {
-            Types.SolriRa.Monisat.CadastroSemiReboque lCadastro = new Types.SolriRa.Monisat.CadastroSemiReboque();
-            lCadastro.usuario = pConfiguracao.LoginWS.Usuario;
-            lCadastro.senha = pConfiguracao.LoginWS.Senha;
-            lCadastro.placa = pVeiculo;
-            lCadastro.renavam = pDadosVeiculo.NumeroRenavam;
-            lCadastro.chassi = pDadosVeiculo.NumeroChassi;
-            lCadastro.ufPlaca = pDadosVeiculo.UFEmplacamento;
-            lCadastro.cidadePlaca = pDadosVeiculo.CodigoExternoCidadeEmplacamento;
+            Types.SolriRa.Monisat.CadastroSemiReboque lCadastro = CadastroVeiculo.Veiculo<Types.SolriRa.Monisat.CadastroSemiReboque>(pConfiguracao, pVeiculo, pDadosVeiculo);
             lCadastro.categoria = pDadosVeiculo.CodigoExternoTipoCarroceria;
-            lCadastro.marca = pDadosVeiculo.CodigoExternoMarca;
-            lCadastro.modelo = pDadosVeiculo.CodigoExternoModelo;
-            lCadastro.cor = pDadosVeiculo.CodigoExternoCorVeiculo;
-            lCadastro.cpfCnpjProprietario = pDadosVeiculo.NumeroCPFprop;
-            lCadastro.nomeProprietario = pDadosVeiculo.NomeProp;
             return lCadastro;
         }
         #endregion

@@ -18,7 +18,18 @@ namespace DrateVio.Virtual.BLL.SolriRa.Monisat
         #region Métodos Públicos
         public Types.SolriRa.Monisat.CadastroVeiculo GerarCadastroVeiculo(Configuracao pConfiguracao, int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pDadosVeiculo)
         {
-            Types.SolriRa.Monisat.CadastroVeiculo lCadastro = new Types.SolriRa.Monisat.CadastroVeiculo();
+            Types.SolriRa.Monisat.CadastroVeiculo lCadastro = Veiculo<Types.SolriRa.Monisat.CadastroVeiculo>(pConfiguracao, pVeiculo, pDadosVeiculo);
+            lCadastro.tipoVeiculo = pDadosVeiculo.CodigoExternoTipoVeiculo;
+            lCadastro.frota = pDadosVeiculo.NumeroFrota;
+            lCadastro.rastreadora = pDadosVeiculo.CodigoExternoEmpresaRastreamento;
+            lCadastro.antena = pDadosVeiculo.NumeroAntena;
+            return lCadastro;
+        }
+
+        /// <summary>The record T of the vehicle pVeiculo (a tractor or a semitrailer) with the account's login: plate, registration, make and owner as the vehicle query gave them.</summary>
+        internal static T Veiculo<T>(Configuracao pConfiguracao, string pVeiculo, GerenciamentoRiscoSelectVeiculoRetorno pDadosVeiculo) where T : Types.SolriRa.Monisat.Veiculo, new()
+        {
+            T lCadastro = new T();
             lCadastro.usuario = pConfiguracao.LoginWS.Usuario;
             lCadastro.senha = pConfiguracao.LoginWS.Senha;
             lCadastro.placa = pVeiculo;
@@ -26,13 +37,9 @@ namespace DrateVio.Virtual.BLL.SolriRa.Monisat
             lCadastro.chassi = pDadosVeiculo.NumeroChassi;
             lCadastro.ufPlaca = pDadosVeiculo.UFEmplacamento;
             lCadastro.cidadePlaca = pDadosVeiculo.CodigoExternoCidadeEmplacamento;
-            lCadastro.tipoVeiculo = pDadosVeiculo.CodigoExternoTipoVeiculo;
             lCadastro.marca = pDadosVeiculo.CodigoExternoMarca;
             lCadastro.modelo = pDadosVeiculo.CodigoExternoModelo;
             lCadastro.cor = pDadosVeiculo.CodigoExternoCorVeiculo;
-            lCadastro.frota = pDadosVeiculo.NumeroFrota;
-            lCadastro.rastreadora = pDadosVeiculo.CodigoExternoEmpresaRastreamento;
-            lCadastro.antena = pDadosVeiculo.NumeroAntena;
             lCadastro.cpfCnpjProprietario = pDadosVeiculo.NumeroCPFprop;
             lCadastro.nomeProprietario = pDadosVeiculo.NomeProp;
             return lCadastro;
