@@ -4,19 +4,8 @@ namespace DrateVio.Virtual.Types.SolriRa.Trafegus
 {
 	/// <summary>The shipper sent to the provider (POST embarcador), from its record in cadastro.</summary>
 	[Serializable]
-	public class enviarEmbarcador
+	public class enviarEmbarcador : DrateVio.Virtual.Types.SolriRa.Trafegus.Pessoa
 	{
 		public string cnpj { get; set; }
-		public string razao_social { get; set; }
-		public string nome_fantasia { get; set; }
-		public string endereco { get; set; }
-		public int? numero { get; set; }
-		public string complemento { get; set; }
-		public string bairro { get; set; }
-		public string cep { get; set; }
-		public string cidade { get; set; }
-		public string uf { get; set; }
-		public string telefone { get; set; }
-		public string email { get; set; }
 	}
 }
