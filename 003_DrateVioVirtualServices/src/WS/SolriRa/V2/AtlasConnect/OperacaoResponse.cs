@@ -8,38 +8,10 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class OperacaoResponse
+    public class OperacaoResponse : AtlasResponse
     {
 
-        private int responseCodeField;
-
-        private string responseMessageField;
-
         private Operacao[] dadosField;
-
-        public int responseCode
-        {
-            get
-            {
-                return this.responseCodeField;
-            }
-            set
-            {
-                this.responseCodeField = value;
-            }
-        }
-
-        public string responseMessage
-        {
-            get
-            {
-                return this.responseMessageField;
-            }
-            set
-            {
-                this.responseMessageField = value;
-            }
-        }
 
         public Operacao[] dados
         {

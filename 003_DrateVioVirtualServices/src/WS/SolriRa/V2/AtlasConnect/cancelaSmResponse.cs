@@ -8,35 +8,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class cancelaSmResponse
+    public class cancelaSmResponse : AtlasResponse
     {
-
-        private int responseCodeField;
-
-        private string responseMessageField;
-
-        public int responseCode
-        {
-            get
-            {
-                return this.responseCodeField;
-            }
-            set
-            {
-                this.responseCodeField = value;
-            }
-        }
-
-        public string responseMessage
-        {
-            get
-            {
-                return this.responseMessageField;
-            }
-            set
-            {
-                this.responseMessageField = value;
-            }
-        }
     }
 }
