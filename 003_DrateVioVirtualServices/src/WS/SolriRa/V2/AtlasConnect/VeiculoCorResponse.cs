@@ -31,35 +31,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class VeiculoCor
+    public class VeiculoCor : AtlasItem
     {
-
-        private string codigoField;
-
-        private string nomeField;
-
-        public string codigo
-        {
-            get
-            {
-                return this.codigoField;
-            }
-            set
-            {
-                this.codigoField = value;
-            }
-        }
-
-        public string nome
-        {
-            get
-            {
-                return this.nomeField;
-            }
-            set
-            {
-                this.nomeField = value;
-            }
-        }
     }
 }

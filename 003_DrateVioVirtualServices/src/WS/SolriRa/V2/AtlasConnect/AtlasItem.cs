@@ -1,0 +1,42 @@
+using System;
+using System.Web;
+
+namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
+    public abstract class AtlasItem
+    {
+
+        private string codigoField;
+
+        private string nomeField;
+
+        public string codigo
+        {
+            get
+            {
+                return this.codigoField;
+            }
+            set
+            {
+                this.codigoField = value;
+            }
+        }
+
+        public string nome
+        {
+            get
+            {
+                return this.nomeField;
+            }
+            set
+            {
+                this.nomeField = value;
+            }
+        }
+    }
+}
