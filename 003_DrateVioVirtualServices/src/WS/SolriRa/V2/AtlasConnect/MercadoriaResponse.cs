@@ -8,21 +8,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class MercadoriaResponse : AtlasResponse
+    public class MercadoriaResponse : AtlasLista<Mercadoria>
     {
-
-        private Mercadoria[] dadosField;
-
-        public Mercadoria[] dados
-        {
-            get
-            {
-                return this.dadosField;
-            }
-            set
-            {
-                this.dadosField = value;
-            }
-        }
     }
 }

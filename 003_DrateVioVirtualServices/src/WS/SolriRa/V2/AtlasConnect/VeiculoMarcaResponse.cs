@@ -8,22 +8,8 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class VeiculoMarcaResponse : AtlasResponse
+    public class VeiculoMarcaResponse : AtlasLista<VeiculoMarca>
     {
-
-        private VeiculoMarca[] dadosField;
-
-        public VeiculoMarca[] dados
-        {
-            get
-            {
-                return this.dadosField;
-            }
-            set
-            {
-                this.dadosField = value;
-            }
-        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
