@@ -8,50 +8,8 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class VeiculoMarcaResponse
+    public class VeiculoMarcaResponse : AtlasLista<VeiculoMarca>
     {
-
-        private int responseCodeField;
-
-        private string responseMessageField;
-
-        private VeiculoMarca[] dadosField;
-
-        public int responseCode
-        {
-            get
-            {
-                return this.responseCodeField;
-            }
-            set
-            {
-                this.responseCodeField = value;
-            }
-        }
-
-        public string responseMessage
-        {
-            get
-            {
-                return this.responseMessageField;
-            }
-            set
-            {
-                this.responseMessageField = value;
-            }
-        }
-
-        public VeiculoMarca[] dados
-        {
-            get
-            {
-                return this.dadosField;
-            }
-            set
-            {
-                this.dadosField = value;
-            }
-        }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
@@ -59,35 +17,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
-    public class VeiculoMarca
+    public class VeiculoMarca : AtlasItem
     {
-
-        private string codigoField;
-
-        private string nomeField;
-
-        public string codigo
-        {
-            get
-            {
-                return this.codigoField;
-            }
-            set
-            {
-                this.codigoField = value;
-            }
-        }
-
-        public string nome
-        {
-            get
-            {
-                return this.nomeField;
-            }
-            set
-            {
-                this.nomeField = value;
-            }
-        }
     }
 }
