@@ -11,10 +11,6 @@ namespace DrateVio.Virtual.BLL
         public Afretamento() : base()
         {
         }
-
-        public Afretamento(PelvivioConnection pConexao) : base(pConexao)
-        {
-        }
         #endregion
 
         #region Impressão automática

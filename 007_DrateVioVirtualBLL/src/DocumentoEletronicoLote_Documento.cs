@@ -57,12 +57,6 @@ namespace DrateVio.Virtual.BLL
             return new DAL.DocumentoEletronicoLote_Documento(this.Conexao).SelectByReinfEvento(pGrupo, pEmpresa, pUf, pTipoDocumento, pNumeroLote, pIdReinfDeclaracaoEvento);
         }
 
-        /// <summary>The document that last carried the Reinf closing event (R-2099); null when it was never sent.</summary>
-        public Types.DocumentoEletronicoLote_Documento SelectByReinfEvento2099(long pIdReinfDeclaracaoEvento)
-        {
-            return new DAL.DocumentoEletronicoLote_Documento(this.Conexao).SelectByReinfEvento2099(pIdReinfDeclaracaoEvento);
-        }
-
         /// <summary>Writes the document back to its row (found by the batch and its sequencia).</summary>
         public void Update(Types.DocumentoEletronicoLote_Documento pDocumento)
         {

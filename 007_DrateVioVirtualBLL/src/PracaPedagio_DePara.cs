@@ -9,10 +9,6 @@ namespace DrateVio.Virtual.BLL
     public class PracaPedagio_DePara : BaseBLL
     {
         #region Construtores
-        public PracaPedagio_DePara() : base()
-        {
-        }
-
         public PracaPedagio_DePara(PelvivioConnection pConexao) : base(pConexao)
         {
         }

@@ -9,10 +9,6 @@ namespace DrateVio.Virtual.BLL
     public class Trajeto : BaseBLL
     {
         #region Construtores
-        public Trajeto() : base()
-        {
-        }
-
         public Trajeto(PelvivioConnection pConexao) : base(pConexao)
         {
         }

@@ -9,10 +9,6 @@ namespace DrateVio.Virtual.BLL
     public class Trajeto_Percurso : BaseBLL
     {
         #region Construtores
-        public Trajeto_Percurso() : base()
-        {
-        }
-
         public Trajeto_Percurso(PelvivioConnection pConexao) : base(pConexao)
         {
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL
 {
@@ -8,10 +7,6 @@ namespace DrateVio.Virtual.BLL
     {
         #region Construtores
         public Unidade() : base()
-        {
-        }
-
-        public Unidade(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

@@ -9,10 +9,6 @@ namespace DrateVio.Virtual.BLL
     public class ValePedagio_PracaPedagio : BaseBLL
     {
         #region Construtores
-        public ValePedagio_PracaPedagio() : base()
-        {
-        }
-
         public ValePedagio_PracaPedagio(PelvivioConnection pConexao) : base(pConexao)
         {
         }

@@ -11,10 +11,6 @@ namespace DrateVio.Virtual.BLL
         public WMS_Fila() : base()
         {
         }
-
-        public WMS_Fila(PelvivioConnection pConexao) : base(pConexao)
-        {
-        }
         #endregion
 
         #region Impressão automática

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using DrateVio.Virtual.OpenAccess;
 using DrateVio.Virtual.Types.VelmeVel;
 
 namespace DrateVio.Virtual.BLL.Arquivo
@@ -15,10 +14,6 @@ namespace DrateVio.Virtual.BLL.Arquivo
     {
         #region Construtores
         public FilaImpressao_Documento() : base()
-        {
-        }
-
-        public FilaImpressao_Documento(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

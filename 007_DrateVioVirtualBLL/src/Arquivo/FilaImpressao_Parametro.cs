@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.Arquivo
 {
@@ -8,10 +7,6 @@ namespace DrateVio.Virtual.BLL.Arquivo
     {
         #region Construtores
         public FilaImpressao_Parametro() : base()
-        {
-        }
-
-        public FilaImpressao_Parametro(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

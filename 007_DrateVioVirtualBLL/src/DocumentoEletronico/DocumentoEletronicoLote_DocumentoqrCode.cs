@@ -1,5 +1,3 @@
-using DrateVio.Virtual.OpenAccess;
-
 namespace DrateVio.Virtual.BLL
 {
     /// <summary>The QR code image of each authorised document of a batch (documentoeletronicolote_documentoqrcode).</summary>
@@ -8,10 +6,6 @@ namespace DrateVio.Virtual.BLL
         #region Construtores
         /// <summary>Works on the default connection (Generico.SetDefaultConnection).</summary>
         public DocumentoEletronicoLote_DocumentoqrCode() : base()
-        {
-        }
-
-        public DocumentoEletronicoLote_DocumentoqrCode(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

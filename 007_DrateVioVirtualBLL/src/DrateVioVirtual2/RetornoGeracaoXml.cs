@@ -6,10 +6,6 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
     public class RetornoGeracaoXml
     {
         #region Construtores
-        public RetornoGeracaoXml()
-        {
-        }
-
         public RetornoGeracaoXml(FormaGeracaoXml pFormaGeracao)
         {
             this.FormaGeracao = pFormaGeracao;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL
 {
@@ -11,10 +10,6 @@ namespace DrateVio.Virtual.BLL
     {
         #region Construtores
         public GerenciadoraRisco_ConfiguracaoEnvioAnexos() : base()
-        {
-        }
-
-        public GerenciadoraRisco_ConfiguracaoEnvioAnexos(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

@@ -24,11 +24,6 @@ namespace DrateVio.Virtual.BLL
         {
             this.Inserir("gerenciadorarisco_retornows", pRetorno);
         }
-
-        public void Update(Types.GerenciadoraRisco_Retornows pRetorno)
-        {
-            this.Atualizar("gerenciadorarisco_retornows", pRetorno, "id");
-        }
         #endregion
     }
 }

@@ -1,5 +1,3 @@
-using DrateVio.Virtual.OpenAccess;
-
 namespace DrateVio.Virtual.BLL
 {
     /// <summary>
@@ -12,18 +10,9 @@ namespace DrateVio.Virtual.BLL
         public GerenciamentoRisco_Xml() : base()
         {
         }
-
-        public GerenciamentoRisco_Xml(PelvivioConnection pConexao) : base(pConexao)
-        {
-        }
         #endregion
 
         #region Métodos Públicos
-        public int GeraSequencia()
-        {
-            return this.ProximaSequencia("gerenciamentorisco_xml", "id");
-        }
-
         /// <summary>
         /// The XML of operation pOperacao of the risk management pSequencia, for pComplemento (a
         /// null complement matches an empty one); the latest when several; an empty one when none.

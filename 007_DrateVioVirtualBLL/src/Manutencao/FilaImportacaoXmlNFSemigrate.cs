@@ -1,5 +1,3 @@
-using DrateVio.Virtual.OpenAccess;
-
 namespace DrateVio.Virtual.BLL.Manutencao
 {
     /// <summary>The requests to download from InvoiCy the NFS-e issued to a branch (table manutencao.filaimportacaoxmlnfsemigrate).</summary>
@@ -7,10 +5,6 @@ namespace DrateVio.Virtual.BLL.Manutencao
     {
         #region Construtores
         public FilaImportacaoXmlNFSemigrate() : base()
-        {
-        }
-
-        public FilaImportacaoXmlNFSemigrate(PelvivioConnection pConexao) : base(pConexao)
         {
         }
         #endregion

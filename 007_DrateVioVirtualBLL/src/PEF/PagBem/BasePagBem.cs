@@ -10,10 +10,6 @@ namespace DrateVio.Virtual.BLL.PEF.PagBem
     /// </summary>
     public abstract class BasePagBem : BaseBLL
     {
-        protected BasePagBem() : base()
-        {
-        }
-
         /// <summary>The registration pCodigo as a PagBem party (document, names, contacts, address, RNTRC).</summary>
         protected Dictionary<string, object> Participante(string pCodigo)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DrateVio.Virtual.OpenAccess;
 
 namespace DrateVio.Virtual.BLL.PEF.Extratta.Versao1
 {
@@ -12,10 +11,6 @@ namespace DrateVio.Virtual.BLL.PEF.Extratta.Versao1
     /// </summary>
     public abstract class BaseExtratta : BaseBLL
     {
-        protected BaseExtratta() : base()
-        {
-        }
-
         protected static Dictionary<string, object> Requisicao(string pCnpjAplicacao, string pToken)
         {
             return new Dictionary<string, object>() { { "CNPJAplicacao", pCnpjAplicacao }, { "Token", pToken }, { "CNPJEmpresa", pCnpjAplicacao } };
