@@ -17,7 +17,6 @@ namespace DrateVio.Virtual.Types
 		private int _Numero;
 		private string _CnpjCpfCodigoVeiculo;
 		private int? _UsuarioEmissor;
-		private DateTime? _DtEmissao;
 
 		[AtributoCampo(NomeCampo = "grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Grupo
@@ -112,18 +111,6 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("UsuarioEmissor", _UsuarioEmissor, value);
 				this._UsuarioEmissor = value;
 				OnPropertyChanged("UsuarioEmissor");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "dtemissao", TipoSql = "timestamp", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.DateTime)]
-		public DateTime? DtEmissao
-		{
-			get { return _DtEmissao; }
-			set
-			{
-				OnPropertyChanging("DtEmissao", _DtEmissao, value);
-				this._DtEmissao = value;
-				OnPropertyChanged("DtEmissao");
 			}
 		}
 	}

@@ -29,9 +29,7 @@ namespace DrateVio.Virtual.Types
 		private int _Sexo;
 		private int _Tipo;
 		private string _Bairro;
-		private string _Celular;
 		private int _EstadoCivil;
-		private string _Fone;
 		private string _NomePai;
 		private string _OrgaoExpedicaoIdentidade;
 		private string _PaisNaturalidade;
@@ -325,18 +323,6 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "celular", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Celular
-		{
-			get { return _Celular; }
-			set
-			{
-				OnPropertyChanging("Celular", _Celular, value);
-				this._Celular = value;
-				OnPropertyChanged("Celular");
-			}
-		}
-
 		[AtributoCampo(NomeCampo = "estadocivil", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int EstadoCivil
 		{
@@ -346,18 +332,6 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("EstadoCivil", _EstadoCivil, value);
 				this._EstadoCivil = value;
 				OnPropertyChanged("EstadoCivil");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "fone", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Fone
-		{
-			get { return _Fone; }
-			set
-			{
-				OnPropertyChanging("Fone", _Fone, value);
-				this._Fone = value;
-				OnPropertyChanged("Fone");
 			}
 		}
 

@@ -6,7 +6,6 @@ namespace DrateVio.Virtual.Types
 	[Serializable]
 	public class Cadastro_Cartao
 	{
-		public string CnpjCpfCodigo { get; set; }
 		public string Numero { get; set; }
 		public int Administradora { get; set; }
 		public int Padrao { get; set; }

@@ -27,7 +27,6 @@ namespace DrateVio.Virtual.Types
 		private int _AmbienteEmissao;
 		private string _ServicoVirtualContingencia;
 		private DateTime? _DtInc;
-		private int? _NumeroSequenciaDocumento;
 
 		[AtributoCampo(NomeCampo = "codigostatusenvio", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? CodigoStatusEnvio
@@ -277,18 +276,6 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("DtInc", _DtInc, value);
 				this._DtInc = value;
 				OnPropertyChanged("DtInc");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "numerosequenciadocumento", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
-		public int? NumeroSequenciaDocumento
-		{
-			get { return _NumeroSequenciaDocumento; }
-			set
-			{
-				OnPropertyChanging("NumeroSequenciaDocumento", _NumeroSequenciaDocumento, value);
-				this._NumeroSequenciaDocumento = value;
-				OnPropertyChanged("NumeroSequenciaDocumento");
 			}
 		}
 	}

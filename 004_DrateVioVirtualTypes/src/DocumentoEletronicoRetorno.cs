@@ -32,12 +32,5 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanged("CodigoStatusLote");
 			}
 		}
-
-		
-		/// <summary>Whose return codes a row holds (the first key of the table): 168 is SEFAZ RS.</summary>
-		public enum Empresa
-		{
-			SEFAZ_RS = 168
-		}
 	}
 }

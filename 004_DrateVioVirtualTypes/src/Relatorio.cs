@@ -9,22 +9,9 @@ namespace DrateVio.Virtual.Types
 	[Serializable()]
 	public class Relatorio : BaseTypes
 	{
-		private string _Diretorio;
 		private string _Nome;
 		private byte[] _Arquivo;
 		private DateTime _DtmodificAcaoArquivo;
-
-		[AtributoCampo(NomeCampo = "diretorio", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Diretorio
-		{
-			get { return _Diretorio; }
-			set
-			{
-				OnPropertyChanging("Diretorio", _Diretorio, value);
-				this._Diretorio = value;
-				OnPropertyChanged("Diretorio");
-			}
-		}
 
 		[AtributoCampo(NomeCampo = "nome", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string Nome

@@ -18,7 +18,6 @@ namespace DrateVio.Virtual.Types
 		private string _NumeroFrota;
 		private string _Placa;
 		private string _Proprietario;
-		private double _ProprietarioCNPJ_CPF;
 		private int? _Tara;
 		private string _UfEmplacamento;
 		private string _TipoVeiculo;
@@ -27,29 +26,12 @@ namespace DrateVio.Virtual.Types
 		private int? _CentroCusto;
 		private string _Chassi;
 		private string _CidadeEmplacamento;
-		private string _CidadeOrigem;
-		private string _CnpjEmpresaDeVinculo;
-		private string _Cor;
-		private string _EstadoOrigem;
 		private string _Marca;
 		private string _MarcaVeiculo;
 		private string _Modelo;
 		private string _ModeloVeiculo;
 		private string _NumeroChassi;
-		private int _NumeroTerminal;
 		private string _PaisEmplacamento;
-		private string _PlacaCarreta;
-		private string _ProprietarioDataNascimento;
-		private string _ProprietarioIE_RG;
-		private string _ProprietarioNome;
-		private string _ProprietarioNomeMae;
-		private string _ProprietarioRG_UF;
-		private string _Renavam;
-		private string _RenavamCarreta;
-		private string _StatusEquipamentoRastreamento;
-		private string _TecnologiaRastreamento;
-		private string _TipoCarreta;
-		private string _TipoProprietario;
 
 		[AtributoCampo(NomeCampo = "bitrem", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Bitrem
@@ -195,18 +177,6 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "proprietariocnpj_cpf", TipoSql = "float8", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Double)]
-		public double ProprietarioCNPJ_CPF
-		{
-			get { return _ProprietarioCNPJ_CPF; }
-			set
-			{
-				OnPropertyChanging("ProprietarioCNPJ_CPF", _ProprietarioCNPJ_CPF, value);
-				this._ProprietarioCNPJ_CPF = value;
-				OnPropertyChanged("ProprietarioCNPJ_CPF");
-			}
-		}
-
 		[AtributoCampo(NomeCampo = "tara", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int? Tara
 		{
@@ -303,54 +273,6 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "cidadeorigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string CidadeOrigem
-		{
-			get { return _CidadeOrigem; }
-			set
-			{
-				OnPropertyChanging("CidadeOrigem", _CidadeOrigem, value);
-				this._CidadeOrigem = value;
-				OnPropertyChanged("CidadeOrigem");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "cnpjempresadevinculo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string CnpjEmpresaDeVinculo
-		{
-			get { return _CnpjEmpresaDeVinculo; }
-			set
-			{
-				OnPropertyChanging("CnpjEmpresaDeVinculo", _CnpjEmpresaDeVinculo, value);
-				this._CnpjEmpresaDeVinculo = value;
-				OnPropertyChanged("CnpjEmpresaDeVinculo");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "cor", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Cor
-		{
-			get { return _Cor; }
-			set
-			{
-				OnPropertyChanging("Cor", _Cor, value);
-				this._Cor = value;
-				OnPropertyChanged("Cor");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "estadoorigem", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string EstadoOrigem
-		{
-			get { return _EstadoOrigem; }
-			set
-			{
-				OnPropertyChanging("EstadoOrigem", _EstadoOrigem, value);
-				this._EstadoOrigem = value;
-				OnPropertyChanged("EstadoOrigem");
-			}
-		}
-
 		[AtributoCampo(NomeCampo = "marca", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string Marca
 		{
@@ -411,18 +333,6 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numeroterminal", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int NumeroTerminal
-		{
-			get { return _NumeroTerminal; }
-			set
-			{
-				OnPropertyChanging("NumeroTerminal", _NumeroTerminal, value);
-				this._NumeroTerminal = value;
-				OnPropertyChanged("NumeroTerminal");
-			}
-		}
-
 		[AtributoCampo(NomeCampo = "paisemplacamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string PaisEmplacamento
 		{
@@ -432,150 +342,6 @@ namespace DrateVio.Virtual.Types
 				OnPropertyChanging("PaisEmplacamento", _PaisEmplacamento, value);
 				this._PaisEmplacamento = value;
 				OnPropertyChanged("PaisEmplacamento");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "placacarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string PlacaCarreta
-		{
-			get { return _PlacaCarreta; }
-			set
-			{
-				OnPropertyChanging("PlacaCarreta", _PlacaCarreta, value);
-				this._PlacaCarreta = value;
-				OnPropertyChanged("PlacaCarreta");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "proprietariodatanascimento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string ProprietarioDataNascimento
-		{
-			get { return _ProprietarioDataNascimento; }
-			set
-			{
-				OnPropertyChanging("ProprietarioDataNascimento", _ProprietarioDataNascimento, value);
-				this._ProprietarioDataNascimento = value;
-				OnPropertyChanged("ProprietarioDataNascimento");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "proprietarioie_rg", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string ProprietarioIE_RG
-		{
-			get { return _ProprietarioIE_RG; }
-			set
-			{
-				OnPropertyChanging("ProprietarioIE_RG", _ProprietarioIE_RG, value);
-				this._ProprietarioIE_RG = value;
-				OnPropertyChanged("ProprietarioIE_RG");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "proprietarionome", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string ProprietarioNome
-		{
-			get { return _ProprietarioNome; }
-			set
-			{
-				OnPropertyChanging("ProprietarioNome", _ProprietarioNome, value);
-				this._ProprietarioNome = value;
-				OnPropertyChanged("ProprietarioNome");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "proprietarionomemae", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string ProprietarioNomeMae
-		{
-			get { return _ProprietarioNomeMae; }
-			set
-			{
-				OnPropertyChanging("ProprietarioNomeMae", _ProprietarioNomeMae, value);
-				this._ProprietarioNomeMae = value;
-				OnPropertyChanged("ProprietarioNomeMae");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "proprietariorg_uf", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string ProprietarioRG_UF
-		{
-			get { return _ProprietarioRG_UF; }
-			set
-			{
-				OnPropertyChanging("ProprietarioRG_UF", _ProprietarioRG_UF, value);
-				this._ProprietarioRG_UF = value;
-				OnPropertyChanged("ProprietarioRG_UF");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "renavam", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Renavam
-		{
-			get { return _Renavam; }
-			set
-			{
-				OnPropertyChanging("Renavam", _Renavam, value);
-				this._Renavam = value;
-				OnPropertyChanged("Renavam");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "renavamcarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string RenavamCarreta
-		{
-			get { return _RenavamCarreta; }
-			set
-			{
-				OnPropertyChanging("RenavamCarreta", _RenavamCarreta, value);
-				this._RenavamCarreta = value;
-				OnPropertyChanged("RenavamCarreta");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "statusequipamentorastreamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string StatusEquipamentoRastreamento
-		{
-			get { return _StatusEquipamentoRastreamento; }
-			set
-			{
-				OnPropertyChanging("StatusEquipamentoRastreamento", _StatusEquipamentoRastreamento, value);
-				this._StatusEquipamentoRastreamento = value;
-				OnPropertyChanged("StatusEquipamentoRastreamento");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "tecnologiarastreamento", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string TecnologiaRastreamento
-		{
-			get { return _TecnologiaRastreamento; }
-			set
-			{
-				OnPropertyChanging("TecnologiaRastreamento", _TecnologiaRastreamento, value);
-				this._TecnologiaRastreamento = value;
-				OnPropertyChanged("TecnologiaRastreamento");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "tipocarreta", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string TipoCarreta
-		{
-			get { return _TipoCarreta; }
-			set
-			{
-				OnPropertyChanging("TipoCarreta", _TipoCarreta, value);
-				this._TipoCarreta = value;
-				OnPropertyChanged("TipoCarreta");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "tipoproprietario", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string TipoProprietario
-		{
-			get { return _TipoProprietario; }
-			set
-			{
-				OnPropertyChanging("TipoProprietario", _TipoProprietario, value);
-				this._TipoProprietario = value;
-				OnPropertyChanged("TipoProprietario");
 			}
 		}
 	}

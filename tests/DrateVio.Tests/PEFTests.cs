@@ -79,14 +79,14 @@ namespace DrateVio.Tests
             var lArgumentos = new Types.PEF.ArgumentContainter(9108, 1, 6L);
             try
             {
-                var lErro = new Types.PEF.RetornoWSAdministradora();
+                var lErro = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
                 lErro.NumeroCIOT = "ciot-erro";
                 lErro.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Rejeitado, "E12", "Placa inválida"));
                 var lFalha = Assert.Throws<System.Exception>(() => BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lErro, true));
                 Assert.Equal("Placa inválida", lFalha.Message);
                 Assert.Equal("E12 - Placa inválida", Valor("select mensagem from pagamentoeletronicofrete_retorno where grupo = 9108 and sequencia = 6"));
 
-                var lSucesso = new Types.PEF.RetornoWSAdministradora();
+                var lSucesso = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
                 lSucesso.NumeroCIOT = "ciot-novo";
                 lSucesso.NumeroCIOTAdministradoraPef = "ciot-novo/3456";
                 lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));

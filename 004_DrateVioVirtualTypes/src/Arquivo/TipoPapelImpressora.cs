@@ -9,35 +9,9 @@ namespace DrateVio.Virtual.Types.Arquivo
 	[Serializable()]
 	public class TipoPapelImpressora : BaseTypes
 	{
-		private int _id;
-		private string _Descricao;
 		private int _Customizado;
 		private int _Altura;
 		private int _Largura;
-
-		[AtributoCampo(NomeCampo = "id", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = true, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int id
-		{
-			get { return _id; }
-			set
-			{
-				OnPropertyChanging("id", _id, value);
-				this._id = value;
-				OnPropertyChanged("id");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "descricao", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string Descricao
-		{
-			get { return _Descricao; }
-			set
-			{
-				OnPropertyChanging("Descricao", _Descricao, value);
-				this._Descricao = value;
-				OnPropertyChanged("Descricao");
-			}
-		}
 
 		[AtributoCampo(NomeCampo = "customizado", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Customizado

@@ -9,8 +9,6 @@ namespace DrateVio.Virtual.Types.DrateVioVirtual2
 	public class ArgumentContainter
 	{
 		#region Construtores
-		public ArgumentContainter() { }
-
 		public ArgumentContainter(int pGrupo, int pEmpresa, Types.Enums.TipoDocumento pTipoDocumento)
 		{
 			this.Grupo = pGrupo;

@@ -47,8 +47,6 @@ namespace DrateVio.Virtual.Types.Enums
 		RecepcaoEventoBancoRetorno = 41,
 		RecepcaoEventoRetorno = 42,
 		RecepcaoMDFeLoteEnvio = 43,
-		RecepcaoMDFeLoteRetorno = 44,
-		Reinf_ConsultaChaveLote = 45,
-		Reinf_EnvialoteEventos = 46
+		RecepcaoMDFeLoteRetorno = 44
 	}
 }

@@ -6,8 +6,6 @@ namespace DrateVio.Virtual.Types.IntegracaoValePedagio
 	public class RetornoValePedagioRecibo
 	{
 		#region Construtores
-		public RetornoValePedagioRecibo() { }
-
 		public RetornoValePedagioRecibo(bool pSucesso)
 		{
 			this.Sucesso = pSucesso;

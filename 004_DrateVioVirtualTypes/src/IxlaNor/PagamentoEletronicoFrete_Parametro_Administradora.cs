@@ -6,7 +6,6 @@ namespace DrateVio.Virtual.Types.IxlaNor
 	[Serializable]
 	public class PagamentoEletronicoFrete_Parametro_Administradora
 	{
-		public int CodigoAdministradora { get; set; }
 		public int? AmbienteIntegracaoAdministradora { get; set; }
 	}
 }

@@ -10,7 +10,6 @@ namespace DrateVio.Virtual.Types.Ixlanor
 		private int _Grupo;
 		private int _TipoAmbiente;
 		private long _idreiNFdeclaRacao;
-		private string _nrinsc;
 
 		[AtributoCampo(NomeCampo = "empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Empresa
@@ -57,18 +56,6 @@ namespace DrateVio.Virtual.Types.Ixlanor
 				OnPropertyChanging("idreiNFdeclaRacao", _idreiNFdeclaRacao, value);
 				this._idreiNFdeclaRacao = value;
 				OnPropertyChanged("idreiNFdeclaRacao");
-			}
-		}
-
-		[AtributoCampo(NomeCampo = "nrinsc", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
-		public string nrinsc
-		{
-			get { return _nrinsc; }
-			set
-			{
-				OnPropertyChanging("nrinsc", _nrinsc, value);
-				this._nrinsc = value;
-				OnPropertyChanged("nrinsc");
 			}
 		}
 	}

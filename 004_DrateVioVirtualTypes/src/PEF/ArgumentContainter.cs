@@ -6,8 +6,6 @@ namespace DrateVio.Virtual.Types.PEF
 	public class ArgumentContainter
 	{
 		#region Construtores
-		public ArgumentContainter() { }
-
 		public ArgumentContainter(int pGrupo, int pEmpresa, long pSequenciaPEF)
 		{
 			this.Grupo = pGrupo;

@@ -7,11 +7,6 @@ namespace DrateVio.Virtual.Types.PEF
 	public class RetornoWSAdministradora
 	{
 		#region Construtores
-		public RetornoWSAdministradora()
-		{
-			this.Mensagens = new List<DrateVio.Virtual.Types.PEF.MensagemRetorno>();
-		}
-
 		public RetornoWSAdministradora(Enums.Adiministradora pAdministradora)
 		{
 			this.Mensagens = new List<DrateVio.Virtual.Types.PEF.MensagemRetorno>();

@@ -5,10 +5,8 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 	/// <summary>The status G2KA writes in a return file (element CodigoStatus).</summary>
 	public enum CodigoStatusG2KA
 	{
-		Autorizado = 1,
 		Processamento = 2,
 		Rejeicao = 3,
-		Cancelado = 4,
 		RejeicaoCancelamento = 5,
 		RPS2Processamento = 6
 	}

@@ -5,7 +5,6 @@ namespace DrateVio.Virtual.Types.NFSe.Enums
 	public enum Integradora
 	{
 		G2KA = 1,
-		Invoicy = 2,
-		Migrate = 3
+		Invoicy = 2
 	}
 }

@@ -5,7 +5,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	/// <summary>Where a freight contract stands in the system (pagamentoeletronicofrete.situacaointerno).</summary>
 	public enum SituacaoPEF
 	{
-		Aberto = 1,
 		Cancelado = 2,
 		AguardandoRetornoPagamentoAdministradora = 3,
 		Gerado = 4,

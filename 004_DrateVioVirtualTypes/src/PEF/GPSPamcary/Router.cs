@@ -6,9 +6,6 @@ namespace DrateVio.Virtual.Types.PEF.GPSPamcary
 	[Serializable]
 	public class Router : DadosPamcary
 	{
-		[AtributoCampoPEF(Nome = "rota.id")]
-		public string RotaId { get { return Ler<string>("RotaId"); } set { Gravar("RotaId", value); } }
-
 		[AtributoCampoPEF(Nome = "rota.nome", Tamanho = 60)]
 		public string RotaNome { get { return Ler<string>("RotaNome"); } set { Gravar("RotaNome", value); } }
 

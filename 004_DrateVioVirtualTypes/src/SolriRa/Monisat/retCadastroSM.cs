@@ -7,7 +7,6 @@ namespace DrateVio.Virtual.Types.SolriRa.Monisat
 	[Serializable]
 	public class retCadastroSM
 	{
-		public string status { get; set; }
 		public retRetornoSM @return { get; set; }
 		public retErro error { get; set; }
 	}

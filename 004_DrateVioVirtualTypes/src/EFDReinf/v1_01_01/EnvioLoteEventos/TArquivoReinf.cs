@@ -1,9 +1,0 @@
-using System;
-
-namespace DrateVio.Virtual.Types.EFDReinf.v1_01_01.EnvioLoteEventos
-{
-	[Serializable]
-	public class TArquivoReinf
-	{
-	}
-}
