@@ -65,11 +65,13 @@ namespace DrateVio.Virtual.DAL
                 throw new InvalidOperationException(string.Format(Resources.ChavePrimariaNaoInformada, pObjeto.GetType().FullName));
 
             ICollection<string> lAlterados = pObjeto.CamposAlterados;
-            List<Mapeamento.Campo> lGravar = lCampos.Where(c => !c.Atributo.PrimaryKey && (lAlterados.Count == 0 || lAlterados.Contains(c.Propriedade.Name))).ToList();
-            if (lGravar.Count > 0)
+            ICollection<string> lEspeciais = pObjeto.ValoresEspeciais.Keys.Select(k => k.ToLower()).ToList();
+            List<Mapeamento.Campo> lGravar = lCampos.Where(c => !c.Atributo.PrimaryKey && !lEspeciais.Contains(c.Atributo.NomeCampo.ToLower()) && (lAlterados.Count == 0 || lAlterados.Contains(c.Propriedade.Name))).ToList();
+            if (lGravar.Count + lEspeciais.Count > 0)
             {
                 var lParametros = new List<NpgsqlParameter>();
-                string lSet = string.Join(", ", lGravar.Select(c => c.Atributo.NomeCampo + " = " + Parametro(lParametros, c, pObjeto)));
+                // A column given by AddSpecialValues is written with the database's current time.
+                string lSet = string.Join(", ", lGravar.Select(c => c.Atributo.NomeCampo + " = " + Parametro(lParametros, c, pObjeto)).Concat(lEspeciais.Select(e => e + " = localtimestamp")));
                 string lWhere = string.Join(" AND ", lChave.Select(c => c.Atributo.NomeCampo + " = " + Parametro(lParametros, c, pObjeto)));
                 string lSql = string.Format("UPDATE {0} SET {1} WHERE {2}", this.NomeTabela, lSet, lWhere);
                 base.PelvivioConection.Executar(lSql, lParametros, c => c.ExecuteNonQuery());

@@ -47,6 +47,15 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void ValorEspecialGravadoComAHoraDoBanco()
+        {
+            Isento lLido = dal.Select(930002);
+            lLido.AddSpecialValues("dtlaudo", DrateVio.Virtual.Types.Enums.BancoDados.SpecialValues.DtHrAtual);
+            dal.Update(lLido);
+            Assert.Equal(System.DateTime.Today, dal.Select(930002).Dtlaudo.Value.Date);
+        }
+
+        [Fact]
         public void WhereDoComandoSql()
         {
             var lWhere = new WhereCollection();

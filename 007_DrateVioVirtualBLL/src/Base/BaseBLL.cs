@@ -170,6 +170,13 @@ namespace DrateVio.Virtual.BLL
                 if (lColunas.Contains(lColuna))
                     lValores.Add(new KeyValuePair<string, object>(lColuna, lValor));
             }
+            // A column given by AddSpecialValues is written with the time of writing.
+            if (pObjeto is Types.BaseTypes)
+                foreach (string lEspecial in ((Types.BaseTypes)pObjeto).ValoresEspeciais.Keys.Select(k => k.ToLower()).Where(lColunas.Contains))
+                {
+                    lValores.RemoveAll(v => v.Key == lEspecial);
+                    lValores.Add(new KeyValuePair<string, object>(lEspecial, DateTime.Now));
+                }
             return lValores;
         }
 
