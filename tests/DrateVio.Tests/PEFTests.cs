@@ -90,9 +90,10 @@ namespace DrateVio.Tests
                 lSucesso.NumeroCIOT = "ciot-novo";
                 lSucesso.NumeroCIOTAdministradoraPef = "ciot-novo/3456";
                 lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));
-                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), lArgumentos, Types.PEF.Enums.TipoProcessamento.Viagem, lSucesso, true);
+                BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), new Types.PEF.ArgumentContainter(9108, 1, 6L, "Desistência"), Types.PEF.Enums.TipoProcessamento.CancelarViagem, lSucesso, true);
                 Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9108, 1, 6L);
                 Assert.Equal(new[] { "ciot-novo", "viagem-1", "ciot-novo/3456" }, new[] { lPef.NumeroCIOT, lPef.IDViagemAdministradora, lPef.NumeroCIOTAdministradoraPef });
+                Assert.Equal("Desistência", Valor("select motivocancelamento from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
             }
             finally
             {

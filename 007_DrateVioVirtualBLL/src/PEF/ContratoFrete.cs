@@ -95,11 +95,11 @@ namespace DrateVio.Virtual.BLL.PEF
                     @"update pagamentoeletronicofrete set idviagemadministradora = coalesce(@idviagem, idviagemadministradora), numerociot = coalesce(@ciot, numerociot),
                              numerociotadministradorapef = coalesce(@ciotadministradora, numerociotadministradorapef),
                              numeroprotocoloabertura = coalesce(@abertura, numeroprotocoloabertura), numeroprotocolocancelamento = coalesce(@cancelamento, numeroprotocolocancelamento),
-                             numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento)
+                             numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento), motivocancelamento = coalesce(@motivo, motivocancelamento)
                        where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
                     Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)), Parametro("ciotadministradora", lValor(pRetorno.NumeroCIOTAdministradoraPef)),
                     Parametro("abertura", lValor(pRetorno.NumeroProtocolo)), Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento)),
-                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)),
+                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)), Parametro("motivo", lValor(pArgumentos.MotivoCancelamento)),
                     Parametro("grupo", pArgumentos.Grupo), Parametro("empresa", pArgumentos.Empresa), Parametro("sequencia", pArgumentos.SequenciaPEF));
         }
 
