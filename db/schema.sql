@@ -3369,3 +3369,104 @@ create table if not exists cadastro_contato (
     celularsemddd varchar(20),
     primary key (codigo, item)
 );
+
+-- PEF contract: what the administrators' integrations read of it (BLL.PEF.ContratoFrete.Carregar):
+-- its options, route, trailer owners, payer and payee of the advance, documents (with their
+-- invoices), manifests and freight additions/deductions.
+alter table pagamentoeletronicofrete add column if not exists bloquearnaoequiparado int4;
+alter table pagamentoeletronicofrete add column if not exists cargadestinacaocomercial int2;
+alter table pagamentoeletronicofrete add column if not exists veiculoaltodesempenho int2;
+alter table pagamentoeletronicofrete add column if not exists efreteemissaogratuita int4;
+alter table pagamentoeletronicofrete add column if not exists enviarcomposicaoadministradora int4;
+alter table pagamentoeletronicofrete add column if not exists cepretorno varchar;
+alter table pagamentoeletronicofrete add column if not exists distanciaretorno varchar;
+alter table pagamentoeletronicofrete add column if not exists extensaotrajeto varchar;
+alter table pagamentoeletronicofrete add column if not exists tipoembalagemefrete varchar;
+alter table pagamentoeletronicofrete add column if not exists numerocartaovalepedagio varchar;
+alter table pagamentoeletronicofrete add column if not exists proprietariocarreta1 varchar(20);
+alter table pagamentoeletronicofrete add column if not exists proprietariocarreta2 varchar(20);
+alter table pagamentoeletronicofrete add column if not exists proprietariocarreta3 varchar(20);
+alter table pagamentoeletronicofrete add column if not exists pagadorfrete varchar(20);
+alter table pagamentoeletronicofrete add column if not exists favorecidoadiantamento varchar(20);
+alter table pagamentoeletronicofrete add column if not exists ceporigem varchar;
+alter table pagamentoeletronicofrete add column if not exists cidadeorigem varchar;
+alter table pagamentoeletronicofrete add column if not exists codigoibgecidadeorigem int4;
+alter table pagamentoeletronicofrete add column if not exists uforigem varchar(2);
+alter table pagamentoeletronicofrete add column if not exists cepdestino varchar;
+alter table pagamentoeletronicofrete add column if not exists cidadedestino varchar;
+alter table pagamentoeletronicofrete add column if not exists codigoibgecidadedestino int4;
+alter table pagamentoeletronicofrete add column if not exists ufdestino varchar(2);
+create table if not exists pagamentoeletronicofrete_documento (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    iddocumento int4 not null,
+    tipodocumento int4,
+    numerosequenciadocumento varchar,
+    seriesigla varchar,
+    dtemissaodocumento timestamp,
+    naturezamercadoria varchar,
+    peso int4,
+    quantidade int4,
+    valormercadoria numeric,
+    valormercadoriaporunidade numeric,
+    tipocalculo int4,
+    unidademedidamercadoria int4,
+    primary key (grupo, empresa, sequencia, iddocumento)
+);
+create table if not exists pagamentoeletronicofrete_notafiscal (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    iddocumento int4 not null,
+    idnotafiscal int4 not null,
+    numeronotafiscal int4,
+    serienotafiscal varchar,
+    dtemissaonotafiscal timestamp,
+    codigoomanaturezamercadoria varchar,
+    quantidademercadoriaembarque numeric,
+    valortotal numeric,
+    valormercadoriaporunidade numeric,
+    tipocalculo int4,
+    unidademedidamercadoria int4,
+    tipodocumentocomposicao int4,
+    grupocomposicao int4,
+    empresacomposicao int4,
+    filialcomposicao int4,
+    unidadecomposicao int4,
+    diferenciadornumerocomposicao int4,
+    seriecomposicao int4,
+    numerocomposicao int4,
+    primary key (grupo, empresa, sequencia, iddocumento, idnotafiscal)
+);
+create table if not exists pagamentoeletronicofrete_manifesto (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    filial int4 not null,
+    unidade int4 not null,
+    diferenciadornumero int4 not null,
+    serie int4 not null,
+    numerosequencia int4 not null,
+    tipodocumento int4,
+    sequenciacomposicao int4,
+    valorbaseinss numeric,
+    percinss numeric,
+    valorinss numeric,
+    valorbaseirrf numeric,
+    percirrf numeric,
+    valorirrf numeric,
+    valorbasesestsenat numeric,
+    percsestsenat numeric,
+    valorsestsenat numeric,
+    primary key (grupo, empresa, sequencia, filial, unidade, diferenciadornumero, serie, numerosequencia)
+);
+create table if not exists pagamentoeletronicofrete_freteitem (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    iditem int4 not null,
+    tipo int4,
+    valor numeric,
+    primary key (grupo, empresa, sequencia, iditem)
+);

@@ -101,6 +101,43 @@ namespace DrateVio.Tests
             }
         }
 
+        /// <summary>The contract as loaded for the administrators carries what they read of it (grupo 9150).</summary>
+        [Fact]
+        public void ContratoCarregado_TrazDocumentosManifestosItensEnderecoEProprietarioDaCarreta()
+        {
+            System.Action lLimpar = () =>
+            {
+                foreach (string lTabela in new[] { "", "_documento", "_notafiscal", "_manifesto", "_freteitem" })
+                    Programa.Sql("delete from pagamentoeletronicofrete" + lTabela + " where grupo = 9150");
+                Programa.Sql("delete from cadastro where codigo = '9150000000001'");
+            };
+            lLimpar();
+            Programa.Sql("insert into cadastro (codigo, razaosocial) values ('9150000000001', 'Dono da carreta')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, proprietariocarreta1, uforigem, cepdestino, enviarcomposicaoadministradora, tipoembalagemefrete) "
+                         + "values (9150, 1, 1, '9150000000001', 'PR', '80000000', 1, 'Granel')");
+            Programa.Sql("insert into pagamentoeletronicofrete_documento (grupo, empresa, sequencia, iddocumento, naturezamercadoria, peso) values (9150, 1, 1, 1, '0001', 900)");
+            Programa.Sql("insert into pagamentoeletronicofrete_notafiscal (grupo, empresa, sequencia, iddocumento, idnotafiscal, numeronotafiscal) values (9150, 1, 1, 1, 1, 321)");
+            Programa.Sql("insert into pagamentoeletronicofrete_manifesto (grupo, empresa, sequencia, filial, unidade, diferenciadornumero, serie, numerosequencia, tipodocumento) values (9150, 1, 1, 2, 3, 0, 1, 55, 1)");
+            Programa.Sql("insert into pagamentoeletronicofrete_freteitem (grupo, empresa, sequencia, iditem, tipo, valor) values (9150, 1, 1, 1, 2, 15.5)");
+            try
+            {
+                Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9150, 1, 1L);
+                Types.PEF.Documento lDocumento = Assert.Single(lPef.Documentos);
+                Assert.Equal(new object[] { "0001", 900, 321 }, new object[] { lDocumento.NaturezaMercadoria, lDocumento.Peso, Assert.Single(lDocumento.NotasFiscais).NumeroNotaFiscal });
+                Types.DUV lManifesto = Assert.Single(lPef.Manifestos);
+                Assert.Equal(new[] { 9150, 1, 2, 3, 55 }, new[] { lManifesto.Grupo, lManifesto.Empresa, lManifesto.Filial, lManifesto.Unidade, lManifesto.NumeroSequencia });
+                Types.PEF.FreteItem lItem = Assert.Single(lPef.FreteItem);
+                Assert.Equal(new object[] { 2, 15.5m }, new object[] { lItem.Tipo, lItem.Valor });
+                Assert.Equal(new[] { "PR", "80000000" }, new[] { lPef.EnderecoOrigem.UF, lPef.EnderecoDestino.CEP });
+                Assert.Equal(new[] { "Dono da carreta", "" }, new[] { lPef.ProprietarioCarreta1.RazaoSocial, lPef.ProprietarioCarreta2.Codigo ?? "" });
+                Assert.Equal(new object[] { 1, "Granel" }, new object[] { lPef.EnviarComposicaoAdministradora, lPef.tipoembalagemefrete });
+            }
+            finally
+            {
+                lLimpar();
+            }
+        }
+
         [Fact]
         public void ParcelaDoContrato_AdministradoraESequenciaPelaContaAPagar()
         {

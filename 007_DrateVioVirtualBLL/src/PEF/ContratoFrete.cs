@@ -38,7 +38,9 @@ namespace DrateVio.Virtual.BLL.PEF
         /// <summary>
         /// The contract pSequenciaPEF of the company as every administrator's integration sends it:
         /// its record (pagamentoeletronicofrete, found through DAL.PagamentoEletronicoFrete), its
-        /// parties' records (a party the contract does not name stays null) and its instalments;
+        /// parties' records (a party the contract does not name stays null; a trailer owner, payer or
+        /// payee of the advance it does not name is an empty participant), its options, origin and
+        /// destination, documents with their invoices, manifests, freight items and instalments;
         /// null when the company has no such contract. pOperacao, the operation the caller loads it
         /// for, changes nothing in what is loaded.
         /// </summary>
@@ -124,14 +126,18 @@ namespace DrateVio.Virtual.BLL.PEF
                          coalesce(valortotalinss, 0) as valortotalinss, coalesce(valortotalirrf, 0) as valortotalirrf, coalesce(valortotalsestsenat, 0) as valortotalsestsenat,
                          coalesce(valortotalpedagio, 0) as valortotalpedagio, coalesce(valortotaltarifasaque, 0) as valortotaltarifasaque,
                          coalesce(valortotaltarifatransferencia, 0) as valortotaltarifatransferencia, coalesce(qtdtransacaotarifasaque, 0) as qtdtransacaotarifasaque,
-                         coalesce(qtdtransacaotarifatransferencia, 0) as qtdtransacaotarifatransferencia, numerocartao_contratado, numerocartao_motorista
+                         coalesce(qtdtransacaotarifatransferencia, 0) as qtdtransacaotarifatransferencia, numerocartao_contratado, numerocartao_motorista,
+                         bloquearnaoequiparado, cargadestinacaocomercial, veiculoaltodesempenho, efreteemissaogratuita, enviarcomposicaoadministradora,
+                         cepretorno, distanciaretorno, extensaotrajeto, tipoembalagemefrete, numerocartaovalepedagio
                     from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia", lChave);
 
             Dictionary<string, string> lPartes = this.Consultar<Parte>(
                 @"select p.papel, p.codigo from pagamentoeletronicofrete f,
                          lateral (values ('contratado', f.contratado), ('contratante', f.contratante), ('motorista', f.motorista),
                                          ('proprietarioveiculo', f.proprietarioveiculo), ('remetente', f.remetente), ('destinatario', f.destinatario),
-                                         ('contratadoresponsavel', f.contratadoresponsavel)) p(papel, codigo)
+                                         ('contratadoresponsavel', f.contratadoresponsavel), ('proprietariocarreta1', f.proprietariocarreta1),
+                                         ('proprietariocarreta2', f.proprietariocarreta2), ('proprietariocarreta3', f.proprietariocarreta3),
+                                         ('pagadorfrete', f.pagadorfrete), ('favorecidoadiantamento', f.favorecidoadiantamento)) p(papel, codigo)
                    where f.grupo = @grupo and f.empresa = @empresa and f.sequencia = @sequencia and p.codigo is not null",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF)).ToDictionary(p => p.Papel, p => p.Codigo);
             var lCadastro = new Cadastro(this.Conexao);
@@ -143,6 +149,38 @@ namespace DrateVio.Virtual.BLL.PEF
             lPef.Remetente = lParte("remetente");
             lPef.Destinatario = lParte("destinatario");
             lPef.ContratadoResponsavel = lParte("contratadoresponsavel");
+            // The administrators read a participant's Codigo to know whether there is one: one the contract does not name is an empty participant.
+            System.Func<string, Types.PEF.ParticipantePEF> lParticipante = pPapel => lPartes.ContainsKey(pPapel)
+                ? this.ConsultarUm<Types.PEF.ParticipantePEF>("select * from cadastro where codigo = @codigo", Parametro("codigo", lPartes[pPapel])) : new Types.PEF.ParticipantePEF();
+            lPef.ProprietarioCarreta1 = lParticipante("proprietariocarreta1");
+            lPef.ProprietarioCarreta2 = lParticipante("proprietariocarreta2");
+            lPef.ProprietarioCarreta3 = lParticipante("proprietariocarreta3");
+            lPef.PagadorFrete = lParticipante("pagadorfrete");
+            lPef.FavorecidoAdiantamento = lParticipante("favorecidoadiantamento");
+
+            System.Func<string, Types.EnderecoGenerico> lEndereco = pPonta => this.ConsultarUm<Types.EnderecoGenerico>(
+                "select cep" + pPonta + " as cep, cidade" + pPonta + " as cidade, codigoibgecidade" + pPonta + " as codigoibgecidade, uf" + pPonta
+                + " as uf from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            lPef.EnderecoOrigem = lEndereco("origem");
+            lPef.EnderecoDestino = lEndereco("destino");
+
+            List<DocumentoPEF> lDocumentos = this.Consultar<DocumentoPEF>(
+                "select * from pagamentoeletronicofrete_documento where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by iddocumento",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            List<NotaFiscalPEF> lNotas = this.Consultar<NotaFiscalPEF>(
+                "select * from pagamentoeletronicofrete_notafiscal where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by iddocumento, idnotafiscal",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            foreach (DocumentoPEF lDocumento in lDocumentos)
+                lDocumento.NotasFiscais = lNotas.Where(n => n.IdDocumento == lDocumento.IdDocumento).ToList<Types.PEF.NotaFiscal>();
+            lPef.Documentos = lDocumentos.ToList<Types.PEF.Documento>();
+
+            lPef.Manifestos = this.Consultar<Types.DUV>(
+                "select * from pagamentoeletronicofrete_manifesto where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by filial, unidade, diferenciadornumero, serie, numerosequencia",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            lPef.FreteItem = this.Consultar<Types.PEF.FreteItem>(
+                "select tipo, valor from pagamentoeletronicofrete_freteitem where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by iditem",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
 
             lPef.Parcelas = this.Consultar<Types.PEF.Parcela>(
                 "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",
@@ -157,6 +195,18 @@ namespace DrateVio.Virtual.BLL.PEF
                     "select sequencia from pagamentoeletronicofrete where grupo = @grupo and empresa = @empresa and usuarioemissor = @usuario and coalesce("
                     + pPendencia + ", false) order by sequencia",
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("usuario", pCodigoUsuario));
+        }
+
+        /// <summary>A document of the contract with its number among them (its invoices are found by it).</summary>
+        private class DocumentoPEF : Types.PEF.Documento
+        {
+            public int IdDocumento { get; set; }
+        }
+
+        /// <summary>An invoice of a document of the contract.</summary>
+        private class NotaFiscalPEF : Types.PEF.NotaFiscal
+        {
+            public int IdDocumento { get; set; }
         }
 
         private class Parte
