@@ -3470,3 +3470,22 @@ create table if not exists pagamentoeletronicofrete_freteitem (
     valor numeric,
     primary key (grupo, empresa, sequencia, iditem)
 );
+-- Where and how the contract pays (destino 'contratado', 'saldo', 'adiantamento') and each instalment ('parcela', idparcelapef).
+create table if not exists pagamentoeletronicofrete_informacoespagto (
+    grupo int4 not null,
+    empresa int4 not null,
+    sequencia int8 not null,
+    destino varchar(20) not null,
+    idparcelapef int4 not null default 0,
+    formapagamento int4,
+    tipoconta int4,
+    banco int4,
+    agencia varchar,
+    digitoagencia varchar,
+    agenciacomdigito varchar,
+    conta varchar,
+    digitoconta varchar,
+    contacomdigito varchar,
+    numerocartao varchar,
+    primary key (grupo, empresa, sequencia, destino, idparcelapef)
+);

@@ -107,7 +107,7 @@ namespace DrateVio.Tests
         {
             System.Action lLimpar = () =>
             {
-                foreach (string lTabela in new[] { "", "_documento", "_notafiscal", "_manifesto", "_freteitem" })
+                foreach (string lTabela in new[] { "", "_documento", "_notafiscal", "_manifesto", "_freteitem", "_informacoespagto" })
                     Programa.Sql("delete from pagamentoeletronicofrete" + lTabela + " where grupo = 9150");
                 Programa.Sql("delete from cadastro where codigo = '9150000000001'");
             };
@@ -119,6 +119,7 @@ namespace DrateVio.Tests
             Programa.Sql("insert into pagamentoeletronicofrete_notafiscal (grupo, empresa, sequencia, iddocumento, idnotafiscal, numeronotafiscal) values (9150, 1, 1, 1, 1, 321)");
             Programa.Sql("insert into pagamentoeletronicofrete_manifesto (grupo, empresa, sequencia, filial, unidade, diferenciadornumero, serie, numerosequencia, tipodocumento) values (9150, 1, 1, 2, 3, 0, 1, 55, 1)");
             Programa.Sql("insert into pagamentoeletronicofrete_freteitem (grupo, empresa, sequencia, iditem, tipo, valor) values (9150, 1, 1, 1, 2, 15.5)");
+            Programa.Sql("insert into pagamentoeletronicofrete_informacoespagto (grupo, empresa, sequencia, destino, formapagamento, conta) values (9150, 1, 1, 'saldo', 1, '4321')");
             try
             {
                 Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9150, 1, 1L);
@@ -131,6 +132,7 @@ namespace DrateVio.Tests
                 Assert.Equal(new[] { "PR", "80000000" }, new[] { lPef.EnderecoOrigem.UF, lPef.EnderecoDestino.CEP });
                 Assert.Equal(new[] { "Dono da carreta", "" }, new[] { lPef.ProprietarioCarreta1.RazaoSocial, lPef.ProprietarioCarreta2.Codigo ?? "" });
                 Assert.Equal(new object[] { 1, "Granel" }, new object[] { lPef.EnviarComposicaoAdministradora, lPef.tipoembalagemefrete });
+                Assert.Equal(new object[] { Types.PEF.Enums.FormaPagamento.DepositoEmConta, "4321", null }, new object[] { lPef.InformacoesSaldoFrete.FormaPagamento, lPef.InformacoesSaldoFrete.Conta, lPef.InformacoesAdiantamentoFrete.Conta });
             }
             finally
             {

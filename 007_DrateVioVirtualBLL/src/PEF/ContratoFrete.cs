@@ -40,7 +40,8 @@ namespace DrateVio.Virtual.BLL.PEF
         /// its record (pagamentoeletronicofrete, found through DAL.PagamentoEletronicoFrete), its
         /// parties' records (a party the contract does not name stays null; a trailer owner, payer or
         /// payee of the advance it does not name is an empty participant), its options, origin and
-        /// destination, documents with their invoices, manifests, freight items and instalments;
+        /// destination, documents with their invoices, manifests, freight items, instalments and
+        /// payments (pagamentoeletronicofrete_informacoespagto; one it does not describe is empty);
         /// null when the company has no such contract. pOperacao, the operation the caller loads it
         /// for, changes nothing in what is loaded.
         /// </summary>
@@ -185,6 +186,18 @@ namespace DrateVio.Virtual.BLL.PEF
             lPef.Parcelas = this.Consultar<Types.PEF.Parcela>(
                 "select * from pagamentoeletronicofrete_parcela where grupo = @grupo and empresa = @empresa and sequencia = @sequencia order by idparcelapef",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+
+            // The administrators read these without a check: a payment the contract does not describe is an empty one.
+            List<InformacoesPagto> lPagamentos = this.Consultar<InformacoesPagto>(
+                "select * from pagamentoeletronicofrete_informacoespagto where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("sequencia", pSequenciaPEF));
+            System.Func<string, int, Types.PEF.InformacoesPagtoParcela> lPagamento = (pDestino, pParcela) =>
+                lPagamentos.FirstOrDefault(i => i.Destino == pDestino && i.IdParcelaPEF == pParcela) ?? new Types.PEF.InformacoesPagtoParcela();
+            lPef.InformacoesContratado = lPagamento("contratado", 0);
+            lPef.InformacoesSaldoFrete = lPagamento("saldo", 0);
+            lPef.InformacoesAdiantamentoFrete = lPagamento("adiantamento", 0);
+            foreach (Types.PEF.Parcela lParcela in lPef.Parcelas)
+                lParcela.InformacoesPagto = lPagamento("parcela", lParcela.IDParcelaPEF);
             return lPef;
         }
 
@@ -207,6 +220,13 @@ namespace DrateVio.Virtual.BLL.PEF
         private class NotaFiscalPEF : Types.PEF.NotaFiscal
         {
             public int IdDocumento { get; set; }
+        }
+
+        /// <summary>A payment of the contract (Destino) or of its instalment IdParcelaPEF (Destino "parcela").</summary>
+        private class InformacoesPagto : Types.PEF.InformacoesPagtoParcela
+        {
+            public string Destino { get; set; }
+            public int IdParcelaPEF { get; set; }
         }
 
         private class Parte
