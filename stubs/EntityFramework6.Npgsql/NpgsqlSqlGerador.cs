@@ -196,6 +196,7 @@ namespace Npgsql
         public override string Visit(DbIsNullExpression e) => "(" + e.Argument.Accept(this) + " IS NULL)";
         public override string Visit(DbNullExpression e) => "NULL";
         public override string Visit(DbParameterReferenceExpression e) => "@" + e.ParameterName;
+        public override string Visit(DbCaseExpression e) => "(CASE" + string.Concat(e.When.Select((w, i) => " WHEN " + w.Accept(this) + " THEN " + e.Then[i].Accept(this))) + " ELSE " + e.Else.Accept(this) + " END)";
 
         public override string Visit(DbConstantExpression e)
         {
@@ -213,7 +214,6 @@ namespace Npgsql
         public override string Visit(DbExpression e) => throw NaoPrevista(e);
         public override string Visit(DbApplyExpression e) => throw NaoPrevista(e);
         public override string Visit(DbArithmeticExpression e) => throw NaoPrevista(e);
-        public override string Visit(DbCaseExpression e) => throw NaoPrevista(e);
         public override string Visit(DbCastExpression e) => throw NaoPrevista(e);
         public override string Visit(DbCrossJoinExpression e) => throw NaoPrevista(e);
         public override string Visit(DbDerefExpression e) => throw NaoPrevista(e);

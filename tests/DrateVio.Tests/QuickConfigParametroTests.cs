@@ -76,8 +76,11 @@ namespace DrateVio.Tests
                 Assert.Equal(new[] { "homologacao", "producao" }, lLista.Get(x => x.codigoservico == lCodigo && x.nomeparametro == lNome)
                     .OrderBy(x => x.valorparametro).ToList().Select(x => x.valorparametro));
 
-                lLista.Adicionar(new gerenciamentoservico_parametro_lista { codigoservico = lCodigo, nomeparametro = lNome, valorparametro = "teste" });
+                string lNovo = "teste";
+                Assert.Null(lLista.Get(x => x.codigoservico == lCodigo && x.nomeparametro == lNome && x.valorparametro == lNovo.ToString()).FirstOrDefault());
+                lLista.Adicionar(new gerenciamentoservico_parametro_lista { codigoservico = lCodigo, nomeparametro = lNome, valorparametro = lNovo });
                 lLista.SaveAll();
+                Assert.Equal(lNovo, lLista.Get(x => x.codigoservico == lCodigo && x.nomeparametro == lNome && x.valorparametro == lNovo.ToString()).FirstOrDefault().valorparametro);
                 string lValor = "producao";
                 lLista.Excluir(x => x.codigoservico == lCodigo && x.nomeparametro == lNome && x.valorparametro == lValor);
                 lLista.SaveAll();
