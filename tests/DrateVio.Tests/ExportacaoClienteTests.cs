@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Xunit;
@@ -135,7 +136,7 @@ namespace DrateVio.Tests
 
 namespace DrateVio.Tests
 {
-    /// <summary>Interno: its WSDL, and the country codes of the shipped EDI file loaded and applied.</summary>
+    /// <summary>Interno: its WSDL, the country codes of the shipped EDI file loaded and applied, the machine's TrustedPeople certificates.</summary>
     [Collection("Programa")]
     public class InternoTests
     {
@@ -164,6 +165,27 @@ namespace DrateVio.Tests
                     Assert.Equal("BR Brasil,UY Uruguai", lComando.ExecuteScalar());
                 using (var lComando = new Npgsql.NpgsqlCommand("select count(*) from pelvivioedi_importacao where codigoeditipo = 50", lConexao))
                     Assert.Equal(0L, lComando.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void GetCertificados_ListaOsDoRepositorio()
+        {
+            string lArquivo = Path.GetTempFileName();
+            using (var lOpenssl = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=InternoTeste -keyout /dev/null -outform DER -out " + lArquivo) { UseShellExecute = false, RedirectStandardError = true }))
+                lOpenssl.WaitForExit();
+            var lCertificado = new X509Certificate2(lArquivo);
+            var lRepositorio = new X509Store(StoreName.TrustedPeople, StoreLocation.LocalMachine);
+            lRepositorio.Open(OpenFlags.ReadWrite);
+            lRepositorio.Add(lCertificado);
+            try
+            {
+                Assert.Contains(lCertificado.SerialNumber, programa.Get("Interno.asmx/GetCertificados").ToString());
+            }
+            finally
+            {
+                lRepositorio.Remove(lCertificado);
+                File.Delete(lArquivo);
             }
         }
     }

@@ -17,9 +17,6 @@ namespace DrateVio.Virtual.Services.Interno
             // OpenExistingOnly throws when the store does not exist instead of creating it.
             store.Open(OpenFlags.OpenExistingOnly);
             X509CertificateCollection certs = store.Certificates;
-            // The collection read before closing stays usable after Close, so the loop still
-            // works.
-            store.Close();
             foreach (X509Certificate2 cert in certs)
             {
                 Certificado certificado = new Certificado();
@@ -30,6 +27,8 @@ namespace DrateVio.Virtual.Services.Interno
 
                 lista.Add(certificado);
             }
+            // Mono empties the collection read from the store on Close: close it after the loop.
+            store.Close();
 
             return lista;
         }
