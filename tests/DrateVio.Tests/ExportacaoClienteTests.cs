@@ -193,7 +193,7 @@ namespace DrateVio.Tests
 
 namespace DrateVio.Tests
 {
-    /// <summary>Fusion: its WSDL, and a delivery sent only while pending.</summary>
+    /// <summary>Fusion: its WSDL, and a delivery sent only while pending and for a company with its configuration.</summary>
     [Collection("Programa")]
     public class FusionTests
     {
@@ -204,7 +204,7 @@ namespace DrateVio.Tests
         {
             programa = pPrograma;
             Programa.Sql("delete from manutencao.integracaofusion_entrega where id between 972000 and 972099");
-            Programa.Sql("insert into manutencao.integracaofusion_entrega (id, grupo, empresa, situacaointegracao) values (972001, 9720, 1, 3)");
+            Programa.Sql("insert into manutencao.integracaofusion_entrega (id, grupo, empresa, situacaointegracao) values (972001, 9720, 1, 3), (972002, 9720, 1, 1)");
         }
 
         [Fact]
@@ -219,6 +219,7 @@ namespace DrateVio.Tests
             string Enviar(long pID) => (string)programa.Get("Fusion.asmx/EnviarEntrega?pID=" + pID).Root.Element(ns + "mensagem");
             Assert.Equal("Processo Abortado! Entrega de ID 972099 não encontrada.", Enviar(972099));
             Assert.Equal("Processo Abortado! Registro encontra-se em situação diferente de pendente.", Enviar(972001));
+            Assert.Equal("Processo Abortado! Não foi encontrada configuração de integração para o grupo 9720 e empresa 1.", Enviar(972002));
         }
     }
 }

@@ -12,12 +12,11 @@ namespace DrateVio.Virtual.BLL.Manutencao
         #endregion
 
         #region Métodos Públicos
-        /// <summary>The company's configuration; null when it has none.</summary>
+        /// <summary>The company's configuration; HasRow false when it has none.</summary>
         public Types.Manutencao.Integracaofusion_Configuracao Select(int pGrupo, int pEmpresa)
         {
-            var lLista = this.Consultar<Types.Manutencao.Integracaofusion_Configuracao>("select * from manutencao.integracaofusion_configuracao where grupo = @grupo and empresa = @empresa",
+            return this.ConsultarUm<Types.Manutencao.Integracaofusion_Configuracao>("select * from manutencao.integracaofusion_configuracao where grupo = @grupo and empresa = @empresa",
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa));
-            return lLista.Count > 0 ? lLista[0] : null;
         }
         #endregion
     }
