@@ -339,7 +339,7 @@ namespace DrateVio.Tests
 
 namespace DrateVio.Tests
 {
-    /// <summary>VelmeVel: its WSDL, and the print queue's label job and situation.</summary>
+    /// <summary>VelmeVel: its WSDL, the print queue's label job and situation, and the database login a report is given.</summary>
     [Collection("Programa")]
     public class VelmeVelTests : System.IDisposable
     {
@@ -393,6 +393,19 @@ namespace DrateVio.Tests
 
             XDocument lInexistente = programa.Get("VelmeVel.asmx/AtualizarSituacaoDocumento?pIdFilaImpressao=" + lFila + "&pIdFilaImpressaoDocumento=0&pCodigoUsuario=1&pSituacao=1&pMensagem=x");
             Assert.Equal("false", lInexistente.Descendants(ns + "Sucesso").Single().Value);
+        }
+
+        [Fact]
+        public void RelatorioRecebeOLoginDoBanco()
+        {
+            Programa.Sql("insert into arquivo.relatorio (id, nomerelatorio, tipoarquivoimpressao) values (97100, 'documento.rpt', 1)");
+            Programa.Sql("insert into arquivo.relatorio_upload (id, conteudoarquivo) values (97100, convert_to('RPT', 'UTF8'))");
+            Programa.Sql("insert into arquivo.filaimpressao (nomeservico, tipoarquivoimpressao) values ('TESTE_VELMEVEL', 1)");
+            Programa.Sql("insert into arquivo.filaimpressao_documento (idfilaimpressao, tipodocumento, grupo, empresa, filial, unidade, numerosequencia, idrelatorio) " +
+                "select id, 119, 9710, 1, 1, 1, 55, 97100 from arquivo.filaimpressao where nomeservico = 'TESTE_VELMEVEL'");
+
+            string lPdf = System.Text.Encoding.ASCII.GetString(System.Convert.FromBase64String(programa.Get("VelmeVel.asmx/ListaDocumentosPendenteImpressao?pNomeServico=TESTE_VELMEVEL&pIdFilaImpressao=0").Descendants(ns + "arquivoGerado").Single().Value));
+            Assert.Contains("Banco: dratevio@127.0.0.1:5432/dratevio", lPdf);
         }
     }
 }
