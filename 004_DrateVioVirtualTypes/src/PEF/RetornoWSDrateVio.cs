@@ -3,6 +3,7 @@ using System;
 namespace DrateVio.Virtual.Types.PEF
 {
 	[Serializable]
+	[System.Xml.Serialization.XmlInclude(typeof(Services.WS.PEF.TARGET2.BuscarCartoesResponse))]
 	public class RetornoWSDrateVio
 	{
 		#region Construtores

@@ -486,6 +486,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
         /// <returns>Response object.</returns>
         public RetornoWSDrateVio ConsultarCartaoFavorecido(int pGrupo, int pEmpresa, int pAdministradoraPEF, string pCnpjCpfCodigo)
         {
+            PEF = PEF ?? new Types.PEF.PEF { Grupo = pGrupo, Empresa = pEmpresa };
             var ws = ObtemAutenticacaoRequest();
             var request = ObtemBuscaCartoesRequest(pCnpjCpfCodigo);
 
@@ -494,7 +495,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
                 proxy.Url = Configuracao.UrlWebService;
                 target.Target.SetSecurityProtocol();
                 // Unlike the other calls, the card search is neither saved as XML nor stored as a
-                // payment file. Its parameters other than pCnpjCpfCodigo are not used.
+                // payment file.
                 var response = proxy.BuscarCartoesPortador(ws, request);
                 return ProcessaConsultarCartaoFavorecido(response);
             }
