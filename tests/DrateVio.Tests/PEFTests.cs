@@ -75,7 +75,7 @@ namespace DrateVio.Tests
         public void RetornoDaAdministradora_ErroGravadoEFalha_SucessoGravaSoOQueTraz()
         {
             Limpar();
-            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, numerociot, idviagemadministradora) values (9108, 1, 6, 'ciot-antigo', 'viagem-1')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, numerociot, idviagemadministradora, numeroprotocoloabertura) values (9108, 1, 6, 'ciot-antigo', 'viagem-1', 'abertura-1')");
             var lArgumentos = new Types.PEF.ArgumentContainter(9108, 1, 6L);
             try
             {
@@ -89,11 +89,12 @@ namespace DrateVio.Tests
                 var lSucesso = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
                 lSucesso.NumeroCIOT = "ciot-novo";
                 lSucesso.NumeroCIOTAdministradoraPef = "ciot-novo/3456";
+                lSucesso.NumeroProtocolo = "cancelamento-1";
                 lSucesso.Mensagens.Add(new Types.PEF.MensagemRetorno(Types.PEF.Enums.TipoMensagemRetorno.Sucesso, "Sucesso!"));
                 BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(Conexao(), new Types.PEF.ArgumentContainter(9108, 1, 6L, "Desistência"), Types.PEF.Enums.TipoProcessamento.CancelarViagem, lSucesso, true);
                 Types.PEF.PEF lPef = BLL.PEF.ContratoFrete.CarregarDadosGenericos(Conexao(), 9108, 1, 6L);
                 Assert.Equal(new[] { "ciot-novo", "viagem-1", "ciot-novo/3456" }, new[] { lPef.NumeroCIOT, lPef.IDViagemAdministradora, lPef.NumeroCIOTAdministradoraPef });
-                Assert.Equal("Desistência", Valor("select motivocancelamento from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
+                Assert.Equal("Desistência abertura-1 cancelamento-1", Valor("select motivocancelamento || ' ' || numeroprotocoloabertura || ' ' || numeroprotocolocancelamento from pagamentoeletronicofrete where grupo = 9108 and sequencia = 6"));
             }
             finally
             {

@@ -86,13 +86,15 @@ namespace DrateVio.Virtual.BLL.PEF
         /// <summary>
         /// Applies an administrator's answer to the contract pArgumentos names: with pValidar it is
         /// first checked (ValidarRetornoAdministradora); then the trip id, CIOT (ours and the administrator's own code) and protocols that the
-        /// answer brings are written on the contract (what it leaves empty stays as it was).
+        /// answer brings are written on the contract (what it leaves empty stays as it was): its NumeroProtocolo is the protocol of the
+        /// step pTipoProcessamento, a cancellation's (or interruption's), a closing's or else the opening's.
         /// </summary>
         public static void ProcessarRetornoAdministradora(PelvivioConnection pConexao, Types.PEF.ArgumentContainter pArgumentos, PEFEnums.TipoProcessamento pTipoProcessamento, Types.PEF.RetornoWSAdministradora pRetorno, bool pValidar = true)
         {
             if (pValidar)
                 ValidarRetornoAdministradora(pRetorno, pConexao, pTipoProcessamento, pArgumentos.Grupo, pArgumentos.Empresa, pArgumentos.SequenciaPEF);
             System.Func<string, object> lValor = v => string.IsNullOrEmpty(v) ? null : v;
+            bool lCancelamento = EtapasCancelamento.Contains(pTipoProcessamento), lEncerramento = EtapasEncerramento.Contains(pTipoProcessamento);
             using (var lContrato = new ContratoFrete(pConexao))
                 lContrato.Executar(
                     @"update pagamentoeletronicofrete set idviagemadministradora = coalesce(@idviagem, idviagemadministradora), numerociot = coalesce(@ciot, numerociot),
@@ -101,8 +103,9 @@ namespace DrateVio.Virtual.BLL.PEF
                              numeroprotocoloencerramento = coalesce(@encerramento, numeroprotocoloencerramento), motivocancelamento = coalesce(@motivo, motivocancelamento)
                        where grupo = @grupo and empresa = @empresa and sequencia = @sequencia",
                     Parametro("idviagem", lValor(pRetorno.IdViagemAdministradora)), Parametro("ciot", lValor(pRetorno.NumeroCIOT)), Parametro("ciotadministradora", lValor(pRetorno.NumeroCIOTAdministradoraPef)),
-                    Parametro("abertura", lValor(pRetorno.NumeroProtocolo)), Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento)),
-                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento)), Parametro("motivo", lValor(pArgumentos.MotivoCancelamento)),
+                    Parametro("abertura", lCancelamento || lEncerramento ? null : lValor(pRetorno.NumeroProtocolo)),
+                    Parametro("cancelamento", lValor(pRetorno.NumeroProtocoloCancelamento) ?? (lCancelamento ? lValor(pRetorno.NumeroProtocolo) : null)),
+                    Parametro("encerramento", lValor(pRetorno.NumeroProtocoloEncerramento) ?? (lEncerramento ? lValor(pRetorno.NumeroProtocolo) : null)), Parametro("motivo", lValor(pArgumentos.MotivoCancelamento)),
                     Parametro("grupo", pArgumentos.Grupo), Parametro("empresa", pArgumentos.Empresa), Parametro("sequencia", pArgumentos.SequenciaPEF));
         }
 
@@ -112,6 +115,17 @@ namespace DrateVio.Virtual.BLL.PEF
             PEFEnums.TipoMensagemRetorno.Erro, PEFEnums.TipoMensagemRetorno.ErroAdministradora, PEFEnums.TipoMensagemRetorno.ErroProcessamento,
             PEFEnums.TipoMensagemRetorno.ErroSemRetorno, PEFEnums.TipoMensagemRetorno.Excecao, PEFEnums.TipoMensagemRetorno.Falha,
             PEFEnums.TipoMensagemRetorno.Rejeitado, PEFEnums.TipoMensagemRetorno.Reprovado
+        };
+
+        /// <summary>The steps that cancel (or interrupt) a contract and those that close it, whose answer's NumeroProtocolo is that step's protocol.</summary>
+        private static readonly PEFEnums.TipoProcessamento[] EtapasCancelamento =
+        {
+            PEFEnums.TipoProcessamento.CancelarViagem, PEFEnums.TipoProcessamento.InterromperViagem, PEFEnums.TipoProcessamento.CANCELAMENTO, PEFEnums.TipoProcessamento.CancelarOperacaoTransporte
+        };
+        private static readonly PEFEnums.TipoProcessamento[] EtapasEncerramento =
+        {
+            PEFEnums.TipoProcessamento.FinalizarFrete, PEFEnums.TipoProcessamento.EncerrarViagem, PEFEnums.TipoProcessamento.ENCERRAMENTO,
+            PEFEnums.TipoProcessamento.ENCERRARCIOT, PEFEnums.TipoProcessamento.EncerrarOperacaoTransporte
         };
         #endregion
 
