@@ -49,6 +49,27 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void Update_PelaChaveGravaSoOQueMudou()
+        {
+            Programa.Sql("delete from valepedagio where grupo = 9208");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, situacaointerno, situacaoadministradora) values (9208, 1, 1, 1, 0, 1, 1, 'x'), (9208, 1, 1, 1, 0, 2, 1, 'x')");
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                    BLL.ValePedagio.Update(lConexao, new Types.ValePedagio { Grupo = 9208, Empresa = 1, Filial = 1, Unidade = 1, DiferenciadorSequencia = 0, Sequencia = 1, SituacaoInterno = 6 });
+                using (var lBanco = new NpgsqlConnection(Programa.ConnectionString))
+                {
+                    lBanco.Open();
+                    Assert.Equal("6/x 1/x", new NpgsqlCommand("select string_agg(situacaointerno || '/' || situacaoadministradora, ' ' order by sequencia) from valepedagio where grupo = 9208", lBanco).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from valepedagio where grupo = 9208");
+            }
+        }
+
+        [Fact]
         public void SincronizarViagem_GravaOQueAAdministradoraInforma_NuloMantem_SemValeFalha()
         {
             Programa.Sql("delete from valepedagio where grupo = 9208");
