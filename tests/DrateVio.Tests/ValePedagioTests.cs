@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Npgsql;
@@ -24,6 +25,14 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { "BuscarValorValePedagio", "Cancelar", "ConsultarCartao", "ConsultarTagPedagio", "ImportarCidades", "ImportarExtrato",
                                  "ImportarPracaPedagio", "IncluirAtualizarCartao", "Liberar", "PagarPedagio", "Sincronizar", "Transmitir" },
                          programa.Operacoes("ValePedagio"));
+        }
+
+        [Fact]
+        public void Administradoras_OsNumerosQueOCodigoEscreve()
+        {
+            // GPS Pamcary's tag and route lookups load administrator 1, Sem Parar's configuration is 172, Target's categories 173, Move Mais's 174.
+            Assert.Equal(new[] { 1, 172, 173, 174 }, new[] { Types.PEF.Enums.Adiministradora.GPSPamcary, Types.PEF.Enums.Adiministradora.SemParar,
+                                                         Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.Adiministradora.MoveMais }.Select(a => (int)a));
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             conexao = pConexao;
             configuracao = BLL.AdministradoraPEF_Configuracao.Select(
                 pConexao,
-                (int)Types.PEF.Enums.Adiministradora.Pamcary,
+                (int)Types.PEF.Enums.Adiministradora.GPSPamcary,
                 pGrupo,
                 pEmpresa);
             serialCertificado = configuracao.NumeroSerialCertificadoDigital;
@@ -530,7 +530,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             retornoWSDrateVio.CodigoSituacaoAdministradora = retornoWSAdministradora.StatusViagemConsultada;
                             retornoWSDrateVio.CodigoSituacaoDrateVio = 
                                 (int) DrateVio.Virtual.BLL.PEF.ContratoFrete.ObterSituacaoInterna(conexao, retornoWSAdministradora.StatusViagemConsultada,
-                                    Types.PEF.Enums.Adiministradora.Pamcary, configuracao.Versao);
+                                    Types.PEF.Enums.Adiministradora.GPSPamcary, configuracao.Versao);
                         }
 
                         retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
@@ -905,7 +905,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             // configuration loaded in the constructor.
                             retornoWSDrateVio.CodigoSituacaoDrateVio =
                                     (int)DrateVio.Virtual.BLL.PEF.Pedagio.ObterSituacaoInterna(conexao, retornoWSAdministradora.StatusPedagioConsultado,
-                                        Types.PEF.Enums.Adiministradora.Pamcary, configuracao.Versao);
+                                        Types.PEF.Enums.Adiministradora.GPSPamcary, configuracao.Versao);
                         }
                         
                         retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
@@ -975,8 +975,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 FindTag findTag = bllPef.GerarConsultarTagPedagio(pGrupo, pEmpresa, pNumeroTag, pPlaca, pCodigoCadastro);
 
                
-                // Filial and unidade are fixed at 0 and the sequence at 1, so this lookup is not
-                // tied to the caller's voucher in Pamcard.
+                // Filial and unidade are fixed at 0 and the administrator is 1 (GPS Pamcary), so
+                // this lookup is not tied to the caller's voucher in Pamcard.
                 using (Pamcard pamcard = new Pamcard(
                 conexao,
                 TipoIntegracao.ValePedagio,

@@ -20,7 +20,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoManterContratoAgregado(ManterContratoAgregadoRequest pEnvio, ManterContratoAgregadoResponse pRetorno)
         {
-            RetornoWSAdministradora oRetornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.GPSPamcard);
+            RetornoWSAdministradora oRetornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.GPSPamcary);
 
             MensagemRetorno oMensagemRetorno = new MensagemRetorno();
             if (pRetorno.RetornoMensagem.Excecao != null)
@@ -132,7 +132,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // casts assume Serializacao.Serialize produced XmlDocument instances.
                 this.SaveXml("ManterOperacaoViagem", pPef.SequenciaPEF.ToString(), (XmlDocument)oRetornoWSAdministradora.ArquivoEnvio, (XmlDocument)oRetornoWSAdministradora.ArquivoRetorno);
                 //Cria registro do processo no log
-                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.pelvivioConnection, pGrupo, pEmpresa, oRetornoWSDrateVio.SequenciaPEF, Adiministradora.GPSPamcard, TipoProcessamento.EnviarOperacaoViagem, pSequencia.ToString(), oRetornoWSAdministradora.ArquivoEnvio, oRetornoWSAdministradora.ArquivoRetorno, true);
+                BLL.PagamentoEletronicoFrete_Arquivo.Gravar(this.pelvivioConnection, pGrupo, pEmpresa, oRetornoWSDrateVio.SequenciaPEF, Adiministradora.GPSPamcary, TipoProcessamento.EnviarOperacaoViagem, pSequencia.ToString(), oRetornoWSAdministradora.ArquivoEnvio, oRetornoWSAdministradora.ArquivoRetorno, true);
                 // Any exception here is turned into Erro by the catch below. In that case the
                 // situation is not moved to awaiting payment.
                 BLL.PEF.ContratoFrete.ValidarRetornoAdministradora(oRetornoWSAdministradora, this.pelvivioConnection, TipoProcessamento.EnviarOperacaoViagem, pPef.Grupo, pPef.Empresa, pPef.SequenciaPEF);
@@ -341,7 +341,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         private RetornoWSAdministradora ProcessarRetornoManterOperacaoViagem(ManterOperacaoViagemRequest pEnvio, ManterOperacaoViagemResponse pRetorno)
         {
-            RetornoWSAdministradora oRetornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.GPSPamcard);
+            RetornoWSAdministradora oRetornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.GPSPamcary);
 
             MensagemRetorno oMensagemRetorno = new MensagemRetorno();
             // An OK reply can still carry exception details. These are kept, but the message type
