@@ -943,6 +943,7 @@ $$;
 -- branch and of the company's head office, the IBGE code and position of its origin and
 -- destination, its route, its axles and the category of the set for the default administrator.
 -- An unknown voucher gives one row with erro and its mensagem.
+drop function if exists fnc_valepedagio_select(int4, int4, int4, int4, int4, int4);
 create or replace function fnc_valepedagio_select(pgrupo int4, pempresa int4, pfilial int4, punidade int4, pdiferenciadorsequencia int4, psequencia int4)
 returns table(grupo int4, empresa int4, filial int4, unidade int4, diferenciadorsequencia int4, sequencia int4,
               veiculo varchar, carreta1 varchar, carreta2 varchar, carreta3 varchar, motorista varchar,
@@ -955,6 +956,7 @@ returns table(grupo int4, empresa int4, filial int4, unidade int4, diferenciador
               codigoibgeorigem int4, latitudeorigem numeric, longitudeorigem numeric,
               codigoibgedestino int4, latitudedestino numeric, longitudedestino numeric,
               codigoexternotrajeto varchar, atualizarcadastrotrajeto bool, qtdtotaleixos int4, veiculocategoria varchar,
+              uforigem varchar, cidadeorigem varchar, ufdestino varchar, cidadedestino varchar, trajetodescricao varchar,
               erro bool, mensagem varchar)
 language sql stable as $$
     select vp.grupo, vp.empresa, vp.filial, vp.unidade, vp.diferenciadorsequencia, vp.sequencia,
@@ -989,6 +991,7 @@ language sql stable as $$
                            and c.vinculo = p.vinculoadministradoraintegracaopadrao
                           where p.grupo = vp.grupo and p.empresa = vp.empresa and p.tipodocumento = 76)
                end),
+           vp.uforigem, vp.cidadeorigem, vp.ufdestino, vp.cidadedestino, t.descricao,
            false, null::varchar
     from valepedagio vp
     left join filial fc on fc.grupo = vp.grupo and fc.empresa = vp.empresa and fc.codigo = vp.filial
@@ -1001,6 +1004,7 @@ language sql stable as $$
     select pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia,
            null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
            null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+           null, null, null, null, null,
            true, format('Vale pedágio %s/%s/%s/%s/%s/%s não encontrado.', pgrupo, pempresa, pfilial, punidade, pdiferenciadorsequencia, psequencia)::varchar
     where not exists (select 1 from valepedagio vp
                       where vp.grupo = pgrupo and vp.empresa = pempresa and vp.filial = pfilial and vp.unidade = punidade

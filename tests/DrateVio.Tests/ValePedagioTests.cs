@@ -79,6 +79,28 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void RotaDaGPSPamcary_ExtremosECaminhoDoVale()
+        {
+            Programa.Sql("delete from valepedagio where grupo = 9208; delete from trajeto where grupo = 9208");
+            Programa.Sql("insert into trajeto (grupo, empresa, codigo, descricao) values (9208, 1, 1, 'Campinas-Rio')");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, trajeto, caminho, uforigem, cidadeorigem, ufdestino, cidadedestino) " +
+                         "values (9208, 1, 1, 1, 0, 1, 1, 'BR-116', 'SP', 'CAMPINAS', 'RJ', 'RIO DE JANEIRO')");
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    var lRota = new BLL.IntegracaoValePedagio.GPSPamcary(lConexao).GerarRouter(BLL.ValePedagio.SelectValePedagio(lConexao, 9208, 1, 1, 1, 0, 1));
+                    Assert.Equal(new[] { "Campinas-Rio", "CAMPINAS", "SP", "RIO DE JANEIRO", "RJ", "BR-116" },
+                                 new[] { lRota.RotaNome, lRota.OrigemCidade, lRota.OrigemUf, lRota.DestinoCidade, lRota.DestinoUf, lRota.Caminho });
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from valepedagio where grupo = 9208; delete from trajeto where grupo = 9208");
+            }
+        }
+
+        [Fact]
         public void SincronizarViagem_GravaOQueAAdministradoraInforma_NuloMantem_SemValeFalha()
         {
             Programa.Sql("delete from valepedagio where grupo = 9208");

@@ -1077,7 +1077,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         }
 
         /// <summary>
-        /// Marks every message with code 0 as Info and every other code as Erro. If any Erro is
+        /// Marks every message with code 0 as Informacao and every other code as Erro. If any Erro is
         /// found, it throws one exception holding all the error descriptions. Callers rely on this
         /// throw to stop before updating the voucher. That is why each caller stores its archive
         /// row first, so the failed exchange is still kept. Codes must convert to Int32, or
@@ -1091,7 +1091,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if ((Convert.ToInt32(mensagemRetorno.CodigoErroAdministradora) == 0))
                 {
-                    mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Info;
+                    mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Informacao;
                 }
                 else
                 {
@@ -1176,7 +1176,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 // Only the first message decides success. An empty list makes FirstOrDefault null,
                 // which throws and is reported as Falha with CodigoSituacaoDrateVio 1.
-                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == Types.PEF.Enums.TipoMensagemRetorno.Info)
+                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == Types.PEF.Enums.TipoMensagemRetorno.Informacao)
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     decimal? valePedagioValor = null;

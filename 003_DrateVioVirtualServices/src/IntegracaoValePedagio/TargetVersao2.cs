@@ -83,7 +83,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 // FirstOrDefault is enough because the Processar methods add exactly one message,
                 // and that message carries the outcome.
-                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
+                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Informacao)
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
@@ -234,7 +234,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetorno.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
                 }
                 else
@@ -295,7 +295,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // transporter files are found under ManterTransportador.
                 SaveXml("ManterTransportador", pValePedagioSelect.Sequencia.Value.ToString(), (XmlDocument)retornoWSAdministradora.ArquivoEnvio, (XmlDocument)retornoWSAdministradora.ArquivoRetorno);
 
-                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
+                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Informacao)
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
@@ -621,7 +621,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetorno.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
                 }
                 else
@@ -681,7 +681,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 SaveXml("CadastrarRoteiro", pValePedagioSelect.Sequencia.Value.ToString(), (XmlDocument)retornoWSAdministradora.ArquivoEnvio, (XmlDocument)retornoWSAdministradora.ArquivoRetorno);
 
-                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
+                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Informacao)
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                 }
@@ -798,7 +798,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetorno.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
 
                     using (var trajetoAdminPEF = new DrateVio.Virtual.BLL.Trajeto_AdministradoraPEF(conexao))
@@ -911,7 +911,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                     SaveXml("ConsultarTarifas", pSequencia.ToString(), (XmlDocument)retornoWSAdministradora.ArquivoEnvio, (XmlDocument)retornoWSAdministradora.ArquivoRetorno);
 
-                    if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Info)
+                    if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == TipoMensagemRetorno.Informacao)
                     {
                         retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
 
@@ -1006,7 +1006,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetorno.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
 
                     retornoWSAdministradora.PedagioValor = pRetorno.ValorPedagioTotal.ToString(new CultureInfo("pt-BR"));
@@ -1165,7 +1165,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetornoWS.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
                 }
                 else
@@ -1451,7 +1451,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetornoWS.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
 
                     retornoWSAdministradora.IdViagemAdministradora = pRetornoWS.IdCompraValePedagio.ToString();//Utilizado no cancelamento
@@ -1579,7 +1579,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if (pRetornoWS.Erro == null)
                 {
-                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Info;
+                    retornoWSAdministradoraMensagem.Tipo = TipoMensagemRetorno.Informacao;
                     retornoWSAdministradoraMensagem.Descricao = "Sucesso!";
                 }
                 else

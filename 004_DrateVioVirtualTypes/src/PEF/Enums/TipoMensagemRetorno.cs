@@ -15,7 +15,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 		ErroSemRetorno = 9,
 		Excecao = 10,
 		Falha = 11,
-		Info = 12,
 		Informativo = 13,
 		Mensagem = 14,
 		MensagemInformativa = 15,
