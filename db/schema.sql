@@ -900,6 +900,7 @@ alter table valepedagio add column if not exists dttransmissao timestamp;
 alter table valepedagio add column if not exists numerocomprovante varchar;
 alter table valepedagio add column if not exists valoradministradora numeric;
 alter table valepedagio add column if not exists tipoprocessamento int4;
+alter table valepedagio add column if not exists dtvalidade timestamp;
 
 -- The axles of a plate: the axles of its vehicle type; of a set of plates, their sum ('' or
 -- null plates count nothing).

@@ -58,14 +58,17 @@ namespace DrateVio.Tests
         }
 
         [Fact]
-        public void Update_PelaChaveGravaSoOQueMudou()
+        public void SelectComValidade_UpdatePelaChaveGravaSoOQueMudou()
         {
             Programa.Sql("delete from valepedagio where grupo = 9208");
-            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, situacaointerno, situacaoadministradora) values (9208, 1, 1, 1, 0, 1, 1, 'x'), (9208, 1, 1, 1, 0, 2, 1, 'x')");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, situacaointerno, situacaoadministradora, dtvalidade) values (9208, 1, 1, 1, 0, 1, 1, 'x', '2024-05-01'), (9208, 1, 1, 1, 0, 2, 1, 'x', null)");
             try
             {
                 using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    Assert.Equal(new DateTime(2024, 5, 1), new BLL.ValePedagio(lConexao).Select(9208, 1, 1, 1, 0, 1).DtValidade);
                     BLL.ValePedagio.Update(lConexao, new Types.ValePedagio { Grupo = 9208, Empresa = 1, Filial = 1, Unidade = 1, DiferenciadorSequencia = 0, Sequencia = 1, SituacaoInterno = 6 });
+                }
                 using (var lBanco = new NpgsqlConnection(Programa.ConnectionString))
                 {
                     lBanco.Open();
