@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Xml.Linq;
 using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Npgsql;
@@ -33,6 +34,25 @@ namespace DrateVio.Tests
             // GPS Pamcary's tag and route lookups load administrator 1, Sem Parar's configuration is 172, Target's categories 173, Move Mais's 174.
             Assert.Equal(new[] { 1, 172, 173, 174 }, new[] { Types.PEF.Enums.Adiministradora.GPSPamcary, Types.PEF.Enums.Adiministradora.SemParar,
                                                          Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.Adiministradora.MoveMais }.Select(a => (int)a));
+        }
+
+        [Fact]
+        public void ImportarCidades_SemPararEmpresas_OClienteChegaAoEndereco()
+        {
+            const string lLimpar = "delete from administradorapef_configuracao where grupo = 9208; delete from filial where grupo = 9208; delete from administradorapef_urlwebservice where idadministradorapef = 172 and operacao = 23";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, idwebservice, usuariowebservicevalepedagio, senhawebservicevalepedagio) values (172, 9208, 1, '7', 'u', 's')");
+            Programa.Sql("insert into filial (grupo, empresa, codigo, matriz) values (9208, 1, 1, 1)");
+            Programa.Sql("insert into administradorapef_urlwebservice values (172, 23, 'http://127.0.0.1:9/', 'http://127.0.0.1:9/')");
+            try
+            {
+                XNamespace ns = "DrateVio";
+                Assert.Contains("ConnectFailure", (string)programa.Get("ValePedagio.asmx/ImportarCidades?pGrupo=9208&pEmpresa=1&pAdministradora=20").Root.Element(ns + "MensagemCompleta"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas
         
         private string numeroCartaoField;
         
-        private TipoCartaoType tipoCartaoField;
+        private string tipoCartaoField;
         
         private bool tipoCartaoFieldSpecified;
         
@@ -201,7 +201,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas
         }
         
         /// <remarks/>
-        public TipoCartaoType TipoCartao {
+        public string TipoCartao {
             get {
                 return this.tipoCartaoField;
             }
@@ -1436,7 +1436,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas
         
         private string localidadeDestinoField;
         
-        private SentidoCobrancaType sentidoCobrancaField;
+        private string sentidoCobrancaField;
         
         private bool sentidoCobrancaFieldSpecified;
         
@@ -1535,7 +1535,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas
         }
         
         /// <remarks/>
-        public SentidoCobrancaType SentidoCobranca {
+        public string SentidoCobranca {
             get {
                 return this.sentidoCobrancaField;
             }

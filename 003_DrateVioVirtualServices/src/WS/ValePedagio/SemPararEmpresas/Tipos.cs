@@ -146,13 +146,13 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public partial class ExcecaoType {
         
-        private ExcecaoTypeTipoExcecao tipoExcecaoField;
+        private string tipoExcecaoField;
         
         private string codigoExcecaoField;
         
         private string mensagemExcecaoField;
         
-        public ExcecaoTypeTipoExcecao TipoExcecao {
+        public string TipoExcecao {
             get {
                 return this.tipoExcecaoField;
             }
@@ -497,12 +497,6 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum TipoCartaoType {
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public enum TipoConsultaAgendaFinanceiraType {
     }
 
@@ -771,9 +765,9 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
     {
         private string idPracaField;
 
-        private ValePedagioViagemTypePracasComprarPedagio comprarPedagioField;
+        private string comprarPedagioField;
 
-        private SentidoCobrancaType sentidoCobrancaField;
+        private string sentidoCobrancaField;
 
         private bool sentidoCobrancaFieldSpecified;
 
@@ -800,7 +794,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
             }
         }
 
-        public ValePedagioViagemTypePracasComprarPedagio ComprarPedagio
+        public string ComprarPedagio
         {
             get
             {
@@ -812,7 +806,7 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
             }
         }
 
-        public SentidoCobrancaType SentidoCobranca
+        public string SentidoCobranca
         {
             get
             {
@@ -959,18 +953,6 @@ namespace DrateVio.Virtual.Services.WS.ValePedagio.SemPararEmpresas {
         NOP,
         TDF,
         TNO,
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ValePedagioViagemTypePracasComprarPedagio {
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ExcecaoTypeTipoExcecao {
     }
 
     // from WS/PEF/SemPararEmpresas2/CancelarViagemRequest.cs
