@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Xml.Linq;
 using BLL = DrateVio.Virtual.BLL;
 using DrateVio.Virtual.OpenAccess;
 using Npgsql;
@@ -27,6 +29,33 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void Administradoras_OsNumerosQueOCodigoEscreve()
+        {
+            // GPS Pamcary's tag and route lookups load administrator 1, Sem Parar's configuration is 172, Target's categories 173, Move Mais's 174.
+            Assert.Equal(new[] { 1, 172, 173, 174 }, new[] { Types.PEF.Enums.Adiministradora.GPSPamcary, Types.PEF.Enums.Adiministradora.SemParar,
+                                                         Types.PEF.Enums.Adiministradora.Target, Types.PEF.Enums.Adiministradora.MoveMais }.Select(a => (int)a));
+        }
+
+        [Fact]
+        public void ImportarCidades_SemPararEmpresas_OClienteChegaAoEndereco()
+        {
+            const string lLimpar = "delete from administradorapef_configuracao where grupo = 9208; delete from filial where grupo = 9208; delete from administradorapef_urlwebservice where idadministradorapef = 172 and operacao = 23";
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, idwebservice, usuariowebservicevalepedagio, senhawebservicevalepedagio) values (172, 9208, 1, '7', 'u', 's')");
+            Programa.Sql("insert into filial (grupo, empresa, codigo, matriz) values (9208, 1, 1, 1)");
+            Programa.Sql("insert into administradorapef_urlwebservice values (172, 23, 'http://127.0.0.1:9/', 'http://127.0.0.1:9/')");
+            try
+            {
+                XNamespace ns = "DrateVio";
+                Assert.Contains("ConnectFailure", (string)programa.Get("ValePedagio.asmx/ImportarCidades?pGrupo=9208&pEmpresa=1&pAdministradora=20").Root.Element(ns + "MensagemCompleta"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
         public void SituacaoInterna_DaVersaoAntesDeTodasAsVersoes_SemCorrespondenciaFalha()
         {
             Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");
@@ -45,6 +74,52 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");
+            }
+        }
+
+        [Fact]
+        public void SelectComValidade_UpdatePelaChaveGravaSoOQueMudou()
+        {
+            Programa.Sql("delete from valepedagio where grupo = 9208");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, situacaointerno, situacaoadministradora, dtvalidade) values (9208, 1, 1, 1, 0, 1, 1, 'x', '2024-05-01'), (9208, 1, 1, 1, 0, 2, 1, 'x', null)");
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    Assert.Equal(new DateTime(2024, 5, 1), new BLL.ValePedagio(lConexao).Select(9208, 1, 1, 1, 0, 1).DtValidade);
+                    BLL.ValePedagio.Update(lConexao, new Types.ValePedagio { Grupo = 9208, Empresa = 1, Filial = 1, Unidade = 1, DiferenciadorSequencia = 0, Sequencia = 1, SituacaoInterno = 6 });
+                }
+                using (var lBanco = new NpgsqlConnection(Programa.ConnectionString))
+                {
+                    lBanco.Open();
+                    Assert.Equal("6/x 1/x", new NpgsqlCommand("select string_agg(situacaointerno || '/' || situacaoadministradora, ' ' order by sequencia) from valepedagio where grupo = 9208", lBanco).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from valepedagio where grupo = 9208");
+            }
+        }
+
+        [Fact]
+        public void RotaDaGPSPamcary_ExtremosECaminhoDoVale()
+        {
+            Programa.Sql("delete from valepedagio where grupo = 9208; delete from trajeto where grupo = 9208");
+            Programa.Sql("insert into trajeto (grupo, empresa, codigo, descricao) values (9208, 1, 1, 'Campinas-Rio')");
+            Programa.Sql("insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, trajeto, caminho, uforigem, cidadeorigem, ufdestino, cidadedestino) " +
+                         "values (9208, 1, 1, 1, 0, 1, 1, 'BR-116', 'SP', 'CAMPINAS', 'RJ', 'RIO DE JANEIRO')");
+            try
+            {
+                using (var lConexao = new PelvivioConnection("Npgsql", Programa.ConnectionString))
+                {
+                    var lRota = new BLL.IntegracaoValePedagio.GPSPamcary(lConexao).GerarRouter(BLL.ValePedagio.SelectValePedagio(lConexao, 9208, 1, 1, 1, 0, 1));
+                    Assert.Equal(new[] { "Campinas-Rio", "CAMPINAS", "SP", "RIO DE JANEIRO", "RJ", "BR-116" },
+                                 new[] { lRota.RotaNome, lRota.OrigemCidade, lRota.OrigemUf, lRota.DestinoCidade, lRota.DestinoUf, lRota.Caminho });
+                }
+            }
+            finally
+            {
+                Programa.Sql("delete from valepedagio where grupo = 9208; delete from trajeto where grupo = 9208");
             }
         }
 

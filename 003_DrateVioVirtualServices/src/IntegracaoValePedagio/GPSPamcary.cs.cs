@@ -57,7 +57,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             conexao = pConexao;
             configuracao = BLL.AdministradoraPEF_Configuracao.Select(
                 pConexao,
-                (int)Types.PEF.Enums.Adiministradora.Pamcary,
+                (int)Types.PEF.Enums.Adiministradora.GPSPamcary,
                 pGrupo,
                 pEmpresa);
             serialCertificado = configuracao.NumeroSerialCertificadoDigital;
@@ -530,7 +530,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             retornoWSDrateVio.CodigoSituacaoAdministradora = retornoWSAdministradora.StatusViagemConsultada;
                             retornoWSDrateVio.CodigoSituacaoDrateVio = 
                                 (int) DrateVio.Virtual.BLL.PEF.ContratoFrete.ObterSituacaoInterna(conexao, retornoWSAdministradora.StatusViagemConsultada,
-                                    Types.PEF.Enums.Adiministradora.Pamcary, configuracao.Versao);
+                                    Types.PEF.Enums.Adiministradora.GPSPamcary, configuracao.Versao);
                         }
 
                         retornoWSDrateVio.IdViagemAdministradora = retornoWSAdministradora.IdViagemAdministradora;
@@ -905,7 +905,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                             // configuration loaded in the constructor.
                             retornoWSDrateVio.CodigoSituacaoDrateVio =
                                     (int)DrateVio.Virtual.BLL.PEF.Pedagio.ObterSituacaoInterna(conexao, retornoWSAdministradora.StatusPedagioConsultado,
-                                        Types.PEF.Enums.Adiministradora.Pamcary, configuracao.Versao);
+                                        Types.PEF.Enums.Adiministradora.GPSPamcary, configuracao.Versao);
                         }
                         
                         retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
@@ -975,8 +975,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 FindTag findTag = bllPef.GerarConsultarTagPedagio(pGrupo, pEmpresa, pNumeroTag, pPlaca, pCodigoCadastro);
 
                
-                // Filial and unidade are fixed at 0 and the sequence at 1, so this lookup is not
-                // tied to the caller's voucher in Pamcard.
+                // Filial and unidade are fixed at 0 and the administrator is 1 (GPS Pamcary), so
+                // this lookup is not tied to the caller's voucher in Pamcard.
                 using (Pamcard pamcard = new Pamcard(
                 conexao,
                 TipoIntegracao.ValePedagio,
@@ -1077,7 +1077,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         }
 
         /// <summary>
-        /// Marks every message with code 0 as Info and every other code as Erro. If any Erro is
+        /// Marks every message with code 0 as Informacao and every other code as Erro. If any Erro is
         /// found, it throws one exception holding all the error descriptions. Callers rely on this
         /// throw to stop before updating the voucher. That is why each caller stores its archive
         /// row first, so the failed exchange is still kept. Codes must convert to Int32, or
@@ -1091,7 +1091,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             {
                 if ((Convert.ToInt32(mensagemRetorno.CodigoErroAdministradora) == 0))
                 {
-                    mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Info;
+                    mensagemRetorno.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Informacao;
                 }
                 else
                 {
@@ -1176,7 +1176,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 // Only the first message decides success. An empty list makes FirstOrDefault null,
                 // which throws and is reported as Falha with CodigoSituacaoDrateVio 1.
-                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == Types.PEF.Enums.TipoMensagemRetorno.Info)
+                if (retornoWSAdministradora.Mensagens.FirstOrDefault().Tipo == Types.PEF.Enums.TipoMensagemRetorno.Informacao)
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     decimal? valePedagioValor = null;
