@@ -30,22 +30,76 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { "ConsultarCriticaLoteDMSe", "ConsultarLoteDMSe", "EnviarLoteDMSe", "SolicitarGuiaLoteDMSe" }, programa.Operacoes("DMSe"));
         }
     
+        /// <summary>Answers the requests on 127.0.0.1 with the given SOAP bodies in turn (the city's replies) and keeps the requests.</summary>
+        private static string CidadeResponde(System.Collections.Generic.List<XDocument> pRecebidos, params string[] pRespostas)
+        {
+            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/dmse/";
+            lPorta.Stop();
+            var lServidor = new System.Net.HttpListener();
+            lServidor.Prefixes.Add(lUrl);
+            lServidor.Start();
+            new System.Threading.Thread(() =>
+            {
+                foreach (string lResposta in pRespostas)
+                {
+                    var lContexto = lServidor.GetContext();
+                    pRecebidos.Add(XDocument.Load(lContexto.Request.InputStream));
+                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes("<S:Envelope xmlns:S='http://schemas.xmlsoap.org/soap/envelope/'><S:Body>" + lResposta + "</S:Body></S:Envelope>");
+                    lContexto.Response.ContentType = "text/xml; charset=utf-8";
+                    lContexto.Response.ContentLength64 = lCorpo.Length;
+                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
+                    lContexto.Response.Close();
+                }
+                lServidor.Close();
+            }) { IsBackground = true }.Start();
+            return lUrl;
+        }
+
         [Fact]
         public void DMSe_EnviarLote_SoEnviaLotePendenteOuRejeitadoDeLayoutHomologadoEConfigurado()
         {
-            Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+            const string lLimpa = "delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107; delete from documentoeletronicolote_documento where grupo = 9107; " +
+                                  "delete from dmsdeclaracao where grupo = 9107; delete from dmsdeclaracao_xml where grupo = 9107; delete from filial where grupo = 9107; delete from dmse_configuracao where grupo = 9107";
+            Programa.Sql(lLimpa);
             Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9107, 1, 'chave-9107-1')");
             Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, versaolayout) values " +
-                         "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00')");
+                         "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00'), (9107, 1, 'RS', 60, 4, 1, '1.00')");
+            // lote 4: its declaration, branch and the city's service (a certificate of the machine's store, found by its serial)
+            string lCer = System.IO.Path.GetTempFileName();
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=DMSe9107 -keyout /dev/null -outform der -out " + lCer) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            var lCertificado = new System.Security.Cryptography.X509Certificates.X509Certificate2(lCer);
+            System.IO.File.Delete(lCer);
+            var lRepositorio = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+            lRepositorio.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+            lRepositorio.Add(lCertificado);
+            var lRecebidos = new System.Collections.Generic.List<XDocument>();
+            string lUrl = CidadeResponde(lRecebidos,
+                "<ns2:enviarLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;confirmaLoteDms&gt;&lt;lotesAceitos&gt;&lt;lote&gt;&lt;numeroLote&gt;4&lt;/numeroLote&gt;&lt;protocolo&gt;910704&lt;/protocolo&gt;&lt;/lote&gt;&lt;/lotesAceitos&gt;&lt;/confirmaLoteDms&gt;</return></ns2:enviarLoteDmsResponse>",
+                "<ns2:obterCriticaLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;retornoCriticaLoteDms&gt;&lt;sit&gt;Processado com rejeicao&lt;/sit&gt;&lt;servicosTomados&gt;&lt;servicoTomado&gt;&lt;documento&gt;10&lt;/documento&gt;" +
+                "&lt;sit&gt;Rejeitado&lt;/sit&gt;&lt;mot&gt;CNPJ invalido&lt;/mot&gt;&lt;/servicoTomado&gt;&lt;/servicosTomados&gt;&lt;/retornoCriticaLoteDms&gt;</return></ns2:obterCriticaLoteDmsResponse>");
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, numerosequenciadocumento) values (9107, 1, 'RS', 60, 4, 1, 1, 1); " +
+                         "insert into dmsdeclaracao (grupo, empresa, filial, sequencia, anoapuracao, mesapuracao) values (9107, 1, 1, 1, 2020, 1); " +
+                         "insert into filial (grupo, empresa, codigo, cnpj, inscricaomunicipal) values (9107, 1, 1, '00000000000191', '12345'); " +
+                         "insert into dmse_configuracao (grupo, empresa, filial, serialcertificadodigital, urlwebservice) values (9107, 1, 1, '" + lCertificado.SerialNumber + "', '" + lUrl + "')");
             try
             {
                 Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero lote 1 está com a situação diferente de pendente ou rejeitado." }, EnviarLoteDMSe(1));
                 Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero Lote 2 está com a versão layout 9.99 não homologada" }, EnviarLoteDMSe(2));
                 Assert.Equal(new[] { "Inconsistente", "Configuração de DMS-e não encontrada para o lote 3." }, EnviarLoteDMSe(3));
+
+                // the city's JAX-WS port takes and answers its parts unqualified; the critique goes with the protocol received
+                Assert.Equal(new[] { "DocumentosInconsistentes", "Documento: 10 Rejeitado: CNPJ invalido" }, EnviarLoteDMSe(4));
+                Assert.Equal(new[] { "910704" }, lRecebidos.Skip(1).Select(r => (string)XElement.Parse((string)r.Descendants("xml").Single()).Element("protocolo")));
+                Assert.Equal("4|910704 6 Documento: 10 Rejeitado: CNPJ invalido", Valor("select l.situacao || '|' || d.numeroprotocolo || ' ' || d.situacaodmse || ' ' || d.mensagemretorno " +
+                    "from documentoeletronicolote l, dmsdeclaracao d where l.grupo = 9107 and l.numerolote = 4 and d.grupo = 9107"));
             }
             finally
             {
-                Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+                Programa.Sql(lLimpa);
+                lRepositorio.Remove(lCertificado);
+                lRepositorio.Close();
             }
         }
             [Fact]

@@ -18,8 +18,8 @@ namespace DrateVio.Virtual.Services.WS.INFISC.DMSe
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://ws.pc.gif.com.br/", ResponseNamespace="http://ws.pc.gif.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public string enviarLoteDms(string xml)
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string enviarLoteDms([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string xml)
         {
             object[] results = this.Invoke("enviarLoteDms", new object[] { xml });
             return ((string)(results[0]));
@@ -27,8 +27,8 @@ namespace DrateVio.Virtual.Services.WS.INFISC.DMSe
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://ws.pc.gif.com.br/", ResponseNamespace="http://ws.pc.gif.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public string obterCriticaLoteDms(string xml)
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string obterCriticaLoteDms([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string xml)
         {
             object[] results = this.Invoke("obterCriticaLoteDms", new object[] { xml });
             return ((string)(results[0]));
@@ -36,8 +36,8 @@ namespace DrateVio.Virtual.Services.WS.INFISC.DMSe
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://ws.pc.gif.com.br/", ResponseNamespace="http://ws.pc.gif.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public string obterStatusLoteDms(string xml)
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string obterStatusLoteDms([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string xml)
         {
             object[] results = this.Invoke("obterStatusLoteDms", new object[] { xml });
             return ((string)(results[0]));
@@ -45,8 +45,8 @@ namespace DrateVio.Virtual.Services.WS.INFISC.DMSe
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://ws.pc.gif.com.br/", ResponseNamespace="http://ws.pc.gif.com.br/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("return")]
-        public string pedidoGuia(string xml)
+        [return: System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string pedidoGuia([System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] string xml)
         {
             object[] results = this.Invoke("pedidoGuia", new object[] { xml });
             return ((string)(results[0]));
