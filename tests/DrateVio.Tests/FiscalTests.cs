@@ -133,6 +133,8 @@ namespace DrateVio.Tests
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
                 Assert.Equal("O conhecimento 21 não possui Valor de ICMS de Outra UF a ser recolhido.", ProcessarLoteGNRE(2));
                 Assert.Equal("Não há parâmetro de emissão de GNRE para o estado ZZ.", ProcessarLoteGNRE(3));
+                // the limit of tries that a sent batch reads (GnrePE) ships with the schema
+                Assert.Equal("2", Valor("select valorparametro from manutencao.gerenciamentoservico_parametro where codigoservico = 14 and nomeparametro = 'TentativasGNRE'"));
             }
             finally
             {
