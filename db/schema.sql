@@ -1328,7 +1328,7 @@ create table if not exists documentoeletronicolote_ocorrencia (
 create table if not exists documentoeletronicolote_documento_ocorrencia (
     grupo int4 not null,
     empresa int4 not null,
-    uf varchar(2) not null,
+    uf varchar(2),
     tipodocumento int4 not null,
     numerolote int8 not null,
     sequenciadocumento int4 not null,
@@ -1337,7 +1337,7 @@ create table if not exists documentoeletronicolote_documento_ocorrencia (
     descricaoretorno varchar,
     informacoesadicionais varchar,
     dtinc timestamp,
-    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
+    unique (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
 );
 
 -- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.

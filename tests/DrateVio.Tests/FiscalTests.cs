@@ -30,12 +30,12 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { "ConsultarCriticaLoteDMSe", "ConsultarLoteDMSe", "EnviarLoteDMSe", "SolicitarGuiaLoteDMSe" }, programa.Operacoes("DMSe"));
         }
     
-        /// <summary>Answers the requests on 127.0.0.1 with the given SOAP bodies in turn (the city's replies) and keeps the requests.</summary>
-        private static string CidadeResponde(System.Collections.Generic.List<XDocument> pRecebidos, params string[] pRespostas)
+        /// <summary>Answers the requests on 127.0.0.1 with the given SOAP bodies in turn (the outside server's replies) and keeps the requests.</summary>
+        private static string Responde(System.Collections.Generic.List<XDocument> pRecebidos, params string[] pRespostas)
         {
             var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             lPorta.Start();
-            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/dmse/";
+            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
             lPorta.Stop();
             var lServidor = new System.Net.HttpListener();
             lServidor.Prefixes.Add(lUrl);
@@ -52,9 +52,28 @@ namespace DrateVio.Tests
                     lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
                     lContexto.Response.Close();
                 }
-                lServidor.Close();
+                // left open: closing it at once may cut the last answer short
             }) { IsBackground = true }.Start();
             return lUrl;
+        }
+
+        /// <summary>A throwaway certificate (made by openssl) put in the current user's store, where the program finds it by its serial.</summary>
+        private static System.Security.Cryptography.X509Certificates.X509Certificate2 Certificado()
+        {
+            string lCer = System.IO.Path.GetTempFileName();
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=DrateVioTeste -keyout /dev/null -outform der -out " + lCer) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            var lCertificado = new System.Security.Cryptography.X509Certificates.X509Certificate2(lCer);
+            System.IO.File.Delete(lCer);
+            Repositorio(r => r.Add(lCertificado));
+            return lCertificado;
+        }
+
+        private static void Repositorio(System.Action<System.Security.Cryptography.X509Certificates.X509Store> pAcao)
+        {
+            var lRepositorio = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+            lRepositorio.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+            pAcao(lRepositorio);
+            lRepositorio.Close();
         }
 
         [Fact]
@@ -67,15 +86,9 @@ namespace DrateVio.Tests
             Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, versaolayout) values " +
                          "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00'), (9107, 1, 'RS', 60, 4, 1, '1.00')");
             // lote 4: its declaration, branch and the city's service (a certificate of the machine's store, found by its serial)
-            string lCer = System.IO.Path.GetTempFileName();
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=DMSe9107 -keyout /dev/null -outform der -out " + lCer) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
-            var lCertificado = new System.Security.Cryptography.X509Certificates.X509Certificate2(lCer);
-            System.IO.File.Delete(lCer);
-            var lRepositorio = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
-            lRepositorio.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
-            lRepositorio.Add(lCertificado);
+            var lCertificado = Certificado();
             var lRecebidos = new System.Collections.Generic.List<XDocument>();
-            string lUrl = CidadeResponde(lRecebidos,
+            string lUrl = Responde(lRecebidos,
                 "<ns2:enviarLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;confirmaLoteDms&gt;&lt;lotesAceitos&gt;&lt;lote&gt;&lt;numeroLote&gt;4&lt;/numeroLote&gt;&lt;protocolo&gt;910704&lt;/protocolo&gt;&lt;/lote&gt;&lt;/lotesAceitos&gt;&lt;/confirmaLoteDms&gt;</return></ns2:enviarLoteDmsResponse>",
                 "<ns2:obterCriticaLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;retornoCriticaLoteDms&gt;&lt;sit&gt;Processado com rejeicao&lt;/sit&gt;&lt;servicosTomados&gt;&lt;servicoTomado&gt;&lt;documento&gt;10&lt;/documento&gt;" +
                 "&lt;sit&gt;Rejeitado&lt;/sit&gt;&lt;mot&gt;CNPJ invalido&lt;/mot&gt;&lt;/servicoTomado&gt;&lt;/servicosTomados&gt;&lt;/retornoCriticaLoteDms&gt;</return></ns2:obterCriticaLoteDmsResponse>");
@@ -98,8 +111,7 @@ namespace DrateVio.Tests
             finally
             {
                 Programa.Sql(lLimpa);
-                lRepositorio.Remove(lCertificado);
-                lRepositorio.Close();
+                Repositorio(r => r.Remove(lCertificado));
             }
         }
             [Fact]
@@ -520,7 +532,9 @@ namespace DrateVio.Tests
             "delete from estado_parametrodocumentoeletronico where pais = 'BRA' and uf = 'RS' and empresa = 168 and servicodocumentoeletronico = 63; " +
             "delete from ixlanor.reinf_declaracao where idreinfdeclaracao between 917001 and 917099; " +
             "delete from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento between 917001 and 917099; " +
-            "delete from ixlanor.reinf_declaracao_evento_r2099 where idreinfdeclaracaoeventor2099 between 917001 and 917099";
+            "delete from ixlanor.reinf_declaracao_evento_r2099 where idreinfdeclaracaoeventor2099 between 917001 and 917099; " +
+            "delete from estado_parametrodocumentoeletronico where empresa = 168 and servicodocumentoeletronico = 78; delete from empresa_configuracao where grupo = 9170; " +
+            "delete from documentoeletronicolote where grupo = 9170; delete from documentoeletronicolote_documento where grupo = 9170; delete from documentoeletronicolote_documento_ocorrencia where grupo = 9170";
 
         /// <summary>The layout version Services.EFDReinf reads (the fixed RS row of service 63), and the access key of group 9170.</summary>
         private static void PreparaReinf(string pVersao)
@@ -560,6 +574,7 @@ namespace DrateVio.Tests
         public void EFDReinf_ConsultaRetornoFechamento_TomaOFechamentoDaPropriaDeclaracao()
         {
             PreparaReinf("1.04.00");
+            System.Security.Cryptography.X509Certificates.X509Certificate2 lCertificado = null;
             Programa.Sql("insert into ixlanor.reinf_declaracao (idreinfdeclaracao, grupo, empresa) values (917011, 9170, 1), (917012, 9170, 1); " +
                          "insert into ixlanor.reinf_declaracao_evento (idreinfdeclaracaoevento, idreinfdeclaracao, tipoevento) values " +
                          "(917011, 917011, 'R-2010'), (917012, 917011, 'R-2099'), (917013, 917012, 'R-2010')");
@@ -570,10 +585,28 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into ixlanor.reinf_declaracao_evento_r2099 (idreinfdeclaracaoeventor2099, idreinfdeclaracaoevento) values (917011, 917012)");
                 Assert.Equal("true", ConsultaRetornoFechamento(917011)[0]);
+
+                // sent in a batch: the totals of the closing, whose occurrences are stored as the code writes them (no state, document type 0)
+                lCertificado = Certificado();
+                string lUrl = Responde(new System.Collections.Generic.List<XDocument>(), "<ConsultaInformacoesConsolidadasResponse xmlns='http://sped.fazenda.gov.br/'><ConsultaInformacoesConsolidadasResult>" +
+                    "<Reinf xmlns='http://www.reinf.esocial.gov.br/schemas/evtTotalContrib/v1_04_00'><evtTotalContrib><ideRecRetorno><ideStatus><cdRetorno>0</cdRetorno><descRetorno>SUCESSO</descRetorno>" +
+                    "<regOcorrs><tpOcorr>2</tpOcorr><localErroAviso>R-2099</localErroAviso><codResp>MS0001</codResp><dscResp>Aviso 1</dscResp></regOcorrs>" +
+                    "<regOcorrs><tpOcorr>2</tpOcorr><localErroAviso>R-2099</localErroAviso><codResp>MS0002</codResp><dscResp>Aviso 2</dscResp></regOcorrs>" +
+                    "</ideStatus></ideRecRetorno><infoTotalContrib/></evtTotalContrib></Reinf></ConsultaInformacoesConsolidadasResult></ConsultaInformacoesConsolidadasResponse>");
+                Programa.Sql("update ixlanor.reinf_declaracao_evento set tipoambiente = 2, tpinsc = '1', nrinsccontribuinte = '00000000000191', nrreciboevento = '1-00-1' where idreinfdeclaracaoevento = 917012; " +
+                             "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9170, 1, 'RS', 168, 917011, 2); " +
+                             "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, idreinfdeclaracaoevento) values (9170, 1, 'RS', 168, 917011, 1, 917012); " +
+                             "insert into empresa_configuracao (grupo, empresa, utilizarcertificadodigitalsimconsulta, numeroserialcertificadodigital) values (9170, 1, 0, '" + lCertificado.SerialNumber + "'); " +
+                             "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) values ('BRA', 'RS', 168, 78, '1.04.00', '" + lUrl + "')");
+                Assert.Equal(new[] { "true", null }, ConsultaRetornoFechamento(917011));
+                Assert.Equal("3|MS0001 Aviso 1,MS0002 Aviso 2", Valor("select (select situacaoevento from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento = 917012) || '|' || " +
+                    "string_agg(codigoretorno || ' ' || descricaoretorno, ',' order by codigoretorno) from documentoeletronicolote_documento_ocorrencia where grupo = 9170 and numerolote = 917011"));
             }
             finally
             {
                 Programa.Sql(LimpaReinf);
+                if (lCertificado != null)
+                    Repositorio(r => r.Remove(lCertificado));
             }
         }
     }
