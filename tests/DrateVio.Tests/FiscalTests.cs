@@ -176,7 +176,7 @@ namespace DrateVio.Tests
         public void NFSe_XmlEnvio_PedeChaveDeComunicacaoDaFilialOuDoVinculo()
         {
             const string lLimpa = "delete from filial where grupo = 9109; delete from unidade_parametro where grupo = 9109; delete from filial_parametro where grupo = 9109; " +
-                                  "delete from cadastro_vinculo_parametro where grupo = 9109; delete from notafiscalservico_arquivonfse where grupo = 9109";
+                                  "delete from cadastro_vinculo_parametro where grupo = 9109; delete from notafiscalservico_arquivonfse where grupo = 9109; delete from notafiscalservico where grupo = 9109";
             const string lCaminho = "NFSe.asmx/PegarXmlEnvioG2KA?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pDiferenciadorNumero=0&pSerie=1&pNumero=5";
             Programa.Sql(lLimpa);
             Programa.Sql("insert into filial (grupo, empresa, codigo, cnpj) values (9109, 1, 1, '00000000000191'); " +
@@ -190,6 +190,11 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into cadastro_vinculo_parametro (grupo, empresa, cnpjcpfcodigo, vinculo, chavecomunicacaonotafiscaleletronicaservico) values (9109, 1, '06354976000149', 1, 'ck')");
                 Assert.Equal("<EnvioRPS><Numero>5</Numero></EnvioRPS>", (string)programa.Get(lCaminho).Root);
+
+                // each note waiting for its return is answered (here each with the failure of the integrator's unset address)
+                Programa.Sql("insert into notafiscalservico (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, situacaonfse, emissaoeletronica) values " +
+                             "(9109, 1, 1, 1, 0, 1, 7, 2, 1), (9109, 1, 1, 1, 0, 1, 8, 3, 1), (9109, 1, 1, 1, 0, 1, 9, 0, 1)");
+                Assert.Equal(2, programa.Get("NFSe.asmx/BuscarRetornoDiretorio?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pCodigoUsuario=1").Root.Elements(ns + "RetornoNFSe").Count());
             }
             finally
             {

@@ -134,14 +134,14 @@ namespace DrateVio.Virtual.Services.NFSe
                 {
                     foreach (NotaFiscalServico documento in lista.listaDoc)
                     {
-                        retorno = ProcessarRetorno(pGrupo, pEmpresa, pFilial, pUnidade, documento.Numero, documento.Numero, lista.Serie);
+                        retorno.AddRange(ProcessarRetorno(pGrupo, pEmpresa, pFilial, pUnidade, documento.Numero, documento.Numero, lista.Serie));
                     }
                 }
             }
             catch (Exception ex)
             {
-                // If the lookup itself fails, the error is appended to whatever list the last
-                // processed document returned.
+                // If the lookup itself fails, the error is appended to the results of the
+                // documents processed so far.
                 retorno.Add(new RetornoNFSe(ex.Message + "\t" + ex.InnerException, SituacaoProcessamento.RetornoInvalido));
             }
 
