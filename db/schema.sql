@@ -47,6 +47,8 @@ create table if not exists manutencao.gerenciamentoservico_parametro (
     lista int4 not null,
     primary key (codigoservico, nomeparametro)
 );
+-- The GNRE sends (Services.Gnre.GnrePE) read this one after each send; nothing registers it.
+insert into manutencao.gerenciamentoservico_parametro values (14, 'TentativasGNRE', 'Tentativas de transmissão da GNRE em erro SSL.', 2, '2', 1, 2) on conflict do nothing;
 
 create table if not exists manutencao.gerenciamentoservico_parametro_lista (
     codigoservico int4 not null,
@@ -1331,7 +1333,7 @@ create table if not exists documentoeletronicolote_ocorrencia (
 create table if not exists documentoeletronicolote_documento_ocorrencia (
     grupo int4 not null,
     empresa int4 not null,
-    uf varchar(2) not null,
+    uf varchar(2),
     tipodocumento int4 not null,
     numerolote int8 not null,
     sequenciadocumento int4 not null,
@@ -1340,7 +1342,7 @@ create table if not exists documentoeletronicolote_documento_ocorrencia (
     descricaoretorno varchar,
     informacoesadicionais varchar,
     dtinc timestamp,
-    primary key (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
+    unique (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
 );
 
 -- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.

@@ -30,22 +30,88 @@ namespace DrateVio.Tests
             Assert.Equal(new[] { "ConsultarCriticaLoteDMSe", "ConsultarLoteDMSe", "EnviarLoteDMSe", "SolicitarGuiaLoteDMSe" }, programa.Operacoes("DMSe"));
         }
     
+        /// <summary>Answers the requests on 127.0.0.1 with the given SOAP bodies in turn (the outside server's replies) and keeps the requests.</summary>
+        private static string Responde(System.Collections.Generic.List<XDocument> pRecebidos, params string[] pRespostas)
+        {
+            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
+            lPorta.Stop();
+            var lServidor = new System.Net.HttpListener();
+            lServidor.Prefixes.Add(lUrl);
+            lServidor.Start();
+            new System.Threading.Thread(() =>
+            {
+                foreach (string lResposta in pRespostas)
+                {
+                    var lContexto = lServidor.GetContext();
+                    pRecebidos.Add(XDocument.Load(lContexto.Request.InputStream));
+                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes("<S:Envelope xmlns:S='http://schemas.xmlsoap.org/soap/envelope/'><S:Body>" + lResposta + "</S:Body></S:Envelope>");
+                    lContexto.Response.ContentType = "text/xml; charset=utf-8";
+                    lContexto.Response.ContentLength64 = lCorpo.Length;
+                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
+                    lContexto.Response.Close();
+                }
+                // left open: closing it at once may cut the last answer short
+            }) { IsBackground = true }.Start();
+            return lUrl;
+        }
+
+        /// <summary>A throwaway certificate (made by openssl) put in the current user's store, where the program finds it by its serial.</summary>
+        private static System.Security.Cryptography.X509Certificates.X509Certificate2 Certificado()
+        {
+            string lCer = System.IO.Path.GetTempFileName();
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=DrateVioTeste -keyout /dev/null -outform der -out " + lCer) { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
+            var lCertificado = new System.Security.Cryptography.X509Certificates.X509Certificate2(lCer);
+            System.IO.File.Delete(lCer);
+            Repositorio(r => r.Add(lCertificado));
+            return lCertificado;
+        }
+
+        private static void Repositorio(System.Action<System.Security.Cryptography.X509Certificates.X509Store> pAcao)
+        {
+            var lRepositorio = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My, System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser);
+            lRepositorio.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+            pAcao(lRepositorio);
+            lRepositorio.Close();
+        }
+
         [Fact]
         public void DMSe_EnviarLote_SoEnviaLotePendenteOuRejeitadoDeLayoutHomologadoEConfigurado()
         {
-            Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+            const string lLimpa = "delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107; delete from documentoeletronicolote_documento where grupo = 9107; " +
+                                  "delete from dmsdeclaracao where grupo = 9107; delete from dmsdeclaracao_xml where grupo = 9107; delete from filial where grupo = 9107; delete from dmse_configuracao where grupo = 9107";
+            Programa.Sql(lLimpa);
             Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9107, 1, 'chave-9107-1')");
             Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao, versaolayout) values " +
-                         "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00')");
+                         "(9107, 1, 'RS', 60, 1, 3, '1.00'), (9107, 1, 'RS', 60, 2, 1, '9.99'), (9107, 1, 'RS', 60, 3, 4, '1.00'), (9107, 1, 'RS', 60, 4, 1, '1.00')");
+            // lote 4: its declaration, branch and the city's service (a certificate of the machine's store, found by its serial)
+            var lCertificado = Certificado();
+            var lRecebidos = new System.Collections.Generic.List<XDocument>();
+            string lUrl = Responde(lRecebidos,
+                "<ns2:enviarLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;confirmaLoteDms&gt;&lt;lotesAceitos&gt;&lt;lote&gt;&lt;numeroLote&gt;4&lt;/numeroLote&gt;&lt;protocolo&gt;910704&lt;/protocolo&gt;&lt;/lote&gt;&lt;/lotesAceitos&gt;&lt;/confirmaLoteDms&gt;</return></ns2:enviarLoteDmsResponse>",
+                "<ns2:obterCriticaLoteDmsResponse xmlns:ns2='http://ws.pc.gif.com.br/'><return>&lt;retornoCriticaLoteDms&gt;&lt;sit&gt;Processado com rejeicao&lt;/sit&gt;&lt;servicosTomados&gt;&lt;servicoTomado&gt;&lt;documento&gt;10&lt;/documento&gt;" +
+                "&lt;sit&gt;Rejeitado&lt;/sit&gt;&lt;mot&gt;CNPJ invalido&lt;/mot&gt;&lt;/servicoTomado&gt;&lt;/servicosTomados&gt;&lt;/retornoCriticaLoteDms&gt;</return></ns2:obterCriticaLoteDmsResponse>");
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, numerosequenciadocumento) values (9107, 1, 'RS', 60, 4, 1, 1, 1); " +
+                         "insert into dmsdeclaracao (grupo, empresa, filial, sequencia, anoapuracao, mesapuracao) values (9107, 1, 1, 1, 2020, 1); " +
+                         "insert into filial (grupo, empresa, codigo, cnpj, inscricaomunicipal) values (9107, 1, 1, '00000000000191', '12345'); " +
+                         "insert into dmse_configuracao (grupo, empresa, filial, serialcertificadodigital, urlwebservice) values (9107, 1, 1, '" + lCertificado.SerialNumber + "', '" + lUrl + "')");
             try
             {
                 Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero lote 1 está com a situação diferente de pendente ou rejeitado." }, EnviarLoteDMSe(1));
                 Assert.Equal(new[] { "Rejeitado", "Processo Abortado! Numero Lote 2 está com a versão layout 9.99 não homologada" }, EnviarLoteDMSe(2));
                 Assert.Equal(new[] { "Inconsistente", "Configuração de DMS-e não encontrada para o lote 3." }, EnviarLoteDMSe(3));
+
+                // the city's JAX-WS port takes and answers its parts unqualified; the critique goes with the protocol received
+                Assert.Equal(new[] { "DocumentosInconsistentes", "Documento: 10 Rejeitado: CNPJ invalido" }, EnviarLoteDMSe(4));
+                Assert.Equal(new[] { "910704" }, lRecebidos.Skip(1).Select(r => (string)XElement.Parse((string)r.Descendants("xml").Single()).Element("protocolo")));
+                Assert.Equal("4|910704 6 Documento: 10 Rejeitado: CNPJ invalido", Valor("select l.situacao || '|' || d.numeroprotocolo || ' ' || d.situacaodmse || ' ' || d.mensagemretorno " +
+                    "from documentoeletronicolote l, dmsdeclaracao d where l.grupo = 9107 and l.numerolote = 4 and d.grupo = 9107"));
             }
             finally
             {
-                Programa.Sql("delete from chaveacessows where grupo = 9107; delete from documentoeletronicolote where grupo = 9107");
+                Programa.Sql(lLimpa);
+                Repositorio(r => r.Remove(lCertificado));
             }
         }
             [Fact]
@@ -79,6 +145,8 @@ namespace DrateVio.Tests
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
                 Assert.Equal("O conhecimento 21 não possui Valor de ICMS de Outra UF a ser recolhido.", ProcessarLoteGNRE(2));
                 Assert.Equal("Não há parâmetro de emissão de GNRE para o estado ZZ.", ProcessarLoteGNRE(3));
+                // the limit of tries that a sent batch reads (GnrePE) ships with the schema
+                Assert.Equal("2", Valor("select valorparametro from manutencao.gerenciamentoservico_parametro where codigoservico = 14 and nomeparametro = 'TentativasGNRE'"));
             }
             finally
             {
@@ -108,7 +176,7 @@ namespace DrateVio.Tests
         public void NFSe_XmlEnvio_PedeChaveDeComunicacaoDaFilialOuDoVinculo()
         {
             const string lLimpa = "delete from filial where grupo = 9109; delete from unidade_parametro where grupo = 9109; delete from filial_parametro where grupo = 9109; " +
-                                  "delete from cadastro_vinculo_parametro where grupo = 9109; delete from notafiscalservico_arquivonfse where grupo = 9109";
+                                  "delete from cadastro_vinculo_parametro where grupo = 9109; delete from notafiscalservico_arquivonfse where grupo = 9109; delete from notafiscalservico where grupo = 9109";
             const string lCaminho = "NFSe.asmx/PegarXmlEnvioG2KA?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pDiferenciadorNumero=0&pSerie=1&pNumero=5";
             Programa.Sql(lLimpa);
             Programa.Sql("insert into filial (grupo, empresa, codigo, cnpj) values (9109, 1, 1, '00000000000191'); " +
@@ -122,6 +190,11 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into cadastro_vinculo_parametro (grupo, empresa, cnpjcpfcodigo, vinculo, chavecomunicacaonotafiscaleletronicaservico) values (9109, 1, '06354976000149', 1, 'ck')");
                 Assert.Equal("<EnvioRPS><Numero>5</Numero></EnvioRPS>", (string)programa.Get(lCaminho).Root);
+
+                // each note waiting for its return is answered (here each with the failure of the integrator's unset address)
+                Programa.Sql("insert into notafiscalservico (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, situacaonfse, emissaoeletronica) values " +
+                             "(9109, 1, 1, 1, 0, 1, 7, 2, 1), (9109, 1, 1, 1, 0, 1, 8, 3, 1), (9109, 1, 1, 1, 0, 1, 9, 0, 1)");
+                Assert.Equal(2, programa.Get("NFSe.asmx/BuscarRetornoDiretorio?pGrupo=9109&pEmpresa=1&pFilial=1&pUnidade=1&pCodigoUsuario=1").Root.Elements(ns + "RetornoNFSe").Count());
             }
             finally
             {
@@ -464,7 +537,9 @@ namespace DrateVio.Tests
             "delete from estado_parametrodocumentoeletronico where pais = 'BRA' and uf = 'RS' and empresa = 168 and servicodocumentoeletronico = 63; " +
             "delete from ixlanor.reinf_declaracao where idreinfdeclaracao between 917001 and 917099; " +
             "delete from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento between 917001 and 917099; " +
-            "delete from ixlanor.reinf_declaracao_evento_r2099 where idreinfdeclaracaoeventor2099 between 917001 and 917099";
+            "delete from ixlanor.reinf_declaracao_evento_r2099 where idreinfdeclaracaoeventor2099 between 917001 and 917099; " +
+            "delete from estado_parametrodocumentoeletronico where empresa = 168 and servicodocumentoeletronico = 78; delete from empresa_configuracao where grupo = 9170; " +
+            "delete from documentoeletronicolote where grupo = 9170; delete from documentoeletronicolote_documento where grupo = 9170; delete from documentoeletronicolote_documento_ocorrencia where grupo = 9170";
 
         /// <summary>The layout version Services.EFDReinf reads (the fixed RS row of service 63), and the access key of group 9170.</summary>
         private static void PreparaReinf(string pVersao)
@@ -504,6 +579,7 @@ namespace DrateVio.Tests
         public void EFDReinf_ConsultaRetornoFechamento_TomaOFechamentoDaPropriaDeclaracao()
         {
             PreparaReinf("1.04.00");
+            System.Security.Cryptography.X509Certificates.X509Certificate2 lCertificado = null;
             Programa.Sql("insert into ixlanor.reinf_declaracao (idreinfdeclaracao, grupo, empresa) values (917011, 9170, 1), (917012, 9170, 1); " +
                          "insert into ixlanor.reinf_declaracao_evento (idreinfdeclaracaoevento, idreinfdeclaracao, tipoevento) values " +
                          "(917011, 917011, 'R-2010'), (917012, 917011, 'R-2099'), (917013, 917012, 'R-2010')");
@@ -514,10 +590,28 @@ namespace DrateVio.Tests
 
                 Programa.Sql("insert into ixlanor.reinf_declaracao_evento_r2099 (idreinfdeclaracaoeventor2099, idreinfdeclaracaoevento) values (917011, 917012)");
                 Assert.Equal("true", ConsultaRetornoFechamento(917011)[0]);
+
+                // sent in a batch: the totals of the closing, whose occurrences are stored as the code writes them (no state, document type 0)
+                lCertificado = Certificado();
+                string lUrl = Responde(new System.Collections.Generic.List<XDocument>(), "<ConsultaInformacoesConsolidadasResponse xmlns='http://sped.fazenda.gov.br/'><ConsultaInformacoesConsolidadasResult>" +
+                    "<Reinf xmlns='http://www.reinf.esocial.gov.br/schemas/evtTotalContrib/v1_04_00'><evtTotalContrib><ideRecRetorno><ideStatus><cdRetorno>0</cdRetorno><descRetorno>SUCESSO</descRetorno>" +
+                    "<regOcorrs><tpOcorr>2</tpOcorr><localErroAviso>R-2099</localErroAviso><codResp>MS0001</codResp><dscResp>Aviso 1</dscResp></regOcorrs>" +
+                    "<regOcorrs><tpOcorr>2</tpOcorr><localErroAviso>R-2099</localErroAviso><codResp>MS0002</codResp><dscResp>Aviso 2</dscResp></regOcorrs>" +
+                    "</ideStatus></ideRecRetorno><infoTotalContrib/></evtTotalContrib></Reinf></ConsultaInformacoesConsolidadasResult></ConsultaInformacoesConsolidadasResponse>");
+                Programa.Sql("update ixlanor.reinf_declaracao_evento set tipoambiente = 2, tpinsc = '1', nrinsccontribuinte = '00000000000191', nrreciboevento = '1-00-1' where idreinfdeclaracaoevento = 917012; " +
+                             "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9170, 1, 'RS', 168, 917011, 2); " +
+                             "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, idreinfdeclaracaoevento) values (9170, 1, 'RS', 168, 917011, 1, 917012); " +
+                             "insert into empresa_configuracao (grupo, empresa, utilizarcertificadodigitalsimconsulta, numeroserialcertificadodigital) values (9170, 1, 0, '" + lCertificado.SerialNumber + "'); " +
+                             "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) values ('BRA', 'RS', 168, 78, '1.04.00', '" + lUrl + "')");
+                Assert.Equal(new[] { "true", null }, ConsultaRetornoFechamento(917011));
+                Assert.Equal("3|MS0001 Aviso 1,MS0002 Aviso 2", Valor("select (select situacaoevento from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento = 917012) || '|' || " +
+                    "string_agg(codigoretorno || ' ' || descricaoretorno, ',' order by codigoretorno) from documentoeletronicolote_documento_ocorrencia where grupo = 9170 and numerolote = 917011"));
             }
             finally
             {
                 Programa.Sql(LimpaReinf);
+                if (lCertificado != null)
+                    Repositorio(r => r.Remove(lCertificado));
             }
         }
     }
