@@ -1344,6 +1344,9 @@ create table if not exists documentoeletronicolote_documento_ocorrencia (
     dtinc timestamp,
     unique (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
 );
+-- A database made before the occurrences took a null uf (the EFD-Reinf closing writes none).
+alter table documentoeletronicolote_documento_ocorrencia drop constraint if exists documentoeletronicolote_documento_ocorrencia_pkey;
+alter table documentoeletronicolote_documento_ocorrencia alter column uf drop not null;
 
 -- The web-service addresses of a tax authority (empresa) for a service in a state, by layout.
 create table if not exists estado_parametrodocumentoeletronico (
