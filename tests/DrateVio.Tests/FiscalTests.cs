@@ -139,6 +139,7 @@ namespace DrateVio.Tests
                                  "InutilizarLote", "RetornoRecepcaoDocumentoEletronicoLote", "SincronizarDocumentoEletronico", "SincronizarDocumentoEletronicoPKDoc",
                                  "SincronizarEventos", "Versao" },
                          programa.Operacoes("DrateVioVirtual2"));
+            Assert.Equal("21.9.6", programa.Get("DrateVioVirtual2.asmx/Versao").Root.Value);
         }
 
         #region DrateVioVirtual2 (grupo 9860)

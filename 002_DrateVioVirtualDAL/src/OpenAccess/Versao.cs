@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.OpenAccess
     {
         public static string Get()
         {
-            return typeof(Versao).Assembly.GetName().Version.ToString();
+            return typeof(Versao).Assembly.GetName().Version.ToString(3);
         }
     }
 }
