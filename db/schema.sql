@@ -2983,7 +2983,7 @@ alter table documentoeletronicolote add column if not exists numerosequenciadocu
 alter table documentoeletronicocontingencia add column if not exists dt_inc timestamp;
 alter table conhecimento add column if not exists ufemissorcte varchar(2);
 alter table conhecimento add column if not exists ambienteemissaocte int4;
-alter table conhecimento add column if not exists numerolotecte int8;
+alter table conhecimento add column if not exists numerolotecte int8, add column if not exists qrcodecte varchar;
 alter table notafiscalsaida add column if not exists ufemissornfe varchar(2);
 alter table notafiscalsaida add column if not exists ambienteemissaonfe int4;
 alter table notafiscalsaida add column if not exists numerolotenfe int8;

@@ -18,11 +18,11 @@ namespace DrateVio.Virtual.BLL
         #region Conexão padrão
         /// <summary>
         /// The connection that the web method of this thread set last (each request runs on its
-        /// own thread); null before any was set.
+        /// own thread); the config's "default" connection before any was set.
         /// </summary>
         public static PelvivioConnection DefaultConnection
         {
-            get { return conexaoPadrao; }
+            get { return conexaoPadrao ?? PelvivioConnection.LoadFromConfig("default", "Log"); }
         }
 
         public static void SetDefaultConnection(PelvivioConnection pConexao)

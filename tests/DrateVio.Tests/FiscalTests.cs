@@ -453,6 +453,33 @@ namespace DrateVio.Tests
             XDocument lRetorno = programa.Get("DrateVioVirtual2.asmx/InutilizarDocumento?pChaveAcessoWS=x&pTipoDocumento=" + pTipoDocumento + "&pChaveAcesso=" + pChave + "&pJustificativa=teste");
             return lRetorno.Descendants().Single(e => e.Name.LocalName == "DescricaoRetorno").Value;
         }
+
+        private string Campo(string pCaminho, string pCampo)
+        {
+            return programa.Get("DrateVioVirtual2.asmx/" + pCaminho).Descendants().Single(e => e.Name.LocalName == pCampo).Value;
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_GerarQRCode_GravaOQRCodeDoCTeAutorizado()
+        {
+            // Answers that leave AmbienteEmissao unset (0) come back, and the setting GerarQRCodeBD ships on.
+            const string lChave = "35200100000000000191570010000000011000000011", lLimpa = LimpaDV2 + "; delete from documentoeletronicolote_documentoqrcode where grupo = 9860; delete from conhecimento where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9860, 1, 'SP', 6, 1, 3); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "', 3, 1, 1, 0, 1, 1); " +
+                         "insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, qrcodecte) values (9860, 1, 1, 1, 0, 1, 1, 6, 'https://cte/qrCode?chCTe=" + lChave + "')");
+            try
+            {
+                Assert.Equal("Sucesso", Campo("GerarQRCodeDocumentoEletronicoLote?pChaveAcessoWS=x&pGrupo=9860&pEmpresa=1&pUF=SP&pTipoDocumento=6&pNumeroLote=1&pForcarGeracao=false", "SituacaoProcessamento"));
+                Assert.Equal(1L, Valor("select count(*) from documentoeletronicolote_documentoqrcode where grupo = 9860 and qrcode is not null"));
+                Assert.StartsWith("Processo Abortado! Não foi possível definir a UF", Campo("EnviarLoteDocumentoEletronicoLoteCodigoFilial?pChaveAcessoWS=x&pGrupo=9860&pEmpresa=1&pFilial=77&pTipoDocumento=6&pNumeroLote=1", "Mensagem"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
         #endregion
 
         [Fact]
