@@ -2979,7 +2979,7 @@ create table if not exists desacordoprestacaoservico (
 alter table documentoeletronicolote add column if not exists unidade int4;
 alter table documentoeletronicolote add column if not exists servicovirtualcontingencia varchar;
 alter table documentoeletronicolote add column if not exists dtinc timestamp;
-alter table documentoeletronicolote add column if not exists numerosequenciadocumento int4;
+alter table documentoeletronicolote add column if not exists numerosequenciadocumento int4, add column if not exists codigosituacaodocumentotransmitido int4;
 alter table documentoeletronicocontingencia add column if not exists dt_inc timestamp;
 alter table conhecimento add column if not exists ufemissorcte varchar(2);
 alter table conhecimento add column if not exists ambienteemissaocte int4;

@@ -480,6 +480,29 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpa);
             }
         }
+
+        [Fact]
+        public void DrateVioVirtual2_RetornoRecepcao_LeOLoteDoReciboEVaiATransmissao()
+        {
+            const string lLimpa = LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860; delete from unidade_parametro where grupo = 9860; delete from filial where grupo = 9860; " +
+                                  "delete from estado_parametrodocumentoeletronico where empresa = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into estado (pais, uf, nome, codigoibge) select 'BRA', 'SP', 'São Paulo', 35 where not exists (select 1 from estado where pais = 'BRA' and uf = 'SP'); " +
+                         "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, tipodocumento, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) " +
+                         "values ('BRA', 'SP', 9860, 6, 15, '3.00', 'http://127.0.0.1:9/'); insert into empresa_configuracao (grupo, empresa, numeroserialcertificadodigital) values (9860, 1, '9860'); " +
+                         "insert into unidade_parametro (grupo, empresa, filial, unidade, tipodocumento, emitirdocumentoeletronico) values (9860, 1, 1, 1, 6, '2'); " +
+                         "insert into filial (grupo, empresa, codigo, cnpj, uf) values (9860, 1, 1, '00000000000191', 'SP'); " +
+                         "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, filial, unidade, situacao, ambienteemissao, numeroreciboentrega) values (9860, 1, 'SP', 6, 1, 1, 1, 2, 2, 351000000009860)");
+            try
+            {
+                // Past the batch's columns, only the certificate (not installed here) stops it.
+                Assert.StartsWith("Ocorreu um erro na transmissão do arquivo\tCertificado digital de número de série 9860", Campo("RetornoRecepcaoDocumentoEletronicoLote?pChaveAcessoWS=x&pTipoDocumento=6&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1&pNumeroRecibo=351000000009860", "Mensagem"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
         #endregion
 
         [Fact]
