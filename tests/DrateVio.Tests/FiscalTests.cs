@@ -503,6 +503,26 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpa);
             }
         }
+
+        [Fact]
+        public void DrateVioVirtual2_CancelamentoNFe_RegistraOEventoDaNFeDoLote()
+        {
+            const string lLimpa = LimpaDV2 + "; delete from notafiscalsaida where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, filialdocumento, unidadedocumento, cnpjcpfcodigoemissordocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, numeroprotocolo) values (9860, 1, 'SP', 12, 1, 1, '" + ChaveNFe + "', 1, 1, '00000000000191', 0, 1, 1, 135200000000001); " +
+                         "insert into notafiscalsaida (grupo, empresa, filial, unidade, cnpjcpfcodigoemissor, diferenciadornumero, serie, numero) values (9860, 1, 1, 1, '00000000000191', 0, 1, 1)");
+            try
+            {
+                Assert.NotEqual("Documento de Numero 1 não localizado para cancelamento.", Campo("CancelamentoDocumentoEletronico?pChaveAcessoWs=x&pTipoDocumento=12&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1" +
+                    "&pCnpjCpfCodigoEmissorDocumento=00000000000191&pDiferenciadorNumero=0&pSerie=1&pNumero=1&pCodigoUsuario=1&pJustificativa=Cancelamento%20de%20teste", "DescricaoRetorno"));
+                Assert.Equal("12", Valor("select string_agg(tipodocumento::text, ',') from documentoeletronicoeventoregistrado where grupodocumento = 9860 and idevento = 'ID110111" + ChaveNFe + "01'"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
         #endregion
 
         [Fact]

@@ -40,7 +40,7 @@ namespace DrateVio.Virtual.Types.Enums
 		NFeMDe = 30,
 		NotaFiscal = 12,
 		NotaFiscalEletronica = 12,
-		NotaFiscalEventosEletronica = 33,
+		NotaFiscalEventosEletronica = 12,
 		NotaFiscaldeServicosEletrônicaNFS_e = 12,
 		NFSeAutorizacao = 39
 	}
