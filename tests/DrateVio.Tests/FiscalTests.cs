@@ -523,6 +523,25 @@ namespace DrateVio.Tests
                 Programa.Sql(lLimpa);
             }
         }
+
+        [Fact]
+        public void DrateVioVirtual2_NFe_SincronizarEventosCriaOEventoQueFalta()
+        {
+            Programa.Sql(LimpaDV2);
+            try
+            {
+                var lConexao = ConexaoDV2();
+                using (var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.NFe.Retorno(lConexao, new DrateVio.Virtual.Services.DrateVioVirtual2.Configuracao(lConexao)))
+                    Assert.Equal("1 evento(s) sincronizado(s).", lRetorno.SincronizacapEventos(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitNFe xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>101</cStat>" +
+                        "<procEventoNFe><retEvento><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chNFe>" + ChaveNFe + "</chNFe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento>" +
+                        "<nProt>135200000000009</nProt></infEvento></retEvento></procEventoNFe></retConsSitNFe>")).DescricaoRetorno);
+                Assert.Equal("12 135 135200000000009", Valor("select tipodocumento || ' ' || codigostatusresposta || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
         #endregion
 
         [Fact]

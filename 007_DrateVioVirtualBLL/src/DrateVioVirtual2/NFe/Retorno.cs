@@ -163,7 +163,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
                     this.Executar("insert into documentoeletronicoeventoregistrado (sequencia, idevento, tipodocumento, grupodocumento, empresadocumento, filialdocumento, " +
                         "unidadedocumento, cnpjcpfcodigoemissordocumento, diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, sequenciaevento, " +
                         "codigostatusresposta, descricaostatusresposta, numeroprotocolo) select coalesce(max(sequencia), 0) + 1, @idevento, @tipodocumento, @grupo, @empresa, " +
-                        "@filial, @unidade, @cnpj, @diferenciador, @serie, @numero, @seqevento, @cstat, @xmotivo, @nprot from documentoeletronicoeventoregistrado", lParametros);
+                        "@filial, @unidade, @cnpj, @diferenciador, @serie, @numero, @seqevento, @cstat, @xmotivo, @nprot from documentoeletronicoeventoregistrado", lParametros.Select(p => p.Clone()).ToArray());
                 lEventos++;
             }
             return new RetornoDrateVioVirtual2Simples(true, string.Format("{0} evento(s) sincronizado(s).", lEventos));
