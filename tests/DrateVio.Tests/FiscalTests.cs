@@ -542,6 +542,25 @@ namespace DrateVio.Tests
                 Programa.Sql(LimpaDV2);
             }
         }
+
+        [Fact]
+        public void DrateVioVirtual2_CTe_RetornoDoEventoSemLoteGravaOEventoPeloId()
+        {
+            const string lChave = "35200100000000000191570010000000011000000011";
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento) values (986021, 'ID110111" + lChave + "01', 9860, 1)");
+            try
+            {
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                lRetorno.RecepcaoEvento(new DrateVio.Virtual.Types.DrateVioVirtual2.ArgumentContainter(9860, 1, DrateVio.Virtual.Types.Enums.TipoDocumento.CTe), Xml("<retEventoCTe xmlns='http://www.portalfiscal.inf.br/cte'>" +
+                    "<infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chCTe>" + lChave + "</chCTe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento><nProt>135200000000008</nProt></infEvento></retEventoCTe>"));
+                Assert.Equal("3 135200000000008", Valor("select situacaoevento || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where sequencia = 986021"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
         #endregion
 
         [Fact]

@@ -209,8 +209,8 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
         }
 
         /// <summary>
-        /// O retorno do SEFAZ a um evento (retEvento...) enviado no lote dado: os eventos do lote gravam o
-        /// retorno, concluídos quando registrados (cStat 135 ou 136) e rejeitados senão, e o lote fica concluído
+        /// O retorno do SEFAZ a um evento (retEvento...) enviado no lote dado ou direto: os eventos do lote
+        /// e o do Id do retorno gravam o retorno, concluídos quando registrados (cStat 135 ou 136) e rejeitados senão, e o lote fica concluído
         /// ou rejeitado da mesma forma (Sucesso ou RetornoErro).
         /// </summary>
         protected RetornoDrateVioVirtual2 GravarRetornoEvento(int pGrupo, int pEmpresa, string pUF, long pNumeroLote, XmlDocument pXmlResposta)
@@ -219,8 +219,9 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
             XmlElement lInfEvento = (XmlElement)Raiz(pXmlResposta, "retEvento").SelectSingleNode("*[local-name()='infEvento']");
             int lStatus = Convert.ToInt32(Valor(lInfEvento, "cStat"));
             string lMotivo = Valor(lInfEvento, "xMotivo");
-            bool lRegistrado = this.GravarEvento("grupodocumento = @grupo and empresadocumento = @empresa and ufemissordocumento = @uf and numerolote = @numerolote", lInfEvento,
-                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUF), Parametro("numerolote", pNumeroLote));
+            bool lRegistrado = this.GravarEvento("(grupodocumento = @grupo and empresadocumento = @empresa and ufemissordocumento = @uf and numerolote = @numerolote) or idevento = @idevento", lInfEvento,
+                Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("uf", pUF), Parametro("numerolote", pNumeroLote),
+                Parametro("idevento", "ID" + Valor(lInfEvento, "tpEvento") + Valor(lInfEvento, "ch" + this.Sufixo) + Convert.ToInt32("0" + Valor(lInfEvento, "nSeqEvento")).ToString("00")));
 
             this.Executar("update documentoeletronicolote set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, dtresposta = @agora where " + ChaveLote,
                 this.ParametrosLote(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("situacao", (int)(lRegistrado ? SituacaoLote.Concluido : SituacaoLote.Rejeitado)), Parametro("cstat", lStatus),
