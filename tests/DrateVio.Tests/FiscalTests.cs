@@ -212,6 +212,7 @@ namespace DrateVio.Tests
                                  "InutilizarLote", "RetornoRecepcaoDocumentoEletronicoLote", "SincronizarDocumentoEletronico", "SincronizarDocumentoEletronicoPKDoc",
                                  "SincronizarEventos", "Versao" },
                          programa.Operacoes("DrateVioVirtual2"));
+            Assert.Equal("21.9.6", programa.Get("DrateVioVirtual2.asmx/Versao").Root.Value);
         }
 
         #region DrateVioVirtual2 (grupo 9860)
@@ -524,6 +525,114 @@ namespace DrateVio.Tests
         {
             XDocument lRetorno = programa.Get("DrateVioVirtual2.asmx/InutilizarDocumento?pChaveAcessoWS=x&pTipoDocumento=" + pTipoDocumento + "&pChaveAcesso=" + pChave + "&pJustificativa=teste");
             return lRetorno.Descendants().Single(e => e.Name.LocalName == "DescricaoRetorno").Value;
+        }
+
+        private string Campo(string pCaminho, string pCampo)
+        {
+            return programa.Get("DrateVioVirtual2.asmx/" + pCaminho).Descendants().Single(e => e.Name.LocalName == pCampo).Value;
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_GerarQRCode_GravaOQRCodeDoCTeAutorizado()
+        {
+            // Answers that leave AmbienteEmissao unset (0) come back, and the setting GerarQRCodeBD ships on.
+            const string lChave = "35200100000000000191570010000000011000000011", lLimpa = LimpaDV2 + "; delete from documentoeletronicolote_documentoqrcode where grupo = 9860; delete from conhecimento where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9860, 1, 'SP', 6, 1, 3); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "', 3, 1, 1, 0, 1, 1); " +
+                         "insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, qrcodecte) values (9860, 1, 1, 1, 0, 1, 1, 6, 'https://cte/qrCode?chCTe=" + lChave + "')");
+            try
+            {
+                Assert.Equal("Sucesso", Campo("GerarQRCodeDocumentoEletronicoLote?pChaveAcessoWS=x&pGrupo=9860&pEmpresa=1&pUF=SP&pTipoDocumento=6&pNumeroLote=1&pForcarGeracao=false", "SituacaoProcessamento"));
+                Assert.Equal(1L, Valor("select count(*) from documentoeletronicolote_documentoqrcode where grupo = 9860 and qrcode is not null"));
+                Assert.StartsWith("Processo Abortado! Não foi possível definir a UF", Campo("EnviarLoteDocumentoEletronicoLoteCodigoFilial?pChaveAcessoWS=x&pGrupo=9860&pEmpresa=1&pFilial=77&pTipoDocumento=6&pNumeroLote=1", "Mensagem"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_RetornoRecepcao_LeOLoteDoReciboEVaiATransmissao()
+        {
+            const string lLimpa = LimpaDV2 + "; delete from empresa_configuracao where grupo = 9860; delete from unidade_parametro where grupo = 9860; delete from filial where grupo = 9860; " +
+                                  "delete from estado_parametrodocumentoeletronico where empresa = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into estado (pais, uf, nome, codigoibge) select 'BRA', 'SP', 'São Paulo', 35 where not exists (select 1 from estado where pais = 'BRA' and uf = 'SP'); " +
+                         "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, tipodocumento, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) " +
+                         "values ('BRA', 'SP', 9860, 6, 15, '3.00', 'http://127.0.0.1:9/'); insert into empresa_configuracao (grupo, empresa, numeroserialcertificadodigital) values (9860, 1, '9860'); " +
+                         "insert into unidade_parametro (grupo, empresa, filial, unidade, tipodocumento, emitirdocumentoeletronico) values (9860, 1, 1, 1, 6, '2'); " +
+                         "insert into filial (grupo, empresa, codigo, cnpj, uf) values (9860, 1, 1, '00000000000191', 'SP'); " +
+                         "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, filial, unidade, situacao, ambienteemissao, numeroreciboentrega) values (9860, 1, 'SP', 6, 1, 1, 1, 2, 2, 351000000009860)");
+            try
+            {
+                // Past the batch's columns, only the certificate (not installed here) stops it.
+                Assert.StartsWith("Ocorreu um erro na transmissão do arquivo\tCertificado digital de número de série 9860", Campo("RetornoRecepcaoDocumentoEletronicoLote?pChaveAcessoWS=x&pTipoDocumento=6&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1&pNumeroRecibo=351000000009860", "Mensagem"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CancelamentoNFe_RegistraOEventoDaNFeDoLote()
+        {
+            const string lLimpa = LimpaDV2 + "; delete from notafiscalsaida where grupo = 9860";
+            Programa.Sql(lLimpa);
+            Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, filialdocumento, unidadedocumento, cnpjcpfcodigoemissordocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, numeroprotocolo) values (9860, 1, 'SP', 12, 1, 1, '" + ChaveNFe + "', 1, 1, '00000000000191', 0, 1, 1, 135200000000001); " +
+                         "insert into notafiscalsaida (grupo, empresa, filial, unidade, cnpjcpfcodigoemissor, diferenciadornumero, serie, numero) values (9860, 1, 1, 1, '00000000000191', 0, 1, 1)");
+            try
+            {
+                Assert.NotEqual("Documento de Numero 1 não localizado para cancelamento.", Campo("CancelamentoDocumentoEletronico?pChaveAcessoWs=x&pTipoDocumento=12&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1" +
+                    "&pCnpjCpfCodigoEmissorDocumento=00000000000191&pDiferenciadorNumero=0&pSerie=1&pNumero=1&pCodigoUsuario=1&pJustificativa=Cancelamento%20de%20teste", "DescricaoRetorno"));
+                Assert.Equal("12", Valor("select string_agg(tipodocumento::text, ',') from documentoeletronicoeventoregistrado where grupodocumento = 9860 and idevento = 'ID110111" + ChaveNFe + "01'"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpa);
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_NFe_SincronizarEventosCriaOEventoQueFalta()
+        {
+            Programa.Sql(LimpaDV2);
+            try
+            {
+                var lConexao = ConexaoDV2();
+                using (var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.NFe.Retorno(lConexao, new DrateVio.Virtual.Services.DrateVioVirtual2.Configuracao(lConexao)))
+                    Assert.Equal("1 evento(s) sincronizado(s).", lRetorno.SincronizacapEventos(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitNFe xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>101</cStat>" +
+                        "<procEventoNFe><retEvento><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chNFe>" + ChaveNFe + "</chNFe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento>" +
+                        "<nProt>135200000000009</nProt></infEvento></retEvento></procEventoNFe></retConsSitNFe>")).DescricaoRetorno);
+                Assert.Equal("12 135 135200000000009", Valor("select tipodocumento || ' ' || codigostatusresposta || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
+        }
+
+        [Fact]
+        public void DrateVioVirtual2_CTe_RetornoDoEventoSemLoteGravaOEventoPeloId()
+        {
+            const string lChave = "35200100000000000191570010000000011000000011";
+            Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into documentoeletronicoeventoregistrado (sequencia, idevento, grupodocumento, empresadocumento) values (986021, 'ID110111" + lChave + "01', 9860, 1)");
+            try
+            {
+                var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.Retorno(ConexaoDV2(), new ConfiguracaoTeste());
+                lRetorno.RecepcaoEvento(new DrateVio.Virtual.Types.DrateVioVirtual2.ArgumentContainter(9860, 1, DrateVio.Virtual.Types.Enums.TipoDocumento.CTe), Xml("<retEventoCTe xmlns='http://www.portalfiscal.inf.br/cte'>" +
+                    "<infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chCTe>" + lChave + "</chCTe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento><nProt>135200000000008</nProt></infEvento></retEventoCTe>"));
+                Assert.Equal("3 135200000000008", Valor("select situacaoevento || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where sequencia = 986021"));
+            }
+            finally
+            {
+                Programa.Sql(LimpaDV2);
+            }
         }
         #endregion
 
