@@ -628,10 +628,14 @@ namespace DrateVio.Tests
                 lRetorno.RecepcaoEvento(new DrateVio.Virtual.Types.DrateVioVirtual2.ArgumentContainter(9860, 1, DrateVio.Virtual.Types.Enums.TipoDocumento.CTe), Xml("<retEventoCTe xmlns='http://www.portalfiscal.inf.br/cte'>" +
                     "<infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chCTe>" + lChave + "</chCTe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento><nProt>135200000000008</nProt></infEvento></retEventoCTe>"));
                 Assert.Equal("3 135200000000008", Valor("select situacaoevento || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where sequencia = 986021"));
+                // A direct cancellation keeps its XML in xmldocumentoeletronicocancelamento, where the export finds it.
+                Programa.Sql("insert into xmldocumentoeletronicocancelamento (idevento, xmlenvio, xmlretorno) values ('ID110111" + lChave + "01', " +
+                    "'<eventoCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"3.00\"><infEvento><chCTe>" + lChave + "</chCTe></infEvento></eventoCTe>', '<retEventoCTe xmlns=\"http://www.portalfiscal.inf.br/cte\"/>')");
+                Assert.StartsWith("<procEventoCTe", (string)programa.Get("DrateVioVirtual2.asmx/ExportXmlCancelamento?pChaveAcessoWS=x&pTipoDocumento=6&pChaveAcessoDocumento=" + lChave).Root);
             }
             finally
             {
-                Programa.Sql(LimpaDV2);
+                Programa.Sql(LimpaDV2 + "; delete from xmldocumentoeletronicocancelamento where idevento = 'ID110111" + lChave + "01'");
             }
         }
         #endregion

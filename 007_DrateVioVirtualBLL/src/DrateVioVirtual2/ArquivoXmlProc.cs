@@ -54,14 +54,17 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
 
         /// <summary>
         /// O procEvento do cancelamento (evento 110111) do documento pChaveAcesso: o evento enviado e o
-        /// retorno do SEFAZ do registro mais recente; vazio quando o documento não foi cancelado.
+        /// retorno do SEFAZ do registro mais recente, num lote ou direto (xmldocumentoeletronicocancelamento);
+        /// vazio quando o documento não foi cancelado.
         /// </summary>
         protected string ExportarProcEventoCanc(string pChaveAcesso)
         {
             List<Types.XmlDocumentoEletronicoLote> lLotes = this.Consultar<Types.XmlDocumentoEletronicoLote>(
-                "select x.* from documentoeletronicoeventoregistrado e join xmldocumentoeletronicolote x on x.grupo = e.grupodocumento " +
+                "select x.xmlenvio, x.xmlretornoprocessamento, e.sequencia from documentoeletronicoeventoregistrado e join xmldocumentoeletronicolote x on x.grupo = e.grupodocumento " +
                 "and x.empresa = e.empresadocumento and x.uf = e.ufemissordocumento and x.numerolote = e.numerolote " +
-                "where e.idevento like 'ID110111' || @chaveacesso || '%' and x.xmlenvio is not null and x.xmlretornoprocessamento is not null order by e.sequencia desc",
+                "where e.idevento like 'ID110111' || @chaveacesso || '%' and x.xmlenvio is not null and x.xmlretornoprocessamento is not null " +
+                "union all select c.xmlenvio, c.xmlretorno, e.sequencia from documentoeletronicoeventoregistrado e join xmldocumentoeletronicocancelamento c on c.idevento = e.idevento " +
+                "where e.idevento like 'ID110111' || @chaveacesso || '%' and c.xmlenvio is not null and c.xmlretorno is not null order by 3 desc",
                 Parametro("chaveacesso", pChaveAcesso));
 
             foreach (Types.XmlDocumentoEletronicoLote lLote in lLotes)
