@@ -137,6 +137,26 @@ namespace DrateVio.Tests
             }
         }
 
+        [Fact]
+        public void RasterImportarRota_SucessoComAsRotasGravadas()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_rota where codigorotagerenciadora = '909160'";
+            Programa.Sql(lLimpar);
+            string lUrl = MonisatResponde(new System.Collections.Generic.List<string>(),
+                "<retRotas><CodErro>0</CodErro><Rotas><Rota><Rota><Codigo>909160</Codigo><Descricao>ROTA 9091</Descricao></Rota></Rota></Rotas></retRotas>");
+            var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { URL = lUrl.TrimEnd('/'), Usuario = "u9091", Senha = "s9091" } };
+            try
+            {
+                var lRaster = new DrateVio.Virtual.Services.SolriRa.Raster(Conexao());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lRaster.ImportarRota(lConfiguracao, 9091, 1).SituacaoEnvio);
+                Assert.Equal("ROTA 9091", Valor("select descricao from gerenciadorarisco_rota where codigorotagerenciadora = '909160' and idgerenciadorarisco = 4"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
         private const string LimparRisco = "delete from gerenciamentorisco where sequencia between 909200 and 909299; delete from manifesto where grupo = 9092; " +
             "delete from gerenciadorarisco_configuracao where id between 909200 and 909299; delete from manutencao.gerardocumentoautomatico_pregerenciamentorisco where id between 909200 and 909299";
 

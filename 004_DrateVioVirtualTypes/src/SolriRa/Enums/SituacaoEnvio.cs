@@ -5,11 +5,11 @@ namespace DrateVio.Virtual.Types.SolriRa.Enums
 	/// <summary>
 	/// Resultado de uma chamada à gerenciadora de risco devolvido pelo web service SolriRa
 	/// (RetornoWS*.SituacaoEnvio): Sucesso quando a gerenciadora aceitou, Falha quando rejeitou
-	/// ou a chamada não chegou a ela.
+	/// ou a chamada não chegou a ela. Um retorno novo é Sucesso: as integrações só marcam a Falha.
 	/// </summary>
 	public enum SituacaoEnvio
 	{
-		Falha = 0,
-		Sucesso = 1
+		Sucesso = 0,
+		Falha = 1
 	}
 }
