@@ -310,7 +310,7 @@ create table if not exists xmldocumentoeletronicolote (
 -- The XML exchanged with a risk manager for a risk management, and what its web service
 -- answered to a query (BLL.GerenciamentoRisco_Xml, BLL.GerenciadoraRisco_Retornows).
 create table if not exists gerenciamentorisco_xml (
-    id int4 not null primary key,
+    id serial primary key,
     sequencia int8,
     operacao int4,
     complemento varchar(100),

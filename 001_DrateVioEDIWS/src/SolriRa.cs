@@ -19,6 +19,7 @@ namespace DrateVio.EDIWS
         public PelvivioConnection GetConnection()
         {
             PelvivioConnection lConnection = PelvivioConnectionBase.LoadFromConfigOrDefault("solrira", "SolriRa\\Log");
+            DrateVio.Virtual.BLL.Generico.SetDefaultConnection(lConnection);
             return lConnection;
         }
 

@@ -19,7 +19,7 @@ namespace DrateVio.Tests
             return new PelvivioConnection("Npgsql", Programa.ConnectionString);
         }
 
-        private static string Valor(string pSql)
+        internal static string Valor(string pSql)
         {
             using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
             {
@@ -80,7 +80,7 @@ namespace DrateVio.Tests
         }
 
         /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
-        private static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
+        internal static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
         {
             var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             lPorta.Start();
@@ -354,6 +354,33 @@ namespace DrateVio.Tests
                 Assert.Equal("Pré-Gerenciamento de Risco não encontrado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909299"));
                 Assert.Equal("Pré-Gerenciamento de Risco cancelado/rejeitado não pode ser enviado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909211"));
                 Assert.Equal("Gerenciadora não homologada.", Mensagem("EnviarPreGerenciamentoRisco?pID=909212"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void RasterDaConfiguracao_CidadesImportadasComId_XmlDaImpressaoGuardado()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909221; delete from gerenciadorarisco_urlwebservice where id = 909221; " +
+                "delete from gerenciamentorisco where sequencia = 909221; delete from gerenciamentorisco_xml where sequencia = 909221; delete from gerenciadorarisco_cidade where codigocidade like 'R9092%'";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(),
+                "<retTabela><Linhas><Linha><retTabelaLinha><Codigo>R9092A</Codigo><Descricao>A</Descricao></retTabelaLinha><retTabelaLinha><Codigo>R9092B</Codigo><Descricao>B</Descricao></retTabelaLinha></Linha></Linhas></retTabela>",
+                "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm2.pdf</URL></retImpressaoSM>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao) values (909221, 9092, 3, 4, 2)");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909221, 4, '" + lUrl.TrimEnd('/') + "')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, situacao, numerogerenciamentorisco) values (909221, 9092, 3, 4, 5, '1')");
+            try
+            {
+                Assert.Equal("Sucesso", Mensagem("ImportarCidades?pGrupo=9092&pEmpresa=3&pIdGerenciadoraRisco=4"));
+                Assert.Equal("2", SolriRaTests.Valor("select count(distinct id) from gerenciadorarisco_cidade where codigocidade like 'R9092%'"));
+                programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
+                Assert.Equal("<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", SolriRaTests.Valor("select xmlretorno from gerenciamentorisco_xml where sequencia = 909221"));
+                programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
+                Assert.Contains("sm2.pdf", SolriRaTests.Valor("select string_agg(xmlretorno, ' ') from gerenciamentorisco_xml where sequencia = 909221"));
             }
             finally
             {

@@ -1580,8 +1580,8 @@ namespace DrateVio.Virtual.Services.SolriRa
                             // had one.
                             oGerenciadoraRisco_Cidade.nrDDD = (string)null;
 
-                            // City rows get no id, DtInc or DtAlt here, unlike the other lists,
-                            // which take GeraSequencia and timestamps before insert or update.
+                            // City rows get no DtInc or DtAlt here, unlike the other lists, which
+                            // take timestamps before insert or update; Insert gives a new one its id.
                             if (oGerenciadoraRisco_Cidade.id <= 0)
                             {
                                 new DrateVio.Virtual.BLL.GerenciadoraRisco_Cidade(conexao).Insert(oGerenciadoraRisco_Cidade);

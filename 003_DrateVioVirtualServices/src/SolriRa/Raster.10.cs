@@ -135,9 +135,8 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // The area code is cleared on every import, insert or update, so any value
                     // kept in this column is replaced with null each run.
                     lcidade.nrDDD               = null;
-                    // Unlike the other tables, no sequence is generated and no inclusion date is
-                    // set before Insert. The id used is whatever the select returned for a city
-                    // not yet stored.
+                    // Unlike the other tables, no inclusion date is set before Insert; Insert
+                    // gives a city not yet stored its id.
                     if (lcidade.id <= 0)
                         new BLL.GerenciadoraRisco_Cidade(conexao).Insert(lcidade);
                     else

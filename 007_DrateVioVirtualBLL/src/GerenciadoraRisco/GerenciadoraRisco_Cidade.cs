@@ -18,6 +18,14 @@ namespace DrateVio.Virtual.BLL
             return this.SelecionarPorCodigo(pIdGerenciadoraRisco, pCodigo);
         }
 
+        /// <summary>Inserts pCidade; a new city (id 0, as the imports leave it) takes the next id.</summary>
+        public new void Insert(Types.GerenciadoraRisco_Cidade pCidade)
+        {
+            if (pCidade.id <= 0)
+                pCidade.id = this.GeraSequencia();
+            base.Insert(pCidade);
+        }
+
         /// <summary>
         /// The code of the city pCidade of pUf at the manager configured with the client code
         /// pCodigoCliente; null when its imported list does not hold the city.

@@ -31,7 +31,7 @@ namespace DrateVio.Virtual.BLL
 
         public void Update(Types.GerenciamentoRisco_Xml pXml)
         {
-            this.Atualizar("gerenciamentorisco_xml", pXml, "id");
+            this.Atualizar("gerenciamentorisco_xml", pXml, "sequencia", "operacao", "complemento");
         }
         #endregion
     }
