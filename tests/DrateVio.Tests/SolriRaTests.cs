@@ -79,7 +79,7 @@ namespace DrateVio.Tests
             }
         }
 
-        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
+        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies, or its SOAP ones) and keeps the paths asked.</summary>
         internal static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
         {
             var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -96,7 +96,8 @@ namespace DrateVio.Tests
                     var lContexto = lServidor.GetContext();
                     pCaminhos.Add(lContexto.Request.Url.AbsolutePath);
                     byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
-                    lContexto.Response.ContentType = "application/json";
+                    lContexto.Response.ContentType = lResposta.StartsWith("<?xml") ? "text/xml" : "application/json";
+                    lContexto.Response.ContentLength64 = lCorpo.Length;
                     lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
                     lContexto.Response.Close();
                 }
@@ -381,6 +382,29 @@ namespace DrateVio.Tests
                 Assert.Equal("<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", SolriRaTests.Valor("select xmlretorno from gerenciamentorisco_xml where sequencia = 909221"));
                 programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
                 Assert.Contains("sm2.pdf", SolriRaTests.Valor("select string_agg(xmlretorno, ' ') from gerenciamentorisco_xml where sequencia = 909221"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void AtlasConnectDaConfiguracao_ImportarTipoEndereco_RespostaCodificadaLidaEGravada()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909222; delete from gerenciadorarisco_urlwebservice where id = 909222; " +
+                "delete from gerenciadorarisco_tipoendereco where codigoexterno = 'T9092'";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(), "<?xml version=\"1.0\"?><E:Envelope xmlns:E=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
+                "xmlns:C=\"http://schemas.xmlsoap.org/soap/encoding/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:a=\"http://connect.atlasgr.com.br/soap/Atlas\" E:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">" +
+                "<E:Body><r:getLogradouroResponse xmlns:r=\"http://connect.atlasgr.com.br/portalatlas/ui/V2/atlas.php\"><return xsi:type=\"a:LogradourosResponse\"><responseCode>200</responseCode>" +
+                "<dados xsi:type=\"C:Array\" C:arrayType=\"a:Logradouro[1]\"><item xsi:type=\"a:Logradouro\"><codigo>T9092</codigo><nome>RUA 9092</nome></item></dados></return></r:getLogradouroResponse></E:Body></E:Envelope>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao, usuariogerenciadorarisco, codigocliente) values (909222, 9092, 3, 7, 2, '2', 1)");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909222, 7, '" + lUrl + "')");
+            try
+            {
+                Assert.Equal("Sucesso!", Mensagem("ImportarTipoEndereco?pGrupo=9092&pEmpresa=3&pIdGerenciadoraRIsco=7"));
+                Assert.Equal("RUA 9092", SolriRaTests.Valor("select descricao from gerenciadorarisco_tipoendereco where codigoexterno = 'T9092' and idgerenciadorarisco = 7"));
             }
             finally
             {

@@ -7,7 +7,7 @@ namespace DrateVio.Virtual.Services.WS.SolriRa.V2.AtlasConnect
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://203.0.113.10/soap/Atlas")]
+    [System.Xml.Serialization.SoapTypeAttribute(Namespace = "http://connect.atlasgr.com.br/soap/Atlas")]
     public class Mercadoria
     {
 
