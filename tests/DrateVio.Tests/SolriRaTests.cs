@@ -363,14 +363,15 @@ namespace DrateVio.Tests
         }
 
         [Fact]
-        public void RasterDaConfiguracao_CidadesImportadasComId_XmlDaImpressaoGuardado()
+        public void RasterDaConfiguracao_CidadesImportadasComId_XmlDaImpressaoGuardado_ResultadoDaPesquisaDoVeiculoLido()
         {
             const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909221; delete from gerenciadorarisco_urlwebservice where id = 909221; " +
                 "delete from gerenciamentorisco where sequencia = 909221; delete from gerenciamentorisco_xml where sequencia = 909221; delete from gerenciadorarisco_cidade where codigocidade like 'R9092%'";
             Programa.Sql(lLimpar);
             string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(),
                 "<retTabela><Linhas><Linha><retTabelaLinha><Codigo>R9092A</Codigo><Descricao>A</Descricao></retTabelaLinha><retTabelaLinha><Codigo>R9092B</Codigo><Descricao>B</Descricao></retTabelaLinha></Linha></Linhas></retTabela>",
-                "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm2.pdf</URL></retImpressaoSM>");
+                "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm2.pdf</URL></retImpressaoSM>",
+                "<retResultadoPesquisaConsulta><CodErro>0</CodErro><Situacao>AD</Situacao></retResultadoPesquisaConsulta>");
             Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao) values (909221, 9092, 3, 4, 2)");
             Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909221, 4, '" + lUrl.TrimEnd('/') + "')");
             Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, situacao, numerogerenciamentorisco) values (909221, 9092, 3, 4, 5, '1')");
@@ -382,6 +383,7 @@ namespace DrateVio.Tests
                 Assert.Equal("<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", SolriRaTests.Valor("select xmlretorno from gerenciamentorisco_xml where sequencia = 909221"));
                 programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
                 Assert.Contains("sm2.pdf", SolriRaTests.Valor("select string_agg(xmlretorno, ' ') from gerenciamentorisco_xml where sequencia = 909221"));
+                Assert.EndsWith("AD - Adequado ao Risco", Mensagem("ConsultarResultadoPesquisaVeiculo?pGrupo=9092&pEmpresa=3&pIdGR=4&pPlaca=TST9092&pCodigoUsuario=1"));
             }
             finally
             {

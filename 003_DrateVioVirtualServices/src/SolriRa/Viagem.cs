@@ -827,7 +827,7 @@ namespace DrateVio.Virtual.Services.SolriRa
 				{
 					Raster raster = new Raster(pelvivioConnection);
 
-					return raster.PesquisaVeiculo(cfg, pGrupo, pEmpresa, 0, 0, pPlaca, pCodigoUsuario);
+					return raster.ConsultarResultadoPesquisaVeiculo(cfg, pGrupo, pEmpresa, 0, 0, pPlaca, pCodigoUsuario);
 				}
 				response.SituacaoEnvio = SituacaoEnvio.Falha;
 				response.Mensagem = "Consultar resultado pesquisa do motorista não homologado para gerenciadora de risco.";
