@@ -52,6 +52,20 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void SelectGerenciamentoRiscoTrajeto_TrajetoDaEmpresaSemSolicitacao()
+        {
+            Programa.Sql("delete from trajeto where grupo = 9091; insert into trajeto (grupo, empresa, codigo, descricao) values (9091, 1, 909101, 'TRAJETO 9091')");
+            try
+            {
+                Assert.Equal("TRAJETO 9091", new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRiscoTrajeto(9091, 1, 1, 909101, 2, 0).Descricao);
+            }
+            finally
+            {
+                Programa.Sql("delete from trajeto where grupo = 9091");
+            }
+        }
+
+        [Fact]
         public void ApisulDocumento_NumeroDaSMPGuardadoNaUltimaSolicitacao_CancelamentoSemEnvioRecusado()
         {
             Programa.Sql(Limpar);

@@ -160,16 +160,18 @@ namespace DrateVio.Virtual.BLL
         /// The route the request pSequenciaGR follows, to register it at the manager: with
         /// pUtilizarRotograma 1 the route plan of the request's vehicle (its plate and
         /// sequenciarotograma), else the company's route pTrajeto; named by the route's description,
-        /// or by the plate and plan's number. Erro when the route or the request does not exist.
+        /// or by the plate and plan's number. Erro when the route does not exist (with
+        /// pUtilizarRotograma 1, the request): a company's route needs no request.
         /// </summary>
         public GerenciamentoRiscoSelectTrajetoRetorno SelectGerenciamentoRiscoTrajeto(int pGrupo, int pEmpresa, int pIdGerenciadoraRisco, int pTrajeto, int pUtilizarRotograma, long pSequenciaGR)
         {
             List<GerenciamentoRiscoSelectTrajetoRetorno> lLista = this.Consultar<GerenciamentoRiscoSelectTrajetoRetorno>(
                 @"select case when @rotograma then g.veiculo end as veiculorotograma, case when @rotograma then g.sequenciarotograma end as sequenciarotograma,
                          case when @rotograma and t.descricao is null then g.veiculo || '-' || coalesce(g.sequenciarotograma, 0) else t.descricao end as descricao
-                    from gerenciamentorisco g
+                    from (select 1) u
+                    left join gerenciamentorisco g on g.sequencia = @sequencia
                     left join trajeto t on t.grupo = @grupo and t.empresa = @empresa and t.codigo = @trajeto
-                   where g.sequencia = @sequencia and (@rotograma or t.codigo is not null)",
+                   where (g.sequencia is not null or not @rotograma) and (@rotograma or t.codigo is not null)",
                 Parametro("rotograma", pUtilizarRotograma == 1), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("trajeto", pTrajeto), Parametro("sequencia", pSequenciaGR));
             if (lLista.Count > 0)
                 return lLista[0];
