@@ -112,6 +112,7 @@ namespace DrateVio.Tests
                     byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
                     lContexto.Response.ContentType = lResposta.StartsWith("<?xml") ? "text/xml" : "application/json";
                     lContexto.Response.ContentLength64 = lCorpo.Length;
+                    lContexto.Response.KeepAlive = false;
                     lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
                     lContexto.Response.Close();
                 }
@@ -421,6 +422,27 @@ namespace DrateVio.Tests
             {
                 Assert.Equal("Sucesso!", Mensagem("ImportarTipoEndereco?pGrupo=9092&pEmpresa=3&pIdGerenciadoraRIsco=7"));
                 Assert.Equal("RUA 9092", SolriRaTests.Valor("select descricao from gerenciadorarisco_tipoendereco where codigoexterno = 'T9092' and idgerenciadorarisco = 7"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void MonytorConsultarStatus_SituacaoDaRespostaLidaEGravada()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909223; delete from gerenciadorarisco_urlwebservice where id = 909223; delete from gerenciamentorisco where sequencia = 909223";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(), "<?xml version=\"1.0\"?><E:Envelope xmlns:E=\"http://schemas.xmlsoap.org/soap/envelope/\"><E:Body>" +
+                "<GetStatusSMResponse xmlns=\"http://webservices.monytor.com.br/WSGeope/\"><GetStatusSMResult>&lt;r&gt;&lt;situacaoid&gt;4&lt;/situacaoid&gt;&lt;situacao&gt;EM VIAGEM&lt;/situacao&gt;&lt;/r&gt;</GetStatusSMResult></GetStatusSMResponse></E:Body></E:Envelope>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao, usuariogerenciadorarisco) values (909223, 9092, 4, 10, 2, '3')");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909223, 10, '" + lUrl + "')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, situacao, numerogerenciamentorisco) values (909223, 9092, 4, 10, 1, '777')");
+            try
+            {
+                Assert.EndsWith("Status GR: EM VIAGEM.", Mensagem("ConsultarStatusGerenciamentoRisco?pSequenciaGR=909223"));
+                Assert.Equal("5", SolriRaTests.Valor("select situacao from gerenciamentorisco where sequencia = 909223"));
             }
             finally
             {

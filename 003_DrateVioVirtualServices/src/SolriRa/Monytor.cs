@@ -1798,8 +1798,8 @@ namespace DrateVio.Virtual.Services.SolriRa
         }
 
         /// <summary>
-        /// Calls GetStatusSM. The returned string is serialized, and the regexes later run over
-        /// that serialized text.
+        /// Calls GetStatusSM. The returned string is the reply's XML (Serialize reads it), and the
+        /// regexes later run over that text.
         /// </summary>
         public Types.SolriRa.Monytor.RetornoMonytorWS TransmitirStatusViagem(Types.SolriRa.Configuracao pConfiguracao, Types.SolriRa.Monytor.GetStatusSM pGetStatusGR)
         {

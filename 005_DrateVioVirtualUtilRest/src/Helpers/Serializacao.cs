@@ -13,8 +13,9 @@ namespace DrateVio.Virtual.Util.Helpers
     {
         #region Serialize
         /// <summary>
-        /// Serializa o objeto. Cada informação adicional (URL do web service, serial do
-        /// certificado...) entra no documento como um comentário depois do elemento raiz.
+        /// Serializa o objeto (um texto, que já é XML, é lido). Cada informação adicional (URL do
+        /// web service, serial do certificado...) entra no documento como um comentário depois do
+        /// elemento raiz.
         /// </summary>
         public static XmlDocument Serialize(this object pObjeto, params string[] pInformacoesAdicionais)
         {
@@ -22,14 +23,17 @@ namespace DrateVio.Virtual.Util.Helpers
                 return null;
 
             var lDocumento = new XmlDocument();
-            var lSerializer = new XmlSerializer(pObjeto.GetType());
-            using (var lStream = new MemoryStream())
-            {
-                using (var lWriter = new StreamWriter(lStream, new UTF8Encoding(false), 1024, true))
-                    lSerializer.Serialize(lWriter, pObjeto);
-                lStream.Position = 0;
-                lDocumento.Load(lStream);
-            }
+            // Um texto já é o XML (a resposta de um web service): é lido como está.
+            if (pObjeto is string)
+                lDocumento.LoadXml((string)pObjeto);
+            else
+                using (var lStream = new MemoryStream())
+                {
+                    using (var lWriter = new StreamWriter(lStream, new UTF8Encoding(false), 1024, true))
+                        new XmlSerializer(pObjeto.GetType()).Serialize(lWriter, pObjeto);
+                    lStream.Position = 0;
+                    lDocumento.Load(lStream);
+                }
 
             if (pInformacoesAdicionais != null)
                 foreach (string lInformacao in pInformacoesAdicionais)
