@@ -19,7 +19,7 @@ namespace DrateVio.Tests
             return new PelvivioConnection("Npgsql", Programa.ConnectionString);
         }
 
-        private static string Valor(string pSql)
+        internal static string Valor(string pSql)
         {
             using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
             {
@@ -52,6 +52,20 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void SelectGerenciamentoRiscoTrajeto_TrajetoDaEmpresaSemSolicitacao()
+        {
+            Programa.Sql("delete from trajeto where grupo = 9091; insert into trajeto (grupo, empresa, codigo, descricao) values (9091, 1, 909101, 'TRAJETO 9091')");
+            try
+            {
+                Assert.Equal("TRAJETO 9091", new BLL.GerenciamentoRisco(Conexao()).SelectGerenciamentoRiscoTrajeto(9091, 1, 1, 909101, 2, 0).Descricao);
+            }
+            finally
+            {
+                Programa.Sql("delete from trajeto where grupo = 9091");
+            }
+        }
+
+        [Fact]
         public void ApisulDocumento_NumeroDaSMPGuardadoNaUltimaSolicitacao_CancelamentoSemEnvioRecusado()
         {
             Programa.Sql(Limpar);
@@ -79,8 +93,8 @@ namespace DrateVio.Tests
             }
         }
 
-        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies) and keeps the paths asked.</summary>
-        private static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
+        /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies, or its SOAP ones) and keeps the paths asked.</summary>
+        internal static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
         {
             var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             lPorta.Start();
@@ -96,7 +110,9 @@ namespace DrateVio.Tests
                     var lContexto = lServidor.GetContext();
                     pCaminhos.Add(lContexto.Request.Url.AbsolutePath);
                     byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
-                    lContexto.Response.ContentType = "application/json";
+                    lContexto.Response.ContentType = lResposta.StartsWith("<?xml") ? "text/xml" : "application/json";
+                    lContexto.Response.ContentLength64 = lCorpo.Length;
+                    lContexto.Response.KeepAlive = false;
                     lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
                     lContexto.Response.Close();
                 }
@@ -130,6 +146,26 @@ namespace DrateVio.Tests
                 Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Falha, lRejeicao.SituacaoEnvio);
                 Assert.Equal("Rejeitado pela gerenciadora de risco: login invalido" + Environment.NewLine + "usuario" + Environment.NewLine + "senha", lRejeicao.Mensagem);
                 Assert.Equal(new[] { "/ws/listarRotas.php", "/ws/listarOperacao.php", "/ws/listarRotas.php", "/ws/listarCidade.php" }, lCaminhos);
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void RasterImportarRota_SucessoComAsRotasGravadas()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_rota where codigorotagerenciadora = '909160'";
+            Programa.Sql(lLimpar);
+            string lUrl = MonisatResponde(new System.Collections.Generic.List<string>(),
+                "<retRotas><CodErro>0</CodErro><Rotas><Rota><Rota><Codigo>909160</Codigo><Descricao>ROTA 9091</Descricao></Rota></Rota></Rotas></retRotas>");
+            var lConfiguracao = new Types.SolriRa.Configuracao { LoginWS = new Types.SolriRa.Configuracao_LoginWS { URL = lUrl.TrimEnd('/'), Usuario = "u9091", Senha = "s9091" } };
+            try
+            {
+                var lRaster = new DrateVio.Virtual.Services.SolriRa.Raster(Conexao());
+                Assert.Equal(Types.SolriRa.Enums.SituacaoEnvio.Sucesso, lRaster.ImportarRota(lConfiguracao, 9091, 1).SituacaoEnvio);
+                Assert.Equal("ROTA 9091", Valor("select descricao from gerenciadorarisco_rota where codigorotagerenciadora = '909160' and idgerenciadorarisco = 4"));
             }
             finally
             {
@@ -334,6 +370,79 @@ namespace DrateVio.Tests
                 Assert.Equal("Pré-Gerenciamento de Risco não encontrado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909299"));
                 Assert.Equal("Pré-Gerenciamento de Risco cancelado/rejeitado não pode ser enviado.", Mensagem("EnviarPreGerenciamentoRisco?pID=909211"));
                 Assert.Equal("Gerenciadora não homologada.", Mensagem("EnviarPreGerenciamentoRisco?pID=909212"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void RasterDaConfiguracao_CidadesImportadasComId_XmlDaImpressaoGuardado_ResultadoDaPesquisaDoVeiculoLido()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909221; delete from gerenciadorarisco_urlwebservice where id = 909221; " +
+                "delete from gerenciamentorisco where sequencia = 909221; delete from gerenciamentorisco_xml where sequencia = 909221; delete from gerenciadorarisco_cidade where codigocidade like 'R9092%'";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(),
+                "<retTabela><Linhas><Linha><retTabelaLinha><Codigo>R9092A</Codigo><Descricao>A</Descricao></retTabelaLinha><retTabelaLinha><Codigo>R9092B</Codigo><Descricao>B</Descricao></retTabelaLinha></Linha></Linhas></retTabela>",
+                "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", "<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm2.pdf</URL></retImpressaoSM>",
+                "<retResultadoPesquisaConsulta><CodErro>0</CodErro><Situacao>AD</Situacao></retResultadoPesquisaConsulta>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao) values (909221, 9092, 3, 4, 2)");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909221, 4, '" + lUrl.TrimEnd('/') + "')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, situacao, numerogerenciamentorisco) values (909221, 9092, 3, 4, 5, '1')");
+            try
+            {
+                Assert.Equal("Sucesso", Mensagem("ImportarCidades?pGrupo=9092&pEmpresa=3&pIdGerenciadoraRisco=4"));
+                Assert.Equal("2", SolriRaTests.Valor("select count(distinct id) from gerenciadorarisco_cidade where codigocidade like 'R9092%'"));
+                programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
+                Assert.Equal("<retImpressaoSM><CodErro>0</CodErro><URL>http://127.0.0.1/sm.pdf</URL></retImpressaoSM>", SolriRaTests.Valor("select xmlretorno from gerenciamentorisco_xml where sequencia = 909221"));
+                programa.Get("SolriRa.asmx/DownloadImpressaoGerenciamentoRisco?pSequenciaGR=909221");
+                Assert.Contains("sm2.pdf", SolriRaTests.Valor("select string_agg(xmlretorno, ' ') from gerenciamentorisco_xml where sequencia = 909221"));
+                Assert.EndsWith("AD - Adequado ao Risco", Mensagem("ConsultarResultadoPesquisaVeiculo?pGrupo=9092&pEmpresa=3&pIdGR=4&pPlaca=TST9092&pCodigoUsuario=1"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void AtlasConnectDaConfiguracao_ImportarTipoEndereco_RespostaCodificadaLidaEGravada()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909222; delete from gerenciadorarisco_urlwebservice where id = 909222; " +
+                "delete from gerenciadorarisco_tipoendereco where codigoexterno = 'T9092'";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(), "<?xml version=\"1.0\"?><E:Envelope xmlns:E=\"http://schemas.xmlsoap.org/soap/envelope/\" " +
+                "xmlns:C=\"http://schemas.xmlsoap.org/soap/encoding/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:a=\"http://connect.atlasgr.com.br/soap/Atlas\" E:encodingStyle=\"http://schemas.xmlsoap.org/soap/encoding/\">" +
+                "<E:Body><r:getLogradouroResponse xmlns:r=\"http://connect.atlasgr.com.br/portalatlas/ui/V2/atlas.php\"><return xsi:type=\"a:LogradourosResponse\"><responseCode>200</responseCode>" +
+                "<dados xsi:type=\"C:Array\" C:arrayType=\"a:Logradouro[1]\"><item xsi:type=\"a:Logradouro\"><codigo>T9092</codigo><nome>RUA 9092</nome></item></dados></return></r:getLogradouroResponse></E:Body></E:Envelope>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao, usuariogerenciadorarisco, codigocliente) values (909222, 9092, 3, 7, 2, '2', 1)");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909222, 7, '" + lUrl + "')");
+            try
+            {
+                Assert.Equal("Sucesso!", Mensagem("ImportarTipoEndereco?pGrupo=9092&pEmpresa=3&pIdGerenciadoraRIsco=7"));
+                Assert.Equal("RUA 9092", SolriRaTests.Valor("select descricao from gerenciadorarisco_tipoendereco where codigoexterno = 'T9092' and idgerenciadorarisco = 7"));
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
+        public void MonytorConsultarStatus_SituacaoDaRespostaLidaEGravada()
+        {
+            const string lLimpar = "delete from gerenciadorarisco_configuracao where id = 909223; delete from gerenciadorarisco_urlwebservice where id = 909223; delete from gerenciamentorisco where sequencia = 909223";
+            Programa.Sql(lLimpar);
+            string lUrl = SolriRaTests.MonisatResponde(new System.Collections.Generic.List<string>(), "<?xml version=\"1.0\"?><E:Envelope xmlns:E=\"http://schemas.xmlsoap.org/soap/envelope/\"><E:Body>" +
+                "<GetStatusSMResponse xmlns=\"http://webservices.monytor.com.br/WSGeope/\"><GetStatusSMResult>&lt;r&gt;&lt;situacaoid&gt;4&lt;/situacaoid&gt;&lt;situacao&gt;EM VIAGEM&lt;/situacao&gt;&lt;/r&gt;</GetStatusSMResult></GetStatusSMResponse></E:Body></E:Envelope>");
+            Programa.Sql("insert into gerenciadorarisco_configuracao (id, grupo, empresa, idgerenciadorarisco, ambienteintegracao, usuariogerenciadorarisco) values (909223, 9092, 4, 10, 2, '3')");
+            Programa.Sql("insert into gerenciadorarisco_urlwebservice (id, idgerenciadorarisco, urlhomologacao) values (909223, 10, '" + lUrl + "')");
+            Programa.Sql("insert into gerenciamentorisco (sequencia, grupodocumentoorigem, empresadocumentoorigem, idgerenciadorarisco, situacao, numerogerenciamentorisco) values (909223, 9092, 4, 10, 1, '777')");
+            try
+            {
+                Assert.EndsWith("Status GR: EM VIAGEM.", Mensagem("ConsultarStatusGerenciamentoRisco?pSequenciaGR=909223"));
+                Assert.Equal("5", SolriRaTests.Valor("select situacao from gerenciamentorisco where sequencia = 909223"));
             }
             finally
             {
