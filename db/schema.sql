@@ -322,6 +322,9 @@ create table if not exists gerenciamentorisco_xml (
     dtinc timestamp,
     dtalt timestamp
 );
+-- A database made before the id took its next value by itself.
+create sequence if not exists gerenciamentorisco_xml_id_seq owned by gerenciamentorisco_xml.id;
+alter table gerenciamentorisco_xml alter column id set default nextval('gerenciamentorisco_xml_id_seq');
 create table if not exists gerenciadorarisco_retornows (
     id int4 not null primary key,
     grupo int4,
