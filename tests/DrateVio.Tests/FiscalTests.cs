@@ -33,28 +33,8 @@ namespace DrateVio.Tests
         /// <summary>Answers the requests on 127.0.0.1 with the given SOAP bodies in turn (the outside server's replies) and keeps the requests.</summary>
         private static string Responde(System.Collections.Generic.List<XDocument> pRecebidos, params string[] pRespostas)
         {
-            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            lPorta.Start();
-            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
-            lPorta.Stop();
-            var lServidor = new System.Net.HttpListener();
-            lServidor.Prefixes.Add(lUrl);
-            lServidor.Start();
-            new System.Threading.Thread(() =>
-            {
-                foreach (string lResposta in pRespostas)
-                {
-                    var lContexto = lServidor.GetContext();
-                    pRecebidos.Add(XDocument.Load(lContexto.Request.InputStream));
-                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes("<S:Envelope xmlns:S='http://schemas.xmlsoap.org/soap/envelope/'><S:Body>" + lResposta + "</S:Body></S:Envelope>");
-                    lContexto.Response.ContentType = "text/xml; charset=utf-8";
-                    lContexto.Response.ContentLength64 = lCorpo.Length;
-                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
-                    lContexto.Response.Close();
-                }
-                // left open: closing it at once may cut the last answer short
-            }) { IsBackground = true }.Start();
-            return lUrl;
+            return Programa.Responde(r => pRecebidos.Add(XDocument.Load(r.InputStream)),
+                pRespostas.Select(r => "<S:Envelope xmlns:S='http://schemas.xmlsoap.org/soap/envelope/'><S:Body>" + r + "</S:Body></S:Envelope>").ToArray());
         }
 
         /// <summary>A throwaway certificate (made by openssl) put in the current user's store, where the program finds it by its serial.</summary>

@@ -268,25 +268,11 @@ namespace DrateVio.Tests
             string lLimparUrl = "delete from administradorapef_urlwebservice where idadministradorapef = " + lTarget + " and operacao = " + (int)Types.PEF.Enums.Operacao.Envio;
             Limpar();
             Programa.Sql(lLimparUrl);
-            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            lPorta.Start();
-            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/target/";
-            lPorta.Stop();
-            var lServidor = new System.Net.HttpListener();
-            lServidor.Prefixes.Add(lUrl);
-            lServidor.Start();
             string lPedido = null;
-            new System.Threading.Thread(() =>
-            {
-                var lContexto = lServidor.GetContext();
-                lPedido = new System.IO.StreamReader(lContexto.Request.InputStream).ReadToEnd();
-                byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes("<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><BuscarCartoesPortadorResponse xmlns='http://tempuri.org/'>"
-                    + "<BuscarCartoesPortadorResult xmlns:a='http://tmsfrete.v2.targetmp.com.br'><a:ListaCartoesAtivos><a:CartaoResponse><a:NumeroCartao>6370001111</a:NumeroCartao></a:CartaoResponse>"
-                    + "</a:ListaCartoesAtivos></BuscarCartoesPortadorResult></BuscarCartoesPortadorResponse></s:Body></s:Envelope>");
-                lContexto.Response.ContentType = "text/xml; charset=utf-8";
-                lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
-                lContexto.Response.Close();
-            }) { IsBackground = true }.Start();
+            string lUrl = Programa.Responde(r => lPedido = new System.IO.StreamReader(r.InputStream).ReadToEnd(),
+                "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><BuscarCartoesPortadorResponse xmlns='http://tempuri.org/'>"
+                + "<BuscarCartoesPortadorResult xmlns:a='http://tmsfrete.v2.targetmp.com.br'><a:ListaCartoesAtivos><a:CartaoResponse><a:NumeroCartao>6370001111</a:NumeroCartao></a:CartaoResponse>"
+                + "</a:ListaCartoesAtivos></BuscarCartoesPortadorResult></BuscarCartoesPortadorResponse></s:Body></s:Envelope>");
             Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, ambienteemissao, versao, usuariowebservice) values (" + lTarget + ", 9108, 1, 2, '2', null), ("
                          + (int)Types.PEF.Enums.Adiministradora.Ticket_Log + ", 9108, 1, null, null, 'usuario-9108')");
             Programa.Sql("insert into administradorapef_urlwebservice values (" + lTarget + ", " + (int)Types.PEF.Enums.Operacao.Envio + ", null, '" + lUrl + "')");
@@ -299,7 +285,6 @@ namespace DrateVio.Tests
             }
             finally
             {
-                lServidor.Close();
                 Limpar();
                 Programa.Sql(lLimparUrl);
             }

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Threading;
 using System.Xml.Linq;
@@ -71,6 +72,37 @@ namespace DrateVio.Tests
             XNamespace wsdl = "http://schemas.xmlsoap.org/wsdl/";
             return Get(pServico + ".asmx?wsdl").Descendants(wsdl + "portType").First().Elements(wsdl + "operation")
                 .Select(o => (string)o.Attribute("name")).OrderBy(o => o, StringComparer.Ordinal).ToArray();
+        }
+
+        /// <summary>
+        /// An outside server's stand-in on 127.0.0.1: answers the requests with the given bodies in turn (XML
+        /// as text/xml, else JSON), handing each request to pRecebido first; the address it listens on.
+        /// </summary>
+        public static string Responde(Action<HttpListenerRequest> pRecebido, params string[] pRespostas)
+        {
+            var lPorta = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lUrl = "http://127.0.0.1:" + ((IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
+            lPorta.Stop();
+            var lServidor = new HttpListener();
+            lServidor.Prefixes.Add(lUrl);
+            lServidor.Start();
+            new Thread(() =>
+            {
+                foreach (string lResposta in pRespostas)
+                {
+                    var lContexto = lServidor.GetContext();
+                    pRecebido(lContexto.Request);
+                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
+                    lContexto.Response.ContentType = lResposta.StartsWith("<") ? "text/xml; charset=utf-8" : "application/json";
+                    lContexto.Response.ContentLength64 = lCorpo.Length;
+                    lContexto.Response.KeepAlive = false;
+                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
+                    lContexto.Response.Close();
+                }
+                lServidor.Close();
+            }) { IsBackground = true }.Start();
+            return lUrl;
         }
 
         public void Dispose()

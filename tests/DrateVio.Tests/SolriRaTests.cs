@@ -96,29 +96,7 @@ namespace DrateVio.Tests
         /// <summary>Answers each POST on 127.0.0.1 with the next of the given bodies (the risk manager's JSON replies, or its SOAP ones) and keeps the paths asked.</summary>
         internal static string MonisatResponde(System.Collections.Generic.List<string> pCaminhos, params string[] pRespostas)
         {
-            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            lPorta.Start();
-            string lUrl = "http://127.0.0.1:" + ((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port + "/ws/";
-            lPorta.Stop();
-            var lServidor = new System.Net.HttpListener();
-            lServidor.Prefixes.Add(lUrl);
-            lServidor.Start();
-            new System.Threading.Thread(() =>
-            {
-                foreach (string lResposta in pRespostas)
-                {
-                    var lContexto = lServidor.GetContext();
-                    pCaminhos.Add(lContexto.Request.Url.AbsolutePath);
-                    byte[] lCorpo = System.Text.Encoding.UTF8.GetBytes(lResposta);
-                    lContexto.Response.ContentType = lResposta.StartsWith("<?xml") ? "text/xml" : "application/json";
-                    lContexto.Response.ContentLength64 = lCorpo.Length;
-                    lContexto.Response.KeepAlive = false;
-                    lContexto.Response.OutputStream.Write(lCorpo, 0, lCorpo.Length);
-                    lContexto.Response.Close();
-                }
-                lServidor.Close();
-            }) { IsBackground = true }.Start();
-            return lUrl;
+            return Programa.Responde(r => pCaminhos.Add(r.Url.AbsolutePath), pRespostas);
         }
 
         [Fact]
