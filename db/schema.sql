@@ -930,10 +930,10 @@ returns varchar language sql stable as $$
                                 where veiculo.placa = pveiculo and tipoveiculo_eixo.tipoeixo = 3);
 $$;
 
--- The category for GPS Pamcary (Adiministradora.GPSPamcary = 13).
+-- The category for GPS Pamcary (Adiministradora.GPSPamcary = 1).
 create or replace function fnc_tipoveiculo_pamcary(pveiculo varchar, pcarreta1 varchar, pcarreta2 varchar, pcarreta3 varchar)
 returns varchar language sql stable as $$
-    select fnc_busca_categoria_veiculo(pveiculo, pcarreta1, pcarreta2, pcarreta3, 13);
+    select fnc_busca_categoria_veiculo(pveiculo, pcarreta1, pcarreta2, pcarreta3, 1);
 $$;
 
 -- The local time of a branch: pdatahora (now when null) in the branch's time zone, else in the

@@ -28,7 +28,7 @@ namespace DrateVio.Virtual.Types
 		private int? _AdministradoraPEF;
 		private DateTime? _DtValidade;
 		private string _IDViagemAdministradora;
-		private int _NumeroComprovante;
+		private string _NumeroComprovante;
 		private int? _UsuarioEmissor;
 		private int _IntegracaoAdministradora;
 
@@ -296,8 +296,8 @@ namespace DrateVio.Virtual.Types
 			}
 		}
 
-		[AtributoCampo(NomeCampo = "numerocomprovante", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = true, ValorPadrao = null, DbType = DbType.Int32)]
-		public int NumeroComprovante
+		[AtributoCampo(NomeCampo = "numerocomprovante", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		public string NumeroComprovante
 		{
 			get { return _NumeroComprovante; }
 			set

@@ -56,6 +56,45 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void Transmitir_MoveMais_EmiteOValorCotado_ProtocoloEmTextoCancela()
+        {
+            const string lLimpar = "delete from valepedagio where grupo = 9208; delete from valepedagio_pracapedagio where grupo = 9208; delete from administradorapef_configuracao where grupo = 9208; " +
+                                   "delete from administradorapef_urlwebservice where idadministradorapef = 174; delete from trajeto where grupo = 9208; delete from trajeto_administradorapef where grupo = 9208; " +
+                                   "delete from veiculo where placa = 'VPT9208'; delete from tipoveiculo_eixo where tipoveiculo = 'VPT9208'";
+            const string lCotacao = "{\"status\":{\"code\":0,\"message\":\"OK\"},\"valePedagio\":{\"idProtocolo\":\"MMP7415-2026-12-23\",\"idIntern\":77,\"tag\":\"T1\",\"valorVP\":3230}}";
+            var lEnviados = new System.Collections.Generic.List<string>();
+            string lUrl = Programa.Responde(r => lEnviados.Add(new System.IO.StreamReader(r.InputStream).ReadToEnd()), lCotacao, lCotacao, "{\"status\":{\"code\":0,\"message\":\"Cancelado\"}}");
+            Programa.Sql(lLimpar);
+            Programa.Sql("insert into veiculo (placa, tipoveiculo) values ('VPT9208', 'VPT9208'); insert into tipoveiculo_eixo values ('VPT9208', 1), ('VPT9208', 1); " +
+                         "insert into trajeto (grupo, empresa, codigo, descricao) values (9208, 1, 1, 'Campinas-Rio'); " +
+                         "insert into trajeto_administradorapef (id, grupo, empresa, trajeto, administradorapef, codigoexterno) values (9208, 9208, 1, 1, 174, '55'); " +
+                         "insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, usuariowebservicevalepedagio, senhawebservicevalepedagio) values (174, 9208, 1, 'u', 's'); " +
+                         "insert into valepedagio (grupo, empresa, filial, unidade, diferenciadorsequencia, sequencia, administradorapef, veiculo, trajeto, dtvalidade, tiporodagemveiculo) values (9208, 1, 1, 1, 0, 1, 174, 'VPT9208', 1, '2026-12-31', 1); " +
+                         "insert into valepedagio_pracapedagio values (9208, 1, 1, 1, 0, 1, 1, 'P1')");
+            Programa.Sql("insert into administradorapef_urlwebservice values (174, 1, @url, @url)", new NpgsqlParameter("url", lUrl.TrimEnd('/')));
+            try
+            {
+                XNamespace ns = "DrateVio";
+                const string lChave = "?pGrupo=9208&pEmpresa=1&pFilial=1&pUnidade=1&pDiferenciadorSequencia=0&pSequencia=1";
+                // The quote (32.3) is read back for the emission in the culture it was printed with.
+                Assert.Equal("Emitido", (string)programa.Get("ValePedagio.asmx/Transmitir" + lChave).Root.Element(ns + "SituacaoEnvio"));
+                Assert.Contains("\"valorVP\":32.3", lEnviados[1]);
+                // The stored protocol is text: the voucher is still read to cancel it.
+                Assert.Equal("Emitido", (string)programa.Get("ValePedagio.asmx/Cancelar" + lChave).Root.Element(ns + "SituacaoEnvio"));
+                Assert.Contains("\"idProtocolo\":\"MMP7415-2026-12-23\"", lEnviados[2]);
+                using (var lBanco = new NpgsqlConnection(Programa.ConnectionString))
+                {
+                    lBanco.Open();
+                    Assert.Equal("MMP7415-2026-12-23/32.3/6", new NpgsqlCommand("select numerocomprovante || '/' || valoradministradora || '/' || situacaointerno from valepedagio where grupo = 9208", lBanco).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Programa.Sql(lLimpar);
+            }
+        }
+
+        [Fact]
         public void SituacaoInterna_DaVersaoAntesDeTodasAsVersoes_SemCorrespondenciaFalha()
         {
             Programa.Sql("delete from administradorapef_situacao where administradorapef = 9208");

@@ -93,10 +93,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             vp.expirationVP = valePedagioWS.DtValidade.Value.ToString("yyyy-MM-dd");            
             vp.categoryArtespId = GetCategoriaVeiculo(valePedagioWS);            
             // The quoted value comes back as a string made in quote mode by dividing the
-            // provider's value by 100 and printing it with the current culture. It is parsed here
-            // with pt-BR, so a comma decimal separator is expected. Changing the culture on either
-            // side changes the amount sent. In quote mode zero is sent and the provider fills in
-            // the price.
+            // provider's value by 100 and printing it with pt-BR, the culture it is parsed with
+            // here. In quote mode zero is sent and the provider fills in the price.
             vp.valorVP = pCalcularValor ? 0 : Convert.ToDecimal(valoresMoveMais.ValorPedagio, new CultureInfo("pt-BR"));
             vp.login = configuracaoParametros.UsuarioWebServiceValePedagio;
             vp.senha = configuracaoParametros.SenhaWebServiceValePedagio;
@@ -153,10 +151,10 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                                     retorno.MensagemCompleta = $"Vale Pedágio Move Mais Consulta o valor: {retorno_request.status.message} com a chave Grupo/Empresa/Filial/Unidade/Diferenciador/Sequencia {pGrupo}/{pEmpresa}/{pFilial}/{pUnidade}/{pDiferenciadorSequencia}/{pSequencia}.";
                                     retorno.CodigoSituacaoDrateVio = 1;
                                     // The provider's valorVP is divided by 100 here, so a returned
-                                    // 12345 becomes 123.45, and it is printed with the thread
-                                    // culture. The emit branch below keeps the raw value without
-                                    // dividing it.
-                                    retorno.ValorPedagio = (Convert.ToDecimal(retorno_request.valePedagio.valorVP, new CultureInfo("pt-BR")) / 100).ToString();                                    
+                                    // 12345 becomes 123.45, and it is printed with pt-BR, as the
+                                    // emission reads it. The emit branch below keeps the raw value
+                                    // without dividing it.
+                                    retorno.ValorPedagio = (Convert.ToDecimal(retorno_request.valePedagio.valorVP, new CultureInfo("pt-BR")) / 100).ToString(new CultureInfo("pt-BR"));                                    
                                 }
                                 else
                                 {
