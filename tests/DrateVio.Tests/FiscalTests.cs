@@ -288,11 +288,11 @@ namespace DrateVio.Tests
                 };
 
                 var lProcessado = lRetorno.ConsultaRecibo(9860, 1, "SP", 1, Xml("<retConsReciCTe xmlns='http://www.portalfiscal.inf.br/cte'><cStat>104</cStat><xMotivo>Lote processado</xMotivo>" +
-                    "<protCTe><infProt><chCTe>" + lChave1 + "</chCTe><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo></infProt></protCTe>" +
+                    "<protCTe><infProt><chCTe>" + lChave1 + "</chCTe><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo><nProt>135200000000011</nProt></infProt></protCTe>" +
                     "<protCTe><infProt><chCTe>" + lChave2 + "</chCTe><cStat>539</cStat><xMotivo>Duplicidade com diferenca na chave</xMotivo></infProt></protCTe></retConsReciCTe>"));
                 Assert.Equal(DrateVio.Virtual.Types.DrateVioVirtual2.Enums.SituacaoProcessamento.ProcessadoComErro, lProcessado.SituacaoProcessamento);
-                Assert.Equal("3 104|2 100|9 ", Valor("select (select situacao || ' ' || codigostatusresposta from documentoeletronicolote where grupo = 9860 and numerolote = 1) || '|' || " +
-                    "string_agg(situacao || ' ' || coalesce(codigostatusresposta::text, ''), '|' order by sequencia) from documentoeletronicolote_documento where grupo = 9860 and numerolote = 1"));
+                Assert.Equal("3 104|3 100 135200000000011|9  ", Valor("select (select situacao || ' ' || codigostatusresposta from documentoeletronicolote where grupo = 9860 and numerolote = 1) || '|' || " +
+                    "string_agg(situacao || ' ' || coalesce(codigostatusresposta::text, '') || ' ' || coalesce(numeroprotocolo::text, ''), '|' order by sequencia) from documentoeletronicolote_documento where grupo = 9860 and numerolote = 1"));
 
                 var lDuplicado = lRetorno.ConsultaRecibo(9860, 1, "SP", 2, Xml("<retConsReciCTe><cStat>204</cStat><xMotivo>Duplicidade de lote [nRec:351000000000123]</xMotivo></retConsReciCTe>"));
                 Assert.Equal(351000000000123L, lDuplicado.NumeroReciboEntregaOriginal);
@@ -362,8 +362,9 @@ namespace DrateVio.Tests
                 var lSituacao = lRetorno.ConsultaSituacao(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitCTe xmlns='http://www.portalfiscal.inf.br/cte'><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo>" +
                     string.Format(lEvento, "110110", 1) + string.Format(lEvento, "110111", 2) + "</retConsSitCTe>"));
                 Assert.Equal("True 100 - Autorizado o uso do CT-e", lSituacao.Sucesso + " " + lSituacao.DescricaoRetorno);
-                Assert.Equal("1 11,2 2", Valor("select string_agg(numerolote || ' ' || situacao, ',' order by numerolote) from documentoeletronicolote_documento where grupo = 9860"));
-                Assert.Equal("ID110110" + lChave + "01 3 135200000000001,ID110111" + lChave + "02 3 135200000000002", Valor("select string_agg(idevento || ' ' || situacaoevento || ' ' || numeroprotocolo, ',' order by idevento) " +
+                Assert.Equal("1 11,2 3", Valor("select string_agg(numerolote || ' ' || situacao, ',' order by numerolote) from documentoeletronicolote_documento where grupo = 9860"));
+                Assert.Equal("ID110110" + lChave + "01 3 135200000000001 ,ID110111" + lChave + "02 3 135200000000002 1", Valor("select string_agg(idevento || ' ' || situacaoevento || ' ' || numeroprotocolo || ' ' || " +
+                    "coalesce(documentoeletronicoevento::text, ''), ',' order by idevento) " +
                     "from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
             }
             finally
@@ -420,10 +421,13 @@ namespace DrateVio.Tests
             Programa.Sql(LimpaDV2);
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso) values (9860, 1, 'SP', 6, 1, 1, '" + lChave + "'), (9860, 1, 'SP', 6, 2, 1, '" + lChave + "'); " +
                          "insert into xmldocumentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, xmlenvio, xmlretornoprocessamento, dtinc) values " +
-                         "(9860, 1, 'SP', 6, 1, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>', '2020-01-01'), " +
+                         "(9860, 1, 'SP', 6, 1, '<enviCTe>" + lCTe + "</enviCTe>', null, '2020-01-01'), " +
                          "(9860, 1, 'SP', 6, 2, '<enviCTe>" + lCTe + "</enviCTe>', '<retConsReciCTe><cStat>215</cStat></retConsReciCTe>', '2020-01-02')");
             try
             {
+                // The receipt's answer is written as ConsultaReciboBase writes it: the key and the answer only, the batch's XML kept.
+                new DrateVio.Virtual.BLL.XmlDocumentoEletronicoLote(ConexaoDV2()).Update(new DrateVio.Virtual.Types.XmlDocumentoEletronicoLote { Grupo = 9860, Empresa = 1, TipoDocumento = 6, Uf = "SP", NumeroLote = 1,
+                    XmlRetornoProcessamento = "<retConsReciCTe versao=\"3.00\"><protCTe versao=\"3.00\"><infProt><chCTe>" + lChave + "</chCTe><cStat>100</cStat></infProt></protCTe></retConsReciCTe>" });
                 using (var lArquivo = new DrateVio.Virtual.BLL.DrateVioVirtual2.CTe.ArquivoXml(ConexaoDV2()))
                 {
                     XDocument lProc = XDocument.Parse(lArquivo.ExportarCTeProc(lChave));
@@ -581,6 +585,7 @@ namespace DrateVio.Tests
         public void DrateVioVirtual2_NFe_SincronizarEventosCriaOEventoQueFalta()
         {
             Programa.Sql(LimpaDV2);
+            Programa.Sql("insert into estado (pais, uf, nome, codigoibge) select 'BRA', 'SP', 'São Paulo', 35 where not exists (select 1 from estado where pais = 'BRA' and uf = 'SP')");
             try
             {
                 var lConexao = ConexaoDV2();
@@ -588,7 +593,8 @@ namespace DrateVio.Tests
                     Assert.Equal("1 evento(s) sincronizado(s).", lRetorno.SincronizacapEventos(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitNFe xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>101</cStat>" +
                         "<procEventoNFe><retEvento><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chNFe>" + ChaveNFe + "</chNFe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento>" +
                         "<nProt>135200000000009</nProt></infEvento></retEvento></procEventoNFe></retConsSitNFe>")).DescricaoRetorno);
-                Assert.Equal("12 135 135200000000009", Valor("select tipodocumento || ' ' || codigostatusresposta || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
+                Assert.Equal("12 135 135200000000009 1 3 SP", Valor("select tipodocumento || ' ' || codigostatusresposta || ' ' || numeroprotocolo || ' ' || documentoeletronicoevento || ' ' || situacaoevento || ' ' || ufemissordocumento " +
+                    "from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
             }
             finally
             {
@@ -609,13 +615,13 @@ namespace DrateVio.Tests
                     "<infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chCTe>" + lChave + "</chCTe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento><nProt>135200000000008</nProt></infEvento></retEventoCTe>"));
                 Assert.Equal("3 135200000000008", Valor("select situacaoevento || ' ' || numeroprotocolo from documentoeletronicoeventoregistrado where sequencia = 986021"));
                 // A direct cancellation keeps its XML in xmldocumentoeletronicocancelamento, where the export finds it.
-                Programa.Sql("insert into xmldocumentoeletronicocancelamento (idevento, xmlenvio, xmlretorno) values ('ID110111" + lChave + "01', " +
+                Programa.Sql("insert into xmldocumentoeletronicocancelamento (idevento, xmlenvio, xmlretorno) values ('" + lChave + "', " +
                     "'<eventoCTe xmlns=\"http://www.portalfiscal.inf.br/cte\" versao=\"3.00\"><infEvento><chCTe>" + lChave + "</chCTe></infEvento></eventoCTe>', '<retEventoCTe xmlns=\"http://www.portalfiscal.inf.br/cte\"/>')");
                 Assert.StartsWith("<procEventoCTe", (string)programa.Get("DrateVioVirtual2.asmx/ExportXmlCancelamento?pChaveAcessoWS=x&pTipoDocumento=6&pChaveAcessoDocumento=" + lChave).Root);
             }
             finally
             {
-                Programa.Sql(LimpaDV2 + "; delete from xmldocumentoeletronicocancelamento where idevento = 'ID110111" + lChave + "01'");
+                Programa.Sql(LimpaDV2 + "; delete from xmldocumentoeletronicocancelamento where idevento = '" + lChave + "'");
             }
         }
         #endregion

@@ -19,6 +19,7 @@ namespace DrateVio.Virtual.OpenAccess
         #region Campos
         private NpgsqlConnection conexaoTransacao;
         private NpgsqlTransaction transacao;
+        private int transacoesAninhadas;
         private LogProvider log;
         #endregion
 
@@ -102,10 +103,14 @@ namespace DrateVio.Virtual.OpenAccess
         #endregion
 
         #region Transacao
+        /// <summary>Begins a transaction; within an open one it joins it, and only the outermost commit or rollback ends it.</summary>
         public void BeginTransaction()
         {
             if (this.transacao != null)
-                throw new InvalidOperationException("A conexão já está em transação.");
+            {
+                this.transacoesAninhadas++;
+                return;
+            }
             this.conexaoTransacao = this.Open();
             this.transacao = this.conexaoTransacao.BeginTransaction();
         }
@@ -114,6 +119,11 @@ namespace DrateVio.Virtual.OpenAccess
         {
             if (this.transacao == null)
                 throw new InvalidOperationException("A conexão não está em transação.");
+            if (this.transacoesAninhadas > 0)
+            {
+                this.transacoesAninhadas--;
+                return;
+            }
             try
             {
                 this.transacao.Commit();
@@ -129,6 +139,11 @@ namespace DrateVio.Virtual.OpenAccess
         {
             if (this.transacao == null)
                 return;
+            if (this.transacoesAninhadas > 0)
+            {
+                this.transacoesAninhadas--;
+                return;
+            }
             try
             {
                 this.transacao.Rollback();

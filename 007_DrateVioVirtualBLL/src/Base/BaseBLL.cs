@@ -127,10 +127,13 @@ namespace DrateVio.Virtual.BLL
             this.Executar(lSql, lValores.Select((v, i) => Parametro("p" + i, v.Value)).ToArray());
         }
 
-        /// <summary>Writes every column of pObjeto to the row of pTabela found by the columns pChave.</summary>
+        /// <summary>
+        /// Writes the columns of pObjeto to the row of pTabela found by the columns pChave: of a
+        /// BaseTypes, as DAL's Update, only those set since it was loaded or made (all when none is).
+        /// </summary>
         protected int Atualizar(string pTabela, object pObjeto, params string[] pChave)
         {
-            List<KeyValuePair<string, object>> lValores = this.Valores(pTabela, pObjeto);
+            List<KeyValuePair<string, object>> lValores = this.Valores(pTabela, pObjeto, pChave);
             var lParametros = lValores.Select((v, i) => Parametro("p" + i, v.Value)).ToArray();
             string lSet = string.Join(", ", lValores.Select((v, i) => new { v.Key, i }).Where(v => !pChave.Contains(v.Key)).Select(v => v.Key + " = @p" + v.i));
             string lWhere = string.Join(" and ", pChave.Select(k => k + " = @p" + lValores.FindIndex(v => v.Key == k)));
@@ -148,8 +151,9 @@ namespace DrateVio.Virtual.BLL
         /// AtributoCampo goes by its NomeCampo, any other simple property by its name in lower
         /// case; a property with no column in the table is left out.
         /// </summary>
-        private List<KeyValuePair<string, object>> Valores(string pTabela, object pObjeto)
+        private List<KeyValuePair<string, object>> Valores(string pTabela, object pObjeto, string[] pChave = null)
         {
+            ICollection<string> lAlterados = pChave != null && pObjeto is Types.BaseTypes ? ((Types.BaseTypes)pObjeto).CamposAlterados : new string[0];
             string[] lPartes = pTabela.ToLower().Split('.');
             HashSet<string> lColunas = new HashSet<string>(this.Consultar<string>(
                 "select column_name::text from information_schema.columns where table_name = @tabela and table_schema = coalesce(@schema, current_schema())",
@@ -167,7 +171,7 @@ namespace DrateVio.Virtual.BLL
                 if (lValor is Enum)
                     lValor = Convert.ChangeType(lValor, Enum.GetUnderlyingType(lTipo));
                 string lColuna = lCampo != null && !string.IsNullOrEmpty(lCampo.NomeCampo) ? lCampo.NomeCampo : lPropriedade.Name.ToLower();
-                if (lColunas.Contains(lColuna))
+                if (lColunas.Contains(lColuna) && (lAlterados.Count == 0 || lAlterados.Contains(lPropriedade.Name) || pChave.Contains(lColuna)))
                     lValores.Add(new KeyValuePair<string, object>(lColuna, lValor));
             }
             // A column given by AddSpecialValues is written with the time of writing.

@@ -102,6 +102,12 @@ namespace DrateVio.Virtual.BLL
             return (Enums.TipoDocumento)lEvento.TipoDocumento.Value;
         }
 
+        /// <summary>The event type (documentoeletronicoevento) of the authorities' code pCodigoEvento; null for one the system does not send.</summary>
+        public static int? TipoEvento(string pCodigoEvento)
+        {
+            return pCodigoEvento == CodigoEvento(Enums.TipoEventoDocumentoEletronico.CancelamentoDocumentoICMS) ? (int?)Enums.TipoEventoDocumentoEletronico.CancelamentoDocumentoICMS : null;
+        }
+
         /// <summary>The authorities' code of an event type (tpEvento): 110111 a cancellation.</summary>
         public static string CodigoEvento(Enums.TipoEventoDocumentoEletronico pTipoEvento)
         {

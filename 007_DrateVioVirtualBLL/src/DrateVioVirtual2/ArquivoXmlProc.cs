@@ -63,7 +63,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
                 "select x.xmlenvio, x.xmlretornoprocessamento, e.sequencia from documentoeletronicoeventoregistrado e join xmldocumentoeletronicolote x on x.grupo = e.grupodocumento " +
                 "and x.empresa = e.empresadocumento and x.uf = e.ufemissordocumento and x.numerolote = e.numerolote " +
                 "where e.idevento like 'ID110111' || @chaveacesso || '%' and x.xmlenvio is not null and x.xmlretornoprocessamento is not null " +
-                "union all select c.xmlenvio, c.xmlretorno, e.sequencia from documentoeletronicoeventoregistrado e join xmldocumentoeletronicocancelamento c on c.idevento = e.idevento " +
+                "union all select c.xmlenvio, c.xmlretorno, e.sequencia from documentoeletronicoeventoregistrado e join xmldocumentoeletronicocancelamento c on c.idevento = @chaveacesso " +
                 "where e.idevento like 'ID110111' || @chaveacesso || '%' and c.xmlenvio is not null and c.xmlretorno is not null order by 3 desc",
                 Parametro("chaveacesso", pChaveAcesso));
 

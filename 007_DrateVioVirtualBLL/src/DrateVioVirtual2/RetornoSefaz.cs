@@ -108,7 +108,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
                     DocumentoEletronicoRejeicaoEventArgs lRejeicao = lAutorizado ? null :
                         this.Rejeicao(pGrupo, pEmpresa, pUF, pNumeroLote, lChave, lStatusDocumento, lMotivoDocumento, LocalRejeicao.Documento);
                     if (lRejeicao == null || !lRejeicao.CancelarUpdateSituacao)
-                        this.GravarDocumento(pGrupo, pEmpresa, pUF, pNumeroLote, lChave, lAutorizado, lStatusDocumento, lMotivoDocumento);
+                        this.GravarDocumento(pGrupo, pEmpresa, pUF, pNumeroLote, lChave, lAutorizado, lStatusDocumento, lMotivoDocumento, Valor(lProtocolo, "nProt"));
                 }
                 this.Executar("update documentoeletronicolote set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, dtresposta = @agora where " + ChaveLote,
                     this.ParametrosLote(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("situacao", (int)SituacaoLote.Concluido), Parametro("cstat", lStatus), Parametro("xmotivo", lMotivo),
@@ -170,7 +170,8 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
                 Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("tipodocumento", (int)this.TipoDocumento), Parametro("filial", pFilial), Parametro("unidade", pUnidade),
                 Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", (long)pNumero));
             foreach (Types.DocumentoEletronicoLote_Documento lDocumento in lDocumentos)
-                this.GravarDocumento(lDocumento.Grupo, lDocumento.Empresa, lDocumento.Uf, lDocumento.NumeroLote, lDocumento.ChaveAcesso, Autorizado(lStatus), lStatus, lMotivo);
+                this.GravarDocumento(lDocumento.Grupo, lDocumento.Empresa, lDocumento.Uf, lDocumento.NumeroLote, lDocumento.ChaveAcesso, Autorizado(lStatus), lStatus, lMotivo,
+                    Valor(lRaiz, "prot" + this.Sufixo + "/*[local-name()='infProt']/*[local-name()='nProt']"));
 
             return new RetornoDrateVioVirtual2Simples(lStatus == 100 || lStatus == 101 || lStatus == 132 || lStatus == 150, lStatus + " - " + lMotivo);
         }
@@ -200,7 +201,7 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
                                   "@diferenciador, @serie, @numero, @tpevento, @nseqevento, @tpamb)",
                         Parametro("idevento", lId), Parametro("tipodocumento", (int)this.TipoDocumento), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial),
                         Parametro("unidade", pUnidade), Parametro("uf", UfIBGE(Valor(lEvento, "cOrgao"))), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie),
-                        Parametro("numero", pNumero), Parametro("tpevento", Convert.ToInt32(Valor(lEvento, "tpEvento"))), Parametro("nseqevento", Convert.ToInt32(Valor(lEvento, "nSeqEvento"))),
+                        Parametro("numero", pNumero), Parametro("tpevento", DocumentoEletronicoEventoRegistrado.TipoEvento(Valor(lEvento, "tpEvento"))), Parametro("nseqevento", Convert.ToInt32(Valor(lEvento, "nSeqEvento"))),
                         Parametro("tpamb", Convert.ToInt32(Valor(lEvento, "tpAmb"))));
                 this.GravarEvento("idevento = @idevento", lRetEvento, Parametro("idevento", lId));
                 lQuantidade++;
@@ -271,12 +272,14 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2
                 this.ParametrosLote(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("situacaodocumento", (int)SituacaoProcessamento.RetornoErro), Parametro("cstat", pStatus), Parametro("xmotivo", pMotivo)));
         }
 
-        private void GravarDocumento(int pGrupo, int pEmpresa, string pUF, long pNumeroLote, string pChaveAcesso, bool pAutorizado, int pStatus, string pMotivo)
+        /// <summary>O retorno do documento; autorizado, ele fica concluído (SituacaoLote.Concluido) com o protocolo pProtocolo.</summary>
+        private void GravarDocumento(int pGrupo, int pEmpresa, string pUF, long pNumeroLote, string pChaveAcesso, bool pAutorizado, int pStatus, string pMotivo, string pProtocolo)
         {
             this.Executar("update documentoeletronicolote_documento set situacao = case when @autorizado then @autorizada else situacao end, codigostatusresposta = @cstat, " +
-                          "descricaostatusresposta = @xmotivo where " + ChaveLote + " and chaveacesso = @chaveacesso",
-                this.ParametrosLote(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("autorizado", pAutorizado), Parametro("autorizada", (int)SituacaoProcessamento.Autorizado),
-                    Parametro("cstat", pStatus), Parametro("xmotivo", pMotivo), Parametro("chaveacesso", pChaveAcesso)));
+                          "descricaostatusresposta = @xmotivo, numeroprotocolo = case when @autorizado then @nprot else numeroprotocolo end where " + ChaveLote + " and chaveacesso = @chaveacesso",
+                this.ParametrosLote(pGrupo, pEmpresa, pUF, pNumeroLote, Parametro("autorizado", pAutorizado), Parametro("autorizada", (int)SituacaoLote.Concluido),
+                    Parametro("cstat", pStatus), Parametro("xmotivo", pMotivo), Parametro("chaveacesso", pChaveAcesso),
+                    Parametro("nprot", pProtocolo.Length > 0 ? (object)Convert.ToInt64(pProtocolo) : null)));
         }
 
         /// <summary>Grava o retorno pInfEvento nos eventos que pFiltro acha; true quando o evento foi registrado (cStat 135 ou 136).</summary>

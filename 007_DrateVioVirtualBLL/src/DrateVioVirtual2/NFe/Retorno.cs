@@ -157,13 +157,16 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
                 var lParametros = new[] { Parametro("idevento", lId), Parametro("cstat", Status(lInfEvento)), Parametro("xmotivo", Valor(lInfEvento, "xMotivo")),
                     Parametro("nprot", Protocolo(lInfEvento)), Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial),
                     Parametro("unidade", pUnidade), Parametro("cnpj", pCnpjCpfCodigoEmissor), Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie),
-                    Parametro("numero", pNumero), Parametro("seqevento", Convert.ToInt32(Valor(lInfEvento, "nSeqEvento"))), Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.NFe) };
+                    Parametro("numero", pNumero), Parametro("seqevento", Convert.ToInt32(Valor(lInfEvento, "nSeqEvento"))), Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.NFe),
+                    Parametro("tpevento", DocumentoEletronicoEventoRegistrado.TipoEvento(Valor(lInfEvento, "tpEvento"))), Parametro("cuf", Convert.ToInt32(lChave.Substring(0, 2))),
+                    Parametro("situacao", (int)(EventosRegistrados.Contains(Status(lInfEvento)) ? Types.Enums.SituacaoLote.Concluido : Types.Enums.SituacaoLote.Rejeitado)) };
                 if (this.Executar("update documentoeletronicoeventoregistrado set codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, numeroprotocolo = @nprot " +
                     "where idevento = @idevento", lParametros) == 0)
                     this.Executar("insert into documentoeletronicoeventoregistrado (sequencia, idevento, tipodocumento, grupodocumento, empresadocumento, filialdocumento, " +
                         "unidadedocumento, cnpjcpfcodigoemissordocumento, diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento, sequenciaevento, " +
-                        "codigostatusresposta, descricaostatusresposta, numeroprotocolo) select coalesce(max(sequencia), 0) + 1, @idevento, @tipodocumento, @grupo, @empresa, " +
-                        "@filial, @unidade, @cnpj, @diferenciador, @serie, @numero, @seqevento, @cstat, @xmotivo, @nprot from documentoeletronicoeventoregistrado", lParametros.Select(p => p.Clone()).ToArray());
+                        "codigostatusresposta, descricaostatusresposta, numeroprotocolo, documentoeletronicoevento, situacaoevento, ufemissordocumento) select coalesce(max(sequencia), 0) + 1, " +
+                        "@idevento, @tipodocumento, @grupo, @empresa, @filial, @unidade, @cnpj, @diferenciador, @serie, @numero, @seqevento, @cstat, @xmotivo, @nprot, @tpevento, @situacao, " +
+                        "(select uf from estado where codigoibge = @cuf limit 1) from documentoeletronicoeventoregistrado", lParametros.Select(p => p.Clone()).ToArray());
                 lEventos++;
             }
             return new RetornoDrateVioVirtual2Simples(true, string.Format("{0} evento(s) sincronizado(s).", lEventos));
