@@ -196,7 +196,7 @@ namespace DrateVio.Tests
         }
 
         #region DrateVioVirtual2 (grupo 9860)
-        private const string ChaveNFe = "35200100000000000191550010000000011000000011";
+        private const string ChaveNFe = "35200100000000000191550010000000011000000011", ChaveCTe = "35200100000000000191570010000000011000000011";
         private const string LimpaDV2 = "delete from documentoeletronicolote where grupo = 9860; delete from documentoeletronicolote_documento where grupo = 9860; " +
                                         "delete from xmldocumentoeletronicolote where grupo = 9860; delete from documentoeletronicoeventoregistrado where grupodocumento = 9860";
 
@@ -549,15 +549,35 @@ namespace DrateVio.Tests
                          "values ('BRA', 'SP', 9860, 6, 15, '3.00', 'http://127.0.0.1:9/'); insert into empresa_configuracao (grupo, empresa, numeroserialcertificadodigital) values (9860, 1, '9860'); " +
                          "insert into unidade_parametro (grupo, empresa, filial, unidade, tipodocumento, emitirdocumentoeletronico) values (9860, 1, 1, 1, 6, '2'); " +
                          "insert into filial (grupo, empresa, codigo, cnpj, uf) values (9860, 1, 1, '00000000000191', 'SP'); " +
-                         "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, filial, unidade, situacao, ambienteemissao, numeroreciboentrega) values (9860, 1, 'SP', 6, 1, 1, 1, 2, 2, 351000000009860)");
+                         "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, filial, unidade, situacao, ambienteemissao, numeroreciboentrega) values (9860, 1, 'SP', 6, 1, 1, 1, 2, 2, 351000000009860); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 6, 1, 1, '" + ChaveCTe + "', 2, 1, 1, 0, 1, 1)");
+            System.Security.Cryptography.X509Certificates.X509Certificate2 lCertificado = null;
             try
             {
+                const string lRecibo = "RetornoRecepcaoDocumentoEletronicoLote?pChaveAcessoWS=x&pTipoDocumento=6&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1&pNumeroRecibo=351000000009860";
                 // Past the batch's columns, only the certificate (not installed here) stops it.
-                Assert.StartsWith("Ocorreu um erro na transmissão do arquivo\tCertificado digital de número de série 9860", Campo("RetornoRecepcaoDocumentoEletronicoLote?pChaveAcessoWS=x&pTipoDocumento=6&pGrupo=9860&pEmpresa=1&pFilial=1&pUnidade=1&pNumeroRecibo=351000000009860", "Mensagem"));
+                Assert.StartsWith("Ocorreu um erro na transmissão do arquivo\tCertificado digital de número de série 9860", Campo(lRecibo, "Mensagem"));
+
+                // With it, a batch the authority no longer has (106) is read from each document's situation, within the receipt's transaction.
+                lCertificado = Certificado();
+                const string lSoap12 = "<soap12:Envelope xmlns:soap12='http://www.w3.org/2003/05/soap-envelope'><soap12:Body><{0}Result xmlns='http://www.portalfiscal.inf.br/cte/wsdl/{1}'>" +
+                                       "<{2} xmlns='http://www.portalfiscal.inf.br/cte' versao='3.00'><tpAmb>2</tpAmb><cStat>{3}</cStat><xMotivo>{4}</xMotivo>{5}</{2}></{0}Result></soap12:Body></soap12:Envelope>";
+                string lUrl = Programa.Responde(r => { }, string.Format(lSoap12, "cteRetRecepcao", "CteRetRecepcao", "retConsReciCTe", 106, "Lote nao localizado", ""),
+                    string.Format(lSoap12, "cteConsultaCT", "CteConsulta", "retConsSitCTe", 100, "Autorizado o uso do CT-e", "<protCTe versao='3.00'><infProt><chCTe>" + ChaveCTe +
+                        "</chCTe><nProt>135200000000021</nProt><cStat>100</cStat><xMotivo>Autorizado o uso do CT-e</xMotivo></infProt></protCTe>"));
+                Programa.Sql("update empresa_configuracao set numeroserialcertificadodigital = @serial where grupo = 9860; " +
+                             "update estado_parametrodocumentoeletronico set urlwebservicedocumentoeletronicohomologacao = @url where empresa = 9860; " +
+                             "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, tipodocumento, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) " +
+                             "values ('BRA', 'SP', 9860, 6, 14, '3.00', @url)", new Npgsql.NpgsqlParameter("serial", lCertificado.SerialNumber), new Npgsql.NpgsqlParameter("url", lUrl));
+                Assert.StartsWith("O lote não foi localizado no SEFAZ", Campo(lRecibo, "Mensagem"));
+                Assert.Equal("3 100", Valor("select situacao || ' ' || codigostatusresposta from documentoeletronicolote_documento where grupo = 9860"));
             }
             finally
             {
                 Programa.Sql(lLimpa);
+                if (lCertificado != null)
+                    Repositorio(r => r.Remove(lCertificado));
             }
         }
 
