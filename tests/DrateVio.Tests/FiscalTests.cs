@@ -602,17 +602,24 @@ namespace DrateVio.Tests
         }
 
         [Fact]
-        public void DrateVioVirtual2_NFe_SincronizarEventosCriaOEventoQueFalta()
+        public void DrateVioVirtual2_NFe_ConsultaSituacaoGravaOProtocoloESincronizarEventosCriaOEventoQueFalta()
         {
             Programa.Sql(LimpaDV2);
-            Programa.Sql("insert into estado (pais, uf, nome, codigoibge) select 'BRA', 'SP', 'São Paulo', 35 where not exists (select 1 from estado where pais = 'BRA' and uf = 'SP')");
+            Programa.Sql("insert into estado (pais, uf, nome, codigoibge) select 'BRA', 'SP', 'São Paulo', 35 where not exists (select 1 from estado where pais = 'BRA' and uf = 'SP'); " +
+                         "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, chaveacesso, situacao, filialdocumento, unidadedocumento, " +
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9860, 1, 'SP', 12, 1, 1, '" + ChaveNFe + "', 2, 1, 1, 0, 1, 1)");
             try
             {
                 var lConexao = ConexaoDV2();
                 using (var lRetorno = new DrateVio.Virtual.BLL.DrateVioVirtual2.NFe.Retorno(lConexao, new DrateVio.Virtual.Services.DrateVioVirtual2.Configuracao(lConexao)))
+                {
+                    lRetorno.ConsultaSituacao(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitNFe xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>100</cStat><xMotivo>Autorizado o uso da NF-e</xMotivo>" +
+                        "<protNFe><infProt><chNFe>" + ChaveNFe + "</chNFe><nProt>135200000000001</nProt><cStat>100</cStat></infProt></protNFe></retConsSitNFe>"));
+                    Assert.Equal("3 100 135200000000001", Valor("select situacao || ' ' || codigostatusresposta || ' ' || coalesce(numeroprotocolo::text, '') from documentoeletronicolote_documento where grupo = 9860"));
                     Assert.Equal("1 evento(s) sincronizado(s).", lRetorno.SincronizacapEventos(9860, 1, 1, 1, null, null, 0, 1, 1, Xml("<retConsSitNFe xmlns='http://www.portalfiscal.inf.br/nfe'><cStat>101</cStat>" +
                         "<procEventoNFe><retEvento><infEvento><cStat>135</cStat><xMotivo>Evento registrado</xMotivo><chNFe>" + ChaveNFe + "</chNFe><tpEvento>110111</tpEvento><nSeqEvento>1</nSeqEvento>" +
                         "<nProt>135200000000009</nProt></infEvento></retEvento></procEventoNFe></retConsSitNFe>")).DescricaoRetorno);
+                }
                 Assert.Equal("12 135 135200000000009 1 3 SP", Valor("select tipodocumento || ' ' || codigostatusresposta || ' ' || numeroprotocolo || ' ' || documentoeletronicoevento || ' ' || situacaoevento || ' ' || ufemissordocumento " +
                     "from documentoeletronicoeventoregistrado where grupodocumento = 9860"));
             }

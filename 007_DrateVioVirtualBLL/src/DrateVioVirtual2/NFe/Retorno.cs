@@ -130,12 +130,12 @@ namespace DrateVio.Virtual.BLL.DrateVioVirtual2.NFe
             XmlElement lProtocolo = Elementos(lRet, "infProt").FirstOrDefault();
             int lStatusDocumento = lProtocolo == null ? lStatus : Status(lProtocolo);
             if (SituacoesConhecidas.Contains(lStatus))
-                this.Executar("update documentoeletronicolote_documento set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo " +
+                this.Executar("update documentoeletronicolote_documento set situacao = @situacao, codigostatusresposta = @cstat, descricaostatusresposta = @xmotivo, numeroprotocolo = @nprot " +
                     "where tipodocumento = @tipodocumento and grupo = @grupo and empresa = @empresa and filialdocumento = @filial and unidadedocumento = @unidade " +
                     "and coalesce(cnpjcpfcodigoemissordocumento, '') = coalesce(@cnpj, coalesce(cnpjcpfcodigoemissordocumento, '')) and diferenciadornumerodocumento = @diferenciador " +
                     "and seriedocumento = @serie and numerosequenciadocumento = @numero",
                     Parametro("situacao", Autorizados.Contains(lStatusDocumento) ? (int)Types.Enums.SituacaoLote.Concluido : (int)Types.Enums.SituacaoLote.Rejeitado),
-                    Parametro("cstat", lStatusDocumento), Parametro("xmotivo", lMotivo), Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.NFe),
+                    Parametro("cstat", lStatusDocumento), Parametro("xmotivo", lMotivo), Parametro("nprot", lProtocolo == null ? null : Protocolo(lProtocolo)), Parametro("tipodocumento", (int)Types.Enums.TipoDocumento.NFe),
                     Parametro("grupo", pGrupo), Parametro("empresa", pEmpresa), Parametro("filial", pFilial), Parametro("unidade", pUnidade), Parametro("cnpj", pCnpjCpfCodigoEmissor),
                     Parametro("diferenciador", pDiferenciadorNumero), Parametro("serie", pSerie), Parametro("numero", (long)pNumero));
             return new RetornoDrateVioVirtual2Simples(SituacoesConhecidas.Contains(lStatus), string.Format("{0} - {1}", lStatus, lMotivo));
