@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DrateVio.Virtual.DAL.BancoDados;
@@ -198,9 +199,27 @@ namespace DrateVio.Virtual.DAL
 
         public void UpdateHash(Int64 pSequencia, string pcHash, DateTime? pDhHash)
         {
-            var vSql = string.Format("UPDATE documentoeletronicoeventoregistrado SET hash = '{0}'::VARCHAR, datahash = '{1}' WHERE sequencia = {2};", pcHash?.Replace("'", "''"), pDhHash, pSequencia);
+            var vSql = string.Format("UPDATE documentoeletronicoeventoregistrado SET hash = '{0}'::VARCHAR, datahash = {1} WHERE sequencia = {2};", pcHash?.Replace("'", "''"), pDhHash.HasValue ? "'" + pDhHash.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'" : "NULL", pSequencia);
 
             this.ExecuteNonQuery(vSql);
+        }
+
+        private static string EscapeJson(string pValor)
+        {
+            if (pValor == null)
+                return null;
+
+            var vSb = new StringBuilder();
+            foreach (var c in pValor)
+            {
+                if (c == '"' || c == '\\')
+                    vSb.Append('\\').Append(c);
+                else if (c < ' ')
+                    vSb.Append("\\u").Append(((int)c).ToString("x4", CultureInfo.InvariantCulture));
+                else
+                    vSb.Append(c);
+            }
+            return vSb.ToString();
         }
 
         /// <summary>
@@ -258,7 +277,7 @@ LIMIT 1");
 
             vEvento += "\"tipoinclusao\" : 2, ";
             vEvento += "\"origem\" : " + pOrigem + ", ";
-            vEvento += "\"descricao\" : \"" + pDescricao + "\", ";
+            vEvento += "\"descricao\" : \"" + EscapeJson(pDescricao) + "\", ";
             vEvento += "\"tipodocumento\" : " + pTipoDocumento + ", ";
             vEvento += "\"grupodocumento\" : " + pGrupo + ", ";
             vEvento += "\"empresadocumento\" : " + pEmpresa + ", ";
@@ -267,7 +286,7 @@ LIMIT 1");
             // The issuer key is left out of the JSON entirely when it is null or empty.
             if (!string.IsNullOrEmpty(pCnpjCpfCodigoEmissor))
             {
-                vEvento += "\"cnpjcpfcodigoemissordocumento\" : \"" + pCnpjCpfCodigoEmissor + "\", ";
+                vEvento += "\"cnpjcpfcodigoemissordocumento\" : \"" + EscapeJson(pCnpjCpfCodigoEmissor) + "\", ";
             }
             vEvento += "\"diferenciadornumerodocumento\" : " + pDiferenciadorNumero + ", ";
             vEvento += "\"seriedocumento\" : " + pSerie + ", ";
