@@ -1,6 +1,7 @@
 namespace DrateVio.Virtual.DAL.PelvivioImportacao
 {
     using System;
+    using System.Globalization;
     using DrateVio.Virtual.OpenAccess;
 
     public class DomPedro : BaseDALFactory
@@ -43,8 +44,8 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao
                 null,
                 9,
                 '{13}');",
-                Escapar(codigoProduto), Escapar(descricaoProduto), Escapar(cNPJPosto), dataSituacao, Escapar(veiculo.Trim().Replace("-", "")), Escapar(cpfmotorista),
-                marcador, idIntegracao, dataIntegracao,
+                Escapar(codigoProduto), Escapar(descricaoProduto), Escapar(cNPJPosto), dataSituacao.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), Escapar(veiculo.Trim().Replace("-", "")), Escapar(cpfmotorista),
+                marcador, idIntegracao, dataIntegracao.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                 valordesconto.GetValueOrDefault().ToString("#0.00").Replace(',', '.'),
                 precoLitro.GetValueOrDefault().ToString("#0.00").Replace(',', '.'),
                 qtdeLitros.ToString("#0.00").Replace(',', '.'),
