@@ -4,6 +4,7 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao.GuardianWeb
     using DrateVio.Virtual.OpenAccess;
     using System;
     using System.Linq;
+    using System.Globalization;
     using System.Data.Common;
     using Npgsql;
 
@@ -50,10 +51,10 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao.GuardianWeb
                 31,
                 12,
                 NULL);",
-                Escapar(codigoProduto), Escapar(descricaoProduto), Escapar(cNPJPosto), dataSituacao, Escapar(veiculo.Trim().Replace("-", "")), Escapar(cpfmotorista),
+                Escapar(codigoProduto), Escapar(descricaoProduto), Escapar(cNPJPosto), dataSituacao.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), Escapar(veiculo.Trim().Replace("-", "")), Escapar(cpfmotorista),
                 Escapar(frentistacodigo), Escapar(bombacombustivel), marcador, ((idIntegracao == null)
                     ? "null" : idIntegracao.ToString()),
-                dataIntegracao, precoLitro.ToString("#0.00").Replace(',', '.'),
+                dataIntegracao.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), precoLitro.ToString("#0.00").Replace(',', '.'),
                 qtdeLitros.ToString("#0.00").Replace(',', '.'),
                 valorOperacao.ToString("#0.00").Replace(',', '.'));
 
