@@ -557,14 +557,14 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     {
                         var docContingenciaMenorData = contingenciaDE
                             .AddColumn(Types.Enums.Columns.DocumentoEletronicoContingencia.ServicoVirtualContingencia)
-                            .Select(pGrupo, pEmpresa, this.Filial, (int)pTipoDocumento, Convert.ToDateTime(loteDocumento.DtInc));
+                            .Select(pGrupo, pEmpresa, this.Filial, (int)tipoDocumento, Convert.ToDateTime(loteDocumento.DtInc));
 
                         using (var servicoContingenciaServicoDE = new BLL.ServicoVirtualContingencia_Servico(this.conexao))
                         {
                             var servicoContingenciaServico = servicoContingenciaServicoDE
                                 .AddColumn(Types.Enums.Columns.ServicoVirtualContingencia_Servico.URLWebServiceDocumentoEletronicoHomologacao)
                                 .AddColumn(Types.Enums.Columns.ServicoVirtualContingencia_Servico.URLWebServiceDocumentoEletronicoProducao)
-                                .Select(docContingenciaMenorData.ServicoVirtualContingencia, (int)pTipoDocumento, (int)pServicoDocumentoEletronico);
+                                .Select(docContingenciaMenorData.ServicoVirtualContingencia, (int)tipoDocumento, (int)pServicoDocumentoEletronico);
 
                             this.UrlWebService = this.AmbienteEmissao == Types.Enums.Ambiente.Producao ? servicoContingenciaServico.URLWebServiceDocumentoEletronicoProducao : servicoContingenciaServico.URLWebServiceDocumentoEletronicoHomologacao;
                         }
