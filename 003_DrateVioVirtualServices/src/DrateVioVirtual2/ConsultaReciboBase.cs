@@ -177,12 +177,12 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     if (e.Rejeitar)
                         e.RetornoProcessamento.SituacaoProcessamento = Types.DrateVioVirtual2.Enums.SituacaoProcessamento.ProcessadoComErro;
 
-                    // Reprocessing re-runs the whole query once, but the recursive call's result
-                    // is discarded and this call's result is returned.
+                    // Reprocessing re-runs the whole query once and returns the recursive
+                    // call's result.
                     if (e.Reprocessar && numeroTentativasReprocessamento == 0)
                     {
                         numeroTentativasReprocessamento++;
-                        this.Consultar(pGrupo, pEmpresa, pUF, pNumeroLote);
+                        return this.Consultar(pGrupo, pEmpresa, pUF, pNumeroLote);
                     }
                 }
                 else
