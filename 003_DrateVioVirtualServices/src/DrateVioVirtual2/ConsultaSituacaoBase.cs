@@ -131,6 +131,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
             {
                 try
                 {
+                    this.DocumentoEletronico = new DocumentoEletronicoGenerico { Grupo = pGrupo, Empresa = pEmpresa, ChaveAcesso = pChaveAcesso };
                     Types.Enums.TipoDocumento tipoDocumento = BLL.TipoDocumento.TipoDocumentoChaveAcesso(pChaveAcesso);
                     this.Configuracao.Carregar(tipoDocumento, pGrupo, pEmpresa, pFilial, pUnidade, this.ServicoEnvio, "", pChaveAcesso);
 
