@@ -105,7 +105,7 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                     bll.Delete(pSequencia);
 
-                    using (BLL.LogEmailEnviado_Anexo bllAnexo = new BLL.LogEmailEnviado_Anexo())
+                    using (BLL.LogEmailEnviado_Anexo bllAnexo = new BLL.LogEmailEnviado_Anexo(bll.Conexao))
                     {
                         bllAnexo.Insert(new Types.LogEmailEnviado_Anexo()
                         {
