@@ -329,6 +329,9 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                 var docEL = new DrateVio.Virtual.BLL.DocumentoEletronicoLote_Documento(this.Conexao).Select(pGrupo, pEmpresa, pUF, (int)pTipoDocumento, pNumeroLote).FirstOrDefault();
                 #endregion
 
+                if (docEL == null)
+                    return retorno;
+
                 var newME = new DrateVio.Virtual.BLL.ManifestoEletronico(this.Conexao).Select(docEL.Grupo, docEL.Empresa, docEL.FilialDocumento.Value, docEL.UnidadeDocumento.Value, docEL.DiferenciadorNumeroDocumento.Value, docEL.SerieDocumento.Value, docEL.NumeroSequenciaDocumento.Value);
 
                 if (newME != null)
