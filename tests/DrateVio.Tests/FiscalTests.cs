@@ -683,6 +683,28 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void EFDReinf_ProcessaDeclaracao_UmLoteQueFalhaNaoSeEscondeAtrasDoSeguinte()
+        {
+            try
+            {
+                PreparaReinf("1.04.00");
+                Programa.Sql("insert into empresa_configuracao (grupo, empresa) values (9170, 1); " +
+                             "insert into ixlanor.reinf_declaracao (idreinfdeclaracao, grupo, empresa) values (917001, 9170, 1); " +
+                             "insert into ixlanor.reinf_declaracao_evento (idreinfdeclaracaoevento, idreinfdeclaracao, tipoevento) values (917002, 917001, 'R-1070'), (917003, 917001, 'R-1000'); " +
+                             "insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values (9170, 1, 'RS', 168, 917021, 1), (9170, 1, 'RS', 168, 917022, 3); " +
+                             "insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, idreinfdeclaracaoevento) values " +
+                             "(9170, 1, 'RS', 168, 917021, 1, 917002), (9170, 1, 'RS', 168, 917022, 1, 917003)");
+                // the first batch fails; the second, already sent, succeeds without sending
+                XDocument lRetorno = programa.Get("EFDReinf.asmx/ProcessaDeclaracaoReinf?chaveAcessoWS=chave-9170-1&grupo=9170&empresa=1&codigoUsuario=1&idDeclaracao=917001");
+                Assert.Equal(new[] { "false", "Evento R-1070 não implementado." }, new[] { (string)lRetorno.Descendants(ns + "sucesso").Single(), (string)lRetorno.Descendants(ns + "mensagem").SingleOrDefault() });
+            }
+            finally
+            {
+                Programa.Sql(LimpaReinf);
+            }
+        }
+
+        [Fact]
         public void EFDReinf_GetReinf_SoAceitaVersaoDeLayoutHomologada()
         {
             try

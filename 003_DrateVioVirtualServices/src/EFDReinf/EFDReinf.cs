@@ -61,7 +61,8 @@ namespace DrateVio.Virtual.Services.EFDReinf
 
         #region ProcessaDeclaracaoReinf
         /// <summary>
-        /// Sends every batch of the declaration in order; the result is that of the last batch, and
+        /// Sends every batch of the declaration in order; the result is that of the first failed batch,
+        /// or of the last batch when all succeed, and
         /// any exception becomes a failed result instead of being thrown.
         /// </summary>
         public RetornoWSDrateVio ProcessaDeclaracaoReinf(long idDeclaracao, long codigoUsuario)
@@ -78,10 +79,12 @@ namespace DrateVio.Virtual.Services.EFDReinf
                     foreach (DocumentoEletronicoLote lote in lotes)
                     {
                         conexao.WriteLineLog(String.Format("*** Inicio do Processamento do Lote {0} da Declaracao {1}", lote.NumeroLote, idDeclaracao), TipoMensagemLog.Sefaz);
-                        // Each call overwrites the result, so an earlier failed batch is hidden
-                        // when a later one succeeds.
-                        retorno = this.ProcessaLoteReinf(lote.Grupo, lote.Empresa, lote.Uf,
+                        // The result is only replaced while no earlier batch has failed, so a
+                        // failure is kept even when a later batch succeeds.
+                        RetornoWSDrateVio retornoLote = this.ProcessaLoteReinf(lote.Grupo, lote.Empresa, lote.Uf,
                                                          lote.TipoDocumento, lote.NumeroLote, codigoUsuario);
+                        if (retorno.sucesso)
+                            retorno = retornoLote;
                         conexao.WriteLineLog(String.Format("*** Fim do Processamento do Lote {0} da Declaracao {1}", lote.NumeroLote, idDeclaracao), TipoMensagemLog.Sefaz);
                     }
                 }
