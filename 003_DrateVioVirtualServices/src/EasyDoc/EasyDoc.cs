@@ -185,11 +185,15 @@ namespace DrateVio.Virtual.Services.EasyDoc
 
                                     }
                                 }
+
+                                if (statusTipo4.Stat != null)
+                                {
+                                    status = statusTipo4;
+                                }
                             }
 
-                            // These checks read the Tipo3 status, which is only overwritten when
-                            // the Tipo4 reply is an error object; statusTipo4 is filled but not
-                            // checked.
+                            // These checks read the Tipo3 status, which is overwritten by the
+                            // Tipo4 error object or by a status entry in the Tipo4 list.
                             if (status.Stat.Equals("999"))
                             {
                                 item.IntegracaoComprovante = 3;
@@ -318,7 +322,7 @@ namespace DrateVio.Virtual.Services.EasyDoc
                         item.IntegracaoComprovantemsgErro = 
                             string.Format("Ocorreu um erro no processo de importação da EasyDoc. Erro: {0} CNPJ Emissor: {1}, Nr. NF: {2}, Serie: {3}", 
                                                                           ex.Message, 
-                                                                          item.ChaveAcesso.Substring(6, 14), 
+                                                                          item.ChaveAcesso != null && item.ChaveAcesso.Length >= 20 ? item.ChaveAcesso.Substring(6, 14) : item.ChaveAcesso, 
                                                                           item.NumeroNotaFiscal, item.SerieNotaFiscal);
                         bll.Update(item);
                         LogProvider.LogAtual.AddMensagem(item.IntegracaoComprovantemsgErro, TipoMensagemLog.None);
