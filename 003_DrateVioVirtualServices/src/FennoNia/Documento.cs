@@ -430,6 +430,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                                                        documento.serie.Value, documento.numeroInicial);
                             Conexao.WriteLineLog(mensagem, TipoMensagemLog.Alerta);
                             bllFilaImpressao_Documento.GravaLogImpressao(pDocumento, mensagem);
+                            throw new Exception(mensagem);
                         }
 
                     }
@@ -518,6 +519,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                             relatorio.numeroSeparacao = documento.numeroSeparacao;
                             relatorio.idFilaImpressao = documento.idFilaImpressao;
                             relatorio.chaveAcesso = documento.chaveAcesso;
+                            relatorio.dtEmissao = documento.dtEmissao.GetValueOrDefault();
 
                             relatorio.nomeArquivoGerado = retorno.NomeArquivoGerado;
                             relatorio.arquivoGerado = retorno.ArquivoGerado;
@@ -735,6 +737,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                                                        documento.serie.Value, documento.numeroInicial);
                             Conexao.WriteLineLog(mensagem, TipoMensagemLog.Alerta);
                             bllFilaImpressao_Documento.GravaLogImpressao(pDocumento, mensagem);
+                            throw new Exception(mensagem);
                         }
 
                     }
@@ -826,6 +829,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                                 relatorio.numeroSeparacao = documento.numeroSeparacao;
                                 relatorio.idFilaImpressao = documento.idFilaImpressao;
                                 relatorio.chaveAcesso = documento.chaveAcesso;
+                                relatorio.dtEmissao = documento.dtEmissao.GetValueOrDefault();
 
                                 relatorio.nomeArquivoGerado = retorno.NomeArquivoGerado;
                                 relatorio.arquivoGerado = retorno.ArquivoGerado;
@@ -990,7 +994,7 @@ namespace DrateVio.Virtual.Services.FennoNia
                 foreach(var prm in Util.StringExtensions.GetSubStrings(textoAlteracao, "{? PARAM ", "}"))
                 {
                     completars = prm;
-                    textoAlteracao = textoAlteracao.Replace("{? PARAM " + prm + "}", param[prm].ToString());
+                    textoAlteracao = textoAlteracao.Replace("{? PARAM " + prm + "}", param[prm].ToString().Replace("'", "''"));
                 }
             }
             catch (Exception )
@@ -1338,7 +1342,7 @@ namespace DrateVio.Virtual.Services.FennoNia
         }
         private string ExtractAndRemove(ref string pConnString, params string[] pNomeParam)
         {
-            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex($@"({string.Join("|", pNomeParam)})=(?<valor>[0-9a-zA-Z_./]*);?", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex($@"({string.Join("|", pNomeParam)})=(?<valor>[^;]*);?", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
             var matches = rgx.Match(pConnString);
             string ret = matches.Groups["valor"].Value;
