@@ -484,6 +484,11 @@ namespace DrateVio.Virtual.Services.FennoNia
             returno.numeroSeparacao = filaImpressao_Documento.NumeroSeparacao ?? 0;
             returno.usuario = filaImpressao_Documento.Usuario;
             returno.emissaoEletronica = filaImpressao_Documento.EmissaoEletronica;
+            returno.idFilaImpresao = filaImpressao_Documento.idFilaImpressao;
+            returno.idFilaImpresaoDocumento = filaImpressao_Documento.id;
+            returno.idFilaImpressao = filaImpressao_Documento.idFilaImpressao;
+            returno.dtEmissao = filaImpressao_Documento.DtEmissao;
+            returno.chaveAcesso = filaImpressao_Documento.ChaveAcesso;
 
             return returno;
         }
