@@ -271,6 +271,8 @@ namespace DrateVio.Virtual.Services.FennoNia
 
                         if (item.ID.HasValue)
                             bllFilaImpressaoDocumento.GravaLogImpressao(item.ID.Value, 0, item.Mensagem);
+
+                        lRetorno.Add(new Retorno { erro = true, mensagem = msg, idproximoregistrofila = idproximoregistrofila, existeProximo = (idproximoregistrofila > 0), tempopadraoprocessamento = (item.TempoPadraoProcessamento.HasValue ? item.TempoPadraoProcessamento.Value : 60) });
                     }
                 }
 
