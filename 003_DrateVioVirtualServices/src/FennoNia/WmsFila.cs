@@ -90,14 +90,17 @@ namespace DrateVio.Virtual.Services.FennoNia
             if (string.IsNullOrEmpty(returnValue.nomeformulario))
             {
                 var tParam = new BLL.WMS_ConfiguracaoEtiqueta();
-                // FirstOrDefault gives null when the unit has no label setup, and the next line
-                // then throws NullReferenceException.
+                // FirstOrDefault gives null when the unit has no label setup, and then no
+                // values are taken from it.
                 var lConfig = tParam.configuracaoUnidade(pConexao, pGrupo, pEmpresa, pFilial, pUnidade).FirstOrDefault();
                 // Printer and form here replace the client values, and orientation is forced to 1
                 // as in the client branch.
-                returnValue.impressora = lConfig.NomeImpressoraEtiquetaSeparacaoVolume;
-                returnValue.nomeformulario = lConfig.NomeFormularioEtiquetaSeparacaoVolume;
-                returnValue.orientacaoPapel = 1;
+                if (lConfig != null)
+                {
+                    returnValue.impressora = lConfig.NomeImpressoraEtiquetaSeparacaoVolume;
+                    returnValue.nomeformulario = lConfig.NomeFormularioEtiquetaSeparacaoVolume;
+                    returnValue.orientacaoPapel = 1;
+                }
             }
 
             return returnValue;
