@@ -221,5 +221,21 @@ namespace DrateVio.Tests
             Assert.Equal("Processo Abortado! Registro encontra-se em situação diferente de pendente.", Enviar(972001));
             Assert.Equal("Processo Abortado! Não foi encontrada configuração de integração para o grupo 9720 e empresa 1.", Enviar(972002));
         }
+
+        [Fact]
+        public void ConfirmarUtilizacaoCarga_SoUmOKConfirmaACarga()
+        {
+            Programa.Sql("delete from manutencao.integracaofusion_carga where id = 972050; " +
+                         "insert into manutencao.integracaofusion_carga (id, grupo, empresa, situacao, codigoexternocarga, tipocargafusion) values (972050, 9720, 1, 1, '77', 'T10_ROMANEIO_ROTEIRIZADO')");
+            var lConexao = new DrateVio.Virtual.OpenAccess.PelvivioConnection("Npgsql", Programa.ConnectionString);
+            var lFusion = new DrateVio.Virtual.Services.Fusion.Fusion(lConexao);
+            string Situacao() => Convert.ToString(new DrateVio.Virtual.BLL.Manutencao.Integracaofusion_Carga(lConexao).Select(972050L).SituacaoConfirmacaoFusion);
+            // "TOKEN" holds the letters OK, but a refused token does not confirm the load.
+            Assert.True(lFusion.ProcessarRetornoConfirmarUtilizacaoCarga(9720, 1, 972050, "Token inválido", null).erro);
+            Assert.Equal("0", Situacao());
+            Assert.False(lFusion.ProcessarRetornoConfirmarUtilizacaoCarga(9720, 1, 972050, "OK", null).erro);
+            Assert.Equal("2", Situacao());
+            Programa.Sql("delete from manutencao.integracaofusion_carga where id = 972050");
+        }
     }
 }

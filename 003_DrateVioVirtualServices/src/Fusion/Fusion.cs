@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DrateVio.Virtual.OpenAccess;
 using System.Web.Script.Serialization;
 using DrateVio.Virtual.Types;
@@ -351,9 +352,9 @@ namespace DrateVio.Virtual.Services.Fusion
                 return cRetorno;
             }
 
-            // Any reply that contains "OK", in any letter case and anywhere in the text, counts as
-            // accepted. Every other reply is returned as the error message.
-            if (!pRetSaveEntregaServico.ToUpper().Contains("OK"))
+            // Any reply that contains "OK" as a whole word, in any letter case and anywhere in the
+            // text, counts as accepted. Every other reply is returned as the error message.
+            if (!Regex.IsMatch(pRetSaveEntregaServico, @"\bOK\b", RegexOptions.IgnoreCase))
             {
                 cRetorno.erro = true;
                 cRetorno.mensagem = pRetSaveEntregaServico;
