@@ -111,20 +111,30 @@ namespace DrateVio.Tests
         public void Gnre_ProcessarLote_RecusaLoteImpressoConhecimentoSemIcmsEUfSemParametro()
         {
             const string lLimpa = "delete from chaveacessows where grupo = 9108; delete from documentoeletronicolote where grupo = 9108; " +
-                                  "delete from documentoeletronicolote_documento where grupo = 9108; delete from conhecimento where grupo = 9108";
+                                  "delete from documentoeletronicolote_documento where grupo = 9108; delete from conhecimento where grupo = 9108; " +
+                                  "delete from ixlanor.gnre_parametrizacao where id = 9108; delete from ixlanor.gnre_parametrizacao_grupo_empresa where grupo = 9108; " +
+                                  "delete from ixlanor.gnre_transmissao where grupo = 9108; delete from empresa_configuracao where grupo = 9108";
             Programa.Sql(lLimpa);
             Programa.Sql("insert into chaveacessows (grupo, empresa, chave) values (9108, 1, 'chave-9108-1')");
             Programa.Sql("insert into documentoeletronicolote (grupo, empresa, uf, tipodocumento, numerolote, situacao) values " +
-                         "(9108, 1, 'MT', 35, 1, 6), (9108, 1, 'MT', 35, 2, 1), (9108, 1, 'MT', 35, 3, 1)");
+                         "(9108, 1, 'MT', 35, 1, 6), (9108, 1, 'MT', 35, 2, 1), (9108, 1, 'MT', 35, 3, 1), (9108, 1, 'MT', 35, 4, 1)");
             Programa.Sql("insert into documentoeletronicolote_documento (grupo, empresa, uf, tipodocumento, numerolote, sequencia, filialdocumento, unidadedocumento, " +
-                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9108, 1, 'MT', 35, 2, 1, 1, 1, 0, 1, 21), (9108, 1, 'MT', 35, 3, 1, 1, 1, 0, 1, 22)");
+                         "diferenciadornumerodocumento, seriedocumento, numerosequenciadocumento) values (9108, 1, 'MT', 35, 2, 1, 1, 1, 0, 1, 21), (9108, 1, 'MT', 35, 3, 1, 1, 1, 0, 1, 22), (9108, 1, 'MT', 35, 4, 1, 1, 1, 0, 1, 23)");
             Programa.Sql("insert into conhecimento (grupo, empresa, filial, unidade, diferenciadornumero, serie, numero, tipodocumento, ufcoleta, paiscoleta, valoricmsoutrauf) values " +
-                         "(9108, 1, 1, 1, 0, 1, 21, 6, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 6, 'ZZ', 'BRA', 12.5)");
+                         "(9108, 1, 1, 1, 0, 1, 21, 6, 'MT', 'BRA', 0), (9108, 1, 1, 1, 0, 1, 22, 6, 'ZZ', 'BRA', 12.5), (9108, 1, 1, 1, 0, 1, 23, 6, 'RJ', 'BRA', 12.5)");
+            Programa.Sql("insert into ixlanor.gnre_parametrizacao (id, uf, pais, cnpjcpfcodigocredor, versao_gnre) values (9108, 'RJ', 'BRA', '42498600000171', 1); " +
+                         "insert into ixlanor.gnre_parametrizacao_grupo_empresa (idparametrizacao, grupo, empresa, filial, unidade, codigohistorico, reduzido) values (9108, 9108, 1, 1, 1, 1, 1); " +
+                         "insert into empresa_configuracao (grupo, empresa) values (9108, 1); " +
+                         "insert into ixlanor.gnre_transmissao (id, grupo, empresa, uf, tipodocumento, numerolote, situacao, idsessao) values (9108, 9108, 1, 'MT', 35, 4, 3, 'S1')");
             try
             {
                 Assert.Equal("O lote 1 não pode ser transmitido pois sua situação é \"Impresso\"", ProcessarLoteGNRE(1));
                 Assert.Equal("O conhecimento 21 não possui Valor de ICMS de Outra UF a ser recolhido.", ProcessarLoteGNRE(2));
                 Assert.Equal("Não há parâmetro de emissão de GNRE para o estado ZZ.", ProcessarLoteGNRE(3));
+                // a batch whose guide was already processed is reported, not sent again
+                XDocument lProcessado = programa.Get("Gnre.asmx/ProcessarLoteGNRE?pChaveAcessoWS=chave-9108-1&pGrupo=9108&pEmpresa=1&pUF=MT&pNumeroLote=4");
+                Assert.Equal(new[] { "true", "A GNRE do lote 4 já foi processada (situação 3)." }, new[] { (string)lProcessado.Descendants(ns + "sucesso").Single(), (string)lProcessado.Descendants(ns + "mensagem").Single() });
+                Assert.Equal("1", Valor("select count(*)::text from ixlanor.gnre_transmissao where grupo = 9108"));
                 // the limit of tries that a sent batch reads (GnrePE) ships with the schema
                 Assert.Equal("2", Valor("select valorparametro from manutencao.gerenciamentoservico_parametro where codigoservico = 14 and nomeparametro = 'TentativasGNRE'"));
             }

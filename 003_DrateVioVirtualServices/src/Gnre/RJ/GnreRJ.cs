@@ -61,10 +61,12 @@ namespace DrateVio.Virtual.Services.Gnre.RJ
                 }
 
                 // Situation 1 is set when the send is registered and again when the query gets
-                // code 13 or 15. Those batches are queried, not sent again. Any other situation,
-                // or no row at all, leads to a new send.
+                // code 13 or 15. Those batches are queried, not sent again. A row in any other
+                // situation is reported without a new send. Only a batch with no row is sent.
                 if (gnre_Transmissao != null && (gnre_Transmissao.Situacao == 5 || gnre_Transmissao.Situacao == 1))
                     ret = ConsultarDados(documentoEletronicoLote, documentoEletronicoLote_Documento, conhecimento, gnre_Transmissao, gnre_Parametrizacao, gnre_Parametrizacao_Grupo_Empresa);
+                else if (gnre_Transmissao != null)
+                    ret = new RetornoWSDrateVio() { sucesso = gnre_Transmissao.Situacao == 3, mensagem = String.Format("A GNRE do lote {0} já foi processada (situação {1}).", documentoEletronicoLote.NumeroLote, gnre_Transmissao.Situacao) };
                 else
                 {
                     ret = EnviarDados(documentoEletronicoLote, documentoEletronicoLote_Documento, conhecimento, gnre_Parametrizacao, gnre_Parametrizacao_Grupo_Empresa);
