@@ -42,7 +42,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio.Conexao
                 if (!httpResponse.IsSuccessStatusCode)
                 {
                     retornoWS.erro = true;
-                    retornoWS.mensagem = string.Format(
+                    retornoWS.mensagem = (
                         String.Format("Não foi possível consumir o Web Service Move Mais. Método: {0}, status code: {1}, ReasonPhrase: {2}, RequestMessage: {3}.",
                             pMetodoWS,
                             httpResponse.StatusCode,
