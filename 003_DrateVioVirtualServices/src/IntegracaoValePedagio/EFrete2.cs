@@ -161,8 +161,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
         {
             TypesPEF.RetornoWSAdministradora retornoWSAdm = new TypesPEF.RetornoWSAdministradora(EnumPEF.Adiministradora.EFrete);
             TypesPEF.MensagemRetorno mensagem = new TypesPEF.MensagemRetorno();
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = EnumPEF.TipoMensagemRetorno.Sucesso;
@@ -235,10 +235,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // The route code and cost from the query overwrite the values loaded from the
                 // database, so the issue request uses the provider's current route and price.
                 ValePedagioSelect.CodigoExternoTrajeto = ConsultaPracaPedagio.RotaID;
-                // PedagioValor was formatted with pt-BR culture. Convert.ToDecimal uses the
-                // current culture, so for example "123,45" reads back as 123.45 only when the
-                // thread culture uses a comma decimal.
-                ValePedagioSelect.ValorCartao = Convert.ToDecimal(ConsultaPracaPedagio.ValorPedagio);
+                // PedagioValor was formatted with pt-BR culture, so it is read back with the same
+                // culture, and for example "123,45" reads back as 123.45.
+                ValePedagioSelect.ValorCartao = Convert.ToDecimal(ConsultaPracaPedagio.ValorPedagio, new System.Globalization.CultureInfo("pt-BR"));
                 // NumeroProtocolo here holds the serialized ConsultarPedagios response XML.
                 // GerarXMLAdicionarValePedagioPracasPedagio parses it back into plaza codes, so an
                 // empty value sends the voucher with no plazas.
@@ -278,7 +277,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 Int32 IdSituacao = 4; // Id da tabela (ValePedagioSituacao) que é destinada ao sistema externo.
                 TypesIntegracaoValePedagio.RetornoValePedagioProcessarTransmitir retornoProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
                     TypesIntegracaoValePedagio.Enums.TipoProcessamento.Adicionar,
-                    retornoWS.IdViagemAdministradora, BLL.Generico.DataHoraServidor(conexao), retornoWS.NumeroProtocolo, IdSituacao, null, Convert.ToDecimal(retornoWS.PedagioValor), null, null);
+                    retornoWS.IdViagemAdministradora, BLL.Generico.DataHoraServidor(conexao), retornoWS.NumeroProtocolo, IdSituacao, null, Convert.ToDecimal(retornoWS.PedagioValor, new System.Globalization.CultureInfo("pt-BR")), null, null);
 
                 // At this point the provider has already issued the voucher. A failure here leaves
                 // a voucher at the provider that has no local ID saved, and the pre-check above
@@ -668,7 +667,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     retornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Sucesso;
                     // Salva a roteirizacao consultada.
                     TypesIntegracaoValePedagio.RetornoValePedagioProcessarTransmitir retornoProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
-                        TypesIntegracaoValePedagio.Enums.TipoProcessamento.ConsultarPedagios, null, BLL.Generico.DataHoraServidor(conexao), null, null, null, Convert.ToDecimal(retornoWS.PedagioValor), null, retornoWS.IdRoteirizacaoAdministradora);
+                        TypesIntegracaoValePedagio.Enums.TipoProcessamento.ConsultarPedagios, null, BLL.Generico.DataHoraServidor(conexao), null, null, null, Convert.ToDecimal(retornoWS.PedagioValor, new System.Globalization.CultureInfo("pt-BR")), null, retornoWS.IdRoteirizacaoAdministradora);
 
                     if (retornoProcessarTransmitir.erro)
                     {
