@@ -148,8 +148,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             var retornoProcessamento = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             var mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 mensagemRetorno.Tipo = TipoMensagemRetorno.Informacao;
@@ -225,7 +225,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // The issue request uses the route and total that were just quoted, not values
                 // stored earlier on the record.
                 valePedagioSelect.CodigoExternoTrajeto = retorno.RotaID;
-                valePedagioSelect.ValorCartao = Convert.ToDecimal(retorno.ValorPedagio);
+                valePedagioSelect.ValorCartao = Convert.ToDecimal(retorno.ValorPedagio, new CultureInfo("pt-BR"));
 
                 // This is the serialized quote response XML, not a protocol number (see
                 // ConsultarPedagios).
@@ -274,7 +274,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                                                            BLL.Generico.DataHoraServidor(conexao),
                                                            retornoWSAdministradora.NumeroProtocolo,
                                                            codigoSituacaoInterno,
-                                                           null, Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null,null);
+                                                           null, Convert.ToDecimal(retornoWSAdministradora.PedagioValor, new CultureInfo("pt-BR")), null,null);
 
                 // The provider has already issued the voucher at this point. A failure here leaves
                 // the local record without the provider id.
@@ -661,7 +661,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                                                                                                                          BLL.Generico.DataHoraServidor(conexao),                                                                                                                         
                                                                                                                          null,
                                                                                                                          null, null,
-                                                                                                                         Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null, retornoWSAdministradora.IdRoteirizacaoAdministradora);
+                                                                                                                         Convert.ToDecimal(retornoWSAdministradora.PedagioValor, new CultureInfo("pt-BR")), null, retornoWSAdministradora.IdRoteirizacaoAdministradora);
 
                     if (valePedagioRetorno.erro)
                     {
