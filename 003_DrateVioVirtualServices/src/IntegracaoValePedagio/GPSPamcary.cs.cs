@@ -103,7 +103,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                         // Only the first tag returned is used, and only when its number is not
                         // empty.
-                        if (tagReturn.Tag != null && !string.IsNullOrEmpty(tagReturn.Tag.FirstOrDefault().TagNumero))
+                        if (tagReturn.Tag != null && tagReturn.Tag.FirstOrDefault() != null && !string.IsNullOrEmpty(tagReturn.Tag.FirstOrDefault().TagNumero))
                         {
                             cardNumber = tagReturn.Tag.FirstOrDefault().TagNumero;
                         }
