@@ -128,7 +128,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -236,7 +235,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -510,7 +508,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -615,7 +612,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -721,7 +717,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -826,7 +821,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -936,7 +930,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -1084,10 +1077,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 {
                     retornoWSDrateVio.SituacaoEnvio = Types.IntegracaoValePedagio.Enums.SituacaoEnvio.Ok;
 
-                    // Convert.ToDecimal on a string parses with the thread's current culture, and
-                    // a null PedagioValor yields 0. The pt-BR text produced in the processor must
-                    // therefore parse under that culture.
-                    var retSucessoGravarValePedagio = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, Types.IntegracaoValePedagio.Enums.TipoProcessamento.Roteirizacao, null, DrateVio.Virtual.BLL.Generico.DataHoraServidor(this.conexao), null, null, null, Convert.ToDecimal(retornoNormalizado.PedagioValor), null, null); // Sucesso
+                    // Convert.ToDecimal parses with the same pt-BR culture used by the processor,
+                    // and a null PedagioValor yields 0.
+                    var retSucessoGravarValePedagio = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, Types.IntegracaoValePedagio.Enums.TipoProcessamento.Roteirizacao, null, DrateVio.Virtual.BLL.Generico.DataHoraServidor(this.conexao), null, null, null, Convert.ToDecimal(retornoNormalizado.PedagioValor, new CultureInfo("pt-BR")), null, null); // Sucesso
                     if (retSucessoGravarValePedagio.erro)
                     {
                         var MensagemGravarValePedagio = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retSucessoGravarValePedagio.mensagem);
@@ -1711,7 +1703,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 // A null PedagioValor, as when no receipt data came back, is stored as 0 by
                 // Convert.ToDecimal.
-                var retornoGravarValePedagio = BLL.ValePedagio.ValePedagioProcessarTransmitir(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, Types.IntegracaoValePedagio.Enums.TipoProcessamento.Emissao, retornoNormalizado.IdViagemAdministradora, DrateVio.Virtual.BLL.Generico.DataHoraServidor(this.conexao), retornoNormalizado.NumeroProtocolo, (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Emitido, null, Convert.ToDecimal(retornoNormalizado.PedagioValor), null, null);
+                var retornoGravarValePedagio = BLL.ValePedagio.ValePedagioProcessarTransmitir(this.conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia, Types.IntegracaoValePedagio.Enums.TipoProcessamento.Emissao, retornoNormalizado.IdViagemAdministradora, DrateVio.Virtual.BLL.Generico.DataHoraServidor(this.conexao), retornoNormalizado.NumeroProtocolo, (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Emitido, null, Convert.ToDecimal(retornoNormalizado.PedagioValor, new CultureInfo("pt-BR")), null, null);
                 if (retornoGravarValePedagio.erro)
                 {
                     var MensagemGravarValePedagio = string.Format("Processo Abortado! Ocorreu um erro ao atualizar os dados do vale pedágio, mensagem: {0}.", retornoGravarValePedagio.mensagem);
@@ -1787,11 +1779,11 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         // Only the first route in the list is used for the protocol number and
                         // value. Any further segments are ignored.
                         var primeiroTraecho = retornoJson.resultado.dadosReciboPedagio.rotas.FirstOrDefault();
-                        if (primeiroTraecho.numeroViagemSemParar != null)
+                        if (primeiroTraecho != null && primeiroTraecho.numeroViagemSemParar != null)
                         {
                             retornoWSAdministradora.NumeroProtocolo = primeiroTraecho.numeroViagemSemParar.Value.ToString();
                         }
-                        if (primeiroTraecho.valorTotalPedagioRota != null)
+                        if (primeiroTraecho != null && primeiroTraecho.valorTotalPedagioRota != null)
                         {
                             retornoWSAdministradora.PedagioValor = primeiroTraecho.valorTotalPedagioRota.Value.ToString(new CultureInfo("pt-BR"));
                         }
@@ -2084,7 +2076,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -2186,7 +2177,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -2364,7 +2354,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.conexao.WriteLineLog(e.Message, TipoMensagemLog.Alerta);
                 this.conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Alerta);
             }
