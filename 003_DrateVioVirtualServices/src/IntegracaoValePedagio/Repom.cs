@@ -338,7 +338,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 // The stack trace is logged separately from the message shown to the caller.
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
