@@ -543,7 +543,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     retornoWS.NumeroProtocolo,
                     (int)Types.IntegracaoValePedagio.Enums.SituacaoInterno.Emitido,
                     null,
-                    Convert.ToDecimal(retornoWS.PedagioValor),
+                    Convert.ToDecimal(retornoWS.PedagioValor, new CultureInfo("pt-BR")),
                     null,
                     null
                 );
@@ -869,7 +869,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 valePedagio.MeioPagamentoValePedagio = 3;
                 valePedagio.MeioPagamentoValePedagioSpecified = true;
             }
-            else if (pValePedagioSelect.FormaPagamento == 1)
+            else if (pValePedagioSelect.FormaPagamento == 2)
             {
                 valePedagio.MeioPagamentoValePedagio = 4;
                 valePedagio.MeioPagamentoValePedagioSpecified = true;
@@ -932,8 +932,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 retornoWS.IdViagemAdministradora = retornoWS.IdViagemAdministradora;
                 // The value is formatted in pt-BR, for example 12.5 becomes "12,5".
-                // Convert.ToDecimal in the caller parses it with the current culture, so both must
-                // agree.
+                // The caller parses it with the same culture.
                 retornoWS.PedagioValor = pRetorno.ValorPedagio.ToString(new CultureInfo("pt-BR"));
                 
                 if (pRetorno.ListaPedidosValePedagio != null && pRetorno.ListaPedidosValePedagio.Count() > 0)
@@ -1017,7 +1016,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
@@ -1189,7 +1187,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         null,
                         null,
                         null,
-                        Convert.ToDecimal(retornoWS.PedagioValor),
+                        Convert.ToDecimal(retornoWS.PedagioValor, new CultureInfo("pt-BR")),
                         null,
                         retornoWS.IdRoteirizacaoAdministradora
                     );
@@ -1220,7 +1218,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
@@ -1491,7 +1488,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
@@ -1704,7 +1700,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
@@ -1981,7 +1976,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
@@ -2232,7 +2226,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Informacao);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Informacao);
