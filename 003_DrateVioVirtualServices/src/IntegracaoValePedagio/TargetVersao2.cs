@@ -102,7 +102,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -314,7 +313,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -702,7 +700,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -918,7 +915,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                         //Processar e transmitir Vale Pedágio por padrão
                         var retornoWSDrateVioProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
                                                                                                     Types.IntegracaoValePedagio.Enums.TipoProcessamento.ObterCustoRota, null, BLL.Generico.DataHoraServidor(conexao), null, null,
-                                                                                                    null, Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null, retornoWSAdministradora.IdRoteirizacaoAdministradora);
+                                                                                                    null, Convert.ToDecimal(retornoWSAdministradora.PedagioValor, new CultureInfo("pt-BR")), null, retornoWSAdministradora.IdRoteirizacaoAdministradora);
 
                         // An error while updating the voucher is thrown and so ends in the Falha
                         // result.
@@ -948,7 +945,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -1308,7 +1304,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
                     var retornoWSDrateVioProcessarTransmitir = BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia,
                                                                                                 Types.IntegracaoValePedagio.Enums.TipoProcessamento.Comprar, retornoWSAdministradora.IdViagemAdministradora, BLL.Generico.DataHoraServidor(conexao), retornoWSAdministradora.NumeroProtocolo, formaPagamento, null,
-                                                                                                Convert.ToDecimal(retornoWSAdministradora.PedagioValor), null, null);
+                                                                                                Convert.ToDecimal(retornoWSAdministradora.PedagioValor, new CultureInfo("pt-BR")), null, null);
 
                     // A failure to update the voucher after a successful purchase is thrown, so
                     // the method returns Falha even though the provider's purchase went through.
