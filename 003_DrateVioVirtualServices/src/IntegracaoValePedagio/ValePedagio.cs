@@ -357,9 +357,8 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     case Adiministradora.SemParar:
                         using (var sempararSoap = new SemParar(conexao, pGrupo, pEmpresa))
                         {
-                            // The SemParar result is not assigned. On success the caller gets an
-                            // empty RetornoValePedagio.
-                            sempararSoap.CancelarViagem(pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia);
+                            // The SemParar result is returned to the caller as is.
+                            retorno = sempararSoap.CancelarViagem(pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorSequencia, pSequencia);
                         }
                         break;
 
