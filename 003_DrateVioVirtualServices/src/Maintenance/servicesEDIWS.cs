@@ -246,10 +246,8 @@ namespace DrateVio.Virtual.Services.Maintenance
                                                     {
                                                         xmlNodeCNPJCPF = xmlNode.SelectSingleNode("//*[local-name()='rem']/*[local-name()='CPF']");
                                                     }
-                                                    // If the party has neither CNPJ nor CPF, the node is
-                                                    // null and this throws, which ends the batch in the
-                                                    // catch.
-                                                    cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
+                                                    if (xmlNodeCNPJCPF != null)
+                                                        cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
                                                 }
                                                 else if (parametro.XMLDistribuicao_PastaPorCliente_CTe == Convert.ToInt32(Enums.enuXMLDistribuicao_PastaPorCliente_CTe.CNPJCPF_Destinatario))
                                                 {
@@ -258,7 +256,8 @@ namespace DrateVio.Virtual.Services.Maintenance
                                                     {
                                                         xmlNodeCNPJCPF = xmlNode.SelectSingleNode("//*[local-name()='dest']/*[local-name()='CPF']");
                                                     }
-                                                    cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
+                                                    if (xmlNodeCNPJCPF != null)
+                                                        cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
                                                 }
                                                 else
                                                 {
@@ -318,7 +317,8 @@ namespace DrateVio.Virtual.Services.Maintenance
                                                 {
                                                     xmlNodeCNPJCPF = xmlNode.SelectSingleNode("//*[local-name()='dest']/*[local-name()='CPF']");
                                                 }
-                                                cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
+                                                if (xmlNodeCNPJCPF != null)
+                                                    cpfCnpjCodigo = xmlNodeCNPJCPF.InnerXml.ToString();
                                             }
                                         }
 
