@@ -395,7 +395,19 @@ namespace DrateVio.Virtual.Services.NFSe
             }
 
             // Grava o Arquivo no Banco de Dados.
-            NotaFiscalServico_ArquivoNFSe.GravarArquivoEnvio(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorNumero, pSerie, pNumero, xml, (int)TipoArquivoNFSe.Cancelamento);
+            try
+            {
+                NotaFiscalServico_ArquivoNFSe.GravarArquivoEnvio(conexao, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorNumero, pSerie, pNumero, xml, (int)TipoArquivoNFSe.Cancelamento);
+            }
+            catch (System.Exception err)
+            {
+                // Rollback
+                conexao.RollbackTransaction();
+                // Sinaliza o Erro
+                retorno.SituacaoProcessamento = SituacaoProcessamento.Erro;
+                retorno.Mensagem = String.Format("Ocorreu um erro ao tentar gravar o arquivo de Cancelamento no banco de dados:\r\n{0}\t{1}", err.Message, err.InnerException);
+                return retorno;
+            }
 
             // Troca a Situação para Aguardando Cancelamento.
             try
