@@ -330,7 +330,7 @@ namespace DrateVio.Virtual.Services.NFSe
                     var fila = new BLL.Manutencao.FilaImportacaoXmlNFSemigrate();
                     filaImportacaoXMLNFSeMigrate = fila.Select(filaImportacaoXMLNFSeMigrate.id);
                     // With no next protocol the batch is complete and the entry goes to state 2.
-                    // Otherwise the next protocol replaces the current one and the state stays as
+                    // Otherwise the next protocol is stored as the continuation one and the state stays as
                     // it is, so the entry is polled again once the continuation time is reached.
                     if (string.IsNullOrEmpty(solicitacaoretorno.ProxProtocolo))
                     {
@@ -338,7 +338,7 @@ namespace DrateVio.Virtual.Services.NFSe
                     }
                     else
                     {
-                        filaImportacaoXMLNFSeMigrate.ProtocoloConsultaRetorno = solicitacaoretorno.ProxProtocolo;
+                        filaImportacaoXMLNFSeMigrate.ProtocoloConsultaRetornoContinua = solicitacaoretorno.ProxProtocolo;
                         filaImportacaoXMLNFSeMigrate.DTPrevisaoProtocoloContinuaLiberado = solicitacaoretorno.ProxConsultaProtocolo;
                     }
                     filaImportacaoXMLNFSeMigrate.MensagemRetorno = retorno.Mensagem;
