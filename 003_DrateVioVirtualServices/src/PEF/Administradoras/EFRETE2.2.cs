@@ -106,7 +106,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         throw new Exception("Fax do destinatário " + pef.Destinatario.Codigo +
                                             " está em um formato inválido.");
                     }
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
 
@@ -652,7 +652,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return notasFiscaisRetorno;
+                throw;
             }
 
             return notasFiscaisRetorno;
@@ -730,7 +730,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return notasFiscaisRetorno;
+                throw;
             }
 
             return notasFiscaisRetorno;
