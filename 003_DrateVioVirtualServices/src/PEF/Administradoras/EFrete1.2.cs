@@ -106,7 +106,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         throw new Exception("Fax do destinatário " + pef.Destinatario.Codigo + " está em um formato inválido.");
                     }
 
-                    telefones.Fixo = telefone;                                                           
+                    telefones.Fax = telefone;                                                           
                 }
             }
 
@@ -455,7 +455,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             List<NotaFiscal> result = null;
 
             // Any exception, including an unmapped TipoCalculo or a non-numeric NCM code, ends the
-            // loop and returns only the invoices built so far. It returns null if none were built.
+            // loop and is passed on to the caller. It returns null if there are no invoices.
             try
             {
                 foreach (Documento d in pef.Documentos)
@@ -514,7 +514,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return result;
+                throw;
             }
 
             return result;
@@ -577,7 +577,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return result;
+                throw;
             }
 
             return result;
