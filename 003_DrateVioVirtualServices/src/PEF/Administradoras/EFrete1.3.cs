@@ -78,9 +78,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                // Console.Read blocks until input arrives on standard input, so the error path
-                // waits here before anything is logged.
-                Console.Read();
+                // The error path writes to the console and then logs without waiting for input.
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -210,9 +208,9 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retornoWSAdministradora = new RetornoWSAdministradora(DrateVio.Virtual.Types.PEF.Enums.Adiministradora.EFrete);
 
             MensagemRetorno erro = new MensagemRetorno();
-            // Excecao is read on success too; if the response carries no exception object this
-            // throws and the caller reports an error even after a successful call.
-            erro.Descricao = retorno.Excecao.Mensagem;
+            // Excecao is read on success too; a response with no exception object leaves the
+            // description empty.
+            erro.Descricao = retorno.Excecao != null ? retorno.Excecao.Mensagem : null;
             if (retorno.Sucesso)
                 erro.Tipo = TipoMensagemRetorno.Sucesso;
             else
@@ -277,9 +275,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     SaveXml("AdicionarViagem", pPef.SequenciaPEF.ToString(), retorno.ArquivoEnvio, retorno.ArquivoRetorno);
                     retorno.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
-                    // Success is reported whatever efreteRetorno.Sucesso says; the provider's
-                    // message is still appended to MensagemCompleta.
-                    retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    // The situation follows efreteRetorno.Sucesso; the provider's message is
+                    // appended to MensagemCompleta in either case.
+                    if (efreteRetorno.Sucesso)
+                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
+                    else
+                        retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.ERRO;
                 }
             }
             catch (Exception ex)
@@ -290,7 +291,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
