@@ -16,7 +16,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoProcessado = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.ESocialFrete);
             Types.PEF.MensagemRetorno mensagem = new Types.PEF.MensagemRetorno();
 
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Sucesso;
@@ -141,9 +141,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoDratevio.MensagemCompleta);
-                // Console.Read blocks until console input arrives, so the method does not return
-                // before then.
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 // Escrevendo no log para depuração
@@ -196,7 +193,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoProcessado = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.ESocialFrete);
             Types.PEF.MensagemRetorno mensagem = new Types.PEF.MensagemRetorno();
 
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Sucesso;
@@ -314,7 +311,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoDratevio.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -486,7 +482,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         throw new Exception("Telefone do Proprietário está em um formato inválido.");
                     }
 
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
 
@@ -500,7 +496,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoProcessado = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.ESocialFrete);
             Types.PEF.MensagemRetorno mensagem = new Types.PEF.MensagemRetorno();
 
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Sucesso;
@@ -597,7 +593,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoDratevio.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 // Escrevendo no log para depuração
@@ -640,7 +635,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoProcessado = new Types.PEF.RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.ESocialFrete);
             Types.PEF.MensagemRetorno mensagem = new Types.PEF.MensagemRetorno();
 
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Sucesso;
