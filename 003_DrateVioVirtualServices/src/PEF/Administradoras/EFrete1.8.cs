@@ -104,7 +104,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 #region Grava via BLL
                 try
@@ -205,7 +204,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoWs = new Types.PEF.RetornoWSAdministradora(Adiministradora.EFrete);
             Types.PEF.MensagemRetorno msgRetorno = new Types.PEF.MensagemRetorno();
 
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            msgRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msgRetorno.Tipo = TipoMensagemRetorno.Sucesso;
@@ -284,7 +283,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -326,7 +324,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             Types.PEF.RetornoWSAdministradora retornoWs = new Types.PEF.RetornoWSAdministradora(Adiministradora.EFrete);
             Types.PEF.MensagemRetorno msgRetorno = new Types.PEF.MensagemRetorno();
 
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            msgRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msgRetorno.Tipo = TipoMensagemRetorno.Sucesso;
