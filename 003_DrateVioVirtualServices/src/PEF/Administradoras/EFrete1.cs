@@ -223,7 +223,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retOpericional.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(retOpericional.MensagemCompleta);
-                System.Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -423,15 +422,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// <summary>
         /// Wraps the reply for BLL.PEF.ContratoFrete. The provider's operation code is copied into both
         /// transport code fields, and the exception message is used as the only message even when
-        /// the call succeeded. The reply's Excecao must be non-null here, or reading its message
-        /// throws.
+        /// the call succeeded. A reply without Excecao leaves the description empty.
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoAdicionarOperacaoTransporte(AdicionarOperacaoTransporteRequest envio, AdicionarOperacaoTransporteResponse retorno)
         {
             RetornoWSAdministradora retOperacional = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno()
             {
-                Descricao = retorno.Excecao.Mensagem,
+                Descricao = retorno.Excecao != null ? retorno.Excecao.Mensagem : null,
             };
 
             if (retorno.Sucesso)
