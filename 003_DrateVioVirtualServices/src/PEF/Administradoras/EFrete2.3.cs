@@ -93,8 +93,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-				// Console.Read blocks until console input arrives before the error is logged.
-				Console.Read();
 
 				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
 				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
@@ -260,16 +258,18 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 		/// <summary>
 		/// Copies the single exception code and message from the response into one message, typed
-		/// by Sucesso; Excecao must be non-null here or a NullReferenceException reaches the
-		/// caller's catch.
+		/// by Sucesso; when Excecao is null the code and message are left unset.
 		/// </summary>
 		private RetornoWSAdministradora ProcessarRetornoAdicionarPagamento(AdicionarPagamentoRequest envio, AdicionarPagamentoResponse retorno)
 		{
 			RetornoWSAdministradora retornoAdm = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete);
 
 			MensagemRetorno mensagem = new MensagemRetorno();
-			mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-			mensagem.Descricao = retorno.Excecao.Mensagem;
+			if (retorno.Excecao != null)
+			{
+				mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
+				mensagem.Descricao = retorno.Excecao.Mensagem;
+			}
 
 			if (retorno.Sucesso)
 				mensagem.Tipo = Types.PEF.Enums.TipoMensagemRetorno.Sucesso;
@@ -359,7 +359,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-				Console.Read();
 
 				pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
 				pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
