@@ -230,8 +230,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
             // Code and description come from Excecao for both outcomes, so a success message
             // carries whatever text that object holds.
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso == true)
             {
@@ -357,8 +357,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                // Execution waits for console input here before logging and returning.
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -390,8 +388,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSAdministradora = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete2);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso == true)
             {
@@ -476,7 +474,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -513,8 +510,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSAdministradora = new RetornoWSAdministradora(Types.PEF.Enums.Adiministradora.EFrete2);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso == true)
             {
