@@ -30,12 +30,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         private RetornoWSAdministradora ProcessarRetornoGravarMotorista(GravarRequest envio, GravarResponse retorno)
         {
             // Every response is turned into exactly one message whose type follows
-            // retorno.Sucesso. Excecao is read unconditionally, so it must be present in the
-            // response.
+            // retorno.Sucesso.
             RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
-            mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mDrateVio.Descricao = retorno.Excecao.Mensagem;
+            mDrateVio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mDrateVio.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mDrateVio.Tipo = TipoMensagemRetorno.Sucesso;
             else
@@ -116,7 +115,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 _retorno.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(_retorno.MensagemCompleta);
-                System.Console.Read();
                 //
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -163,8 +161,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // XML with the certificate and URL observations.
             RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
-            mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mDrateVio.Descricao = retorno.Excecao.Mensagem;
+            mDrateVio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mDrateVio.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mDrateVio.Tipo = TipoMensagemRetorno.Sucesso;
             else
@@ -267,7 +265,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 _retorno.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(_retorno.MensagemCompleta);
-                System.Console.Read();
 
                #region EXCEÇÃO - Grava XML em Banco de Dados
                 try
@@ -462,7 +459,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (!ixlanor)
                             throw new Exception("Telefone do Proprietário está em um formato inválido.");
                     }
-                    tel.Fixo = telefone;
+                    tel.Fax = telefone;
                 }
             }
 
@@ -482,8 +479,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // XML with the certificate and URL observations.
             RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
-            mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mDrateVio.Descricao = retorno.Excecao.Mensagem;
+            mDrateVio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mDrateVio.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mDrateVio.Tipo = TipoMensagemRetorno.Sucesso;
             else
@@ -561,7 +558,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 _retorno.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(_retorno.MensagemCompleta);
-                System.Console.Read();
                 //
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -605,8 +601,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             // XML with the certificate and URL observations.
             RetornoWSAdministradora rDrateVio = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno mDrateVio = new MensagemRetorno();
-            mDrateVio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mDrateVio.Descricao = retorno.Excecao.Mensagem;
+            mDrateVio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mDrateVio.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mDrateVio.Tipo = TipoMensagemRetorno.Sucesso;
             else
