@@ -103,11 +103,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = e.Message;
 
-                // Console.Read blocks until input arrives on the console, so this path waits
-                // whenever it runs.
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(e.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -146,10 +143,12 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retVP = new RetornoWSAdministradora(Adiministradora.SemParar);
 
             MensagemRetorno msgRetorno = new MensagemRetorno();
-            // Excecao is read without a null check. If the response carries none, the resulting
-            // exception reaches the caller's catch, and nothing is saved.
-            msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            // Excecao is read only when the response carries one.
+            if (retorno.Excecao != null)
+            {
+                msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
+                msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            }
             if (retorno.Sucesso)
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Autorizado;
@@ -232,7 +231,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(e.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -275,8 +273,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retVP = new RetornoWSAdministradora(Adiministradora.SemParar);
 
             MensagemRetorno msgRetorno = new MensagemRetorno();
-            msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            if (retorno.Excecao != null)
+            {
+                msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
+                msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            }
             if (retorno.Sucesso)
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Autorizado;
@@ -361,7 +362,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(e.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -398,8 +398,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retVP = new RetornoWSAdministradora(Adiministradora.SemParar);
 
             MensagemRetorno msgRetorno = new MensagemRetorno();
-            msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            if (retorno.Excecao != null)
+            {
+                msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
+                msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            }
             if (retorno.Sucesso)
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Autorizado;
@@ -466,7 +469,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(e.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -490,8 +492,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retVP = new RetornoWSAdministradora(Adiministradora.SemParar);
 
             MensagemRetorno msgRetorno = new MensagemRetorno();
-            msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            if (retorno.Excecao != null)
+            {
+                msgRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
+                msgRetorno.Descricao = retorno.Excecao.Mensagem;
+            }
             if (retorno.Sucesso)
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Autorizado;
