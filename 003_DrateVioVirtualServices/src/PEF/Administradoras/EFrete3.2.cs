@@ -143,7 +143,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         throw new Exception("Fax do remetente " + pef.Remetente.Codigo + " está em um formato inválido.");
                     }
                     //
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
 
@@ -296,7 +296,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         throw new Exception("Fax do destinatário " + pef.Destinatario.Codigo + " está em um formato inválido.");
                     }
                     //
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
 
