@@ -25,8 +25,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         /// Maps every fiscal note of every document into the service's NotaFiscal type. The result
         /// stays null when there are no notes. Any exception, including the NotImplementedException
         /// for an unknown calculation type or a FormatException from the cargo code, ends the loop
-        /// and returns only the notes mapped so far, so a caller can get a partial list with no
-        /// sign of the failure.
+        /// and is passed on to the caller.
         /// </summary>
         private List<NotaFiscal> NotasFiscais(DrateVio.Virtual.Types.PEF.PEF pef)
         {
@@ -48,8 +47,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         if (!string.IsNullOrEmpty(notafiscal.CodigoOmaNaturezaMercadoria))
                         {
                             // Convert.ToInt32 throws on non-numeric text and on values beyond int
-                            // range. That throw is caught by the outer handler, which cuts the
-                            // list short at this note.
+                            // range. That throw is passed on to the caller by the outer handler.
                             nf.CodigoNCMNaturezaCarga = Convert.ToInt32(notafiscal.CodigoOmaNaturezaMercadoria);
                         }
                         // Only codes 1 and 2 have a unit. Every other value becomes Indefinido
@@ -66,9 +64,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                                 nf.UnidadeDeMedidaDaMercadoria = UnidadeDeMedidaDaMercadoria.Indefinido;
                                 break;
                         }
-                        // Unlike the unit, an unknown calculation type throws. Because of the
-                        // catch below, the effect is that this note and all later ones are
-                        // silently left out.
+                        // Unlike the unit, an unknown calculation type throws. The catch below
+                        // passes it on to the caller.
                         switch (notafiscal.TipoCalculo)
                         {
                             case 1:
@@ -97,14 +94,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return nnf;
+                throw;
             }
             return nnf;
         }
 
         /// <summary>
         /// Builds one NotaFiscal per transport document, not per note, from the document's own
-        /// totals. It has the same lazy-null and partial-result-on-exception behaviour as
+        /// totals. It has the same lazy-null and exception-propagating behaviour as
         /// NotasFiscais.
         /// </summary>
         private List<NotaFiscal> DocumentosCarga(DrateVio.Virtual.Types.PEF.PEF pef)
@@ -165,7 +162,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             catch (Exception)
             {
-                return nnf;
+                throw;
             }
             return nnf;
         }
@@ -274,9 +271,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                     AdicionarPagamentoResponse retorno = pefAdicionarPagamento.AdicionarPagamento(enviar);
                     RetornoWSDrateVio.Sucesso = retorno.Sucesso;
-                    // Reads retorno.Excecao unconditionally, so a response without Excecao throws
-                    // here. That lands in the outer catch and reports an error even if the service
-                    // accepted the payment.
                     RetornoWSAdministradora retornoWS = ProcessarRetornoAdicionarPagamento(enviar, retorno);
 
                     // The files are saved before they are written to the database, and a failure
@@ -322,9 +316,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 RetornoWSDrateVio.Sucesso = false;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(RetornoWSDrateVio.MensagemCompleta);
-                // Console.Read blocks until input arrives on the console. When no console is
-                // attached, it returns -1 immediately.
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.log);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.log);
             }
@@ -497,8 +488,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora ret = new RetornoWSAdministradora(Adiministradora.EFrete3);
             MensagemRetorno m = new MensagemRetorno();
 
-            m.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            m.Descricao = retorno.Excecao.Mensagem;
+            m.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            m.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
             {
@@ -600,7 +591,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 RetornoWSDrateVio.Sucesso = false;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(RetornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.log);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.log);
             }
