@@ -386,8 +386,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             //popula Mensagens
             MensagemRetorno mensagem = new MensagemRetorno();
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso == true)
                 mensagem.Tipo = TipoMensagemRetorno.Informacao;
             else
@@ -492,7 +492,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     _retornoWSDrateVio.MensagemCompleta = e.Message;
                     System.Console.WriteLine("Situacao Dratevio:");
                     System.Console.WriteLine(_retornoWSDrateVio.MensagemCompleta);
-                    System.Console.Read();
 
                     // The message and the stack trace are logged as two separate error entries.
                     pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
