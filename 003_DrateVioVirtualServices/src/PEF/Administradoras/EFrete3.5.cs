@@ -26,10 +26,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            // This reads Excecao unconditionally, so the response is expected always to carry that
-            // object, even when Sucesso is true.
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -107,7 +105,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     // exception message, which may be empty on success.
                     retornoWSContratoFrete.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
-                    retornoWSDrateVio.CodigoSituacaoDrateVio = (int)Enums.SituacaoContratoFrete.Cancelada;
 
                 }
             }
@@ -121,7 +118,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 // The stack trace is logged separately from the message, as its own error line.
                 this.pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
@@ -156,8 +152,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -234,7 +230,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -274,8 +269,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -363,7 +358,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -398,8 +392,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornoWSContratoFrete = new RetornoWSAdministradora(Enums.Adiministradora.EFrete3);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -484,7 +478,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
