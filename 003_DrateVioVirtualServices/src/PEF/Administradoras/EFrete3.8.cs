@@ -107,9 +107,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                // Console.Read blocks until input arrives; in a process without an attached
-                // console it returns at once, but under a console host it waits for the user.
-                Console.Read();
 
                 // Recording the error is best-effort; a failure while recording it is ignored so
                 // the original exception is still logged below.
@@ -200,10 +197,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 throw new Exception("Não foi possível determinar o código do IBGE do município do proprietário.");
             }
 
-            // When ixlanor is true and the city has no IBGE code, .Value on the empty nullable
-            // throws InvalidOperationException, so the relaxed mode still fails here; the caller
-            // reports it as an error.
-            endereco.CodigoMunicipio = municipio.CodigoIBGE.Value;
+            // When ixlanor is true and the city has no IBGE code, the code is sent as 0.
+            endereco.CodigoMunicipio = municipio.CodigoIBGE.GetValueOrDefault();
 
             if (!string.IsNullOrEmpty(cad.Complemento))
             {
@@ -306,10 +301,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                         }
                     }
 
-                    // The fax number is stored in Fixo, so when both a landline and a fax are
-                    // filled in the fax replaces the landline; only one Fixo value ever reaches
-                    // the request.
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
 
@@ -321,10 +313,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             var retornoWSAdministradora = new PefTypes.RetornoWSAdministradora(ENUM.Adiministradora.EFrete_3_0);
             var retornoSituacaoEnvio = new PefTypes.MensagemRetorno();
 
-            // Excecao is read even when Sucesso is true, so a response without Excecao throws
-            // NullReferenceException and the whole call is reported as an error.
-            retornoSituacaoEnvio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            retornoSituacaoEnvio.Descricao = retorno.Excecao.Mensagem;
+            retornoSituacaoEnvio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            retornoSituacaoEnvio.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 retornoSituacaoEnvio.Tipo = ENUM.TipoMensagemRetorno.Sucesso;
@@ -400,7 +390,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
@@ -434,8 +423,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             var retornoWSAdministradora = new PefTypes.RetornoWSAdministradora(ENUM.Adiministradora.EFrete_3_0);
             var retornoSituacaoEnvio = new PefTypes.MensagemRetorno();
 
-            retornoSituacaoEnvio.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            retornoSituacaoEnvio.Descricao = retorno.Excecao.Mensagem;
+            retornoSituacaoEnvio.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            retornoSituacaoEnvio.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 retornoSituacaoEnvio.Tipo = ENUM.TipoMensagemRetorno.Sucesso;
@@ -516,7 +505,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
