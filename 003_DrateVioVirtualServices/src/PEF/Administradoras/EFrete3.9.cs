@@ -27,8 +27,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             var retornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.EFrete3);
 
             var mensagem = new MensagemRetorno();
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = TipoMensagemRetorno.Autorizado;
@@ -124,11 +124,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.CodigoSituacaoDrateVio = 1;
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
 
-                // Console.Read blocks until input arrives, so the error path waits on the console
-                // before it logs and returns.
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -176,8 +173,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             var retornoWSAdministradora = new RetornoWSAdministradora(Adiministradora.EFrete3);
 
             var mensagem = new MensagemRetorno();
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagem.Tipo = TipoMensagemRetorno.Autorizado;
