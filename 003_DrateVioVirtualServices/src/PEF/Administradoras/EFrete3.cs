@@ -229,9 +229,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
                 retornoDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoDrateVio.MensagemCompleta);
-                // Console.Read blocks until console input arrives, so the method does not return
-                // until then.
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
@@ -437,10 +434,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras {
             AdicionarOperacaoTransporteRequest envio, AdicionarOperacaoTransporteResponse retorno) {
             var wsretorno = new RetornoWSAdministradora((Adiministradora)Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
-            // Excecao is read without a null check, so a response without it throws here and the
-            // call is reported as an error.
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso) {
                 mensagem.Tipo = TipoMensagemRetorno.AvisoAdministradora;
