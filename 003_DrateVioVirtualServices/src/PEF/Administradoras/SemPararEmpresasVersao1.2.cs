@@ -178,7 +178,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message);
                 pelvivioConnection.WriteLineLog(ex.StackTrace);
