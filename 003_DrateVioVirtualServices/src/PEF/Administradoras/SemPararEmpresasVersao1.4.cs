@@ -323,7 +323,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
