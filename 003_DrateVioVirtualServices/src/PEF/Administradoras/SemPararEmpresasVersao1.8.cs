@@ -215,8 +215,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoDrateVio.MensagemCompleta);
-                // Blocks until console input arrives.
-                Console.Read();
 
                 // Failure to record the error text is swallowed so the log writes below still run.
                 try
