@@ -248,9 +248,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                // Console.Read blocks until input arrives, so without a console attached this call
-                // can hold the thread.
-                System.Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -402,7 +399,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                System.Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -535,7 +531,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 System.Console.WriteLine("Situacao Dratevio:");
                 System.Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                System.Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
