@@ -157,11 +157,18 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 					// Descriptions are concatenated with no separator; a null Descricao adds
 					// nothing.
 					retorno.Mensagens.ForEach(x => response.MensagemCompleta += x.Descricao);
-					// Success is reported whenever the call returns, even if the provider's
-					// StatusRetorno marked an error; the error shows only in the recorded messages
-					// and text.
-					response.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Sucesso;
-					response.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoVigenciaPEF.Encerrada;
+					// When the provider's StatusRetorno marked an error the returned status stays
+					// Gerada, so the caller sees the contract as not closed and may try again.
+					if (retorno.Mensagens.Any(x => x.Tipo == Types.PEF.Enums.TipoMensagemRetorno.Erro))
+					{
+						response.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Falha;
+						response.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoVigenciaPEF.Gerada;
+					}
+					else
+					{
+						response.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Sucesso;
+						response.CodigoSituacaoDrateVio = (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoVigenciaPEF.Encerrada;
+					}
 				}
 
 			}
@@ -176,9 +183,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(response.MensagemCompleta);
 
-                // Console.Read blocks until console input arrives; with no console attached it
-                // returns at once.
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
