@@ -268,7 +268,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = e.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message);
                 pelvivioConnection.WriteLineLog(e.StackTrace);
             }
