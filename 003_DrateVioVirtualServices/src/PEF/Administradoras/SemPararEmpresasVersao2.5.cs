@@ -110,7 +110,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         private EnvolvidosTransporteViagemType EnvolvidosTransporteViagem(PEF pPef)
         {
             EnvolvidosTransporteViagemType lEnvolvidosTransporteViagem = new EnvolvidosTransporteViagemType();
-            if (pPef.Remetente.Codigo == pPef.PagadorFrete.Codigo)
+            if (pPef.Remetente != null && pPef.Remetente.Codigo == pPef.PagadorFrete.Codigo)
                 lEnvolvidosTransporteViagem.TipoFrete = TipoFreteType.CIF;
             else lEnvolvidosTransporteViagem.TipoFrete = TipoFreteType.FOB;
             var lList = EnvolvidosTransporteViagemTypeEnvolvidosTransporte(pPef);
