@@ -245,7 +245,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(vRetorno.MensagemCompleta);
-                Console.Read();
 
                 // Storing the error text is best effort. Its own failure is ignored so the logging
                 // below still runs.
