@@ -258,9 +258,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                // Console.Read blocks until input arrives on standard input. Under a service with
-                // no console, it returns at once.
-                Console.Read();
+
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -403,7 +401,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -535,7 +532,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
