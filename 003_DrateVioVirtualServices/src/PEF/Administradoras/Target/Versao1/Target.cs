@@ -360,9 +360,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao1
             r.Endereco = this.PEF.Motorista.Endereco;
             r.NumeroEndereco = this.PEF.Motorista.Numero.HasValue ? this.PEF.Motorista.Numero.Value.ToString() : null;
             r.EnderecoComplemento = this.PEF.Motorista.Complemento;
-            // The CEP is left-padded by prefixing eight zeros and then taking the leftmost eight
-            // characters.
-            r.CEP = ("00000000" + this.PEF.Motorista.Cep.ToString()).Left(8);
+            // The CEP is left-padded with zeros to eight characters.
+            r.CEP = this.PEF.Motorista.Cep.ToString().PadLeft(8, '0');
             r.Bairro = this.PEF.Motorista.Bairro;
             r.CodigoIBGEMunicipio = int.Parse(this.PEF.Motorista.GetCustomFieldValue<string>("CidadeCodigoIBGE"));
             r.CodigoBanco = this.PEF.Motorista.BancoDeposito.HasValue ? this.PEF.Motorista.BancoDeposito.Value.ToString() : null;
@@ -657,7 +656,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao1
             r.NumeroEndereco = this.PEF.Contratado.Numero.HasValue ? this.PEF.Contratado.Numero.Value.ToString() : null;
             r.EnderecoComplemento = this.PEF.Contratado.Complemento;
             r.Bairro = this.PEF.Contratado.Bairro;
-            r.CEP = ("00000000" + this.PEF.Contratado.Cep).Left(8);
+            r.CEP = this.PEF.Contratado.Cep.ToString().PadLeft(8, '0');
             r.CodigoIBGEMunicipio = int.Parse(this.PEF.Contratado.GetCustomFieldValue<string>("CidadeCodigoIBGE"));
             r.IdentificadorEndereco = "Padrão";
             // Punctuation and spaces are stripped before conversion. Letters are kept, so a phone
@@ -1427,7 +1426,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao1
                 CPFCNPJ = this.PEF.Contratante.Codigo,
                 Endereco = this.PEF.Contratante.Endereco,
                 Bairro = this.PEF.Contratante.Bairro,
-                CEP = ("00000000" + this.PEF.Contratante.Cep.ToString()).Left(8),
+                CEP = this.PEF.Contratante.Cep.ToString().PadLeft(8, '0'),
                 MunicipioCodigoIBGE = this.PEF.Contratante.GetCustomFieldValue<int>("CidadeCodigoIBGE"),
                 Ativo = true,
                 Email = this.PEF.Contratante.Email,
@@ -1454,7 +1453,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao1
                 CPFCNPJ = this.PEF.Destinatario.Codigo,
                 Endereco = this.PEF.Destinatario.Endereco,
                 Bairro = this.PEF.Destinatario.Bairro,
-                CEP = ("00000000" + this.PEF.Destinatario.Cep.ToString()).Left(8),
+                CEP = this.PEF.Destinatario.Cep.ToString().PadLeft(8, '0'),
                 MunicipioCodigoIBGE = this.PEF.Destinatario.GetCustomFieldValue<int>("CidadeCodigoIBGE"),
                 Ativo = true,
                 Email = this.PEF.Destinatario.Email,
