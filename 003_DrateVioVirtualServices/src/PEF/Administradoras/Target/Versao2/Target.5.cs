@@ -280,7 +280,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             var msgRetorno = new MensagemRetorno();
             var ret = new RetornoWSDrateVio();
             // A zero operation id counts as failure even when no error object is present. In that
-            // case retorno.Erro is null and the else branch dereferences it.
+            // case retorno.Erro is null and the else branch reports failure without its details.
             if (retorno.Erro == null && retorno.IdOperacaoTransporte != 0)
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Sucesso;
@@ -296,10 +296,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             else
             {
                 msgRetorno.Tipo = TipoMensagemRetorno.Erro;
-                msgRetorno.CodigoErroAdministradora = retorno.Erro.CodigoErroEspecifico;
-                msgRetorno.Descricao = retorno.Erro.MensagemErro;
+                if (retorno.Erro != null)
+                {
+                    msgRetorno.CodigoErroAdministradora = retorno.Erro.CodigoErroEspecifico;
+                }
+                msgRetorno.Descricao = retorno.Erro?.MensagemErro;
                 ret.Sucesso = false;
-                ret.MensagemCompleta = retorno.Erro.MensagemErro;
+                ret.MensagemCompleta = retorno.Erro?.MensagemErro;
                 ret.SituacaoEnvio = SituacaoEnvio.NaoAprovado;
                 try
                 {
@@ -387,9 +390,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             else
             {
                 ret.Sucesso = false;
-                // Erro is dereferenced here, so a response with no error and a non-positive id
-                // throws.
-                ret.MensagemCompleta = retorno.Erro.MensagemErro;
+                // Erro may be null here when the response has no error and a non-positive id.
+                ret.MensagemCompleta = retorno.Erro?.MensagemErro;
                 ret.SituacaoEnvio = SituacaoEnvio.NaoAprovado;
                 try
                 {
@@ -545,7 +547,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
             {
 
                 ret.Sucesso = false;
-                ret.MensagemCompleta = retorno.Erro.MensagemErro;
+                ret.MensagemCompleta = retorno.Erro?.MensagemErro;
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(Conexao, PEF.Grupo, PEF.Empresa, PEF.SequenciaPEF, TipoProcessamento.Backlog, string.Format("ProcessaCadastrarAtualizarParticipanteResponse: {0}", ret.MensagemCompleta));
