@@ -276,11 +276,11 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao2
 
                 // Payment form is 1 only for an associated bank account; every other form is sent
                 // as 2.
-                parcelaRequest.FormaPagamento = parcela.InformacoesPagto.FormaPagamento == Types.PEF.Enums.FormaPagamento.ContaBancariaAssociada ? 1 : 2;
+                parcelaRequest.FormaPagamento = parcela.InformacoesPagto != null && parcela.InformacoesPagto.FormaPagamento == Types.PEF.Enums.FormaPagamento.ContaBancariaAssociada ? 1 : 2;
                 parcelaRequest.CartaoPagamento = parcela.InformacoesPagto == null ? null : parcela.InformacoesPagto.NumeroCartao;
                 // The bank code is sent as text only when a bank is set; otherwise it is null.
                 parcelaRequest.CodigoBanco = parcela.InformacoesPagto == null || !parcela.InformacoesPagto.Banco.HasValue ? null : parcela.InformacoesPagto.Banco.Value.ToString();
-                parcelaRequest.FlagContaPoupanca = parcela.InformacoesPagto.TipoConta == Types.PEF.Enums.TipoContaDepositoFrete.ContaPoupanca ? true : false;
+                parcelaRequest.FlagContaPoupanca = parcela.InformacoesPagto != null && parcela.InformacoesPagto.TipoConta == Types.PEF.Enums.TipoContaDepositoFrete.ContaPoupanca ? true : false;
                 parcelaRequest.AgenciaDeposito = parcela.InformacoesPagto == null ? null : parcela.InformacoesPagto.Agencia;
                 parcelaRequest.ContaDeposito = parcela.InformacoesPagto == null ? null : parcela.InformacoesPagto.Conta;
                 parcelaRequest.DigitoContaDeposito = parcela.InformacoesPagto == null ? null : parcela.InformacoesPagto.DigitoConta;
