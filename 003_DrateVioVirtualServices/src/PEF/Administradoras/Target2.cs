@@ -107,9 +107,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                // Console.Read blocks until there is console input. With no console attached it
-                // returns at once.
-                Console.Read();
                 try
                 {
                     // The failure text is stored with the "DRATEVIO:" prefix so it can be told
@@ -300,7 +297,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 try
                 {
                     DrateVio.Virtual.BLL.PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, this.grupo, empresa, pSequenciaPEF, TipoProcessamento.CadastroMotorista, string.Format("DRATEVIO: {0}", retornoWSDrateVio.MensagemCompleta));
@@ -464,7 +460,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -734,7 +729,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -909,7 +903,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
@@ -971,7 +964,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
@@ -1422,7 +1414,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
             }
@@ -1537,7 +1528,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Alerta);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Alerta);
             }
