@@ -92,10 +92,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
-            // This reads Excecao without a null check, so the response must always carry that
-            // element, even on success.
-            msg.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            msg.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msg.Tipo = TipoMensagemRetorno.Sucesso;
@@ -209,9 +207,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(_retorno.MensagemCompleta);
-                // Console.Read blocks until console input arrives, so this error path waits when
-                // it runs attached to a console.
-                Console.Read();
 
                 // Writing the error to the freight-payment history is best effort, so the original
                 // error is still logged and returned.
@@ -394,9 +389,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                             throw new Exception("Telefone do Motorista está em um formato inválido.");
                     }
 
-                    // The fax is placed in Fixo too, so when both a landline and a fax are valid,
-                    // the fax replaces the landline.
-                    _telefone.Fixo = _fone;
+                    _telefone.Fax = _fone;
                 }
             }
             
@@ -407,8 +400,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
-            msg.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            msg.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msg.Tipo = TipoMensagemRetorno.Sucesso;
@@ -492,7 +485,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 _retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(_retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -530,8 +522,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora _ret = new RetornoWSAdministradora(Adiministradora.EFrete);
             MensagemRetorno msg = new MensagemRetorno();
-            msg.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            msg.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msg.Tipo = TipoMensagemRetorno.Sucesso;
