@@ -782,8 +782,9 @@ namespace DrateVio.Virtual.Services.PEF
 
                         if (contratoFrete.SituacaoEnvioDadosParcelas != (int)SituacaoEnvioDadosParcelas.Enviado)
                         {
-                            // When both parts are sent, retorno holds the installment result. The
-                            // outcome of the trip step survives only in SituacaoEnvioDadosViagem.
+                            // When both parts are sent and the trip step failed, retorno keeps the
+                            // trip result; otherwise it holds the installment result.
+                            var retornoViagem = retorno;
                             retorno = eFrete.AdicionarPagamento( pSequenciaPEF);
 
                             if (retorno.Sucesso)
@@ -794,6 +795,9 @@ namespace DrateVio.Virtual.Services.PEF
                             {
                                 contratoFrete.SituacaoEnvioDadosParcelas = (int)SituacaoEnvioDadosParcelas.EnviadoComPendencia;
                             }
+
+                            if (!retornoViagem.Sucesso)
+                                retorno = retornoViagem;
                         }
 
                         // This update runs even when both parts were already Enviado and nothing
