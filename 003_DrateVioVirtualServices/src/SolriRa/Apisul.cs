@@ -151,12 +151,14 @@ namespace DrateVio.Virtual.Services.SolriRa
                 // configuration must resolve first.
                 var loteExportacaoEdi = DrateVio.Virtual.BLL.SolriRa.SolriRa.GeraArquivoCancelamento(conexao, 1, out arquivo, DrateVio.Virtual.Types.SolriRa.Enums.GerenciadoraRisco.Apisul, pTipoDocumento, pGrupo, pEmpresa, pFilial, pUnidade, pDiferenciadorNumero, pSerie, pNumeroSequencia, configuracaoWS.LoginWS.CodigoCliente);
                 // When the cancellation file has ChildLog entries, the message from the batch is
-                // recorded and the file is stored. Execution then still goes on to parse and send
-                // the file below.
+                // recorded and the file is stored. The file is then not sent, and the batch
+                // message is returned as a Falha result.
                 if (loteExportacaoEdi.ChildLog.Count > 0)
                 {
                     duvCancelamento.Mensagem = DrateVio.Virtual.BLL.LoteExportacaoEdi.GeraMsgLote(loteExportacaoEdi);
+                    duvCancelamento.SituacaoEnvio = DrateVio.Virtual.Types.SolriRa.Enums.SituacaoEnvio.Falha;
                     GravaArquivosDB(duvCancelamento, arquivo, null, (int)DrateVio.Virtual.Types.SolriRa.Enums.OperacaoWS.CancelarViagem);
+                    return duvCancelamento;
                 }
 
                 var doc = new XmlDocument();
