@@ -78,9 +78,10 @@ namespace DrateVio.Virtual.Services.SolriRa
 
                         retornoList.Add(retornoWS);
 
-                        // The result list is rebuilt for each document rather than added to, so
-                        // after the loop it holds only the result of the last document sent.
-                        retorno = GeraRetornoWSDrateVio(retornoWS, duv.Grupo, duv.Empresa, duv.Filial, duv.Unidade, duv.NumeroSequencia.ToString());
+                        // The result of each document is added to the list, so after the loop it
+                        // holds the results of every document sent.
+                        List<RetornoWSDrateVio> retornoDocumento = GeraRetornoWSDrateVio(retornoWS, duv.Grupo, duv.Empresa, duv.Filial, duv.Unidade, duv.NumeroSequencia.ToString());
+                        retorno.AddRange(retornoDocumento);
 
                         // Any success message marks the send as successful, whatever TransacaoOk
                         // says. With no success messages, retornoSucesso stays false.
@@ -105,7 +106,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                                     "Autorizado com sucesso.", "", "");
                             else
                                 BLL.SolriRa.SolriRa.GravarRetornoGerenciadoraRisco(conexao, duv.SequenciaGR, "", 0, Types.SolriRa.Enums.SituacaoEnvioGR.Rejeitado,
-                                    String.Join(",", retorno.Select(x => x.Mensagem)), "", "");
+                                    String.Join(",", retornoDocumento.Select(x => x.Mensagem)), "", "");
                         }
 
                         LogProvider.LogAtual.AddMensagem("Inserido o retorno da Apisul", TipoMensagemLog.Debug);
