@@ -1489,11 +1489,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                 pRetornoWSDrateVio.AnoSMP = pRetornoWS.AnoSMP;
 
                 string cMensagemSucesso = "";
-                // Assumes MensagensSucesso is non-null on success. A null list throws, and the
-                // caller reports Erro after the reply has already been recorded.
-                foreach (RetornoMensagem pMensagemSucesso in pRetornoWS.MensagensSucesso)
+                // MensagensSucesso may be null on success; then no extra messages are added.
+                if (pRetornoWS.MensagensSucesso != null)
                 {
-                    cMensagemSucesso += pMensagemSucesso.Mensagem;
+                    foreach (RetornoMensagem pMensagemSucesso in pRetornoWS.MensagensSucesso)
+                    {
+                        cMensagemSucesso += pMensagemSucesso.Mensagem;
+                    }
                 }
 
                 if (!string.IsNullOrEmpty(cMensagemSucesso))
