@@ -1360,10 +1360,9 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // NumeroGR stays null and the trip is still stored as authorised, with no
                     // number.
                     string pattern = @"SM ?([0-9]+)";
-                    // When the status is 200 but responseMessage is null, Regex.Match throws an
-                    // ArgumentNullException. The try/catch in EnviarViagem turns that into an
-                    // error result, and by then the XML has already been recorded.
-                    Match m = Regex.Match(pRetornoWS.responseMessage, pattern);
+                    // When the status is 200 but responseMessage is null, it is matched as an
+                    // empty string, so no number is found and the trip is still stored.
+                    Match m = Regex.Match(pRetornoWS.responseMessage ?? string.Empty, pattern);
                     if (m.Success)
                     {
                         NumeroGR = m.Groups[1].Value;
