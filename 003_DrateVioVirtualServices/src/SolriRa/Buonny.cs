@@ -98,12 +98,18 @@ namespace DrateVio.Virtual.Services.SolriRa
                 if (pConfiguracao.AmbienteIntegracao == Types.Enums.Ambiente.Producao)
                 {
                     using (Producao.IncluirSmSOAP11Binding vIncluirSm = new Producao.IncluirSmSOAP11Binding() { Url = pConfiguracao.LoginWS.URL })
+                    {
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         _sm_v2_cancelar_sm_producao_result = vIncluirSm.incluirSm(_sm_v2_cancelar_sm_producao);
+                    }
                 }
                 else
                 {
                     using (Homolog.IncluirSmSOAP11Binding vIncluirSm = new Homolog.IncluirSmSOAP11Binding() { Url = pConfiguracao.LoginWS.URL })
+                    {
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                         _sm_v2_cancelar_sm_homolog_result = vIncluirSm.incluirSm(_sm_v2_cancelar_sm_homolog);
+                    }
                 }
             }
             catch (Exception ex)
