@@ -1115,6 +1115,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 i++; //ordem
                 query.pointBean lPointBean = new query.pointBean();
                 lPointBean.Ordem = i;
+                lPointBean.OrdemSpecified = true;
                 lPointBean.Carga = "FALSE";
                 lPointBean.Descarga = "TRUE";
                 lPointBean.Entidade = new query.relationalBean();
