@@ -1943,11 +1943,10 @@ namespace DrateVio.Virtual.Services.SolriRa
                 documentoNota.vlInicioDiariaAtrasado = item.vlInicioDiariaAtrasado;
                 documentoNota.flReentrega = item.flReentrega;
                 // The product and invoice arrays are filled only when the source list is non-null.
-                // A non-null but empty list leaves listProdutos or listNotas null, and ToArray
-                // then throws.
+                // An empty source list gives an empty array.
                 if (item.produtos != null)
                 {
-                    List<sgrProduto> listProdutos = null;
+                    List<sgrProduto> listProdutos = new List<sgrProduto>();
                     foreach (var itemProduto in item.produtos)
                     {
                         if (listProdutos == null)
@@ -1963,7 +1962,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                 }
                 if (item.nfs != null)
                 {
-                    List<sgrNF> listNotas = null;
+                    List<sgrNF> listNotas = new List<sgrNF>();
                     foreach (var itemDadosNotas in item.nfs)
                     {
                         if (listNotas == null)
@@ -1974,7 +1973,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                         dadosNotas.dsNFOriginal = itemDadosNotas.dsNFOriginal;
                         if (itemDadosNotas.produtos!=null)
                         {
-                            List<sgrProduto> listProdutos = null;
+                            List<sgrProduto> listProdutos = new List<sgrProduto>();
                             foreach (var itemProduto in itemDadosNotas.produtos)
                             {
                                 if (listProdutos == null)
