@@ -363,13 +363,13 @@ namespace DrateVio.Virtual.Services.SolriRa
                     _complemento = pSequenciaGerenciamentoRisco.ToString() + "_" + pComplemento;
                     // The database receives the raw strings carried in the reply object. The file
                     // copy below uses the documents built above.
-                    SaveXmlBD(pSequenciaGerenciamentoRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, erro_ws_raster);
+                    SaveXmlBD(pSequenciaGerenciamentoRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS == null ? null : pRetornoWS.xmlEnvio, pRetornoWS == null ? null : pRetornoWS.xmlRetorno, erro_ws_raster);
                 }
                 else if (pIdPreGerenciamentoRisco != 0)
                 {
                     _complemento = pIdPreGerenciamentoRisco.ToString() + "_" + pComplemento;
                     // A pre-management record is stored in its own table through SaveXmlBDPreGR.
-                    SaveXmlBDPreGR(pIdPreGerenciamentoRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, erro_ws_raster);
+                    SaveXmlBDPreGR(pIdPreGerenciamentoRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS == null ? null : pRetornoWS.xmlEnvio, pRetornoWS == null ? null : pRetornoWS.xmlRetorno, erro_ws_raster);
                 }
                 else
                 {
@@ -377,7 +377,7 @@ namespace DrateVio.Virtual.Services.SolriRa
                     // owner and the time of day. For example, 1, 2, 3, "ABC" at 14:05:09 gives
                     // "1_2_3_ABC_140509". Two calls in the same second get the same name.
                     _complemento = pGrupo.ToString() + "_" + pEmpresa.ToString() + "_" + pIdGerenciadoraRisco.ToString() + "_" + pComplemento + "_" + DateTime.Now.ToString("HHmmss");
-                    SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS.xmlEnvio, pRetornoWS.xmlRetorno, erro_ws_raster, pCodigoUsuario, null);
+                    SaveXmlBDGRRETWS(pGrupo, pEmpresa, pIdGerenciadoraRisco, Operacao.CadastroProprietario, pComplemento, pRetornoWS == null ? null : pRetornoWS.xmlEnvio, pRetornoWS == null ? null : pRetornoWS.xmlRetorno, erro_ws_raster, pCodigoUsuario, null);
                 }
 
                 // This debug line is logged after the database save and before the file save, so
