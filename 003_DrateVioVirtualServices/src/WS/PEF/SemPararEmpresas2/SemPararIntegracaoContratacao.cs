@@ -71,6 +71,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2 {
             }
         }
 
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
         public System.DateTime DataVigencia {
             get {
                 return this.dataVigenciaField;
