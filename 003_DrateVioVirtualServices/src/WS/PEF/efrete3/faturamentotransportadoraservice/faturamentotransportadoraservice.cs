@@ -126,6 +126,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete3.faturamentotransportadoraserv
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.ipc.adm.br/efrete/faturamentotransportadora/ObterItensFaturaPagina" +
             "do", RequestNamespace="http://schemas.ipc.adm.br/efrete/faturamentotransportadora", ResponseNamespace="http://schemas.ipc.adm.br/efrete/faturamentotransportadora", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://schemas.ipc.adm.br/efrete/faturamentotransportadora/objects", IsNullable=true)]
         public FaturamentoTransportadoraObterItensFaturaPaginadoResponse ObterItensFaturaPaginado([System.Xml.Serialization.XmlElementAttribute(Namespace="http://schemas.ipc.adm.br/efrete/faturamentotransportadora/objects")] FaturamentoTransportadoraObterItensFaturaPaginadoRequest faturamentoTransportadoraObterItensFaturaPaginadoRequest) {
             object[] results = this.Invoke("ObterItensFaturaPaginado", new object[] {
                         faturamentoTransportadoraObterItensFaturaPaginadoRequest});
