@@ -1347,7 +1347,7 @@ create table if not exists documentoeletronicolote_documento_ocorrencia (
     dtinc timestamp,
     unique (grupo, empresa, uf, tipodocumento, numerolote, sequenciadocumento, sequencia)
 );
--- A database made before the occurrences took a null uf (the EFD-Reinf closing writes none).
+-- A database made before the occurrences took a null uf.
 alter table documentoeletronicolote_documento_ocorrencia drop constraint if exists documentoeletronicolote_documento_ocorrencia_pkey;
 alter table documentoeletronicolote_documento_ocorrencia alter column uf drop not null;
 

@@ -749,7 +749,7 @@ namespace DrateVio.Tests
                 Programa.Sql("insert into ixlanor.reinf_declaracao_evento_r2099 (idreinfdeclaracaoeventor2099, idreinfdeclaracaoevento) values (917011, 917012)");
                 Assert.Equal("true", ConsultaRetornoFechamento(917011)[0]);
 
-                // sent in a batch: the totals of the closing, whose occurrences are stored as the code writes them (no state, document type 0)
+                // sent in a batch: the totals of the closing, whose occurrences are stored under the batch's state and document type
                 lCertificado = Certificado();
                 string lUrl = Responde(new System.Collections.Generic.List<XDocument>(), "<ConsultaInformacoesConsolidadasResponse xmlns='http://sped.fazenda.gov.br/'><ConsultaInformacoesConsolidadasResult>" +
                     "<Reinf xmlns='http://www.reinf.esocial.gov.br/schemas/evtTotalContrib/v1_04_00'><evtTotalContrib><ideRecRetorno><ideStatus><cdRetorno>0</cdRetorno><descRetorno>SUCESSO</descRetorno>" +
@@ -763,7 +763,7 @@ namespace DrateVio.Tests
                              "insert into estado_parametrodocumentoeletronico (pais, uf, empresa, servicodocumentoeletronico, versaolayout, urlwebservicedocumentoeletronicohomologacao) values ('BRA', 'RS', 168, 78, '1.04.00', '" + lUrl + "')");
                 Assert.Equal(new[] { "true", null }, ConsultaRetornoFechamento(917011));
                 Assert.Equal("3|MS0001 Aviso 1,MS0002 Aviso 2", Valor("select (select situacaoevento from ixlanor.reinf_declaracao_evento where idreinfdeclaracaoevento = 917012) || '|' || " +
-                    "string_agg(codigoretorno || ' ' || descricaoretorno, ',' order by codigoretorno) from documentoeletronicolote_documento_ocorrencia where grupo = 9170 and numerolote = 917011"));
+                    "string_agg(codigoretorno || ' ' || descricaoretorno, ',' order by codigoretorno) from documentoeletronicolote_documento_ocorrencia where grupo = 9170 and uf = 'RS' and tipodocumento = 168 and numerolote = 917011"));
             }
             finally
             {

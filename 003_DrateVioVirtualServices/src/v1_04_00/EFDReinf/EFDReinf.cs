@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -277,10 +278,9 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
 
                             conexao.WriteLineLog($"ConsultaRetornoFechamento() - Executa Consulta (TpInsc = {eventoFechamento.Tpinsc}, NrInscContribuinte = {eventoFechamento.nrinscContribuinte}, NrReciboEvento = {eventoFechamento.nrReciboEvento}).", TipoMensagemLog.Debug);
                             // The service takes only the first 8 characters of the registration
-                            // number. Here they are not stripped of punctuation first, unlike the
-                            // event builders, so a formatted number gives a different root.
+                            // number. Punctuation is stripped first, as in the event builders.
                             // Substring throws when the value is shorter than 8.
-                            XmlNode responseData = consultasReinf.ConsultaInformacoesConsolidadas(Byte.Parse(eventoFechamento.Tpinsc), eventoFechamento.nrinscContribuinte.Substring(0, 8), eventoFechamento.nrReciboEvento.Trim());
+                            XmlNode responseData = consultasReinf.ConsultaInformacoesConsolidadas(Byte.Parse(eventoFechamento.Tpinsc), Regex.Replace(eventoFechamento.nrinscContribuinte.Trim(), "[^0-9]", "").Substring(0, 8), eventoFechamento.nrReciboEvento.Trim());
 
                             conexao.WriteLineLog($"ConsultaRetornoFechamento() - Converte Retorno Consulta.", TipoMensagemLog.Debug);
                             v1_04_00.RetornoTotalizadorContribuinte.Reinf reinfRetorno = DrateVio.Virtual.Services.EFDReinf.EFDReinf.ConvertNode<v1_04_00.RetornoTotalizadorContribuinte.Reinf>(responseData, Versao);
@@ -353,6 +353,8 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         oOcorrencia.DtInc = DateTime.Now;
                                         oOcorrencia.Empresa = documento.Empresa;
                                         oOcorrencia.Grupo = documento.Grupo;
+                                        oOcorrencia.Uf = documento.Uf;
+                                        oOcorrencia.TipoDocumento = documento.TipoDocumento;
                                         oOcorrencia.InformacoesAdicionais = $"Local/Erro/Aviso: {ocorrencia.localErroAviso}; Tipo ocorrência: {ocorrencia.tpOcorr}";
                                         oOcorrencia.NumeroLote = documento.NumeroLote;
                                         oOcorrencia.SequenciaDocumento = documento.Sequencia;
@@ -382,13 +384,12 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         totalSalvo.DtInc = DateTime.Now;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099 = eventoR2099.idreiNFdeclaRacaoEventor2099;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099rComl = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rcoml(conexao).GeraSequencia();
-                                        // Decimal.Parse uses the thread's current culture. The
-                                        // text from the service is parsed as received, so the
-                                        // meaning of its separator depends on the server's culture
-                                        // settings. Unparseable text throws and rolls back all
-                                        // totals already inserted.
-                                        totalSalvo.vlrcrComl = Decimal.Parse(totalRetorno.vlrCRComl);
-                                        totalSalvo.vlrcrComlsusp = Decimal.Parse(totalRetorno.vlrCRComlSusp);
+                                        // These amounts are parsed with the pt-BR culture, where
+                                        // the comma is the decimal separator, whatever the
+                                        // server's culture settings. Unparseable text throws and
+                                        // rolls back all totals already inserted.
+                                        totalSalvo.vlrcrComl = Decimal.Parse(totalRetorno.vlrCRComl, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrcrComlsusp = Decimal.Parse(totalRetorno.vlrCRComlSusp, new CultureInfo("pt-BR"));
                                         new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rcoml(conexao).Insert(totalSalvo);
                                     }
                                 }
@@ -402,8 +403,8 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         totalSalvo.DtInc = DateTime.Now;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099 = eventoR2099.idreiNFdeclaRacaoEventor2099;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099rcprb = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rcprb(conexao).GeraSequencia();
-                                        totalSalvo.vlrcrcprb = Decimal.Parse(totalRetorno.vlrCRCPRB);
-                                        totalSalvo.vlrcrcprbsusp = Decimal.Parse(totalRetorno.vlrCRCPRBSusp);
+                                        totalSalvo.vlrcrcprb = Decimal.Parse(totalRetorno.vlrCRCPRB, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrcrcprbsusp = Decimal.Parse(totalRetorno.vlrCRCPRBSusp, new CultureInfo("pt-BR"));
                                         new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rcprb(conexao).Insert(totalSalvo);
                                     }
                                 }
@@ -418,11 +419,11 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         totalSalvo.idreiNFdeclaRacaoEventor2099rPrest = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rprest(conexao).GeraSequencia();
                                         totalSalvo.nrinscTomador = totalRetorno.nrInscTomador;
                                         totalSalvo.TpinscTomador = (int)totalRetorno.tpInscTomador;
-                                        totalSalvo.vlrTotalBaseret = Decimal.Parse(totalRetorno.vlrTotalBaseRet);
-                                        totalSalvo.vlrTotalnretadic = Decimal.Parse(totalRetorno.vlrTotalNRetAdic);
-                                        totalSalvo.vlrTotalnreTprInc = Decimal.Parse(totalRetorno.vlrTotalNRetPrinc);
-                                        totalSalvo.vlrTotalretadic = Decimal.Parse(totalRetorno.vlrTotalRetAdic);
-                                        totalSalvo.vlrTotalreTprInc = Decimal.Parse(totalRetorno.vlrTotalRetPrinc);
+                                        totalSalvo.vlrTotalBaseret = Decimal.Parse(totalRetorno.vlrTotalBaseRet, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrTotalnretadic = Decimal.Parse(totalRetorno.vlrTotalNRetAdic, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrTotalnreTprInc = Decimal.Parse(totalRetorno.vlrTotalNRetPrinc, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrTotalretadic = Decimal.Parse(totalRetorno.vlrTotalRetAdic, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrTotalreTprInc = Decimal.Parse(totalRetorno.vlrTotalRetPrinc, new CultureInfo("pt-BR"));
                                         new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rprest(conexao).Insert(totalSalvo);
                                     }
                                 }
@@ -436,8 +437,8 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         totalSalvo.DtInc = DateTime.Now;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099 = eventoR2099.idreiNFdeclaRacaoEventor2099;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099rRecrepad = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rrecrepad(conexao).GeraSequencia();
-                                        totalSalvo.vlrcrRecrepad = Decimal.Parse(totalRetorno.vlrCRRecRepAD);
-                                        totalSalvo.vlrcrRecrepadsusp = Decimal.Parse(totalRetorno.vlrCRRecRepADSusp);
+                                        totalSalvo.vlrcrRecrepad = Decimal.Parse(totalRetorno.vlrCRRecRepAD, new CultureInfo("pt-BR"));
+                                        totalSalvo.vlrcrRecrepadsusp = Decimal.Parse(totalRetorno.vlrCRRecRepADSusp, new CultureInfo("pt-BR"));
                                         new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rrecrepad(conexao).Insert(totalSalvo);
                                     }
                                 }
@@ -451,7 +452,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                         totalSalvo.DtInc = DateTime.Now;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099 = eventoR2099.idreiNFdeclaRacaoEventor2099;
                                         totalSalvo.idreiNFdeclaRacaoEventor2099rtom = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rtom(conexao).GeraSequencia();
-                                        totalSalvo.vlrTotalBaseret = Decimal.Parse(totalRetorno.vlrTotalBaseRet);
+                                        totalSalvo.vlrTotalBaseret = Decimal.Parse(totalRetorno.vlrTotalBaseRet, new CultureInfo("pt-BR"));
                                         // The tomador row is inserted before its details, because
                                         // each detail is keyed to that row's generated id.
                                         new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rtom(conexao).Insert(totalSalvo);
@@ -466,8 +467,8 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                                 totalInfoSalvo.DtInc = DateTime.Now;
                                                 totalInfoSalvo.idreiNFdeclaRacaoEventor2099rtom = totalSalvo.idreiNFdeclaRacaoEventor2099rtom;
                                                 totalInfoSalvo.idreiNFdeclaRacaoEventor2099rtomiNFo = new DrateVio.Virtual.DAL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info(conexao).GeraSequencia();
-                                                totalInfoSalvo.vlrCRTom = Decimal.Parse(infoRetorno.VlrCRTom);
-                                                totalInfoSalvo.vlrCRTomsusp = Decimal.Parse(infoRetorno.VlrCRTomSusp);
+                                                totalInfoSalvo.vlrCRTom = Decimal.Parse(infoRetorno.VlrCRTom, new CultureInfo("pt-BR"));
+                                                totalInfoSalvo.vlrCRTomsusp = Decimal.Parse(infoRetorno.VlrCRTomSusp, new CultureInfo("pt-BR"));
                                                 new DrateVio.Virtual.BLL.Reinf.Reinf_Declaracao_Evento_R2099_Sumario_Rtom_Info(conexao).Insert(totalInfoSalvo);
                                             }
                                         } //if(totalRetorno.infoCRTom != null)
@@ -646,6 +647,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                         if (eventoLocalizar != null)
                         {
                             DocumentoEletronicoLote_Documento documento = new DrateVio.Virtual.BLL.DocumentoEletronicoLote_Documento(conexao).SelectByReinfEvento(lote.Grupo, lote.Empresa, lote.Uf, lote.TipoDocumento, lote.NumeroLote, eventoLocalizar.idreiNFdeclaRacaoEvento);
+                            bool situacaoPorOcorrencia = false;
 
                             if (documento != null)
                             {
@@ -678,17 +680,18 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                                             documento.DescricaoStatusResposta = reinf.evtTotal.ideRecRetorno.ideStatus.descRetorno;
                                             // When the numeric part of the code has no row in
                                             // DocumentoEletronicoRetorno, the document falls back
-                                            // to state 2. The check below keeps a 2 and turns
-                                            // every other state into 3.
+                                            // to state 2. The check below keeps the state set
+                                            // here.
                                             documento.Situacao = retorno?.CodigoStatusDocumento ?? 2; //Sucesso com atenção
+                                            situacaoPorOcorrencia = true;
                                         }
                                     } //foreach (v1_04_00.RetornoTotalizadorEvento.TRegistroOcorrencias ocorrencia in reinf.evtTotal.ideRecRetorno.ideStatus.regOcorrs)
                                 }
                             } //if (documento != null)
 
-                            // A state of 2 set by an occurrence is kept. Any other value,
-                            // including one taken from the return table, becomes 3.
-                            if (documento.Situacao != 2)
+                            // A state set by an occurrence, or a state of 2, is kept. Any other
+                            // value becomes 3.
+                            if (!situacaoPorOcorrencia && documento.Situacao != 2)
                             {
                                 documento.Situacao = 3; //Concluído com sucesso
                             }
@@ -865,7 +868,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
                 List<v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriInclusaoInfoCadastroSoftHouse> dadosSoftwareHouse = new List<v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriInclusaoInfoCadastroSoftHouse>();
                 v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriInclusaoInfoCadastroSoftHouse softwarehouseXml = new v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriInclusaoInfoCadastroSoftHouse();
                 // For an inclusion the software house CNPJ is sent digits only. The alteration
-                // block sends it trimmed but unchanged.
+                // block does the same.
                 softwarehouseXml.cnpjSoftHouse = Regex.Replace(softwarehouse.CnpjsoftwarehouSereiNF.Trim(), "[^0-9]", "");
                 softwarehouseXml.nmRazao = softwarehouse.RazaoSocialshreiNF.Trim();
                 softwarehouseXml.nmCont = softwarehouse.NomeContatoshreiNF.Trim();
@@ -906,7 +909,7 @@ namespace DrateVio.Virtual.Services.EFDReinf.v1_04_00.EFDReinf
 
                 List<v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriAlteracaoInfoCadastroSoftHouse> dadosSoftwareHouse = new List<v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriAlteracaoInfoCadastroSoftHouse>();
                 v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriAlteracaoInfoCadastroSoftHouse softwarehouseXml = new v1_04_00.EvtInfoContribuinte.ReinfEvtInfoContriInfoContriAlteracaoInfoCadastroSoftHouse();
-                softwarehouseXml.cnpjSoftHouse = softwarehouse?.CnpjsoftwarehouSereiNF?.Trim();
+                softwarehouseXml.cnpjSoftHouse = softwarehouse?.CnpjsoftwarehouSereiNF == null ? null : Regex.Replace(softwarehouse.CnpjsoftwarehouSereiNF.Trim(), "[^0-9]", "");
                 softwarehouseXml.nmRazao = softwarehouse?.RazaoSocialshreiNF?.Trim();
                 softwarehouseXml.nmCont = softwarehouse?.NomeContatoshreiNF?.Trim();
                 softwarehouseXml.telefone = softwarehouse?.TelefoneContatoshreiNF?.Trim();
