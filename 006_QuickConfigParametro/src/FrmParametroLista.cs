@@ -167,6 +167,9 @@ namespace QuickConfigParametro
                 {
                     int i = 0;
                     
+                    if (dgvParametro.CurrentCell == null)
+                        return;
+
                     i = dgvParametro.CurrentCell.ColumnIndex;
 
                     int j;
