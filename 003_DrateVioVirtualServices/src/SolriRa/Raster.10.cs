@@ -590,6 +590,9 @@ namespace DrateVio.Virtual.Services.SolriRa
                             new BLL.GerenciadoraRisco_Rota(conexao).Update(lRotaGerenciadora);
                         }
                     }
+
+                    lretorno.SituacaoEnvio = Enums.SituacaoEnvio.Sucesso;
+                    lretorno.Mensagem      = "Sucesso";
                 }
                 else
                 {
