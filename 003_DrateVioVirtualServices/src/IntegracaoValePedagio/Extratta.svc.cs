@@ -314,7 +314,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     // The quote is persisted with the route identifier and the quoted value but no
                     // trip id, protocol or status. IntegrarViagem later reuses
                     // IdRoteirizacaoAdministradora without requesting a new quote.
-                    RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.ConsultarCustoPedagioRota, pIdViagemAdministradora: null, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: null, pSituacaoInterno: null, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor), pConfirmado: null, pIdRoteirizacaoAdministradora: retornoWSAdm.IdRoteirizacaoAdministradora);
+                    RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.ConsultarCustoPedagioRota, pIdViagemAdministradora: null, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: null, pSituacaoInterno: null, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor, new CultureInfo("pt-BR")), pConfirmado: null, pIdRoteirizacaoAdministradora: retornoWSAdm.IdRoteirizacaoAdministradora);
                     // A failed database update turns an accepted quote into an error. It is logged
                     // through LogProvider and rethrown, so the outer catch reports ErroGenerico.
                     if (retornoValePedagioSalvar.erro)
@@ -461,7 +461,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -566,7 +565,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -669,7 +667,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -772,7 +769,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -875,7 +871,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -1189,7 +1184,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 // This runs only for accepted trips. It stores the trip id, protocol and value,
                 // and sets SituacaoInterno to Emitido. The route identifier argument is null
                 // here.
-                RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.IntegraViagem, pIdViagemAdministradora: retornoWSAdm.IdViagemAdministradora, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: retornoWSAdm.NumeroProtocolo, pSituacaoInterno: (int)SituacaoInterno.Emitido, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor), pConfirmado: null, pIdRoteirizacaoAdministradora: null);
+                RetornoValePedagioProcessarTransmitir retornoValePedagioSalvar = DrateVio.Virtual.BLL.ValePedagio.ValePedagioProcessarTransmitir(conexao, pGrupo: pGrupo, pEmpresa: pEmpresa, pFilial: pFilial, pUnidade: pUnidade, pDiferenciadorSequencia: pDiferenciadorSequencia, pSequencia: pSequencia, pTipoProcessamento: TipoProcessamento.IntegraViagem, pIdViagemAdministradora: retornoWSAdm.IdViagemAdministradora, pDtTransmissao: DrateVio.Virtual.BLL.Generico.DataHoraServidor(conexao), pProtocolo: retornoWSAdm.NumeroProtocolo, pSituacaoInterno: (int)SituacaoInterno.Emitido, pSituacaoAdministradora: null, pValor: Convert.ToDecimal(retornoWSAdm.PedagioValor, new CultureInfo("pt-BR")), pConfirmado: null, pIdRoteirizacaoAdministradora: null);
                 // When saving fails after the administrator has accepted the trip, the exception
                 // reports an error to the caller while the trip already exists on the remote side.
                 if (retornoValePedagioSalvar.erro)
@@ -1412,7 +1407,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 conexao.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
