@@ -79,10 +79,6 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                 retorno.MensagemCompleta = exception.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta );
-                // Console.Read blocks until a character arrives on standard input, so every
-                // failure path waits here before logging; without an attached console or
-                // redirected input the call can hang or return at once.
-                Console.Read();
                 conexao.WriteLineLog(exception.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(exception.StackTrace, TipoMensagemLog.Erro);
             }
@@ -135,14 +131,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception exception)
             {
-                // Same failure handling as in ObterCustoRota: the console write, the wait for
-                // input and the two log lines.
+                // Same failure handling as in ObterCustoRota: the console write and the two log
+                // lines.
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = exception.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 conexao.WriteLineLog(exception.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(exception.StackTrace, TipoMensagemLog.Erro);
             }
@@ -192,14 +187,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception exception)
             {
-                // Same failure handling as in ObterCustoRota: the console write, the wait for
-                // input and the two log lines.
+                // Same failure handling as in ObterCustoRota: the console write and the two log
+                // lines.
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = exception.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 conexao.WriteLineLog(exception.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(exception.StackTrace, TipoMensagemLog.Erro);
             }
@@ -275,14 +269,13 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
             }
             catch (Exception exception)
             {
-                // Same failure handling as in ObterCustoRota: the console write, the wait for
-                // input and the two log lines.
+                // Same failure handling as in ObterCustoRota: the console write and the two log
+                // lines.
                 retorno.SituacaoEnvio = SituacaoEnvio.Falha;
                 retorno.CodigoSituacaoDrateVio = 1;
                 retorno.MensagemCompleta = exception.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 conexao.WriteLineLog(exception.Message, TipoMensagemLog.Erro);
                 conexao.WriteLineLog(exception.StackTrace, TipoMensagemLog.Erro);
             }
