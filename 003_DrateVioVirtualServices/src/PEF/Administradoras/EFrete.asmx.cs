@@ -91,7 +91,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				// The message and the stack trace are written as two separate error log lines.
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -135,7 +134,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.Sucesso = false;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -176,7 +174,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.Sucesso = false;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -229,7 +226,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.Sucesso = false;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -273,7 +269,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -312,7 +307,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -351,7 +345,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -395,7 +388,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -449,7 +441,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -492,7 +483,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -535,7 +525,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				retorno.MensagemCompleta = exp.Message;
 				Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(exp.Message, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(exp.StackTrace, DrateVio.Virtual.OpenAccess.TipoMensagemLog.Erro);
