@@ -209,9 +209,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                // Console.Read waits for input on the console before logging continues, so this
-                // code path expects an interactive console.
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -315,7 +312,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -431,7 +427,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -851,7 +846,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -1069,7 +1063,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -1186,7 +1179,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -1299,7 +1291,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -1414,7 +1405,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -1525,7 +1515,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -1824,7 +1813,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWS.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
