@@ -305,7 +305,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_plastico_cpf, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -584,7 +584,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -704,7 +704,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_contratado, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -1848,7 +1848,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -1966,7 +1966,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_motorista, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -2104,7 +2104,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -2216,7 +2216,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_inclui_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
@@ -2335,7 +2335,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 pRetorno.SituacaoEnvio = Types.PEF.Enums.SituacaoEnvio.NaoRealizada;
                 pRetorno.CodigoSituacaoDrateVio = 1;
                 pRetorno.MensagemCompleta = ex.Message;
-                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta); Console.Read();
+                Console.WriteLine("Situacao Dratevio:"); Console.WriteLine(pRetorno.MensagemCompleta);
                 try
                 {
                     PagamentoEletronicoFrete_Retorno.Gravar(pelvivioConnection, grupo, empresa, pSequenciaPEF, TipoProcessamento.PagBem_consulta_veiculo, $"DRATEVIO: {pRetorno.MensagemCompleta}");
