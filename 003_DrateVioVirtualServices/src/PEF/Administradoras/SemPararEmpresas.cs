@@ -78,9 +78,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(vRetorno.MensagemCompleta);
-                // This waits for console input, so on a process with an interactive console the
-                // call blocks until input arrives.
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, Virtual.OpenAccess.TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -119,7 +116,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(vRetorno.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, Virtual.OpenAccess.TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -157,7 +153,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(vRetorno.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, Virtual.OpenAccess.TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, Virtual.OpenAccess.TipoMensagemLog.Erro);
@@ -200,7 +195,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(vRetorno.MensagemCompleta);
-                Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(e.Message, Virtual.OpenAccess.TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(e.StackTrace, Virtual.OpenAccess.TipoMensagemLog.Erro);
