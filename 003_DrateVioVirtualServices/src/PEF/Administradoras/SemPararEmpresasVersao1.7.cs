@@ -92,9 +92,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                // Console.Read blocks until input arrives, so this path waits for a key when run
-                // interactively.
-                Console.Read();
                 try
                 {
                     // Recording the error is best-effort. Its own failure is ignored so that the
@@ -425,7 +422,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
                 try
                 {
                     // Storing the error is best-effort, and its failure is ignored so the log
