@@ -116,9 +116,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         Console.WriteLine("Situacao Dratevio:");
         Console.WriteLine(retColetor.MensagemCompleta);
-        // Console.Read blocks until input arrives on standard input, so an error waits for it
-        // before the error is recorded or logged.
-        Console.Read();
 
         try
         {
@@ -490,7 +487,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
         Console.WriteLine("Situacao Dratevio:");
         Console.WriteLine(retColetor.MensagemCompleta);
-        Console.Read();
 
         try
         {
