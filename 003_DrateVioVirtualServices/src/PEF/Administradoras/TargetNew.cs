@@ -44,9 +44,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Ret.MensagemCompleta = e.Message; ;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
-                // Console.Read blocks until console input arrives, so logging to the connection
-                // happens only after that.
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
@@ -93,7 +90,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Ret.MensagemCompleta = e.Message; ;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
@@ -118,7 +114,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Ret.MensagemCompleta = e.Message; ;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
@@ -151,7 +146,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 Ret.MensagemCompleta = e.Message; ;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(Ret.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(e.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(e.StackTrace, TipoMensagemLog.Erro);
             }
