@@ -92,9 +92,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = exc.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                // Console.Read blocks until console input arrives, so an error pauses the caller
-                // here before the log is written.
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.Erro);
@@ -125,7 +122,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             MensagemRetorno mRetorno = new MensagemRetorno();
             // Excecao is read whether or not the call succeeded. The message text is taken from it
             // in both cases.
-            mRetorno.Descricao = retorno.Excecao.Mensagem;
+            mRetorno.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
@@ -193,7 +190,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = exc.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(exc.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(exc.StackTrace, TipoMensagemLog.Erro);
@@ -227,7 +223,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             MensagemRetorno mRetorno = new MensagemRetorno();
-            mRetorno.Descricao = retorno.Excecao.Mensagem;
+            mRetorno.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
@@ -395,7 +391,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora rWSA = new RetornoWSAdministradora(Adiministradora.EFrete);
 
             MensagemRetorno mRetorno = new MensagemRetorno();
-            mRetorno.Descricao = retorno.Excecao.Mensagem;
+            mRetorno.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
                 mRetorno.Tipo = TipoMensagemRetorno.SCE;
             else
