@@ -107,7 +107,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 try
                 {
@@ -229,8 +228,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             // The exception block is read even when the call succeeds, so its code and text are
             // copied in both cases.
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             // Comparing with true also treats a null success flag as an error.
             if (retorno.Sucesso == true)
@@ -336,7 +335,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retorno.MensagemCompleta);
-                Console.Read();
 
                 pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -382,8 +380,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
 
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso == true)
             {
