@@ -37,10 +37,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             var retORnoGeral = new RetornoWSAdministradora(Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
 
-            // Excecao is read even on success, so the reply must always carry it. A null Excecao
-            // throws NullReferenceException here.
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
 
             // The message type follows only Sucesso. The code and text are copied in both cases.
             if (retorno.Sucesso)
@@ -154,7 +152,6 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
 			retornoWebService.MensagemCompleta = ex.Message;
 			System.Console.WriteLine("Situacao Dratevio:");
 			System.Console.WriteLine(retornoWebService.MensagemCompleta);
-			System.Console.Read();
 
                 // The message and the stack trace are logged separately, both as errors.
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
@@ -191,9 +188,8 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             var retORnoGeral = new RetornoWSAdministradora(Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
 
-            // Excecao is read unconditionally, as in the other reply handlers.
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
             {
@@ -276,7 +272,6 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
 				retornoWebService.MensagemCompleta = ex.Message;
 				System.Console.WriteLine("Situacao Dratevio:");
 				System.Console.WriteLine(retornoWebService.MensagemCompleta);
-				System.Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -299,9 +294,8 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             var retORnoGeral = new RetornoWSAdministradora(Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
 
-            // Same rule: the reply must carry Excecao whether the call succeeded or not.
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
             {
@@ -391,7 +385,6 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
 				retornoWebService.MensagemCompleta = ex.Message;
 				System.Console.WriteLine("Situacao Dratevio:");
 				System.Console.WriteLine(retornoWebService.MensagemCompleta);
-				System.Console.Read();
 
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -518,9 +511,8 @@ System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12; va
             var retORnoGeral = new RetornoWSAdministradora(Adiministradora.EFrete3);
             var mensagem = new MensagemRetorno();
 
-            // Same rule: a reply without Excecao throws here.
-            mensagem.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagem.Descricao = retorno.Excecao.Mensagem;
+            mensagem.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagem.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
             {
