@@ -249,7 +249,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 				Retorno.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
 				Console.WriteLine(Retorno.MensagemCompleta);
-				Console.Read();
 
 				this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
 				this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
@@ -479,8 +478,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
 			MensagemRetorno mensagemRetorno = new MensagemRetorno();
 			// Excecao is read whether or not Sucesso is true.
-			mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-			mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+			mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+			mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
 
 			if (retorno.Sucesso)
 			{
