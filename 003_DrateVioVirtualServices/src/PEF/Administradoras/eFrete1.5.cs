@@ -111,7 +111,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
-                Console.Read();
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -155,7 +154,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             MensagemRetorno msg = new MensagemRetorno();
             // The description always comes from Excecao, whether or not the call succeeded. On
             // success it is kept as a warning rather than an error.
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 msg.Tipo = Virtual.Types.PEF.Enums.TipoMensagemRetorno.Aviso;
@@ -253,7 +252,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
-                Console.Read();
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -303,7 +301,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora ret = new RetornoWSAdministradora(Virtual.Types.PEF.Enums.Adiministradora.EFrete);
 
             MensagemRetorno msg = new MensagemRetorno();
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 msg.Tipo = Virtual.Types.PEF.Enums.TipoMensagemRetorno.Aviso;
@@ -397,7 +395,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
-                Console.Read();
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
@@ -439,7 +436,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora ret = new RetornoWSAdministradora(Virtual.Types.PEF.Enums.Adiministradora.EFrete);
 
             MensagemRetorno msg = new MensagemRetorno();
-            msg.Descricao = retorno.Excecao.Mensagem;
+            msg.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 msg.Tipo = Virtual.Types.PEF.Enums.TipoMensagemRetorno.Aviso;
@@ -515,7 +512,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 oRetornoDratevio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(oRetornoDratevio.MensagemCompleta);
-                Console.Read();
                 this.pelvivioConnection.WriteLineLog(ex.Message, TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, TipoMensagemLog.Erro);
             }
