@@ -32,7 +32,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retornoWS = new RetornoWSAdministradora(Enums.Adiministradora.eFrete1);
 
             MensagemRetorno msgRetE = new MensagemRetorno();
-            msgRetE.Descricao = retorno.Excecao.Mensagem;
+            msgRetE.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msgRetE.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -117,7 +117,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 this.pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
                 this.pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
             }
@@ -206,7 +205,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retornoWS = new RetornoWSAdministradora(Enums.Adiministradora.eFrete1);
 
             MensagemRetorno msgRetE = new MensagemRetorno();
-            msgRetE.Descricao = retorno.Excecao.Mensagem;
+            msgRetE.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msgRetE.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -352,7 +351,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             RetornoWSAdministradora retornoWS = new RetornoWSAdministradora(Enums.Adiministradora.eFrete1);
 
             MensagemRetorno msgRetE = new MensagemRetorno();
-            msgRetE.Descricao = retorno.Excecao.Mensagem;
+            msgRetE.Descricao = retorno.Excecao?.Mensagem;
 
             if (retorno.Sucesso)
                 msgRetE.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -465,7 +464,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
 
                 // Recording the error text is also best effort. A failure here must not hide the
                 // original exception, which is still logged below.
@@ -647,7 +645,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     {
                         throw new Exception("Telefone do Motorista está em um formato inválido.");
                     }
-                    tels.Fixo = tel;
+                    tels.Fax = tel;
                 }
             }
 
