@@ -73,7 +73,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 pelvivioConnection.WriteLineLog(ex.Message, OpenAccess.TipoMensagemLog.Erro);
                 pelvivioConnection.WriteLineLog(ex.StackTrace, OpenAccess.TipoMensagemLog.Erro);
             }
@@ -155,8 +154,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornWSAdministradora = new RetornoWSAdministradora(Enums.Adiministradora.ANTT_EFRETE2);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -280,8 +279,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         {
             RetornoWSAdministradora retornWSAdministradora = new RetornoWSAdministradora(Enums.Adiministradora.ANTT_EFRETE2);
             MensagemRetorno mensagemRetorno = new MensagemRetorno();
-            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao.Codigo;
-            mensagemRetorno.Descricao = retorno.Excecao.Mensagem;
+            mensagemRetorno.CodigoErroAdministradora = retorno.Excecao?.Codigo;
+            mensagemRetorno.Descricao = retorno.Excecao?.Mensagem;
             if (retorno.Sucesso)
             {
                 mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Sucesso;
@@ -384,7 +383,6 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 retornoWSDrateVio.MensagemCompleta = ex.Message;
                 Console.WriteLine("Situacao Dratevio:");
                 Console.WriteLine(retornoWSDrateVio.MensagemCompleta);
-                Console.Read();
                 // Recording the error row is also best effort, so the original error still reaches
                 // the log and the result.
                 try
@@ -550,7 +548,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                             throw new Exception("Telefone do Motorista está em um formato inválido.");
                         }
                     }
-                    telefones.Fixo = telefone;
+                    telefones.Fax = telefone;
                 }
             }
             

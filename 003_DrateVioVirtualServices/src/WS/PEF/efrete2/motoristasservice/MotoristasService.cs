@@ -156,6 +156,8 @@ namespace DrateVio.Virtual.Services.WS.PEF.efrete2.motoristasservice {
         public Telefone Celular { get; set; }
         
         public Telefone Fixo { get; set; }
+        
+        public Telefone Fax { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9032.0")]
