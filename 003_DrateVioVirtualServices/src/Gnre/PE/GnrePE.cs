@@ -74,8 +74,8 @@ namespace DrateVio.Virtual.Services.Gnre.PE
                 }
 
                 // Situacao 1 (sent or still processing) and 5 both lead to a result query on the
-                // stored receipt. Any other state, or no transmission row at all, builds and sends
-                // a new batch.
+                // stored receipt. A row in any other state is reported without a new send. Only a
+                // batch with no transmission row is built and sent.
                 if (gnre_transmissao != null && (gnre_transmissao.Situacao == 5 || gnre_transmissao.Situacao == 1))
                 {
                     if (gnre_Parametrizacao.Versao_Gnre == 1)
@@ -83,6 +83,8 @@ namespace DrateVio.Virtual.Services.Gnre.PE
                     else
                         pRetorno = ConsultarDados_v2(documentoEletronicoLote, documentoEletronicoLote_Documento, conhecimento, gnre_transmissao, gnre_Parametrizacao, gnre_Parametrizacao_Grupo_Empresa);
                 }
+                else if (gnre_transmissao != null)
+                    pRetorno = new RetornoWSDrateVio() { sucesso = gnre_transmissao.Situacao == 3, mensagem = String.Format("A GNRE do lote {0} já foi processada (situação {1}).", documentoEletronicoLote.NumeroLote, gnre_transmissao.Situacao) };
                 else
                 {
                     if (gnre_Parametrizacao.Versao_Gnre == 1)
