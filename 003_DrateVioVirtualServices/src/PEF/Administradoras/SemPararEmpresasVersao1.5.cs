@@ -162,7 +162,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             EnvolvidosTransporteViagemType envolvidoTransporteViagemRetorno = new EnvolvidosTransporteViagemType();
 
             // Quando é um CIF o remetente paga o frete, senão o destinatário. UC01DREQ6
-            if (pPef.Remetente.Codigo == pPef.PagadorFrete.Codigo)
+            if (pPef.Remetente != null && pPef.Remetente.Codigo == pPef.PagadorFrete.Codigo)
             {
                 envolvidoTransporteViagemRetorno.TipoFrete = TipoFreteType.CIF;
             }
