@@ -2535,7 +2535,7 @@ create table if not exists rotograma_gerenciadorarisco (
 );
 alter table gerenciamentorisco add column if not exists sequenciarotograma int4;
 
--- NFS-e (issue #7): service invoices, their files, the parameters the integration reads, the
+-- NFS-e: service invoices, their files, the parameters the integration reads, the
 -- imported return files and the InvoiCy download queue
 create table if not exists notafiscalservico (
     grupo int4 not null,
@@ -3188,7 +3188,7 @@ begin
 end
 $$;
 
--- Risk managers (issue 9, SolriRa): the manifests a user marks to send (manifesto.usuariomark),
+-- Risk managers (SolriRa): the manifests a user marks to send (manifesto.usuariomark),
 -- the layout of a company's configuration, and the pre-requests of a trip
 -- (BLL.Manutencao.GerarDocumentoAutomatico_PreGerenciamentoRisco).
 alter table manifesto add column if not exists usuariomark int4;

@@ -221,7 +221,7 @@ namespace DrateVio.Virtual.Services.NFSe
                 vDiretorioxml = Path.Combine(OpenAccess.Ambiente.AppDirectory.FullName, "NFSe\\MIGRATE\\Xml");
                 vDiretoriopdf = Path.Combine(OpenAccess.Ambiente.AppDirectory.FullName, "NFSe\\MIGRATE\\Pdf");
             }
-            //Em relação à issue ISSUE-1241, foi deixado fixo na pasta todos os diretórios criados pelos anos, meses e dias.
+            //Foi deixado fixo na pasta todos os diretórios criados pelos anos, meses e dias.
             //Pois o mesmo causa instabilidade no processamento para billings que contêm muitos registros.
             String vData = String.Format(@"Grupo-{0}\Empresa-{1}\Filial-{2}\{3}\{4}\{5}\",
                                             pGrupo.ToString().LPad(2, '0'),
