@@ -988,18 +988,18 @@ namespace DrateVio.Virtual.Services.FennoNia
         /// <returns></returns>
         public string trocarParametros(string textoAlteracao, IDictionary<string, object> param)
         {
-            string completars = "";
+            string parametroAtual = "";
             try
             {
                 foreach(var prm in Util.StringExtensions.GetSubStrings(textoAlteracao, "{? PARAM ", "}"))
                 {
-                    completars = prm;
+                    parametroAtual = prm;
                     textoAlteracao = textoAlteracao.Replace("{? PARAM " + prm + "}", param[prm].ToString().Replace("'", "''"));
                 }
             }
             catch (Exception )
             {
-                throw new Exception("Não foi encontrado o parametro para substiruir na query com o nome de " + completars);
+                throw new Exception("Não foi encontrado o parametro para substiruir na query com o nome de " + parametroAtual);
             }
             return textoAlteracao;
         }
