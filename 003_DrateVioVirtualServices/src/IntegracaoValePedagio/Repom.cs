@@ -276,7 +276,7 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
                     rec.AdministradoraPEF,
                     Virtual.Types.IntegracaoValePedagio.Enums.TipoProcessamento.ProcessarPedidoRota,
                     this.Sequencia.ToString(),
-                    (rec.Mensagens != null && rec.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0) ? (int)99 : (int)0,
+                    (rec.Mensagens != null && rec.Mensagens.Where(x => x.Tipo == TipoMensagemRetorno.Erro).Count() > 0) ? 99 : 0,
                     rec.MensagemCompleta,
                     rec.ArquivoEnvio,
                     rec.ArquivoRetorno,
