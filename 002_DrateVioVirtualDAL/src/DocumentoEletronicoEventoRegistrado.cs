@@ -204,24 +204,6 @@ namespace DrateVio.Virtual.DAL
             this.ExecuteNonQuery(vSql);
         }
 
-        private static string EscapeJson(string pValor)
-        {
-            if (pValor == null)
-                return null;
-
-            var vSb = new StringBuilder();
-            foreach (var c in pValor)
-            {
-                if (c == '"' || c == '\\')
-                    vSb.Append('\\').Append(c);
-                else if (c < ' ')
-                    vSb.Append("\\u").Append(((int)c).ToString("x4", CultureInfo.InvariantCulture));
-                else
-                    vSb.Append(c);
-            }
-            return vSb.ToString();
-        }
-
         /// <summary>
         /// Returns the text the event hash is computed over: the CT-e access key followed by the
         /// stored file content of tipoarquivo 105, cast to text. Because of the LEFT JOIN and
@@ -277,7 +259,7 @@ LIMIT 1");
 
             vEvento += "\"tipoinclusao\" : 2, ";
             vEvento += "\"origem\" : " + pOrigem + ", ";
-            vEvento += "\"descricao\" : \"" + EscapeJson(pDescricao) + "\", ";
+            vEvento += "\"descricao\" : \"" + System.Web.HttpUtility.JavaScriptStringEncode(pDescricao) + "\", ";
             vEvento += "\"tipodocumento\" : " + pTipoDocumento + ", ";
             vEvento += "\"grupodocumento\" : " + pGrupo + ", ";
             vEvento += "\"empresadocumento\" : " + pEmpresa + ", ";
@@ -286,7 +268,7 @@ LIMIT 1");
             // The issuer key is left out of the JSON entirely when it is null or empty.
             if (!string.IsNullOrEmpty(pCnpjCpfCodigoEmissor))
             {
-                vEvento += "\"cnpjcpfcodigoemissordocumento\" : \"" + EscapeJson(pCnpjCpfCodigoEmissor) + "\", ";
+                vEvento += "\"cnpjcpfcodigoemissordocumento\" : \"" + System.Web.HttpUtility.JavaScriptStringEncode(pCnpjCpfCodigoEmissor) + "\", ";
             }
             vEvento += "\"diferenciadornumerodocumento\" : " + pDiferenciadorNumero + ", ";
             vEvento += "\"seriedocumento\" : " + pSerie + ", ";
