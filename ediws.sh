@@ -19,7 +19,7 @@ start_postgres() {
     if ! pg_lsclusters -h | grep -q "^$PGVER main"; then
         pg_createcluster "$PGVER" main >/dev/null
     fi
-    # ProjectInstaller writes the connection as user postgres with no password: trust it on 127.0.0.1
+    # ProjectInstaller writes the connection as user postgres with no password unless told another: trust it on 127.0.0.1
     HBA="/etc/postgresql/$PGVER/main/pg_hba.conf"
     if ! grep -q "^host all postgres 127.0.0.1/32 trust" "$HBA"; then
         sed -i "1i host all postgres 127.0.0.1/32 trust" "$HBA"

@@ -116,14 +116,14 @@ namespace DrateVio.EDIWS
 
             conexao.Servidor = servidorConexaoBanco;
             conexao.Porta = Convert.ToInt32(portaConexaoBanco);
-            conexao.Usuario = "postgres";
-            conexao.Senha = "";
+            conexao.Usuario = Context.Parameters["DbUser"] ?? "postgres";
+            conexao.Senha = Context.Parameters["DbPassword"] ?? "";
             conexao.ParametrosAdicionais = "Pooling=false;unicode=true";
 
             string diretorioRaiz = Path.Combine(Path.GetDirectoryName(Context.Parameters["assemblypath"]), "..");
             string caminhoWebConfig = Path.Combine(new DirectoryInfo(diretorioRaiz).FullName, "Web.config");
 
-            this.GravarParametroQuickParametroConfig(diretorioRaiz, servidorConexaoBanco, portaConexaoBanco, nomeBanco);
+            this.GravarParametroQuickParametroConfig(diretorioRaiz, servidorConexaoBanco, portaConexaoBanco, nomeBanco, conexao.Usuario, conexao.Senha);
 
             //Grava parametros em Web.Config
             System.Configuration.Configuration config = ConfigurationHelper.OpenWebConfigFile(caminhoWebConfig);
@@ -207,11 +207,11 @@ namespace DrateVio.EDIWS
             }
         }
 
-        private void GravarParametroQuickParametroConfig(string pDiretorio, string pServidor, string pPorta, string pBancoDados)
+        private void GravarParametroQuickParametroConfig(string pDiretorio, string pServidor, string pPorta, string pBancoDados, string pUsuario, string pSenha)
         {
             try
             {
-                ConnectionStringSettings conSQL = new ConnectionStringSettings("connDB", "Server=" + pServidor + ";port=" + pPorta + ";Database=" + pBancoDados + ";User Id=postgres;", "Npgsql");
+                ConnectionStringSettings conSQL = new ConnectionStringSettings("connDB", "Server=" + pServidor + ";port=" + pPorta + ";Database=" + pBancoDados + ";User Id=" + pUsuario + ";Password=" + pSenha + ";", "Npgsql");
                 ExeConfigurationFileMap fileMap = new ExeConfigurationFileMap();
                 fileMap.ExeConfigFilename = Path.Combine(pDiretorio, "QuickParametroConfig", "EDIWS.exe.config");
                 Configuration con1 = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None);

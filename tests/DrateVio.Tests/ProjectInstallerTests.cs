@@ -52,11 +52,11 @@ namespace DrateVio.Tests
             Programa.Sql("delete from correios.endereco where cep = '99800100'");
             Programa.Sql("insert into correios.endereco (cep, logradouro, cidade, uf) values ('99800100', 'Rua Instalada', 'Testelandia', 'TS')");
 
-            Instalar("/DbHost=127.0.0.1 /DbPort=5432 /DbName=dratevio");
+            Instalar("/DbHost=127.0.0.1 /DbPort=5432 /DbName=dratevio /DbUser=dratevio /DbPassword=dratevio");
 
             XElement lDefault = XDocument.Load(Path.Combine(webRoot, "Web.config")).Descendants("add").First(a => (string)a.Attribute("name") == "default");
             Assert.DoesNotContain("Host=", (string)lDefault.Attribute("connectionString"));
-            Assert.Contains("Database=dratevio", File.ReadAllText(Path.Combine(webRoot, "QuickParametroConfig", "EDIWS.exe.config")));
+            Assert.Contains("Database=dratevio;User Id=dratevio;Password=dratevio;", File.ReadAllText(Path.Combine(webRoot, "QuickParametroConfig", "EDIWS.exe.config")));
 
             try
             {
