@@ -205,7 +205,7 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 		/// The column metadata comes from the attribute, not from the CLR type of the property. The
 		/// two are declared independently.
 		/// </summary>
-		[AtributoCampo(NomeCampo="grupo", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		[AtributoCampo(NomeCampo="grupo", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Grupo
 		{
 			get { return this.grupo; }
@@ -215,7 +215,7 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 				OnPropertyChanged("Grupo");
 			}
 		}
-		[AtributoCampo(NomeCampo="empresa", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
+		[AtributoCampo(NomeCampo="empresa", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public int Empresa
 		{
 			get { return this.empresa; }
@@ -652,7 +652,7 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 			}
 		}
 		/// <summary>
-		/// The attribute metadata and the property type are declared independently, as with Grupo.
+		/// The attribute metadata and the property type are declared independently.
 		/// </summary>
 		[AtributoCampo(NomeCampo="telefoneramalfornecedor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
 		public string TelefoneRamalFornecedor
