@@ -654,7 +654,7 @@ namespace DrateVio.Virtual.Types.CotacaoEletronica
 		/// <summary>
 		/// The attribute metadata and the property type are declared independently.
 		/// </summary>
-		[AtributoCampo(NomeCampo="telefoneramalfornecedor", TipoSql = "int4", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.Int32)]
+		[AtributoCampo(NomeCampo="telefoneramalfornecedor", TipoSql = "varchar", TamanhoSql = 0, PrimaryKey = false, Decimais = 0, Obrigatorio = false, ValorPadrao = null, DbType = DbType.String)]
 		public string TelefoneRamalFornecedor
 		{
 			get { return this.telefoneramalfornecedor; }
