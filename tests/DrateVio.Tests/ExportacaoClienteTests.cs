@@ -131,6 +131,29 @@ namespace DrateVio.Tests
             Programa.Sql("delete from notafiscalsimples_temporaria where idintegracao = 972001");
             Programa.Sql("delete from importacao where id = 972001");
         }
+
+        [Fact]
+        public void ExecutaImportacao_AbastecimentoNaoGravadoNaoAvancaAImportacao()
+        {
+            // Dom Pedro's product type goes into a JSON argument that its quote breaks, so the import function fails
+            const string lJson = "[{\"CodigoProduto\":\"D10\",\"TipoProduto\":\"Diesel 5\\\"\",\"Veiculo\":\"ABC-1234\",\"Marcador\":5,\"IdIntegracao\":972002,\"QtdeLitros\":10,\"ValorOperacao\":55}]";
+            Programa.Sql("delete from importacao where id = 972002");
+            using (var lServidor = new ServidorLocal(18723, lJson))
+            {
+                Programa.Sql("insert into importacao (id, origem, urlwebservice, dtultimaimportacao) values (972002, 9, '" + lServidor.Url + "abastecimentos', '2020-01-09 08:00')");
+                Assert.True(programa.Http.GetAsync("PelvivioImportacao.asmx/ExecutaImportacao?idImportacao=972002").Result.IsSuccessStatusCode);
+                Assert.Single(lServidor.Recebidos);
+            }
+            using (var lConexao = new Npgsql.NpgsqlConnection(Programa.ConnectionString))
+            {
+                lConexao.Open();
+                using (var lComando = new Npgsql.NpgsqlCommand("select count(*) from notafiscalsimples_temporaria where idintegracao = 972002", lConexao))
+                    Assert.Equal(0L, lComando.ExecuteScalar());
+                using (var lComando = new Npgsql.NpgsqlCommand("select dtultimaimportacao = '2020-01-09 08:00' from importacao where id = 972002", lConexao))
+                    Assert.Equal(true, lComando.ExecuteScalar());
+            }
+            Programa.Sql("delete from importacao where id = 972002");
+        }
     }
 }
 

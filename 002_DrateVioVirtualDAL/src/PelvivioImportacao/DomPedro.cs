@@ -51,8 +51,8 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao
                 qtdeLitros.ToString("#0.00").Replace(',', '.'),
                 valorOperacao.ToString("#0.00").Replace(',', '.'),
                 Escapar(jsonEXT));
-            // Failures are only logged at Debug level, together with the full SQL, and are never
-            // rethrown. The caller cannot tell whether the record was saved.
+            // Failures are logged at Debug level, together with the full SQL, and rethrown, so the
+            // caller does not take the record as saved.
             try
             {
                 base.ExecuteNonQuery(sql);
@@ -61,6 +61,7 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao
             catch (Exception e)
             {
                 LogProvider.LogAtual.AddMensagem("Erro ao executar comando: \t" + sql + "\t" + e.Message, TipoMensagemLog.Debug);
+                throw;
             }
         }
 
