@@ -58,8 +58,8 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao.GuardianWeb
                 qtdeLitros.ToString("#0.00").Replace(',', '.'),
                 valorOperacao.ToString("#0.00").Replace(',', '.'));
 
-            // Errors are logged at Debug level with the SQL text and swallowed, so a failed save
-            // is not visible to the caller.
+            // Errors are logged at Debug level with the SQL text and rethrown, so a failed save
+            // reaches the caller.
             try
             {
                 base.ExecuteNonQuery(sql);
@@ -68,6 +68,7 @@ namespace DrateVio.Virtual.DAL.PelvivioImportacao.GuardianWeb
             catch (Exception e)
             {
                 LogProvider.LogAtual.AddMensagem("Erro ao executar comando: \t" + sql + "\t" + e.Message, TipoMensagemLog.Debug);
+                throw;
             }
 
         }
