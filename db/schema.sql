@@ -48,7 +48,7 @@ create table if not exists manutencao.gerenciamentoservico_parametro (
     primary key (codigoservico, nomeparametro)
 );
 -- The GNRE sends (Services.Gnre.GnrePE) read this one after each send; nothing registers it.
-insert into manutencao.gerenciamentoservico_parametro values (14, 'TentativasGNRE', 'Tentativas de transmissão da GNRE em erro SSL.', 2, '2', 1, 2) on conflict do nothing;
+insert into manutencao.gerenciamentoservico_parametro values (14, 'TentativasGNRE', 'Tentativas de transmissão da GNRE em erro SSL.', 1, '2', 1, 2) on conflict do nothing;
 
 create table if not exists manutencao.gerenciamentoservico_parametro_lista (
     codigoservico int4 not null,

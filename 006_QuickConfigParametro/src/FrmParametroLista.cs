@@ -14,7 +14,7 @@ namespace QuickConfigParametro
         private string formatoParametro;
 
         /// <summary>
-        /// formatoParametro is the format code as text: "1" text, "2" integer, "3" boolean.
+        /// formatoParametro is the format code as text: "1" integer, "2" text, "3" boolean.
         /// </summary>
         public FrmParametroLista(string pConnectionString, int pCodigoServico, string pNomeParametro, string pFormatoParametro)
         {
@@ -88,13 +88,13 @@ namespace QuickConfigParametro
             }
             else
             {
-                // Code "1", and any code not listed here, accepts any non-empty text.
+                // Code "2", and any code not listed here, accepts any non-empty text.
                 switch (formatoParametro)
                 {
-                    case "1":
+                    case "2":
                         break;
 
-                    case "2":
+                    case "1":
                         int cValor = 0;
                         // The raw text is stored, not the parsed number. TryParse allows a sign
                         // and surrounding whitespace, so "5", "+5" and " 5" are all accepted and

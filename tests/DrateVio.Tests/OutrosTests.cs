@@ -290,6 +290,9 @@ namespace DrateVio.Tests
                          "'<cteProc><CTe><infCte><rem><CPF>123</CPF></rem><dest><CNPJ>456</CNPJ></dest></infCte></CTe></cteProc>', 1)");
 
             lSalvar.SalvarXMLEmissao(9730, 1, "SP", 6, 1);
+            // Registered with the formats QuickConfigParametro checks: 2 text, 1 integer.
+            Assert.Equal("2,1", SolriRaTests.Valor("select string_agg(formatoparametro::text, ',' order by nomeparametro) from manutencao.gerenciamentoservico_parametro " +
+                                                   "where codigoservico = 7 and nomeparametro in ('XMLDistribuicao_Caminho', 'XMLDistribuicao_PastaPorCliente_CTe')"));
             Assert.Equal("false", new DrateVio.Virtual.Services.Interno.ConsultaParametro(lConexao).RetornaValor(7, DrateVio.Virtual.Services.Maintenance.Enums.enuFormatoCampo.Varchar, "XMLDistribuicao_Salvar", "", "true"));
             Assert.False(System.IO.Directory.Exists(Pasta));
 

@@ -40,8 +40,8 @@ namespace DrateVio.Virtual.Services.Maintenance
         /// <summary>The format of a service parameter (manutencao.gerenciamentoservico_parametro.formatoparametro), as QuickConfigParametro reads it.</summary>
         public enum enuFormatoCampo
         {
-            Varchar = 1,
-            Integer = 2,
+            Varchar = 2,
+            Integer = 1,
             Boolean = 3
         }
         #endregion
