@@ -27,6 +27,12 @@ namespace DrateVio.Virtual.BLL
             this.Inserir(Tabela, pGuia);
             Auditoria.Registra(this.Conexao, Tabela, pGuia.id, pUsuario, pGrupo, pEmpresa, pFilial, pUnidade);
         }
+
+        /// <summary>Removes the guides stored for the send pIdTransmissao (a new reading of its result stores them again).</summary>
+        public void DeleteByTransmissao(long pIdTransmissao)
+        {
+            this.Executar("delete from " + Tabela + " where idtransmissao = @idtransmissao", Parametro("idtransmissao", pIdTransmissao));
+        }
         #endregion
     }
 }

@@ -31,6 +31,12 @@ namespace DrateVio.Virtual.BLL
             this.Inserir(Tabela, pRetorno);
             Auditoria.Registra(this.Conexao, Tabela, pRetorno.id, pUsuario, pGrupo, pEmpresa, pFilial, pUnidade);
         }
+
+        /// <summary>Removes the messages stored for the send pIdTransmissao (a new reading of its result stores them again).</summary>
+        public void DeleteByTransmissao(long pIdTransmissao)
+        {
+            this.Executar("delete from " + Tabela + " where idtransmissao = @idtransmissao", Parametro("idtransmissao", pIdTransmissao));
+        }
         #endregion
     }
 }

@@ -232,8 +232,7 @@ namespace DrateVio.Virtual.Services.Gnre.ES
                         new DrateVio.Virtual.BLL.Gnre_Transmissao(conexao).Update(gnre_transmissao);
 
                         // Partial result lines may already be present while the batch is pending,
-                        // so they are stored now. Lines seen again on a later poll are inserted
-                        // again.
+                        // so they are stored now. A later poll stores its lines in their place.
                         ProcessaResultadoLote(resultado.resultado, gnre_transmissao, documentoEletronicoLote, conhecimento);
 
                         if (conexao.InTransaction)
@@ -323,6 +322,9 @@ namespace DrateVio.Virtual.Services.Gnre.ES
         /// </summary>
         private void ProcessaResultadoLote(string resultado, Gnre_Transmissao gnre_transmissao, DocumentoEletronicoLote documentoEletronicoLote, Conhecimento conhecimento)
         {
+            // The lines an earlier poll stored are replaced by those of this result.
+            new DrateVio.Virtual.BLL.Gnre_Transmissao_Guia(conexao).DeleteByTransmissao(gnre_transmissao.id);
+            new DrateVio.Virtual.BLL.Gnre_Transmissao_Retorno(conexao).DeleteByTransmissao(gnre_transmissao.id);
             // A null result string would make StringReader throw, which rolls back the calling
             // transaction.
             StringReader reader = new StringReader(resultado);

@@ -341,6 +341,9 @@ namespace DrateVio.Virtual.Services.Gnre.PE
         /// </summary>
         private void ProcessaResultadoLote(string resultado, Gnre_Transmissao gnre_transmissao, DocumentoEletronicoLote documentoEletronicoLote, Conhecimento conhecimento)
         {
+            // The lines an earlier poll stored are replaced by those of this result.
+            (new DrateVio.Virtual.BLL.Gnre_Transmissao_Guia(conexao)).DeleteByTransmissao(gnre_transmissao.id);
+            (new DrateVio.Virtual.BLL.Gnre_Transmissao_Retorno(conexao)).DeleteByTransmissao(gnre_transmissao.id);
             StringReader rdr = new StringReader(resultado);
 
             string Linha = rdr.ReadLine();
@@ -3039,6 +3042,9 @@ namespace DrateVio.Virtual.Services.Gnre.PE
         /// </summary>
         private void ProcessaResultadoLote_v2(Lote_Gnre_v2_Result.TResultLote_GNREGuia[] pResultado, Gnre_Transmissao pGnre_transmissao, DocumentoEletronicoLote pDocumentoEletronicoLote, Conhecimento pConhecimento)
         {
+            // The guides and messages an earlier poll stored are replaced by those of this result.
+            (new DrateVio.Virtual.BLL.Gnre_Transmissao_Guia(conexao)).DeleteByTransmissao(pGnre_transmissao.id);
+            (new DrateVio.Virtual.BLL.Gnre_Transmissao_Retorno(conexao)).DeleteByTransmissao(pGnre_transmissao.id);
             for (int Contador = 0; Contador < pResultado.Length; Contador++)
             {
                 if (pResultado[Contador].situacaoGuia == 0)
