@@ -105,12 +105,12 @@ namespace DrateVio.Virtual.Services.InforExchange
                             chpStoreBLL.Update(chpStore);
                         }
                     }                                        
-                    // The confirmation goes through the business connection, not the integration
-                    // transaction, so the rollback in the catch blocks does not undo it.
-                    integracaoBLL.ConfirmarIntegracaoRegistro(pelvivioStorer.IdIntegracao, (short)SituacaoIntegracao.Integrado);
-                    // Commit comes after confirmation, so the record is counted only when both
+                    // Commit comes before confirmation: the confirmation goes through the business
+                    // connection, not the integration transaction, so the record is marked
+                    // integrated only once its write is committed, and counted only when both
                     // steps threw nothing.
                     configuracao.InforConnection.CommitTransaction();
+                    integracaoBLL.ConfirmarIntegracaoRegistro(pelvivioStorer.IdIntegracao, (short)SituacaoIntegracao.Integrado);
                     retorno.QtdIntegrados++;
                 }
                 catch (PelvivioConnectionException cex)
