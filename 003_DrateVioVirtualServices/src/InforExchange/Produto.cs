@@ -92,9 +92,9 @@ namespace DrateVio.Virtual.Services.InforExchange
                         }
                     }                                        
                     // Confirmation runs on the business connection, outside the integration
-                    // transaction being committed here.
-                    integracaoBLL.ConfirmarIntegracaoRegistro(pelvivioSku.IdIntegracao, (short)SituacaoIntegracao.Integrado);
+                    // transaction, so it comes only after that transaction is committed.
                     configuracao.InforConnection.CommitTransaction();
+                    integracaoBLL.ConfirmarIntegracaoRegistro(pelvivioSku.IdIntegracao, (short)SituacaoIntegracao.Integrado);
                     retorno.QtdIntegrados++;
                 }
                 catch (PelvivioConnectionException cex)
