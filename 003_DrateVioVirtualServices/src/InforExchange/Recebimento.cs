@@ -116,11 +116,11 @@ namespace DrateVio.Virtual.Services.InforExchange
                         QuantidadeRegistrosIntegrados++;
                     }
 
-                    // The document is marked as Enviado on the business connection before the
-                    // integration commit; that mark is not undone if the commit then fails.
-                    DrateVio.Virtual.BLL.IntegracaoInfor.ConfirmarIntegracaoRegistro(connection, pelvivioReceipt.IdIntegracao, (short)SituacaoIntegracao.Enviado);
-
+                    // The document is marked as Enviado on the business connection only after the
+                    // integration commit, so a failed commit leaves it to be sent again.
                     configuracao.InforConnection.CommitTransaction();
+
+                    DrateVio.Virtual.BLL.IntegracaoInfor.ConfirmarIntegracaoRegistro(connection, pelvivioReceipt.IdIntegracao, (short)SituacaoIntegracao.Enviado);
                     // Added only after commit, so rolled back lines are never counted.
                     retorno.QtdIntegrados += QuantidadeRegistrosIntegrados;
 
