@@ -142,6 +142,23 @@ namespace DrateVio.Tests
         }
 
         [Fact]
+        public void ConsultarTipoCarga_DevolveORetornoDoEFrete()
+        {
+            Limpar();
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, versao) values (9108, 9108, 1, '2')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora) values (9108, 1, 9, 9108)");
+            try
+            {
+                var lRetorno = new DrateVio.Virtual.Services.PEF.ContratoFrete(Conexao()).ConsultarTipoCarga(9108, 1, 9);
+                Assert.Equal(new object[] { false, "Versão 2 configurada para e-frete não homologada" }, new object[] { lRetorno.Sucesso, lRetorno.MensagemCompleta });
+            }
+            finally
+            {
+                Limpar();
+            }
+        }
+
+        [Fact]
         public void ParcelaDoContrato_AdministradoraESequenciaPelaContaAPagar()
         {
             Limpar();

@@ -973,8 +973,8 @@ namespace DrateVio.Virtual.Services.PEF
         }
 
         /// <summary>
-        /// Always goes to EFrete, without resolving the administrator. The result of the query is
-        /// not copied into retorno, so on success the caller gets the initial success result.
+        /// Always goes to EFrete, without resolving the administrator; the caller gets EFrete's
+        /// result.
         /// </summary>
         public RetornoWSDrateVio ConsultarTipoCarga(int pGrupo, int pEmpresa, int pSequenciaPEF)
         {
@@ -984,7 +984,7 @@ namespace DrateVio.Virtual.Services.PEF
             {
                 var eFrete = new EFrete(conexao, pGrupo, pEmpresa);
 
-                eFrete.ConsultarTipoCarga(pSequenciaPEF);
+                retorno = eFrete.ConsultarTipoCarga(pSequenciaPEF);
 
             }
             catch (Exception ex)
