@@ -304,9 +304,9 @@ namespace DrateVio.Virtual.Services.NFSe
                                         retorno.NumeroSequencia = documento.Numero;
                                         retorno.Mensagem = documentoRetorno.DocSitCodigo + " - " + documentoRetorno.DocSitDescricao;
                                         retorno.ChaveAcessoNFSe = documentoRetorno.DocChaAccesso;
-                                        // This also dereferences NFSe for every code, not only
-                                        // 100. A reply without that block ends up in the catch.
-                                        retorno.ChaveRPS = documentoRetorno.NFSe.NFSeCodVerificacao;
+                                        // A reply without the NFSe block (pending or cancelled)
+                                        // leaves ChaveRPS empty.
+                                        retorno.ChaveRPS = documentoRetorno.NFSe?.NFSeCodVerificacao;
                                         retorno.SituacaoProcessamento = SituacaoProcessamento.RetornoProcessado;
 
                                         listaRetorno.Add(retorno);
