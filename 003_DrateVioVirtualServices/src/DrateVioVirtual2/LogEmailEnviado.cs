@@ -55,16 +55,16 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
                     case DrateVio.Virtual.Types.Enums.TipoDocumento.ConhecimentoTransporteTercerizacao:
                         using (BLL.Conhecimento bllConh = new BLL.Conhecimento(this.Conexao))
                         {
-                            // The document is loaded with fixed key values (all 1), not with keys
-                            // taken from the e-mail record.
-                            objDocumento = bllConh.Select(1, 1, 1, 1, 1, 1, 1);
+                            // The document is loaded by its access key, the e-mail record's
+                            // IdentificadorDocumento (the key its XML is exported by below).
+                            objDocumento = bllConh.SelectByChaveAcesso(logemailenviado.IdentificadorDocumento);
                         }
                         break;
 
                     case DrateVio.Virtual.Types.Enums.TipoDocumento.NotaFiscaldeServicosEletrônicaNFS_e:
                         using (BLL.NotaFiscalSaida bllNFS_e = new BLL.NotaFiscalSaida(this.Conexao))
                         {
-                            objDocumento = bllNFS_e.Select(1, 1, 1, 1, "", 1, 1, 1);
+                            objDocumento = bllNFS_e.SelectByChaveAcesso(logemailenviado.IdentificadorDocumento);
                         }
                         break;
 
