@@ -99,23 +99,24 @@ namespace DrateVio.Virtual.Services.DrateVioVirtual2
 
                 try
                 {
-                    // The delete and both inserts run in one transaction; on any error all three
-                    // are rolled back and the exception is rethrown.
+                    // The delete of the record's previous attachments and both inserts run in one
+                    // transaction; on any error all three are rolled back and the exception is
+                    // rethrown.
                     bll.Conexao.BeginTransaction();
-
-                    bll.Delete(pSequencia);
 
                     using (BLL.LogEmailEnviado_Anexo bllAnexo = new BLL.LogEmailEnviado_Anexo(bll.Conexao))
                     {
+                        bllAnexo.Delete(pSequencia);
+
                         bllAnexo.Insert(new Types.LogEmailEnviado_Anexo()
                         {
-                            Sequencia = 0,
+                            Sequencia = pSequencia,
                             NomeArquivo = nomeXml,
                             ConteudoArquivo = arquivoXml
                         });
                         bllAnexo.Insert(new Types.LogEmailEnviado_Anexo()
                         {
-                            Sequencia = 0,
+                            Sequencia = pSequencia,
                             NomeArquivo = retImpList.NomeArquivoGerado,
                             ConteudoArquivo = retImpList.ArquivoGerado
                         });
