@@ -94,9 +94,9 @@ namespace DrateVio.Virtual.Services.InforExchange
                         // connection instead of the integration one.
                         blnStepCommit = true;
                         // The integration database is told the order is imported, with the
-                        // generated ID, before the business commit.
-                        chpOrdersBLL.ConfirmarImportacao(strOrder, intAppID);
+                        // generated ID, only after the business commit.
                         connection.CommitTransaction();
+                        chpOrdersBLL.ConfirmarImportacao(strOrder, intAppID);
                         retorno.QtdIntegrados++;
                     }
                     catch (Exception exOrder)

@@ -59,9 +59,9 @@ namespace DrateVio.Virtual.Services.InforExchange
                     String strLoc = Convert.ToString(hstorLotXLotLocXID.Item("ltloc").Value);
                     String strID = Convert.ToString(hstorLotXLotLocXID.Item("ltid").Value);
                     // The row is marked imported in the integration database by lot, location and
-                    // ID before the business commit.
-                    chpLotXLocXID.ConfirmarImportacao(strLot, strLoc, strID);
+                    // ID only after the business commit.
                     connection.CommitTransaction();
+                    chpLotXLocXID.ConfirmarImportacao(strLot, strLoc, strID);
                     retorno.QtdIntegrados++;
                 }
                 catch (PelvivioConnectionException cex)
