@@ -61,8 +61,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), Enums.TipoProcessamento.RetificarPef, retornoWSAdministradora, true);
                     // Messages are joined with no separator between them.
                     retornoWSAdministradora.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
-                    // Sucesso here means only that the exchange completed. A rejection by the
-                    // service arrives as an Alerta message inside retornoWSAdministradora.
+                    // A rejection by the service arrives as an Erro message, which
+                    // ProcessarRetornoAdministradora has already thrown on.
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Sucesso;
                 }
             }
@@ -147,8 +147,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         }
 
         /// <summary>
-        /// Always yields exactly one message. A failed call is typed Alerta, not Erro, and its text
-        /// comes from Excecao either way.
+        /// Always yields exactly one message. A failed call is typed Erro, and its text comes from
+        /// Excecao either way.
         /// </summary>
         private RetornoWSAdministradora ProcessarRetornoRetificarOperacaoTransporte(RetificarOperacaoTransporteRequest envio, RetificarOperacaoTransporteResponse retorno)
         {
@@ -162,7 +162,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
             }
             else
             {
-                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Alerta;
+                mensagemRetorno.Tipo = Enums.TipoMensagemRetorno.Erro;
             }
             retornWSAdministradora.Mensagens.Add(mensagemRetorno);
             // The certificate serial and the endpoint URL are stamped into both serialized files.
