@@ -307,6 +307,38 @@ namespace DrateVio.Tests
             }
         }
 
+        /// <summary>A retification that e-frete (version 2) rejects answers ERRO with its message and is stored as a return of the contract.</summary>
+        [Fact]
+        public void RetificarEFrete2_RecusadaPelaAdministradora_RespondeErroEGravaORetorno()
+        {
+            int lEFrete2 = (int)Types.PEF.Enums.Adiministradora.ANTT_EFRETE2;
+            string lLimparUrl = "delete from administradorapef_urlwebservice where idadministradorapef = " + lEFrete2;
+            Limpar();
+            Programa.Sql(lLimparUrl);
+            string lUrl = Programa.Responde(r => { },
+                "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><LoginResponse xmlns='http://schemas.ipc.adm.br/efrete/logon'><LoginResult xmlns:o='http://schemas.ipc.adm.br/efrete/logon/objects'>"
+                + "<o:Sucesso>true</o:Sucesso><o:Token>token-9108</o:Token></LoginResult></LoginResponse></s:Body></s:Envelope>",
+                "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><RetificarOperacaoTransporteResponse xmlns='http://schemas.ipc.adm.br/efrete/pef'><RetificarOperacaoTransporteResult xmlns:o='http://schemas.ipc.adm.br/efrete/objects'>"
+                + "<o:Sucesso>false</o:Sucesso><o:Excecao><o:Mensagem>Operação já encerrada</o:Mensagem><o:Codigo>E7</o:Codigo></o:Excecao></RetificarOperacaoTransporteResult></RetificarOperacaoTransporteResponse></s:Body></s:Envelope>");
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, ambienteemissao, versao, usuariowebservice, senhawebservice) values ("
+                         + (int)Types.PEF.Enums.Adiministradora.EFrete + ", 9108, 1, 2, '2', 'usuario-9108', 'senha-9108')");
+            Programa.Sql("insert into administradorapef_urlwebservice values (" + lEFrete2 + ", " + (int)Types.PEF.Enums.Operacao.Login + ", null, '" + lUrl + "'), ("
+                         + lEFrete2 + ", " + (int)Types.PEF.Enums.Operacao.AdicionarOperacaoTransporte + ", null, '" + lUrl + "')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora, numerociotadministradorapef, placaveiculo) values (9108, 1, 10, " + (int)Types.PEF.Enums.Adiministradora.EFrete + ", 'ciot/9108', 'ABC1D23')");
+            try
+            {
+                XNamespace ns = "DrateVio";
+                XDocument lResposta = programa.Get("PEF.asmx/RetificarContratoFrete?pGrupo=9108&pEmpresa=1&pSequenciaPEF=10");
+                Assert.Equal(new[] { "ERRO", "Operação já encerrada" }, new[] { (string)lResposta.Root.Element(ns + "SituacaoEnvio"), (string)lResposta.Root.Element(ns + "MensagemCompleta") });
+                Assert.Equal("E7 - Operação já encerrada", Valor("select mensagem from pagamentoeletronicofrete_retorno where grupo = 9108 and sequencia = 10"));
+            }
+            finally
+            {
+                Limpar();
+                Programa.Sql(lLimparUrl);
+            }
+        }
+
         [Fact]
         public void WSDL_ListaAsOperacoes()
         {
