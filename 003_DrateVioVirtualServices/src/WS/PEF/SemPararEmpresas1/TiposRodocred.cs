@@ -1,7 +1,8 @@
 // Generated-style types of the Rodocred schema (https://ws.rodocred.com.br/) that this proxy's classes name
 // and the folder lacked: taken from the same schema's proxies in WS/PEF/SemPararEmpresas2, WS/PEF/DbTrans,
 // WS/FleetCor and WS/ValePedagio/SemPararEmpresas where they stand there, else written from their use here
-// (codes as the same schema's sibling enums list them; a class no caller reads into has no members yet), and the
+// (codes as the same schema's sibling enums list them; a class no caller reads into has no members yet, and
+// so has a type whose codes no file lists: an empty enumeration would stop the serializer from building the client), and the
 // completed-event arguments its delegates name.
 namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
 {
@@ -343,13 +344,13 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public partial class ExcecaoType {
 
-        private ExcecaoTypeTipoExcecao tipoExcecaoField;
+        private string tipoExcecaoField;
 
         private string codigoExcecaoField;
 
         private string mensagemExcecaoField;
 
-        public ExcecaoTypeTipoExcecao TipoExcecao {
+        public string TipoExcecao {
             get {
                 return this.tipoExcecaoField;
             }
@@ -829,13 +830,13 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum SentidoCobrancaType {
+    public class SentidoCobrancaType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum SituacaoType {
+    public class SituacaoType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -849,7 +850,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum TipoCartaoType {
+    public class TipoCartaoType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
@@ -1077,12 +1078,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ExcecaoTypeTipoExcecao {
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
     public enum ValePedagioViagemTypeGerarComprovante {
         S,
         N,
@@ -1237,7 +1232,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ValePedagioViagemTypePracasComprarPedagio {
+    public class ValePedagioViagemTypePracasComprarPedagio {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
@@ -1346,7 +1341,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas1
     [GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace = "https://ws.rodocred.com.br/")]
-    public enum TipoLancamentoAbastecimento
+    public class TipoLancamentoAbastecimento
     {
     }
 

@@ -1,7 +1,8 @@
 // Generated-style types of the Rodocred schema (https://ws.rodocred.com.br/) that this proxy's classes name
 // and the folder lacked: taken from the same schema's proxies in WS/PEF/SemPararEmpresas1, WS/PEF/DbTrans,
 // WS/FleetCor and WS/ValePedagio/SemPararEmpresas where they stand there, else written from their use here
-// (codes as the same schema's sibling enums list them; a class no caller reads into has no members yet).
+// (codes as the same schema's sibling enums list them; a class no caller reads into has no members yet, and
+// so has a type whose codes no file lists: an empty enumeration would stop the serializer from building the client).
 namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
 {
     using System;
@@ -808,13 +809,13 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
     public partial class ExcecaoType {
 
-        private ExcecaoTypeTipoExcecao tipoExcecaoField;
+        private string tipoExcecaoField;
 
         private string codigoExcecaoField;
 
         private string mensagemExcecaoField;
 
-        public ExcecaoTypeTipoExcecao TipoExcecao {
+        public string TipoExcecao {
             get {
                 return this.tipoExcecaoField;
             }
@@ -1149,19 +1150,19 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum SentidoCobrancaType {
+    public class SentidoCobrancaType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum SituacaoType {
+    public class SituacaoType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(Namespace="https://ws.rodocred.com.br/")]
-    public enum TipoCartaoType {
+    public class TipoCartaoType {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
@@ -1279,7 +1280,7 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
     [SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ValePedagioViagemTypePracasComprarPedagio {
+    public class ValePedagioViagemTypePracasComprarPedagio {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
@@ -1527,12 +1528,6 @@ namespace DrateVio.Virtual.Services.WS.PEF.SemPararEmpresas2
     public enum EnderecoTypeTipoLogradouro {
         Avenida,
         Rua,
-    }
-
-    [GeneratedCodeAttribute("System.Xml", "4.8.0")]
-    [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="https://ws.rodocred.com.br/")]
-    public enum ExcecaoTypeTipoExcecao {
     }
 
     [GeneratedCodeAttribute("System.Xml", "4.8.0")]
