@@ -339,6 +339,39 @@ namespace DrateVio.Tests
             }
         }
 
+        /// <summary>Sending a contract to Sem Parar Empresas (version 2) registers the vehicle's owner first: a company (tipo 2) goes as ETC with the company block.</summary>
+        [Fact]
+        public void EnviarSemPararEmpresas2_ProprietarioEmpresa_TransportadorETCComDadosPJ()
+        {
+            string lLimparOutros = "delete from administradorapef_urlwebservice where idadministradorapef = " + (int)Types.PEF.Enums.Adiministradora.SemPararEmpresa + "; delete from cadastro where codigo = '91080000000191'";
+            Limpar();
+            Programa.Sql(lLimparOutros);
+            var lPedidos = new System.Collections.Generic.List<string>();
+            string lUrl = Programa.Responde(r => lPedidos.Add(new System.IO.StreamReader(r.InputStream).ReadToEnd()),
+                "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><AutenticarClienteResponse xmlns='https://ws.rodocred.com.br/'><RetornoMensagem>"
+                + "<IdentificacaoIntegracao><IdClienteRodocred>9108</IdClienteRodocred><TokenAutenticacao>token-9108</TokenAutenticacao></IdentificacaoIntegracao><StatusRetorno>OK</StatusRetorno>"
+                + "</RetornoMensagem></AutenticarClienteResponse></s:Body></s:Envelope>",
+                "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><ManterTransportadorResponse xmlns='https://ws.rodocred.com.br/'><RetornoMensagem><StatusRetorno>OK</StatusRetorno>"
+                + "</RetornoMensagem></ManterTransportadorResponse></s:Body></s:Envelope>");
+            Programa.Sql("insert into administradorapef_configuracao (idadministradorapef, grupo, empresa, ambienteemissao, versao, usuariowebservice, senhawebservice, idwebservice) values ("
+                         + (int)Types.PEF.Enums.Adiministradora.SemPararEmpresas + ", 9108, 1, 2, '2.00', 'usuario-9108', 'senha-9108', '9108')");
+            Programa.Sql("insert into administradorapef_urlwebservice values (" + (int)Types.PEF.Enums.Adiministradora.SemPararEmpresa + ", " + (int)Types.PEF.Enums.Operacao.Envio + ", null, '" + lUrl + "')");
+            Programa.Sql("insert into cadastro (codigo, tipo, classificacao, razaosocial, uf) values ('91080000000191', 2, 1, 'Transportes 9108', 'SP')");
+            Programa.Sql("insert into pagamentoeletronicofrete (grupo, empresa, sequencia, administradora, proprietarioveiculo) values (9108, 1, 10, " + (int)Types.PEF.Enums.Adiministradora.SemPararEmpresas + ", '91080000000191')");
+            try
+            {
+                programa.Get("PEF.asmx/EnviarContratoFrete?pGrupo=9108&pEmpresa=1&pSequenciaPEF=10");
+                Assert.Contains("<TipoTransportador>ETC</TipoTransportador>", lPedidos[1]);
+                Assert.Contains("<TransportadorPJ>", lPedidos[1]);
+                Assert.DoesNotContain("<TransportadorPF>", lPedidos[1]);
+            }
+            finally
+            {
+                Limpar();
+                Programa.Sql(lLimparOutros);
+            }
+        }
+
         [Fact]
         public void WSDL_ListaAsOperacoes()
         {

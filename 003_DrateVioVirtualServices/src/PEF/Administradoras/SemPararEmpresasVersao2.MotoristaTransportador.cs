@@ -232,13 +232,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
       if (cadastro.HasRow)
       {
         dadosTransportador.Transportador = DadosTransportadorTypeTransportador(cadastro);
-        // Order matters: an individual registration classified as a client maps to CTC and is
-        // checked first, any other individual maps to ETC, and everything else maps to TAC.
-        if (cadastro.Classificacao == (Int32)ClassificacaoCadastro.Cliente && cadastro.Tipo == (Int32)TipoCadastroVirtual.Fisica)
+        // Order matters: a company registration classified as a client maps to CTC and is
+        // checked first, any other company maps to ETC, and everything else maps to TAC.
+        if (cadastro.Classificacao == (Int32)ClassificacaoCadastro.Cliente && cadastro.Tipo == (Int32)TipoCadastroVirtual.JuridicaEFilial)
         {
           dadosTransportador.TipoTransportador = WsSP2.TipoTransportadorType.CTC;
         }
-        else if (cadastro.Tipo == (Int32)TipoCadastroVirtual.Fisica)
+        else if (cadastro.Tipo == (Int32)TipoCadastroVirtual.JuridicaEFilial)
         {
           dadosTransportador.TipoTransportador = WsSP2.TipoTransportadorType.ETC;
         }
@@ -250,13 +250,13 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
         dadosTransportador.Endereco = Endereco(cadastro);
         dadosTransportador.Contato = Contato(cadastro);
 
-        // An individual registration gets the company block and a company-and-branch registration
+        // A company-and-branch registration gets the company block and an individual registration
         // gets the person block; any other type gets neither.
-        if (cadastro.Tipo == (Int32)TipoCadastroVirtual.Fisica)
+        if (cadastro.Tipo == (Int32)TipoCadastroVirtual.JuridicaEFilial)
         {
           dadosTransportador.TransportadorPJ = TransportadorPJ(cadastro);
         }
-        else if (cadastro.Tipo == (Int32)TipoCadastroVirtual.JuridicaEFilial)
+        else if (cadastro.Tipo == (Int32)TipoCadastroVirtual.Fisica)
         {
           dadosTransportador.TransportadorPF = TransportadorPF(cadastro);
         }

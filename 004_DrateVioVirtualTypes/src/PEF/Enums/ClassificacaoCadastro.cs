@@ -5,6 +5,6 @@ namespace DrateVio.Virtual.Types.PEF.Enums
 	/// <summary>The classification of a registration (cadastro.classificacao).</summary>
 	public enum ClassificacaoCadastro
 	{
-		Cliente = 1
+		Cliente = 2
 	}
 }
