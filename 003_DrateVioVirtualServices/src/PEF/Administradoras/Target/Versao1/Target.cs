@@ -1274,14 +1274,14 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras.Target.Versao1
             if (retorno.Erro == null)
             {
                 r.Sucesso = true;
+                // CANCELA NO DRATEVIO - INTERNAMENTE
+                new PagamentoEletronicoFrete(this.Conexao).CancelarIxlaNor(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, 6, pMotivoCancelamento, retorno.ProtocoloCancelamento, (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoPagamentoEletronicoFrete.PROCESSANDO, "", 2);
             }
             else
             {
                 r.Sucesso = false;
                 r.MensagemCompleta = retorno.Erro.MensagemErro;
             }
-            // CANCELA NO DRATEVIO - INTERNAMENTE
-            new PagamentoEletronicoFrete(this.Conexao).CancelarIxlaNor(this.Conexao, this.PEF.Grupo, this.PEF.Empresa, this.PEF.SequenciaPEF, 6, pMotivoCancelamento, retorno.ProtocoloCancelamento, (int)DrateVio.Virtual.Types.PEF.Enums.SituacaoPagamentoEletronicoFrete.PROCESSANDO, "", 2);
             return r;
         }
 
