@@ -518,9 +518,9 @@ namespace DrateVio.Virtual.Services.IntegracaoValePedagio
 
             foreach (Types.Trajeto_Percurso percurso in percursoTrajeto)
             {
-                // A point at 0,0 is treated as unset and skipped. If only one coordinate is null,
-                // the comparison is false and .Value throws.
-                if (percurso.Latitude == 0 && percurso.Longitude == 0)
+                // A point at 0,0 or with neither coordinate stored is treated as unset and skipped.
+                // If only one coordinate is null, .Value throws.
+                if ((percurso.Latitude ?? 0) == 0 && (percurso.Longitude ?? 0) == 0)
                     continue;
 
                 loc = new Types.IntegracaoValePedagio.MoveMais.Loc();
