@@ -460,7 +460,7 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                 // A new HttpClient is built for each call, so the headers added below apply only
                 // to this request and do not leak between calls that use different tokens or
                 // CNPJs.
-                var pHttpClient = new HttpClient();
+                using var pHttpClient = new HttpClient();
                 // 300000 ms equals a 5-minute timeout. When it expires, the task is cancelled and
                 // the catch below turns that into erro = true.
                 pHttpClient.Timeout = TimeSpan.FromMilliseconds(300000);
