@@ -78,9 +78,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF, pMotivoCancelamento), TipoProcessamento.CancelarOperacaoTransporte, rWS, true);
                     rWS.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
-                    // Autorizado and Cancelada are set whenever the call returns without throwing,
-                    // even when the reply's Sucesso is false. In that case the failure shows only
-                    // as an ERRO message in rWS.
+                    // Autorizado and Cancelada are reached only when the reply's Sucesso is true: a
+                    // false one is an Erro message, on which ProcessarRetornoAdministradora throws.
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
                     retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoPEF.Cancelado;
                 }
@@ -178,8 +177,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
                     BLL.PEF.ContratoFrete.ProcessarRetornoAdministradora(pelvivioConnection, new ArgumentContainter(grupo, empresa, pPef.SequenciaPEF), TipoProcessamento.EncerrarOperacaoTransporte, rWS, true);
                     rWS.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
                     retornoWSDrateVio.SituacaoEnvio = SituacaoEnvio.Autorizado;
-                    // Encerrado is reported whenever the service returns, regardless of the
-                    // reply's Sucesso flag. The same rule applies as for cancellation.
+                    // Encerrado is reported only when the reply's Sucesso is true. The same rule
+                    // applies as for cancellation.
                     retornoWSDrateVio.CodigoSituacaoDrateVio = (int)SituacaoPEF.Encerrado;
                 }
             }

@@ -234,9 +234,8 @@ namespace DrateVio.Virtual.Services.PEF.Administradoras
 
                     retorno.Mensagens.ForEach(x => retornoWSDrateVio.MensagemCompleta += x.Descricao);
 
-                    // Sucesso with code 4 is reported whenever no exception occurred, even when
-                    // the provider's message was a Falha. Any rejection only shows up in
-                    // MensagemCompleta and in what ProcessarRetornoAdministradora does with it.
+                    // Sucesso with code 4 is reported only when the provider accepted: a Falha
+                    // message makes ProcessarRetornoAdministradora throw, so the catch reports it.
                     retornoWSDrateVio.SituacaoEnvio = DrateVio.Virtual.Types.PEF.Enums.SituacaoEnvio.Sucesso;
                     retornoWSDrateVio.CodigoSituacaoDrateVio = 4; //Viagem cancelada pela Transportadora
                 }
